@@ -4,7 +4,7 @@ namespace QuaneNix
     using System.Collections.Generic;
     using System.Windows.Forms;
 
-    public class Business
+    public partial class Business
     {
         public static void GetNotesDets(DateTime Sdate, DateTime Edate, int Type, string Payee, string Sales, string Store, string Item, string cur, string Id, string DbName, DataGridView Grid)
         {

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Windows.Forms;
 namespace QuaneNix
 {
-	public class Business
+	public partial class Business
 	{
 	
 		private static string Quote(string value)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace QuaneNix {
-    public class Business {
+    public partial class Business {
         public static void UpdateStatementsd(List<Statement> Cs, int Type, DateTime Sdate, DateTime Edate,
                                              string Table, string DbName, int Debit, string Desc, string Payee, string Curr, Monitor mon) {
             List<List<string>> S;

@@ -13,7 +13,7 @@ using System.Net.Mail;
 
 namespace QuaneNix
 {
-  public class Business
+  public partial class Business
   {
     private static string QuoteText(string value)
     {

@@ -4,7 +4,7 @@ using System.IO;
 
 namespace QuaneNix
 {
-    public class Business
+    public partial class Business
     {
         public static void UpdateStatements(List<Statement> Cs, int Type, DateTime Sdate, DateTime Edate, string Table, string DbName, int Debit, string Desc, string Payee, string Curr, Monitor mon,string curusers )
         {

@@ -15,7 +15,7 @@ namespace QuaneNix
     /// plain switches over the same key space, so a key has to be added to both branches to show a
     /// translated label in either language.
     /// </summary>
-    public class Dictionary
+    public partial class Dictionary
     {
         /// <summary>
         /// Returns the label for name in the language chosen by App.Lang. If the language value

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace QuaneNix
 {
-    public class Dictionary
+    public partial class Dictionary
     {
         public static string [] CurDic;
         public static string[] EngDic;

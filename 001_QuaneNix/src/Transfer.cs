@@ -4,15 +4,6 @@ using System.Collections.Generic;
 
 namespace QuaneNix
 {
-    internal static class SqlText
-    {
-        // Doubles single quotes so text can sit inside a quoted SQL literal
-        public static string Escape(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-    }
-
     public class Transfere
     {
         public string Id = "0", Ref, Date, Fromx, Tox, Comment, Day, Month, Std;

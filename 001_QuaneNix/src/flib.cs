@@ -136,6 +136,6 @@ namespace QuaneNix
     /// <summary>
     /// Lets a caller add data to a PrintReport before it is used.
     /// </summary>
-    public delegate void adddata(QuaneNix.printing.PrintReport pr);
+    public delegate void adddata(printing.PrintReport pr);
 
 }

@@ -1,0 +1,5 @@
+// TEMPORARY placeholder
+namespace QuaneNix
+{
+    public class DataBase { }
+}

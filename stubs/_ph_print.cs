@@ -1,0 +1,6 @@
+// TEMPORARY placeholder
+namespace printing
+{
+    public class PrintCell { }
+    public class HeadCell { }
+}
