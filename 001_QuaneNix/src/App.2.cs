@@ -511,6 +511,25 @@ namespace QuaneNix
 
         }
         /// <summary>
+        /// Writes the grid as tab-separated lines, header first, to word.txt beside the data and
+        /// opens that file in Word.
+        /// </summary>
+        public static void ShowWord(DataGridView grd)
+        {
+            List<string> lines = new List<string>();
+            List<string> cells = new List<string>();
+            foreach (DataGridViewColumn c in grd.Columns) cells.Add(c.HeaderText);
+            lines.Add(string.Join("\t", cells));
+            foreach (DataGridViewRow r in grd.Rows)
+            {
+                cells = new List<string>();
+                foreach (DataGridViewCell c in r.Cells) cells.Add(c.Value == null ? "" : c.Value.ToString());
+                lines.Add(string.Join("\t", cells));
+            }
+            System.IO.File.WriteAllLines(Path + "word.txt", lines);
+            ShowWord(Path + "word.txt");
+        }
+        /// <summary>
         /// Wraps the control in a maroon panel, animates a frame around it, plays a hint that
         /// depends on the control's exact type, then puts the control back in its original parent
         /// at its original location and discards the panel.

@@ -351,6 +351,11 @@ namespace QuaneNix
                 Passwords.Inv45d = P[1][2];
             }
         }
+        // Folder that the backup screen writes to and GetBackUpStatus looks in.
+        public static string BackUpPath()
+        {
+            return System.Windows.Forms.Application.StartupPath.Substring(0, 3) + "CairoBackup\\";
+        }
         public static string GetBackUpStatus()
         {
             string m = "";
@@ -359,7 +364,7 @@ namespace QuaneNix
                 m = "NO Backup Found";
                 if (Lang == 0) m = "لا توجد نسخة إحتياطي";
                 DateTime last = DateTime.Now;
-                string Location = System.Windows.Forms.Application.StartupPath.Substring(0, 3) + "CairoBackup\\";
+                string Location = BackUpPath();
                 int c = 0;
                 while (true)
                 {

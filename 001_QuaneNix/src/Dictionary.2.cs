@@ -8,6 +8,8 @@ namespace QuaneNix
 {
     public partial class Dictionary
     {
+        // Untranslated keys gathered by GetProgLabelx as ready-to-paste case lines.
+        public static string Dic = "";
         /// <summary>
         /// Returns the caption for an interface key in the language chosen by App.Lang: 0 gives
         /// Arabic and 1 gives English. Any key without its own case in the chosen branch goes to

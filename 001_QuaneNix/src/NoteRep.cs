@@ -261,10 +261,10 @@ namespace QuaneNix
                     sx = "enoterepd.xml";
             }
 
-            printing.prnt Frm = new printing.prnt(sx, Prep);
+            prnt Frm = new prnt(sx, Prep);
             // Detail views print through Prepx, header views through Prep. Both copy every grid
             // cell as text, row by row, into Dvalues.
-            if (intr > 4) Frm = new printing.prnt(sx, Prepx);
+            if (intr > 4) Frm = new prnt(sx, Prepx);
             Frm.MdiParent = MdiParent;
             Frm.Show();
         }

@@ -25,6 +25,9 @@ namespace QuaneNix
             OperatingExpenses,
             ReturnOnAssets,
             RturnOnEquity,
+            LiquidRatio,
+            DebitRatio,
+            LTRatio,
          }
         /// <summary>
         /// Loads all totals on every construction, because Flag starts at 0 for each new instance.
@@ -73,6 +76,31 @@ namespace QuaneNix
                     Title = Dictionary.GetProgLabel("payableturn");
                     break;
                     
+                // Quick assets (cash, banks and clients, goods left out) over suppliers.
+                case RatioType.LiquidRatio:
+                    Description = Dictionary.GetProgLabel("liquidratiod");
+                    Num = RatioItems.Cash + RatioItems.Clients + RatioItems.Banks;
+                    DeNum = RatioItems.Supplers;
+                    Title = Dictionary.GetProgLabel("liquidratio");
+                    break;
+                // Suppliers over the current assets.
+                case RatioType.DebitRatio:
+                    Description = Dictionary.GetProgLabel("debitratiod");
+                    Num = RatioItems.Supplers;
+                    DeNum = RatioItems.CGoods + RatioItems.Cash + RatioItems.Clients + RatioItems.Banks;
+                    Title = Dictionary.GetProgLabel("debitratio");
+                    break;
+                // Long-term bank loans (the trust table kept by the Loans screen) over the current
+                // assets.
+                case RatioType.LTRatio:
+                    Description = Dictionary.GetProgLabel("ltratiod");
+                    string loans = DataAccess.ExecVal("select sum(amount*rate) from trust", App.DataName);
+                    if (loans != "")
+                        Num = float.Parse(loans);
+                    DeNum = RatioItems.CGoods + RatioItems.Cash + RatioItems.Clients + RatioItems.Banks;
+                    Title = Dictionary.GetProgLabel("ltratio");
+                    break;
+
                 // These types set only Description, so Num and DeNum stay 0 and the zero check
                 // below turns them into 0 over 1.
                 case RatioType.CostOfSales:

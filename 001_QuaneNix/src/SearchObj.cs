@@ -35,6 +35,11 @@ public class SearchObj : System.Windows.Forms.Form
         public int Type = 0;
         public string Table = "";
         public string DbName = "";
+        // Named search types for the int constructor; acc is the chart of accounts (type 15).
+        public static class Checker
+        {
+            public const int acc = 15;
+        }
 
         /// <summary>
         /// Required designer variable.

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Management;
+using Simple12;
 
 
 namespace QuaneNix

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
+using Simple12;
 
 namespace QuaneNix
 {

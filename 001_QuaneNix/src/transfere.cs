@@ -4,6 +4,7 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using printing;
+using Simple12;
 namespace QuaneNix
 {
     public class transfere : System.Windows.Forms.Form

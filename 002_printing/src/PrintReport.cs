@@ -551,9 +551,7 @@ namespace printing
             writer.WriteAttributeString("Margins", Margins);
 
             writer.WriteStartElement("RepHeader");
-            // The report header height is written as "RepHeight", but loading reads "Height" from
-            // this element.
-            writer.WriteAttributeString("RepHeight", RepHeadHeight.ToString());
+            writer.WriteAttributeString("Height", RepHeadHeight.ToString());
             for (int i = 0; i < RepHeader.Count; i++)
             {
                 PC = RepHeader[i];
@@ -594,7 +592,8 @@ namespace printing
             for (int i = 0; i < Footer.Count; i++)
             {
                 PC = Footer[i];
-                PC.WriteCell(writer);
+                // Loading moved the footer down by Height - FootHeight; the file keeps it relative.
+                PC.Top -= Height - FootHeight; PC.WriteCell(writer); PC.Top += Height - FootHeight;
             }
             writer.WriteEndElement();
 
@@ -632,7 +631,7 @@ namespace printing
             writer.WriteAttributeString("Margins", Margins);
 
             writer.WriteStartElement("RepHeader");
-            writer.WriteAttributeString("RepHeight", RepHeadHeight.ToString());
+            writer.WriteAttributeString("Height", RepHeadHeight.ToString());
             for (int i = 0; i < RepHeader.Count; i++)
             {
                 PC = RepHeader[i];
@@ -673,7 +672,8 @@ namespace printing
             for (int i = 0; i < Footer.Count; i++)
             {
                 PC = Footer[i];
-                PC.WriteCell(writer);
+                // Loading moved the footer down by Height - FootHeight; the file keeps it relative.
+                PC.Top -= Height - FootHeight; PC.WriteCell(writer); PC.Top += Height - FootHeight;
             }
             writer.WriteEndElement();
 

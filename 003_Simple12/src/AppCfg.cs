@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using QuaneNix;
+using License = QuaneNix.License;
 
 namespace Simple12
 {

@@ -672,7 +672,7 @@ namespace Simple12
             switch (id)
             {
                 case "01":
-                    frm = new hspec();
+                    frm = new QuaneNix.dataenter(new List<Item>(), "speciality", App.AlDataName);
                     break;
                 case "02":
                     frm = new places();
@@ -945,7 +945,7 @@ namespace Simple12
                     frm = new wayd();
                     break;
                 case "04":
-                    frm = new carmovex();
+                    frm = new carmove();
                     break;
                 case "05":
                     frm = new carmove();
@@ -988,7 +988,7 @@ namespace Simple12
                     frm = new Teachersd();
                     break;
                 case "05":
-                    frm = new HallReserve();
+                    frm = new Challres();
                     break;
                 case "06":
                     frm = new Cplanner();
@@ -1022,7 +1022,7 @@ namespace Simple12
                     frm = new QuaneNix.dataenter("2", "itemtypes", App.DataName);
                     break;
                 case "02":
-                    frm = new Products();
+                    frm = new DataEntry("2");
                     break;
                 case "03":
                     frm = new ListEntry();
@@ -1064,7 +1064,7 @@ namespace Simple12
             switch (id)
             {
                 case "01":
-                    frm = new Clients();
+                    frm = new DataEntry("5");
                     break;
                 case "02":
                     frm = new QuaneNix.VisitsPlan("1");
@@ -1166,7 +1166,7 @@ namespace Simple12
             switch (id)
             {
                 case "01":
-                    frm = new packd();
+                    frm = new QuaneNix.data("reference", "description", "packd", App.DataName, 1);
                     break;
                 case "02":
                     frm = new contains();
@@ -1193,7 +1193,7 @@ namespace Simple12
             switch (id)
             {
                 case "01":
-                    frm = new Sections();
+                    frm = new QuaneNix.dataenter(new List<Item>(), "sections", App.AlDataName);
                     break;
                 case "02":
                     frm = new room(); // rooms
@@ -1238,7 +1238,7 @@ namespace Simple12
                     frm = new ResChk(1);
                     break;
                 case "04":
-                    frm = new rcharge();
+                    frm = new hrcharge();
                     break;
                 case "05":
                     frm = new paid();
@@ -1268,7 +1268,7 @@ namespace Simple12
                     frm = new Deposits();
                     break;
                 case "14":
-                    frm = new places();
+                    frm = new QuaneNix.dataenter(new List<Item>(), "company", App.AlDataName);
                     break;
             }
             return frm;
@@ -1544,7 +1544,7 @@ namespace Simple12
             switch (id)
             {
                 case "01":
-                    frm = new hosproom(); // rooms
+                    frm = new room(); // rooms
                     break;
                 case "02":
                     frm = new hservices(); // roomservices
@@ -1590,10 +1590,10 @@ namespace Simple12
             switch (id)
             {
                 case "01":
-                    frm = new hospsec();
+                    frm = new QuaneNix.dataenter(new List<Item>(), "sections", App.AlDataName);
                     break;
                 case "02":
-                    frm = new hspec();
+                    frm = new QuaneNix.dataenter(new List<Item>(), "speciality", App.AlDataName);
                     break;
                 case "03":
                     frm = new doctors();
@@ -1632,7 +1632,7 @@ namespace Simple12
                     frm = new posx("");
                     break;
                 case "04":
-                    frm = new Delivery();
+                    frm = new DelivInv("32");
                     break;
                 case "05":
                     frm = new kitchen();
@@ -2298,7 +2298,7 @@ namespace Simple12
                     frm = new Simple12.DataEntry("1");
                     break;
                 case "02":
-                    frm = new Simple12.jallaria.Items();
+                    frm = new Simple12.DataEntry("2");
                     break;
                 case "03":
                     frm = new Simple12.jallaria.Auths("11");
@@ -2344,7 +2344,7 @@ namespace Simple12
                     frm = new Simple12.realcontracts();
                     break;
                 case "04":
-                    frm = new Simple12.realdebits();
+                    frm = new Simple12.DebitCreditfrm(1, App.DataName);
                     break;
                 case "05":
                     frm = new Simple12.payments("",22);

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using QuaneNix;
 using System.Net;
 using System.Threading;
+using Monitor = QuaneNix.Monitor;
 
 namespace Simple12
 {

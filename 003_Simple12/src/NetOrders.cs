@@ -105,7 +105,7 @@ namespace Simple12
 		}
 		private void gridclick(object sender, EventArgs e)
 		{
-			sorders o = new sorders();
+			order o = new order(3, new System.Collections.Generic.List<Item>(), "", "");
 			o.Show();
 			this.Close();
 		}

@@ -365,6 +365,15 @@ namespace Simple12
             Reference.Text = DataAccess.ExecVal("select ref from enterprise where serial=" + It.Serial, App.DataName);
             Description.Text = It.Descx;
         }
+        // Opens the saved record of this serial under its own type and group (chart of accounts).
+        public newobj(string serial)
+        {
+            DataItem Rec = DataItem.GetBySerial(serial);
+            Init(int.Parse(Rec.Type), DataItem.GetByCode(Rec.Pid));
+            Serial.Text = Rec.Serial;
+            Reference.Text = Rec.Reference;
+            Description.Text = Rec.Description;
+        }
         //
         private void Init(int type, DataItem Group)
         {

@@ -67,7 +67,7 @@ namespace Simple12
                 for (DateTime i =  startDate; i <= DateTime.Now; i = i.AddDays(1))
                     x++;
                 Bal += (x * double.Parse(y[1][2]));
-                y = DataAccess.ExecQuary("select typed,ref,date,amount*rate,comment from paid where unit='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.AlDataName);
+                y = DataAccess.ExecQuary("select typed,ref,edate,amount*rate,comments from paid where unit='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.AlDataName);
                 for (int i = 1; i < y.Count; i++)
                 {
                     if (y[i][0] == "0")
@@ -84,12 +84,12 @@ namespace Simple12
                 {
                     Bal += (double.Parse(y[i][2]));
                 }
-                y = DataAccess.ExecQuary("select ref,edate,amount*rate,comments from chkrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
+                y = DataAccess.ExecQuary("select ref,edate,amount*rate,comment from chkrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
                 for (int i = 1; i < y.Count; i++)
                 {
                     Bal += (double.Parse(y[i][2]));
                 }
-                y = DataAccess.ExecQuary("select ref,edate,amount*rate,comments from labrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
+                y = DataAccess.ExecQuary("select ref,edate,amount*rate,comment from labrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
                 for (int i = 1; i < y.Count; i++)
                 {
                     Bal += (double.Parse(y[i][2]));
@@ -179,13 +179,13 @@ namespace Simple12
                 {
                     Bal += (Test - pTest);
                 }
-                str = DataAccess.ExecVal("select sum(amount*rate) from rcharge where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
+                str = DataAccess.ExecVal("select sum(amount*rate) from rcharge where unit='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.AlDataName);
                 if (str != "")
                             Bal += (double.Parse(str));
-                str = DataAccess.ExecVal("select sum(amount*rate) from paid where typed=0 and room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
+                str = DataAccess.ExecVal("select sum(amount*rate) from paid where typed=0 and unit='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.AlDataName);
                 if (str != "")
                             Bal += (double.Parse(str));
-                str = DataAccess.ExecVal("select sum(amount*rate) from paid where typed=1 and room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
+                str = DataAccess.ExecVal("select sum(amount*rate) from paid where typed=1 and unit='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.AlDataName);
                 if (str != "")
                             Bal -= (double.Parse(str));
             }
@@ -380,7 +380,7 @@ namespace Simple12
                     t.Descx = Dictionary.GetProgLabel("roomcharge") + " " + y[i][3];
                     Dets.Add(t);
                 }
-                y = DataAccess.ExecQuary("select ref,edate,amount*rate,comments from chkrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
+                y = DataAccess.ExecQuary("select ref,edate,amount*rate,comment from chkrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
                 for (int i = 1; i < y.Count; i++)
                 {
                     t = new RoomDet();
@@ -391,7 +391,7 @@ namespace Simple12
                     t.Descx = Dictionary.GetProgLabel("test") + " " + y[i][3];
                     Dets.Add(t);
                 }
-                y = DataAccess.ExecQuary("select ref,edate,amount*rate,comments from labrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
+                y = DataAccess.ExecQuary("select ref,edate,amount*rate,comment from labrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
                 for (int i = 1; i < y.Count; i++)
                 {
                     t = new RoomDet();

@@ -506,7 +506,7 @@ namespace Simple12
 
 		void sord_Click(object sender, EventArgs e)
 		{
-			sorders F = new sorders();
+			QuaneNix.order F = new QuaneNix.order(3, new System.Collections.Generic.List<QuaneNix.Item>(), "", "");
 			F.ShowDialog();
 		}
 

@@ -48,7 +48,7 @@ namespace Simple12
             DataBase.FillType(Cplace, "5");
             DataBase.FillType(Cdoctor, "9");
   
-            List<List<string>> L = DataAccess.ExecQuary("select ref,descx from doctor",App.AlDataName);
+            List<List<string>> L = DataAccess.ExecQuary("select ref,descx from doctors",App.AlDataName);
             for (int i = 1; i < L.Count; i++)
             {
                 Item it = new Item(L[i][0], L[i][0], L[i][1]);
@@ -279,12 +279,12 @@ namespace Simple12
                 grid1.Rows[lastRow].Cells[0].Value = L[i][1];
                 if (L[i][2] != "0")
                 {
-                    List<List<string>> L2 = DataAccess.ExecQuary("select descx,doctor,payee from roomchkin where ref=" + L[i][2], App.AlDataName);
+                    List<List<string>> L2 = DataAccess.ExecQuary("select descx,doctor,company from roomchkin where ref=" + L[i][2], App.AlDataName);
                     if (L2.Count > 1)
                     {
                         grid1.Rows[lastRow].Cells[1].Value = L2[1][0];
                         grid1.Rows[lastRow].Cells[2].Value = DataAccess.ExecVal("select descx from doctors where ref=" + L2[1][1], App.AlDataName);
-                        grid1.Rows[lastRow].Cells[3].Value = DataAccess.ExecVal("select descx from authority where ref=" + L2[1][2], App.AlDataName);
+                        grid1.Rows[lastRow].Cells[3].Value = DataAccess.ExecVal("select descx from authority where serial=" + L2[1][2], App.AlDataName);
                     }
                     grid1.Rows[lastRow].Cells[4].Value = App.AdjustDate(L[i][3]);
                     grid1.Rows[lastRow].Cells[5].Value = RoomDets.GetBal(L[i][0]);

@@ -9,7 +9,7 @@ using System.Drawing;
 
 namespace Simple12
 {
-	class Ket
+	public class Ket
 	{
         public static string url = "https://service.example/refutil.aspx";
 		
@@ -78,7 +78,7 @@ namespace Simple12
 			cs.label1.Refresh();
 			Application.DoEvents();
 
-			HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+			HttpWebRequest req = (HttpWebRequest)WebRequest.Create(DataAccess.Route(url));
 			string resp="";
 			req.Credentials = CredentialCache.DefaultCredentials;
 			req.KeepAlive = false;

@@ -86,7 +86,7 @@ namespace Simple12
                         }
                         else
                         {
-                            notes op = new notes((t - 4).ToString(), new List<Item>(), s, 0); op.Show();
+                            notes op = new notes((t - 4).ToString(), new List<Item>(), s, 0); op.GetRec(f); op.Show();
                         }
                     }
                     break;
@@ -96,7 +96,7 @@ namespace Simple12
                         if (Type != 2) { }
                         else
                         {
-                            notes op = new notes((t - 4).ToString(), new List<Item>(), s, 0); op.Show();
+                            notes op = new notes((t - 4).ToString(), new List<Item>(), s, 0); op.GetRec(f); op.Show();
                         }
                     }
                     break;

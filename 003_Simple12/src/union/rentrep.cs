@@ -808,7 +808,7 @@ namespace Simple12.union
             string pass = "SMTP_PASSWORD";
             string sub = "Your rent installment for Maple Row Residences is due for the amount " + value.Text;
             List<String> cc = new List<string>();
-            Simple12.union.Program.SendMail(str, usr, pass, usr, mail.Text, "Payment Notification", sub, "", "465", cc);
+            Program.SendMail(str, usr, pass, usr, mail.Text, "Payment Notification", sub, "", "465", cc);
             MessageBox.Show("Done");
         }
 

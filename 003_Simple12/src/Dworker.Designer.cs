@@ -1,0 +1,305 @@
+namespace Simple12
+{
+    partial class Dworker
+    {
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Panel Cap;
+        private System.Windows.Forms.Label Head;
+        private System.Windows.Forms.Button Delete;
+        private System.Windows.Forms.Button New;
+        private System.Windows.Forms.Button Save;
+        private System.Windows.Forms.LinkLabel Cls;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox Cref;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.DateTimePicker Edate;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox Named;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.ComboBox Cproj;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.ComboBox Cphase;
+        private System.Windows.Forms.DataGridView Grid1;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label Tot;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle Grid1Style = new System.Windows.Forms.DataGridViewCellStyle();
+            this.Cap = new System.Windows.Forms.Panel();
+            this.Head = new System.Windows.Forms.Label();
+            this.Delete = new System.Windows.Forms.Button();
+            this.New = new System.Windows.Forms.Button();
+            this.Save = new System.Windows.Forms.Button();
+            this.Cls = new System.Windows.Forms.LinkLabel();
+            this.label1 = new System.Windows.Forms.Label();
+            this.Cref = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.Edate = new System.Windows.Forms.DateTimePicker();
+            this.label3 = new System.Windows.Forms.Label();
+            this.Named = new System.Windows.Forms.TextBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.Cproj = new System.Windows.Forms.ComboBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.Cphase = new System.Windows.Forms.ComboBox();
+            this.Grid1 = new System.Windows.Forms.DataGridView();
+            this.label6 = new System.Windows.Forms.Label();
+            this.Tot = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.Grid1)).BeginInit();
+            this.Cap.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // Cap
+            // 
+            this.Cap.BackColor = System.Drawing.Color.FromArgb(0, 113, 197);
+            this.Cap.Controls.Add(this.Head);
+            this.Cap.Controls.Add(this.Delete);
+            this.Cap.Controls.Add(this.New);
+            this.Cap.Controls.Add(this.Save);
+            this.Cap.Location = new System.Drawing.Point(26, 23);
+            this.Cap.Name = "Cap";
+            this.Cap.Size = new System.Drawing.Size(848, 58);
+            this.Cap.TabIndex = 1;
+            // 
+            // Head
+            // 
+            this.Head.BackColor = System.Drawing.Color.Transparent;
+            this.Head.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            this.Head.ForeColor = System.Drawing.Color.PowderBlue;
+            this.Head.Tag = "font";
+            this.Head.Location = new System.Drawing.Point(3, 1);
+            this.Head.Name = "Head";
+            this.Head.Size = new System.Drawing.Size(260, 51);
+            this.Head.TabIndex = 2;
+            this.Head.Text = "dworker";
+            this.Head.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // Delete
+            // 
+            this.Delete.BackColor = System.Drawing.Color.FromArgb(3, 94, 162);
+            this.Delete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.Delete.FlatAppearance.BorderColor = System.Drawing.Color.White;
+            this.Delete.FlatAppearance.BorderSize = 0;
+            this.Delete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.Delete.ForeColor = System.Drawing.Color.White;
+            this.Delete.UseVisualStyleBackColor = false;
+            this.Delete.Location = new System.Drawing.Point(756, 6);
+            this.Delete.Name = "Delete";
+            this.Delete.Size = new System.Drawing.Size(83, 46);
+            this.Delete.TabIndex = 3;
+            this.Delete.Text = "delete";
+            this.Delete.Click += new System.EventHandler(this.Delete_Click);
+            // 
+            // New
+            // 
+            this.New.BackColor = System.Drawing.Color.FromArgb(3, 94, 162);
+            this.New.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.New.FlatAppearance.BorderColor = System.Drawing.Color.White;
+            this.New.FlatAppearance.BorderSize = 0;
+            this.New.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.New.ForeColor = System.Drawing.Color.White;
+            this.New.UseVisualStyleBackColor = false;
+            this.New.Location = new System.Drawing.Point(670, 6);
+            this.New.Name = "New";
+            this.New.Size = new System.Drawing.Size(83, 46);
+            this.New.TabIndex = 4;
+            this.New.Text = "new";
+            this.New.Click += new System.EventHandler(this.New_Click);
+            // 
+            // Save
+            // 
+            this.Save.BackColor = System.Drawing.Color.FromArgb(3, 94, 162);
+            this.Save.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.Save.FlatAppearance.BorderColor = System.Drawing.Color.White;
+            this.Save.FlatAppearance.BorderSize = 0;
+            this.Save.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.Save.ForeColor = System.Drawing.Color.White;
+            this.Save.UseVisualStyleBackColor = false;
+            this.Save.Location = new System.Drawing.Point(584, 6);
+            this.Save.Name = "Save";
+            this.Save.Size = new System.Drawing.Size(83, 46);
+            this.Save.TabIndex = 5;
+            this.Save.Text = "save";
+            this.Save.Click += new System.EventHandler(this.Save_Click);
+            // 
+            // Cls
+            // 
+            this.Cls.BackColor = System.Drawing.Color.Transparent;
+            this.Cls.LinkColor = System.Drawing.Color.Maroon;
+            this.Cls.TabStop = true;
+            this.Cls.Location = new System.Drawing.Point(876, 2);
+            this.Cls.Name = "Cls";
+            this.Cls.Size = new System.Drawing.Size(22, 22);
+            this.Cls.TabIndex = 6;
+            this.Cls.Text = "x";
+            this.Cls.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // label1
+            // 
+            this.label1.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label1.Location = new System.Drawing.Point(26, 95);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(90, 22);
+            this.label1.TabIndex = 7;
+            this.label1.Text = "ref";
+            // 
+            // Cref
+            // 
+            this.Cref.FormattingEnabled = true;
+            this.Cref.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Cref.Location = new System.Drawing.Point(120, 95);
+            this.Cref.Name = "Cref";
+            this.Cref.Size = new System.Drawing.Size(120, 22);
+            this.Cref.TabIndex = 8;
+            this.Cref.SelectedIndexChanged += new System.EventHandler(this.Cref_SelectedIndexChanged);
+            // 
+            // label2
+            // 
+            this.label2.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label2.Location = new System.Drawing.Point(260, 95);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(90, 22);
+            this.label2.TabIndex = 9;
+            this.label2.Text = "date";
+            // 
+            // Edate
+            // 
+            this.Edate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.Edate.Location = new System.Drawing.Point(355, 95);
+            this.Edate.Name = "Edate";
+            this.Edate.Size = new System.Drawing.Size(130, 22);
+            this.Edate.TabIndex = 10;
+            // 
+            // label3
+            // 
+            this.label3.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label3.Location = new System.Drawing.Point(505, 95);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(90, 22);
+            this.label3.TabIndex = 11;
+            this.label3.Text = "name";
+            // 
+            // Named
+            // 
+            this.Named.Location = new System.Drawing.Point(600, 95);
+            this.Named.Name = "Named";
+            this.Named.Size = new System.Drawing.Size(274, 22);
+            this.Named.TabIndex = 12;
+            // 
+            // label4
+            // 
+            this.label4.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label4.Location = new System.Drawing.Point(26, 130);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(90, 22);
+            this.label4.TabIndex = 13;
+            this.label4.Text = "projects";
+            // 
+            // Cproj
+            // 
+            this.Cproj.FormattingEnabled = true;
+            this.Cproj.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Cproj.Location = new System.Drawing.Point(120, 130);
+            this.Cproj.Name = "Cproj";
+            this.Cproj.Size = new System.Drawing.Size(300, 22);
+            this.Cproj.TabIndex = 14;
+            this.Cproj.SelectedIndexChanged += new System.EventHandler(this.Cproj_SelectedIndexChanged);
+            // 
+            // label5
+            // 
+            this.label5.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label5.Location = new System.Drawing.Point(440, 130);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(90, 22);
+            this.label5.TabIndex = 15;
+            this.label5.Text = "phase";
+            // 
+            // Cphase
+            // 
+            this.Cphase.FormattingEnabled = true;
+            this.Cphase.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Cphase.Location = new System.Drawing.Point(535, 130);
+            this.Cphase.Name = "Cphase";
+            this.Cphase.Size = new System.Drawing.Size(339, 22);
+            this.Cphase.TabIndex = 16;
+            // 
+            // Grid1
+            // 
+            this.Grid1.BackgroundColor = System.Drawing.Color.White;
+            this.Grid1.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.Grid1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            Grid1Style.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            Grid1Style.BackColor = System.Drawing.SystemColors.Window;
+            Grid1Style.Font = new System.Drawing.Font("Tahoma", 8F);
+            Grid1Style.ForeColor = System.Drawing.Color.Black;
+            Grid1Style.SelectionBackColor = System.Drawing.Color.WhiteSmoke;
+            Grid1Style.SelectionForeColor = System.Drawing.Color.Black;
+            Grid1Style.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.Grid1.DefaultCellStyle = Grid1Style;
+            this.Grid1.GridColor = System.Drawing.Color.Gainsboro;
+            this.Grid1.RowHeadersVisible = false;
+            this.Grid1.Location = new System.Drawing.Point(26, 170);
+            this.Grid1.Name = "Grid1";
+            this.Grid1.Size = new System.Drawing.Size(848, 330);
+            this.Grid1.TabIndex = 17;
+            this.Grid1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid1_CellEndEdit);
+            // 
+            // label6
+            // 
+            this.label6.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label6.Location = new System.Drawing.Point(600, 515);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(90, 22);
+            this.label6.TabIndex = 18;
+            this.label6.Text = "total";
+            // 
+            // Tot
+            // 
+            this.Tot.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.Tot.Location = new System.Drawing.Point(700, 515);
+            this.Tot.Name = "Tot";
+            this.Tot.Size = new System.Drawing.Size(150, 22);
+            this.Tot.TabIndex = 19;
+            this.Tot.Text = "";
+            // 
+            // Dworker
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.ClientSize = new System.Drawing.Size(900, 560);
+            this.Controls.Add(this.Tot);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.Grid1);
+            this.Controls.Add(this.Cphase);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.Cproj);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.Named);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.Edate);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.Cref);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.Cls);
+            this.Controls.Add(this.Cap);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "Dworker";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Dworker";
+            ((System.ComponentModel.ISupportInitialize)(this.Grid1)).EndInit();
+            this.Cap.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,217 @@
+namespace Simple12
+{
+    partial class ProdLines
+    {
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Panel Cap;
+        private System.Windows.Forms.Label Head;
+        private System.Windows.Forms.Button Delete;
+        private System.Windows.Forms.Button New;
+        private System.Windows.Forms.Button Save;
+        private System.Windows.Forms.LinkLabel Cls;
+        private System.Windows.Forms.ListBox List1;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox Reference;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox Descx;
+        private System.Windows.Forms.DataGridView Grid1;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle Grid1Style = new System.Windows.Forms.DataGridViewCellStyle();
+            this.Cap = new System.Windows.Forms.Panel();
+            this.Head = new System.Windows.Forms.Label();
+            this.Delete = new System.Windows.Forms.Button();
+            this.New = new System.Windows.Forms.Button();
+            this.Save = new System.Windows.Forms.Button();
+            this.Cls = new System.Windows.Forms.LinkLabel();
+            this.List1 = new System.Windows.Forms.ListBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.Reference = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.Descx = new System.Windows.Forms.TextBox();
+            this.Grid1 = new System.Windows.Forms.DataGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.Grid1)).BeginInit();
+            this.Cap.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // Cap
+            // 
+            this.Cap.BackColor = System.Drawing.Color.FromArgb(0, 113, 197);
+            this.Cap.Controls.Add(this.Head);
+            this.Cap.Controls.Add(this.Delete);
+            this.Cap.Controls.Add(this.New);
+            this.Cap.Controls.Add(this.Save);
+            this.Cap.Location = new System.Drawing.Point(26, 23);
+            this.Cap.Name = "Cap";
+            this.Cap.Size = new System.Drawing.Size(748, 58);
+            this.Cap.TabIndex = 1;
+            // 
+            // Head
+            // 
+            this.Head.BackColor = System.Drawing.Color.Transparent;
+            this.Head.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            this.Head.ForeColor = System.Drawing.Color.PowderBlue;
+            this.Head.Tag = "font";
+            this.Head.Location = new System.Drawing.Point(3, 1);
+            this.Head.Name = "Head";
+            this.Head.Size = new System.Drawing.Size(260, 51);
+            this.Head.TabIndex = 2;
+            this.Head.Text = "prodlines";
+            this.Head.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // Delete
+            // 
+            this.Delete.BackColor = System.Drawing.Color.FromArgb(3, 94, 162);
+            this.Delete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.Delete.FlatAppearance.BorderColor = System.Drawing.Color.White;
+            this.Delete.FlatAppearance.BorderSize = 0;
+            this.Delete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.Delete.ForeColor = System.Drawing.Color.White;
+            this.Delete.UseVisualStyleBackColor = false;
+            this.Delete.Location = new System.Drawing.Point(656, 6);
+            this.Delete.Name = "Delete";
+            this.Delete.Size = new System.Drawing.Size(83, 46);
+            this.Delete.TabIndex = 3;
+            this.Delete.Text = "delete";
+            this.Delete.Click += new System.EventHandler(this.Delete_Click);
+            // 
+            // New
+            // 
+            this.New.BackColor = System.Drawing.Color.FromArgb(3, 94, 162);
+            this.New.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.New.FlatAppearance.BorderColor = System.Drawing.Color.White;
+            this.New.FlatAppearance.BorderSize = 0;
+            this.New.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.New.ForeColor = System.Drawing.Color.White;
+            this.New.UseVisualStyleBackColor = false;
+            this.New.Location = new System.Drawing.Point(570, 6);
+            this.New.Name = "New";
+            this.New.Size = new System.Drawing.Size(83, 46);
+            this.New.TabIndex = 4;
+            this.New.Text = "new";
+            this.New.Click += new System.EventHandler(this.New_Click);
+            // 
+            // Save
+            // 
+            this.Save.BackColor = System.Drawing.Color.FromArgb(3, 94, 162);
+            this.Save.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.Save.FlatAppearance.BorderColor = System.Drawing.Color.White;
+            this.Save.FlatAppearance.BorderSize = 0;
+            this.Save.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.Save.ForeColor = System.Drawing.Color.White;
+            this.Save.UseVisualStyleBackColor = false;
+            this.Save.Location = new System.Drawing.Point(484, 6);
+            this.Save.Name = "Save";
+            this.Save.Size = new System.Drawing.Size(83, 46);
+            this.Save.TabIndex = 5;
+            this.Save.Text = "save";
+            this.Save.Click += new System.EventHandler(this.Save_Click);
+            // 
+            // Cls
+            // 
+            this.Cls.BackColor = System.Drawing.Color.Transparent;
+            this.Cls.LinkColor = System.Drawing.Color.Maroon;
+            this.Cls.TabStop = true;
+            this.Cls.Location = new System.Drawing.Point(776, 2);
+            this.Cls.Name = "Cls";
+            this.Cls.Size = new System.Drawing.Size(22, 22);
+            this.Cls.TabIndex = 6;
+            this.Cls.Text = "x";
+            this.Cls.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // List1
+            // 
+            this.List1.FormattingEnabled = true;
+            this.List1.Location = new System.Drawing.Point(26, 95);
+            this.List1.Name = "List1";
+            this.List1.Size = new System.Drawing.Size(250, 380);
+            this.List1.TabIndex = 7;
+            this.List1.SelectedIndexChanged += new System.EventHandler(this.List1_SelectedIndexChanged);
+            // 
+            // label1
+            // 
+            this.label1.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label1.Location = new System.Drawing.Point(300, 100);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(120, 22);
+            this.label1.TabIndex = 8;
+            this.label1.Text = "code";
+            // 
+            // Reference
+            // 
+            this.Reference.Location = new System.Drawing.Point(430, 100);
+            this.Reference.Name = "Reference";
+            this.Reference.Size = new System.Drawing.Size(150, 22);
+            this.Reference.TabIndex = 9;
+            // 
+            // label2
+            // 
+            this.label2.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label2.Location = new System.Drawing.Point(300, 135);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(120, 22);
+            this.label2.TabIndex = 10;
+            this.label2.Text = "desc";
+            // 
+            // Descx
+            // 
+            this.Descx.Location = new System.Drawing.Point(430, 135);
+            this.Descx.Name = "Descx";
+            this.Descx.Size = new System.Drawing.Size(340, 22);
+            this.Descx.TabIndex = 11;
+            // 
+            // Grid1
+            // 
+            this.Grid1.BackgroundColor = System.Drawing.Color.White;
+            this.Grid1.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.Grid1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            Grid1Style.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            Grid1Style.BackColor = System.Drawing.SystemColors.Window;
+            Grid1Style.Font = new System.Drawing.Font("Tahoma", 8F);
+            Grid1Style.ForeColor = System.Drawing.Color.Black;
+            Grid1Style.SelectionBackColor = System.Drawing.Color.WhiteSmoke;
+            Grid1Style.SelectionForeColor = System.Drawing.Color.Black;
+            Grid1Style.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.Grid1.DefaultCellStyle = Grid1Style;
+            this.Grid1.GridColor = System.Drawing.Color.Gainsboro;
+            this.Grid1.RowHeadersVisible = false;
+            this.Grid1.Location = new System.Drawing.Point(300, 175);
+            this.Grid1.Name = "Grid1";
+            this.Grid1.Size = new System.Drawing.Size(470, 300);
+            this.Grid1.TabIndex = 12;
+            // 
+            // ProdLines
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.ClientSize = new System.Drawing.Size(800, 500);
+            this.Controls.Add(this.Grid1);
+            this.Controls.Add(this.Descx);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.Reference);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.List1);
+            this.Controls.Add(this.Cls);
+            this.Controls.Add(this.Cap);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "ProdLines";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "ProdLines";
+            ((System.ComponentModel.ISupportInitialize)(this.Grid1)).EndInit();
+            this.Cap.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,318 @@
+namespace Simple12
+{
+    using QuaneNix;
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// The main window: the MDI parent of every screen (Base.Parent, App.Parent). Task is the bar
+    /// with the menu button and Act1..Act6, one per open screen (Base.ShowAct, Base.RemoveAct).
+    /// Smenu is the side menu over the work area: the modules of the current package (App.CurApp)
+    /// and the option buttons of the chosen one, each opening its screen through Base.ShowScreen.
+    /// Base.ShowApp folds Smenu away when a screen opens; Base.ShowAct unfolds it when the last
+    /// one closes.
+    /// </summary>
+    public class WinMain : Form
+    {
+        private IContainer components = null;
+        private Panel Task;
+        private Panel Smenu;
+        private Panel Mods;
+        private Panel Opts;
+        private Button tbMenu;
+        private Button Act1;
+        private Button Act2;
+        private Button Act3;
+        private Button Act4;
+        private Button Act5;
+        private Button Act6;
+        private Label Usr;
+
+        public WinMain()
+        {
+            this.InitializeComponent();
+            App.Rtl(this);
+            if (App.RtlFlag == 1)
+            {
+                for (int i = 0; i < this.Task.Controls.Count; i++)
+                    this.Task.Controls[i].Anchor = AnchorStyles.Top | AnchorStyles.Right;
+                this.Mods.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
+            }
+            App.Parent = this;
+            Base.Parent = this;
+            Base.Smenu = this.Smenu;
+            Base.Task = this.Task;
+            App.ShowMenu = new Procedure(this.ShowMenu);
+            App.HideMenu = new Procedure(this.HideMenu);
+            // The "x" of every screen (App.Cls) hands its form to RemoveAct, which closes it and
+            // takes it off the bar.
+            App.PrepClose = new EventHandler(Base.RemoveAct);
+            this.Text = App.CurApp.Name;
+            this.Usr.Text = App.CurUser.Descx;
+            this.LoadMenu();
+            this.Resize += new EventHandler(this.SetSizes);
+            this.Load += new EventHandler(this.SetSizes);
+        }
+
+        /// <summary>
+        /// One button per module of the package; the administrator (and users with the admin
+        /// right) also get the system module. Other users see only the options that the
+        /// users-rights screen saved for them (person.cfg).
+        /// </summary>
+        void LoadMenu()
+        {
+            List<Mod> mods = new List<Mod>(App.CurApp.Modules);
+            int admin = (App.CurUser.Serial == "99999" || App.Adminf == 1) ? 1 : 0;
+            string cfg = "";
+            if (admin == 1)
+            {
+                for (int i = 0; i < Base.BackOffice.Count; i++)
+                    if (Base.BackOffice[i].Id == "99") mods.Add(Base.BackOffice[i]);
+            }
+            else cfg = DataAccess.ExecVal("select cfg from person where serial=" + App.CurUser.Serial, App.UserName);
+            int y = 5;
+            for (int i = 0; i < mods.Count; i++)
+            {
+                Mod md = mods[i];
+                if (admin == 0)
+                {
+                    md = new Mod();
+                    md.Id = mods[i].Id;
+                    md.Name = mods[i].Name;
+                    for (int j = 0; j < mods[i].Options.Count; j++)
+                        if (cfg.Contains(mods[i].Options[j].Name + "!" + mods[i].Options[j].Id)) md.Options.Add(mods[i].Options[j]);
+                    if (md.Options.Count == 0) continue;
+                }
+                Button bt = new Button();
+                bt.Name = "tbMod" + i;
+                bt.Text = Dictionary.GetProgLabel(md.Name);
+                bt.Tag = md;
+                bt.Size = new Size(this.Mods.Width - 10, 36);
+                bt.Location = new Point(5, y);
+                bt.FlatStyle = FlatStyle.Flat;
+                bt.FlatAppearance.BorderSize = 0;
+                bt.FlatAppearance.MouseOverBackColor = Color.SteelBlue;
+                bt.ForeColor = Color.White;
+                bt.BackColor = this.Mods.BackColor;
+                bt.Click += new EventHandler(this.ShowOptions);
+                this.Mods.Controls.Add(bt);
+                y += 40;
+            }
+            App.Rtl(this.Mods);
+            if (this.Mods.Controls.Count > 0) this.ShowOptions(this.Mods.Controls[0], EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The options of the clicked module, three to a row; the colour follows the kind of
+        /// option (Id character 5: 1 data, 3 reports), as on the module panels of AppPrep.
+        /// </summary>
+        void ShowOptions(object sender, EventArgs e)
+        {
+            Button mb = (Button)sender;
+            Mod md = (Mod)mb.Tag;
+            for (int i = 0; i < this.Mods.Controls.Count; i++) this.Mods.Controls[i].BackColor = this.Mods.BackColor;
+            mb.BackColor = Color.SteelBlue;
+            while (this.Opts.Controls.Count > 0) this.Opts.Controls[0].Dispose();
+            Label hd = new Label();
+            hd.Text = Dictionary.GetProgLabel(md.Name);
+            hd.Font = new Font(Draw.FontName, 12, FontStyle.Bold);
+            hd.ForeColor = Color.FromArgb(47, 73, 108);
+            hd.Location = new Point(20, 10);
+            hd.Size = new Size(720, 30);
+            this.Opts.Controls.Add(hd);
+            int x = 20, y = 50, cols = 0;
+            for (int i = 0; i < md.Options.Count; i++)
+            {
+                Button bt = new Button();
+                bt.Name = "tbOpt" + i;
+                bt.ForeColor = Color.Navy;
+                if (md.Options[i].Id.Substring(5, 1) == "1") bt.ForeColor = Color.DarkGreen;
+                if (md.Options[i].Id.Substring(5, 1) == "3") bt.ForeColor = Color.Maroon;
+                bt.Text = Dictionary.GetProgLabel(md.Options[i].Name);
+                bt.Tag = md.Options[i];
+                bt.TextAlign = ContentAlignment.MiddleLeft;
+                bt.FlatStyle = FlatStyle.Flat;
+                bt.FlatAppearance.BorderSize = 0;
+                bt.FlatAppearance.MouseOverBackColor = Color.WhiteSmoke;
+                bt.Size = new Size(230, 28);
+                bt.Location = new Point(x, y);
+                bt.Click += new EventHandler(Base.ShowScreen);
+                this.Opts.Controls.Add(bt);
+                x += 240;
+                cols++;
+                if (cols > 2)
+                {
+                    cols = 0;
+                    x = 20;
+                    y += 34;
+                }
+            }
+            App.Rtl(this.Opts);
+        }
+
+        void ShowMenu()
+        {
+            while (this.Smenu.Height < App.LocalHeight)
+            {
+                this.Smenu.Height += 20;
+                Application.DoEvents();
+            }
+            this.Smenu.Height = App.LocalHeight;
+        }
+
+        void HideMenu()
+        {
+            while (this.Smenu.Height > 1)
+            {
+                this.Smenu.Height -= 20;
+                Application.DoEvents();
+            }
+            this.Smenu.Height = 1;
+        }
+
+        /// <summary>Screens open over the work area below the bar; Base.ShowForm sizes them from these.</summary>
+        void SetSizes(object sender, EventArgs e)
+        {
+            if (this.WindowState == FormWindowState.Minimized) return;
+            App.Mwidth = this.ClientSize.Width - 4;
+            App.Mheight = this.ClientSize.Height;
+            App.LocalHeight = this.ClientSize.Height - this.Task.Height - 4;
+            if (this.Smenu.Height > 1) this.Smenu.Height = App.LocalHeight;
+        }
+
+        private void tbMenu_Click(object sender, EventArgs e)
+        {
+            if (this.Smenu.Height > 1) this.HideMenu();
+            else this.ShowMenu();
+        }
+
+        /// <summary>The slot number (Tag, set by ShowAct) plus CurIndex is the screen's place in Base.Acts.</summary>
+        private void Act_Click(object sender, EventArgs e)
+        {
+            Button bt = (Button)sender;
+            Base.ActIndex = Base.CurIndex + (int)bt.Tag;
+            this.HideMenu();
+            Base.ShowAct();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.Task = new Panel();
+            this.tbMenu = new Button();
+            this.Act1 = new Button();
+            this.Act2 = new Button();
+            this.Act3 = new Button();
+            this.Act4 = new Button();
+            this.Act5 = new Button();
+            this.Act6 = new Button();
+            this.Usr = new Label();
+            this.Smenu = new Panel();
+            this.Mods = new Panel();
+            this.Opts = new Panel();
+            this.Task.SuspendLayout();
+            this.Smenu.SuspendLayout();
+            base.SuspendLayout();
+            this.IsMdiContainer = true;
+            // Task
+            this.Task.BackColor = Color.FromArgb(47, 73, 108);
+            this.Task.Controls.Add(this.tbMenu);
+            this.Task.Controls.Add(this.Act1);
+            this.Task.Controls.Add(this.Act2);
+            this.Task.Controls.Add(this.Act3);
+            this.Task.Controls.Add(this.Act4);
+            this.Task.Controls.Add(this.Act5);
+            this.Task.Controls.Add(this.Act6);
+            this.Task.Controls.Add(this.Usr);
+            this.Task.Dock = DockStyle.Top;
+            this.Task.Location = new Point(0, 0);
+            this.Task.Name = "Task";
+            this.Task.Size = new Size(1000, 36);
+            this.Task.TabIndex = 0;
+            // tbMenu
+            this.tbMenu.BackColor = Color.FromArgb(3, 94, 162);
+            this.tbMenu.FlatAppearance.BorderSize = 0;
+            this.tbMenu.FlatStyle = FlatStyle.Flat;
+            this.tbMenu.ForeColor = Color.White;
+            this.tbMenu.Location = new Point(3, 3);
+            this.tbMenu.Name = "tbMenu";
+            this.tbMenu.Size = new Size(90, 30);
+            this.tbMenu.TabIndex = 0;
+            this.tbMenu.Text = "menu";
+            this.tbMenu.UseVisualStyleBackColor = false;
+            this.tbMenu.Click += new EventHandler(this.tbMenu_Click);
+            // Act1 .. Act6
+            Button[] acts = { this.Act1, this.Act2, this.Act3, this.Act4, this.Act5, this.Act6 };
+            for (int i = 0; i < acts.Length; i++)
+            {
+                acts[i].FlatAppearance.BorderSize = 0;
+                acts[i].FlatStyle = FlatStyle.Flat;
+                acts[i].ForeColor = Color.Black;
+                acts[i].Location = new Point(98 + i * 126, 3);
+                acts[i].Name = "Act" + (i + 1);
+                acts[i].Size = new Size(122, 30);
+                acts[i].TabIndex = i + 1;
+                acts[i].UseVisualStyleBackColor = false;
+                acts[i].Visible = false;
+                acts[i].Click += new EventHandler(this.Act_Click);
+            }
+            // Usr
+            this.Usr.BackColor = Color.Transparent;
+            this.Usr.ForeColor = Color.White;
+            this.Usr.Location = new Point(858, 8);
+            this.Usr.Name = "Usr";
+            this.Usr.Size = new Size(138, 20);
+            this.Usr.TabIndex = 7;
+            this.Usr.TextAlign = ContentAlignment.MiddleCenter;
+            // Smenu
+            this.Smenu.BackColor = Color.White;
+            this.Smenu.Controls.Add(this.Mods);
+            this.Smenu.Controls.Add(this.Opts);
+            this.Smenu.Dock = DockStyle.Top;
+            this.Smenu.Location = new Point(0, 36);
+            this.Smenu.Name = "Smenu";
+            this.Smenu.Size = new Size(1000, 600);
+            this.Smenu.TabIndex = 1;
+            // Mods
+            this.Mods.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+            this.Mods.AutoScroll = true;
+            this.Mods.BackColor = Color.FromArgb(47, 73, 108);
+            this.Mods.Location = new Point(0, 0);
+            this.Mods.Name = "Mods";
+            this.Mods.Size = new Size(200, 600);
+            this.Mods.TabIndex = 0;
+            // Opts
+            this.Opts.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.Opts.AutoScroll = true;
+            this.Opts.BackColor = Color.FromArgb(250, 251, 252);
+            this.Opts.Location = new Point(200, 0);
+            this.Opts.Name = "Opts";
+            this.Opts.Size = new Size(800, 600);
+            this.Opts.TabIndex = 1;
+            // WinMain
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(1000, 636);
+            base.Controls.Add(this.Smenu);
+            base.Controls.Add(this.Task);
+            base.Name = "WinMain";
+            base.StartPosition = FormStartPosition.CenterScreen;
+            base.WindowState = FormWindowState.Maximized;
+            this.Text = "WinMain";
+            this.Task.ResumeLayout(false);
+            this.Smenu.ResumeLayout(false);
+            base.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,69 @@
+-- data.mdb, App.DataName: master data (accounts tree in enterprise, items, customers, ...).
+-- Tables the program reads and writes that its own start DDL (App.AlterAccess, medical/hotel.AlterAccess) does not create.
+create table acc(serial long,code text(50),descx text(100),year long,atype long,type long,curr long,ref text(50));
+create table accounts(serial long,description text(100),reference long,id long,groupd text(100),classd text(100));
+create table asset(date datetime,price double,dep long,serial long,ref text(50),code text(50),descx text(100));
+create table assetd(date datetime,amount double,[desc] text(100),serial long);
+create table auth(company long,serial long);
+create table codes(serial long,code text(50),qty double,price double,total double);
+create table comunitdd(edate datetime,amount double,ptype long,serial long,descx text(250),payee long,
+  pdesc text(150));
+create table contracts(payee long,amount double,rate double,ref long,id long,pdesc text(100),total double,
+  staxv double,ataxv double,dtaxv double,date datetime,descx text(250),discv double,curr long);
+create table contractsd(ref long,id long,date datetime,payee long,curr long,rate double,serial long,iref text(50),
+  idesc text(250),qty double,price double,labour double,total double,done double);
+create table curr(rate double,code long,descx text(100),ref long);
+create table cust(serial long,type long,typed long,area long,status long,price double,code text(50),ref text(50),
+  descx text(100),phone1 text(100),zip text(50),email text(100));
+create table custb(serial long,descx text(100),address text(250),phone1 text(100),phone2 text(100),fax1 text(100),
+  fax2 text(100),ctc1 text(100),ctc2 text(100),branch long,area long,typed long,email text(100),zip text(50),
+  type long,phone3 text(100),manager long,serv text(100));
+create table emails(email text(100));
+create table enterprise(serial integer primary key autoincrement,descx text(250),acc long,type long,code text(50),
+  ref text(50),profile text(100),status long,pid text(50),edate datetime,curr long,sprice double,pprice double);
+create table exphase(descx text(100),ref long);
+create table groupd(id long,pid text(50));
+create table gurantee(payee long,item long,serial long,ref long,id long);
+create table ibonus(qty double,bonus long,serial long);
+create table invprice(serial long,item long,pprice double,sprice double);
+create table iphase(serial long,serx long,descx text(100),time long,cost double,line long,ref long,[row] long);
+create table irow(ref long,serial long,serx long,descx text(100),formula long,quantity long);
+create table irown(descx text(100),serial long,item long);
+create table item(pprice double,serial long,sprice double,store long,logistic text(100),discp double,discv double,
+  addp long,addv long,taxp double,taxv double,type long,itype long,weight double,nweight long,[limit] double,
+  rorder long,uprice double,code text(50),ref text(50),descx text(100),prod long,barcode text(50),manuf long,
+  sdesc text(100),qb long,qp long);
+create table loan(ref long);
+create table logistic(code text(50),descx text(100),store long);
+create table machine(serial long);
+create table machined(descx text(100),ser long);
+create table meetattend(ref long,ownerd long,comment text(300),edate datetime);
+create table memopic(memo longtext,serial long);
+create table packd(description text(100),reference long);
+create table phased(descx text(100),serial long,proj long,id long,cqty double,person long,code text(50),cpen long,
+  esdate datetime,eedate datetime,sdate datetime,edate datetime,ecqty double,ecprice double,ectotal double,
+  cprice double,ctotal double,cont long,epqty double,epprice double,eptotal double,pqty double,pprice double,
+  ptotal double,ppen long,ref long,cpentotal double,ppentotal double,per double,memo longtext);
+create table pphase(person long,descx text(100),phase long);
+create table priced(serial long,descx text(100));
+create table prices(price double,serial long,serx long);
+create table prodlined(serx long,descx text(100),serial long,hours double);
+create table projectd(descx text(100),ref long,id long,qty double,payee long,date datetime,pref text(50),type long,
+  status long,qdesc text(100),price double,amount double,curr long,rate double,sdate datetime,edate datetime,
+  code text(50),person long);
+create table projects(descx text(100),ref long,code text(50),type long,serial long,id long,pid text(100));
+create table ratesd(service long,reference long,qty double);
+create table services(serial long,description text(100),reference long);
+create table servicesd(descx text(100),serial long,id long,pprice double,sprice double);
+create table store(address text(250),type long,serial long,ref text(50),code text(50),descx text(100));
+create table supp(serial long);
+create table suppb(serial long);
+create table trust(serial long,ref long,curr long,rate double,bank long,amount double,flag long);
+create table trustd(serial long,ref long,sdate datetime,edate datetime,intrest double,curr long,rate double,bank long,
+  comment text(200),amount double,flag long);
+create table unitr(sdate datetime,actd text(100),renter long,descx text(100),amount double,bname text(100),
+  ref text(20),rentser long);
+create table unitrd(serial integer primary key autoincrement,sdate datetime,actd text(100),descx text(100),
+  amount double,ref text(20),renter long,rentser long);
+create table usetypes(description text(100),reference long);
+create table way(descx text(100),serial long,km double,period long);

@@ -1,5 +1,0 @@
-// TEMPORARY placeholder
-namespace QuaneNix
-{
-    public class DataBase { }
-}

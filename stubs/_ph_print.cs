@@ -1,6 +1,0 @@
-// TEMPORARY placeholder
-namespace printing
-{
-    public class PrintCell { }
-    public class HeadCell { }
-}

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using printing;
+using QuaneNix;
+using Xunit;
+
+namespace Simple12.Tests
+{
+    // The layouts ship beside the program (layouts/*.xml); prnt and PrintReport open them by name
+    // from the working folder, as the program does from its own.
+    public class PrintingTests
+    {
+        public PrintingTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            // Labels come back as their keys, so no dictionary database is needed.
+            Dictionary.CurDic = new string[0];
+            Dictionary.EngDic = new string[0];
+        }
+
+        // Draws the first page as the preview does (the start state of PrintReport.ShowPrev).
+        static Bitmap Draw(PrintReport pr)
+        {
+            pr.RowColor = 0; pr.PrintRow = 0; pr.PageIndex = 1;
+            pr.DetsHeight = (int)pr.Height - pr.HeadHeight - pr.FootHeight - pr.SumeryHeight;
+            foreach (var c in pr.Details) { c.Bvalue = c.Value; c.Otop = c.Top; }
+            foreach (var c in pr.Header) c.Otop = c.Top;
+            var bmp = new Bitmap((int)pr.Width, (int)pr.Height);
+            using (var g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                var page = new Rectangle(0, 0, bmp.Width, bmp.Height);
+                pr.PrintPage(null, new PrintPageEventArgs(g, page, page, new PageSettings()));
+            }
+            return bmp;
+        }
+
+        static int Ink(Bitmap bmp, PrintCell c)
+        {
+            int n = 0;
+            for (int x = (int)c.Left + 1; x < c.Left + c.Width - 1; x++)
+                for (int y = (int)c.Top + 1; y < c.Top + c.Height - 1; y++)
+                    if (bmp.GetPixel(x, y).R < 128) n++;
+            return n;
+        }
+
+        [Fact]
+        public void FilledLayoutDrawsValuesAtTheLayoutPositions()
+        {
+            Assert.True(File.Exists("eoffer.xml"));
+            var blank = new PrintReport("eoffer.xml", 1);
+            var pr = new PrintReport("eoffer.xml", 1);
+            pr.SetVal("RepHeader", "Reference", "R-77");
+            pr.Dvalues.Add(new List<string> { "A1", "Widget", "5", "10", "50" });
+
+            var reference = pr.RepHeader.Single(c => c.Name == "Reference");
+            Assert.Equal(new[] { 142f, 166f }, new[] { reference.Top, reference.Left });
+            using (var empty = Draw(blank))
+                Assert.Equal(0, Ink(empty, blank.RepHeader.Single(c => c.Name == "Reference")));
+            using (var page = Draw(pr))
+            {
+                Assert.True(Ink(page, reference) > 0);
+                // The data row lands in the detail columns by position, under the head row.
+                var name = pr.Details[1];
+                Assert.Equal("Widget", name.Value);
+                Assert.True(name.Top > reference.Top + reference.Height);
+                Assert.True(Ink(page, name) > 0);
+            }
+        }
+
+        [Fact]
+        public void PrintPicksTheArabicOrEnglishLayoutByRtlFlag()
+        {
+            int rtl = App.RtlFlag;
+            try
+            {
+                Assert.Equal("eexpire.xml", PrintedLayout(0));
+                Assert.Equal("aexpire.xml", PrintedLayout(1));
+            }
+            finally { App.RtlFlag = rtl; }
+        }
+
+        // Runs the expiry report's Print button and returns the layout its print screen opened.
+        static string PrintedLayout(int rtlFlag)
+        {
+            App.RtlFlag = rtlFlag;
+            using (var rep = new ExpireRep())
+            {
+                typeof(ExpireRep).GetMethod("Print_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(rep, new object[] { null, EventArgs.Empty });
+                var form = Application.OpenForms.OfType<prnt>().Last();
+                string name = form.Controls.Find("Fname", true)[0].Text;
+                form.Close();
+                Assert.True(File.Exists(name));
+                return name;
+            }
+        }
+
+        [Fact]
+        public void SavedLayoutLoadsBackWithTheSameSectionsAndFooter()
+        {
+            var pr = new PrintReport("eoffer.xml", 1);
+            string file = Path.Combine(Path.GetTempPath(), "saved_eoffer.xml");
+            pr.Save(file);
+            var back = new PrintReport(file, 1);
+            Assert.Equal(pr.RepHeadHeight, back.RepHeadHeight);
+            Assert.Equal(pr.Footer.Select(c => c.Top), back.Footer.Select(c => c.Top));
+        }
+    }
+}
