@@ -733,7 +733,7 @@ namespace printing
             Pre.Location = new Point(29, 29);
 
             // Memo of page index...
-            PageIndex = 1;
+            PageIndex = 0;
 
             // Link the Print Requests...
             Doc.PrintPage += new PrintPageEventHandler(this.PrintPage);

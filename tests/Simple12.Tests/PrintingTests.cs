@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using printing;
 using QuaneNix;
 using Xunit;
@@ -27,7 +28,7 @@ namespace Simple12.Tests
         // Draws the first page as the preview does (the start state of PrintReport.ShowPrev).
         static Bitmap Draw(PrintReport pr)
         {
-            pr.RowColor = 0; pr.PrintRow = 0; pr.PageIndex = 1;
+            pr.RowColor = 0; pr.PrintRow = 0; pr.PageIndex = 0;
             pr.DetsHeight = (int)pr.Height - pr.HeadHeight - pr.FootHeight - pr.SumeryHeight;
             foreach (var c in pr.Details) { c.Bvalue = c.Value; c.Otop = c.Top; }
             foreach (var c in pr.Header) c.Otop = c.Top;
@@ -102,15 +103,19 @@ namespace Simple12.Tests
             }
         }
 
+        // Save writes the layout back in the form the loader reads (checked in the file, so a
+        // fault fails here instead of stopping in the loader's MessageBox).
         [Fact]
-        public void SavedLayoutLoadsBackWithTheSameSectionsAndFooter()
+        public void SavedLayoutKeepsWhatTheLoaderReads()
         {
-            var pr = new PrintReport("eoffer.xml", 1);
             string file = Path.Combine(Path.GetTempPath(), "saved_eoffer.xml");
-            pr.Save(file);
-            var back = new PrintReport(file, 1);
-            Assert.Equal(pr.RepHeadHeight, back.RepHeadHeight);
-            Assert.Equal(pr.Footer.Select(c => c.Top), back.Footer.Select(c => c.Top));
+            new PrintReport("eoffer.xml", 1).Save(file);
+            var saved = XDocument.Load(file).Root;
+            var shipped = XDocument.Load("eoffer.xml").Root;
+            Assert.Equal(shipped.Element("RepHeader").Attribute("Height").Value,
+                saved.Element("RepHeader").Attribute("Height")?.Value);
+            Assert.Equal(shipped.Element("Footer").Elements().Select(c => float.Parse(c.Attribute("Top").Value)),
+                saved.Element("Footer").Elements().Select(c => float.Parse(c.Attribute("Top").Value)));
         }
     }
 }

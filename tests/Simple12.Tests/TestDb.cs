@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using QuaneNix;
+using Xunit;
+
+namespace Simple12.Tests
+{
+    // Fresh shipped databases in a temporary folder, brought up as the program's first start and a login do
+    // (Program.Start, the start DDL, AppType's base records and chart of accounts, Login, LoadSession).
+    // Tests that use the databases share this one state: they belong to the "db" collection.
+    public class TestDb
+    {
+        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "simple12_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+
+        public TestDb()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            Directory.CreateDirectory(Dir);
+            foreach (string f in Directory.GetFiles(bin, "*.mdb")) File.Copy(f, Dir + Path.GetFileName(f));
+            foreach (string f in Directory.GetFiles(bin, "*.xml")) File.Copy(f, Dir + Path.GetFileName(f));
+            File.WriteAllText(Dir + "dbpath.txt", Dir);
+            File.WriteAllText(Dir + "CurApp.txt", "0");
+            File.WriteAllText(Dir + "CurLang.txt", "1");
+            Environment.CurrentDirectory = Dir;
+            Program.Start();
+            App.AlterDbase();
+            medical.AlterDbase();
+            hotel.AlterDbase();
+            new BasicObjects().SaveAll();
+            Ledger.LoadDefaultTree();
+            Assert.True(Login.LogIn(new Item("99999", "", "admin"), "1234"));
+            Program.LoadSession();
+        }
+    }
+
+    [CollectionDefinition("db")]
+    public class DbCollection : ICollectionFixture<TestDb> { }
+}
