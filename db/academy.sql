@@ -8,8 +8,9 @@ create table notice(teacher long,edate datetime,reference long,notice text(100),
 create table semisters(serial long,description text(100),reference long,certificate long,rooms double,subjects long);
 create table sevald(reference long,description text(100));
 create table student(description text(100),reference long,certificate long,semister long,class long,mtype long,
-  descx text(100),ref long,bdate datetime);
+  descx text(100),ref long,bdate datetime,cyear long);
 create table subjects(serial long,description text(100),reference long,descx text(100),ref long);
 create table subjectsd(description text(100),serial long,reference long);
 create table teachers(serial long,description text(100),reference long,descx text(100),ref long);
 create table teachsubj(reference long,lecture long,subject long,include long,certificate long);
+create table sgroup(reference long,description text(100));

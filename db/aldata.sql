@@ -5,3 +5,5 @@ create table doctor(ref long,descx text(100));
 create table lab(reference long,description text(100),descx text(100),ref long,price double);
 create table paidin(reference long,unit long,amount double,description text(100),edate datetime);
 create table pos(reference long,unit long,amount double,description text(100),edate datetime);
+create table rooms(ref long,descx text(150),utype long,uview long,build text(50),floor text(50),status long,keep long,
+  arr datetime,dep datetime,sdate datetime,beds long,ext text(10),chkin long,comment text(250),section long);

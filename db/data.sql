@@ -67,3 +67,7 @@ create table unitrd(serial integer primary key autoincrement,sdate datetime,actd
   amount double,ref text(20),renter long,rentser long);
 create table usetypes(description text(100),reference long);
 create table way(descx text(100),serial long,km double,period long);
+create table auths(serial integer primary key autoincrement,phone text(50),descx text(100),email text(100),zip text(50),
+  company text(250),title text(250),atype long);
+create table lg(ref long,bank long,pdesc text(100),descx text(250),sdate datetime,edate datetime,amount double,
+  curr long,rate double,margin double,flag long);

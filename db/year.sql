@@ -39,10 +39,10 @@ create table labtests(amount double);
 create table mnotesdx(item long,store long,date datetime,ref long);
 create table mnotesdy(item long,store long,date datetime,ref long);
 create table monyr(ref long,id long,amount double,code long,date datetime,chkno text(100),lc long,total double,
-  comment text(250),payee long,ptype long,payeex long,typed long,prev long,workd text(250));
+  comment text(250),payee long,ptype long,payeex long,typed long,prev long,workd text(250),proj long,phase long);
 create table monyt(payee long,payeex long,amount double,rate double,curr long,ref text(50),id long,date datetime,
   comment text(250),refout long,refin long,chkno text(100),person long,pdesc text(100));
-create table objlog(descx text(100),serial long,date datetime);
+create table objlog(descx longtext,serial long,date datetime);
 create table operf(serial integer primary key autoincrement,ref long,id long,phase long,person long,item long,
   qty double,done double,[row] long);
 create table operfd(ref long,id long,serial long,type long,qty double,date datetime,phase long,person long,item long,
@@ -76,7 +76,8 @@ create table pinvd(price double,item long,prop long,date datetime,qty double,bon
 create table pnote(ref long,id long,date datetime,payee long,amount double,store long,sales long,type long,
   comment text(250),total double,proj long,phase long,discv double,code text(50),month long,day long,std text(4));
 create table pnoted(ref long,id long,payee long,qty double,item long,price double,store long,prop long,unit long,
-  date datetime,total double,sales long,tox long,fromx long,descx text(100),type long,bonus long);
+  date datetime,total double,sales long,tox long,fromx long,descx text(100),type long,bonus long,month long,day long,
+  std text(4));
 create table poffer(ref long,id long,date datetime,odate datetime,ddate datetime,payee long,branch long,
   comment text(250),amount double,sales long,staxp double,staxv double,day long,month long,std text(4),cat long,
   status long);
@@ -110,9 +111,9 @@ create table rpinvd(qty double,price double,item long,date datetime,bonus long,s
   ref long,id long,discv double,cost double,total double,payee long,descx text(100),discp double,tax double,day long,
   month long,std text(4),basic double);
 create table rpnote(ref long,id long,date datetime,payee long,amount double,store long,sales long,type long,
-  comment text(250),total double,proj long,phase long,discv double,code text(50));
+  comment text(250),total double,proj long,phase long,discv double,code text(50),month long,day long,std text(4));
 create table rpnoted(item long,qty double,store long,payee long,ref long,id long,prop long,unit long,date datetime,
-  price double,total double,tox long,fromx long,descx text(100),type long,bonus long);
+  price double,total double,tox long,fromx long,descx text(100),type long,bonus long,month long,day long,std text(4));
 create table rsinv(ref long,id long,payee long,pay long,amount double,date datetime,payid long,comment text(250),
   pdesc text(100),type long,total double,discv double,staxv double,ataxv double,dtaxv double,chkno text(100),
   item long,qty double,price double,code text(50),store long,discp double,staxp double,ataxp double,dtaxp double,
@@ -122,9 +123,9 @@ create table rsinvd(item long,date datetime,ref long,id long,cost double,qty dou
   unit long,price double,discv double,payee long,descx text(100),discp double,total double,tax double,day long,
   month long,std text(4),basic double,serial long);
 create table rsnote(ref long,id long,date datetime,payee long,amount double,store long,sales long,type long,
-  phase long,proj long,comment text(250),total double,discv double,code text(50));
+  phase long,proj long,comment text(250),total double,discv double,code text(50),month long,day long,std text(4));
 create table rsnoted(item long,qty double,store long,payee long,ref long,id long,prop long,unit long,date datetime,
-  tox long,fromx long,descx text(100),price double,total double,type long,bonus long);
+  tox long,fromx long,descx text(100),price double,total double,type long,bonus long,month long,day long,std text(4));
 create table serexec(payee long,service long,comment text(250),total double,discv double,staxv double,amount double,
   curr long,rate double,date datetime,ref long,id long,supp long);
 create table serexecd(ref long,fileno text(50),service long,sid long,payee long,price double,qty double,total double,
@@ -140,9 +141,9 @@ create table sinvd(item long,date datetime,ref long,id long,cost double,qty doub
   unit long,price double,discv double,payee long,descx text(100),total double,discp double,tax double,day long,
   month long,std text(4),basic double,serial long);
 create table snote(ref long,id long,date datetime,payee long,amount double,store long,sales long,type long,phase long,
-  proj long,comment text(250),total double,discv double,code text(50));
+  proj long,comment text(250),total double,discv double,code text(50),month long,day long,std text(4));
 create table snoted(ref long,id long,payee long,qty double,item long,price double,store long,prop long,unit long,
-  date datetime,tox long,fromx long,descx text(100),total double,type long,bonus long);
+  date datetime,tox long,fromx long,descx text(100),total double,type long,bonus long,month long,day long,std text(4));
 create table soffer(payee long,amount double,pay long,payid long,ref long,id long,date datetime,odate datetime,
   ddate datetime,branch long,comment text(250),sales long,staxp double,staxv double,day long,month long,std text(4),
   cat long);
@@ -153,7 +154,22 @@ create table sorder(payee long,amount double,ref long,id long,date datetime,odat
 create table sorderd(ref long,id long,payee long,qty double,done double,cqty double,item long,price double,
   descx text(100),date datetime,ddate datetime,day long,month long,std text(4),prop long,unit long,flag long);
 create table timed(s1 double,serial long,date datetime,e1 double,edate datetime,day long,month long);
-create table tinv(payee long,amount double,ref long,date datetime,comment text(250),Service long,supp long);
+create table tinv(payee long,amount double,ref long,date datetime,comment text(250),Service long,supp long,id long,
+  total double,curr long,rate double);
+create table tinvd(id long,ref long,price double,qty double,total double);
 create table trans(item long,qty double,fromx long,tox long,prop long,unit long,ref long,id long,date datetime,
   store long,bonus long,lc long,status long,comment text(250),descx text(100),price double,total double,payee long);
 create table vac(ref long,person long,sdate datetime,edate datetime,days double,serial long,month long);
+create table auths(serial integer primary key autoincrement,endate datetime,authid long,atype long,reason text(255),
+  sdate datetime,edate datetime,descx longtext,workers longtext,flag long,unit text(255),emp long,pic image,
+  rdate datetime);
+create table bids(serial integer primary key autoincrement,edate datetime,sales long,sdescx text(100),descx text(100),
+  ref text(20),monthly double,deposit double,raise double,flag long,rentser long,boked long);
+create table cont(ref long,edate datetime,pack long,descx text(250),flag long,reference long,description text(250));
+create table packs(ref long,edate datetime,pack long,ordref long,weight double,sized double,flag long,payee long,
+  refx long,amount double,curr long,rate double,id long,typed long,cont long,reference long);
+create table packsd(ref long,id long,typed long,itemref long,item long,descx text(150),qty double,expiry datetime,
+  store long,total double,curr long,rate double,price double,payee long,edate datetime,ordref long,cont long,
+  reference long);
+create table pickups(ref long,edate datetime,payee long,area long,address text(250),car long,driver long,
+  descx text(250),amount double,flag long);

@@ -28,7 +28,7 @@ namespace QuaneNix
         public static string Processor;
         public static string ProcessorId;
         public static string ComputerName;
-        public static string LicenseTxt;
+        public static string LicenseTxt = "Demo version: this needs a licence (acccertificate.txt).";
         public static Item CurUser;
         public static List<Item> Choices;
         public static EventHandler WarnCheck;

@@ -190,11 +190,13 @@ namespace QuaneNix
 
         /// <summary>
         /// Adds a record under the parent code pid to the table (enterprise) and returns its new
-        /// serial.
+        /// serial. An empty ref takes the next number above every numeric ref of the table (the
+        /// callers read it back as the record's ref).
         /// </summary>
         public static string SaveNew(string pid, string descx, string type, string reference, string table, string dbname)
         {
             string serial = NextSerial(table, dbname);
+            if (string.IsNullOrEmpty(reference)) reference = NextRef(table, dbname);
             string code = NextCode(pid, DataAccess.ExecVal("select max(code) from " + table + " where pid='" + Esc(pid) + "'", dbname));
             DataAccess.Exec("insert into " + table + "(serial,status,edate,pid,code,ref,descx,[type]) values(" + serial + ",0," +
                 App.PrepDate(DateTime.Now) + ",'" + Esc(pid) + "','" + Esc(code) + "','" + Esc(reference) + "','" + Esc(descx) + "'," + D(type).ToString(CultureInfo.InvariantCulture) + ")", dbname);
@@ -240,6 +242,15 @@ namespace QuaneNix
         static string NextSerial(string table, string dbname)
         {
             return ((long)D(DataAccess.ExecVal("select max(serial) from " + table, dbname)) + 1).ToString();
+        }
+
+        static string NextRef(string table, string dbname)
+        {
+            long max = 0, n;
+            List<List<string>> rs = DataAccess.ExecQuary("select ref from " + table, dbname);
+            for (int i = 1; i < rs.Count; i++)
+                if (long.TryParse(rs[i][0], out n) && n > max) max = n;
+            return (max + 1).ToString();
         }
 
         /// <summary>The class rows of a type directly under the code.</summary>

@@ -14,17 +14,10 @@ using Xunit;
 namespace Simple12.Tests
 {
     // The layouts ship beside the program (layouts/*.xml); prnt and PrintReport open them by name
-    // from the working folder, as the program does from its own.
+    // from the working folder, as the program does from its own: the "db" fixture's folder.
+    [Collection("db")]
     public class PrintingTests
     {
-        public PrintingTests()
-        {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            // Labels come back as their keys, so no dictionary database is needed.
-            Dictionary.CurDic = new string[0];
-            Dictionary.EngDic = new string[0];
-        }
-
         // Draws the first page as the preview does (the start state of PrintReport.ShowPrev).
         static Bitmap Draw(PrintReport pr)
         {

@@ -56,8 +56,10 @@ namespace Simple12.Tests
         }
     }
 
-    public class RemoteTests : IClassFixture<RemoteFixture>
+    public class RemoteTests : IClassFixture<RemoteFixture>, IDisposable
     {
+        public void Dispose() { TestDb.Restore(); }
+
         readonly RemoteFixture F;
 
         public RemoteTests(RemoteFixture f)

@@ -3,6 +3,9 @@ using System.IO;
 using QuaneNix;
 using Xunit;
 
+// The program keeps its state in statics (App.Path, DataAccess.DbType, ...): tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Simple12.Tests
 {
     // Fresh shipped databases in a temporary folder, brought up as the program's first start and a login do
@@ -30,6 +33,19 @@ namespace Simple12.Tests
             Ledger.LoadDefaultTree();
             Assert.True(Login.LogIn(new Item("99999", "", "admin"), "1234"));
             Program.LoadSession();
+            Ready = true;
+        }
+
+        public static bool Ready;
+
+        // Puts back what a test that works elsewhere (another folder, another mode) changed.
+        public static void Restore()
+        {
+            if (!Ready) return;
+            App.Path = Dir;
+            Environment.CurrentDirectory = Dir;
+            DataAccess.DbType = "Access";
+            Dictionary.CurDic = null;
         }
     }
 
