@@ -13,6 +13,7 @@ create table contracts(payee long,amount double,rate double,ref long,id long,pde
 create table contractsd(ref long,id long,date datetime,payee long,curr long,rate double,serial long,iref text(50),
   idesc text(250),qty double,price double,labour double,total double,done double);
 create table curr(rate double,code long,descx text(100),ref long);
+insert into curr(rate,code,descx,ref) values(1,1,'local',1);
 create table cust(serial long,type long,typed long,area long,status long,price double,code text(50),ref text(50),
   descx text(100),phone1 text(100),zip text(50),email text(100));
 create table custb(serial long,descx text(100),address text(250),phone1 text(100),phone2 text(100),fax1 text(100),
@@ -20,7 +21,7 @@ create table custb(serial long,descx text(100),address text(250),phone1 text(100
   type long,phone3 text(100),manager long,serv text(100));
 create table emails(email text(100));
 create table enterprise(serial integer primary key autoincrement,descx text(250),acc long,type long,code text(50),
-  ref text(50),profile text(100),status long,pid text(50),edate datetime,curr long,sprice double,pprice double);
+  ref text(50),profile text(100),status long,pid text(50),edate datetime,curr long,sprice double,pprice double,ser long);
 create table exphase(descx text(100),ref long);
 create table groupd(id long,pid text(50));
 create table gurantee(payee long,item long,serial long,ref long,id long);

@@ -19,6 +19,7 @@ create table person(serial long,descx text(100),dep long,supervisor long,job lon
   ref long);
 create table salaryd(amount double,sdate datetime,edate datetime,serial long,allow long,month long);
 create table salarydd(amount double,sdate datetime,edate datetime,serial long,allow long,month long);
+create table tax(ser integer primary key autoincrement,[value] double,tax double);
 create table track(serial long,ser long,job long,descx text(100));
 create table trackd(ser long,descx text(100),ref long,flag long,job long,serial long,type long);
 create table translog(type long,subtype long,oper long,ref text(50),date datetime,time text(50),user long,id long,

@@ -1,6 +1,6 @@
 -- year.mdb, App.TransName: one year's transactions; the program copies year.mdb to <year>.mdb when that file is missing.
 -- Tables the program reads and writes that its own start DDL (App.AlterAccess, medical/hotel.AlterAccess) does not create.
-create table bal(serial long,ref text(50),start long,store long,prop long,unit long,sprice double,bal double,
+create table bal(serial long,ref text(50),start double,store long,prop long,unit long,sprice double,bal double,
   balv double,item long);
 create table batch(batch text(50),serial long,qty double,expire datetime,item long,store long,price double,
   date datetime);
@@ -48,7 +48,7 @@ create table operf(serial integer primary key autoincrement,ref long,id long,pha
 create table operfd(ref long,id long,serial long,type long,qty double,date datetime,phase long,person long,item long,
   tphase long,tperson long,price double,total double);
 create table ordersd(price double,typed long,reference long,item long,qty double,done double,cqty double,payee long);
-create table overtime(hn double,hv double,serial long,month long,hf long,ht long,day long);
+create table overtime(hn double,hv double,serial long,month long,hf long,ht long,day long,std text(4));
 create table papin(serial integer primary key autoincrement,payee long,amount double,rate double,date datetime,
   ret long,code text(50),payeex long,chkno text(100),ref long,id long,lc long,total double,curr long,bank long,
   place long,payed long,paid long,bdesc text(100),comment text(250),edate datetime,day long,month long,std text(4),
@@ -67,12 +67,12 @@ create table pdebitd(total double,serial long,qty double);
 create table penalty(amount double,type long,person long,cmonth long,ref long,date datetime,value double);
 create table pinv(ref long,id long,payee long,pay long,amount double,date datetime,payid long,discv double,
   total double,store long,paid long,type long,staxv double,item long,comment text(250),pdesc text(100),ataxv double,
-  dtaxv double,chkno text(100),qty double,price double,credit datetime,code text(50),discp double,staxp double,
+  dtaxv double,chkno text(100),qty double,price double,credit double,code text(50),discp double,staxp double,
   ataxp double,dtaxp double,deposit double,day long,month long,std text(4),tax double,other long,taxx double,
   person long,edate datetime,sprice double,used text(250),nox long,cust long);
 create table pinvd(price double,item long,prop long,date datetime,qty double,bonus long,store long,unit long,ref long,
   id long,discv double,serial long,cost double,total double,payee long,descx text(100),discp double,tax double,
-  day long,month long,std text(4),basic double);
+  day long,month long,std text(4),basic double,loan long);
 create table pnote(ref long,id long,date datetime,payee long,amount double,store long,sales long,type long,
   comment text(250),total double,proj long,phase long,discv double,code text(50),month long,day long,std text(4));
 create table pnoted(ref long,id long,payee long,qty double,item long,price double,store long,prop long,unit long,
@@ -109,7 +109,7 @@ create table rpinv(ref long,id long,payee long,pay long,amount double,date datet
   person long,used text(250),edate datetime);
 create table rpinvd(qty double,price double,item long,date datetime,bonus long,store long,prop long,unit long,
   ref long,id long,discv double,cost double,total double,payee long,descx text(100),discp double,tax double,day long,
-  month long,std text(4),basic double);
+  month long,std text(4),basic double,loan long);
 create table rpnote(ref long,id long,date datetime,payee long,amount double,store long,sales long,type long,
   comment text(250),total double,proj long,phase long,discv double,code text(50),month long,day long,std text(4));
 create table rpnoted(item long,qty double,store long,payee long,ref long,id long,prop long,unit long,date datetime,
@@ -121,7 +121,7 @@ create table rsinv(ref long,id long,payee long,pay long,amount double,date datet
   person long);
 create table rsinvd(item long,date datetime,ref long,id long,cost double,qty double,bonus long,store long,prop long,
   unit long,price double,discv double,payee long,descx text(100),discp double,total double,tax double,day long,
-  month long,std text(4),basic double,serial long);
+  month long,std text(4),basic double,serial long,loan long);
 create table rsnote(ref long,id long,date datetime,payee long,amount double,store long,sales long,type long,
   phase long,proj long,comment text(250),total double,discv double,code text(50),month long,day long,std text(4));
 create table rsnoted(item long,qty double,store long,payee long,ref long,id long,prop long,unit long,date datetime,
@@ -134,12 +134,12 @@ create table sery(serial text(50),ref long,date datetime,type long,item long,fla
   rate double,supp long);
 create table sinv(ref long,id long,payee long,pay long,amount double,type long,date datetime,payid long,
   comment text(250),pdesc text(100),total double,discv double,staxv double,ataxv double,dtaxv double,chkno text(100),
-  item long,qty double,price double,credit datetime,code text(50),store long,discp double,staxp double,ataxp double,
+  item long,qty double,price double,credit double,code text(50),store long,discp double,staxp double,ataxp double,
   dtaxp double,deposit double,day long,month long,std text(4),paid long,tax double,other long,taxx double,
   person long);
 create table sinvd(item long,date datetime,ref long,id long,cost double,qty double,bonus long,store long,prop long,
   unit long,price double,discv double,payee long,descx text(100),total double,discp double,tax double,day long,
-  month long,std text(4),basic double,serial long);
+  month long,std text(4),basic double,serial long,loan long);
 create table snote(ref long,id long,date datetime,payee long,amount double,store long,sales long,type long,phase long,
   proj long,comment text(250),total double,discv double,code text(50),month long,day long,std text(4));
 create table snoted(ref long,id long,payee long,qty double,item long,price double,store long,prop long,unit long,
@@ -158,7 +158,8 @@ create table tinv(payee long,amount double,ref long,date datetime,comment text(2
   total double,curr long,rate double);
 create table tinvd(id long,ref long,price double,qty double,total double);
 create table trans(item long,qty double,fromx long,tox long,prop long,unit long,ref long,id long,date datetime,
-  store long,bonus long,lc long,status long,comment text(250),descx text(100),price double,total double,payee long);
+  store long,bonus long,lc long,status long,comment text(250),descx text(100),price double,total double,payee long,
+  month long,day long,std text(4));
 create table vac(ref long,person long,sdate datetime,edate datetime,days double,serial long,month long);
 create table auths(serial integer primary key autoincrement,endate datetime,authid long,atype long,reason text(255),
   sdate datetime,edate datetime,descx longtext,workers longtext,flag long,unit text(255),emp long,pic image,

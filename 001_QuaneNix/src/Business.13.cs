@@ -291,18 +291,20 @@ namespace QuaneNix
                         
             List<string> trn = new List<string>();
 
-            List<List<string>> ret = DataAccess.ExecQuary("select item,qty,store,payee from "+
+            List<List<string>> ret = DataAccess.ExecQuary("select item,qty,store,payee,prop,unit from "+
                  notetableDetail + " where ref=" + Ref + " and id=" + Id,App.TransName);
 
             for (int i = 1; i < ret.Count; i++)
             {
-                
-                string oldbal = DataAccess.ExecVal("select count(*) from bal where serial=" + ret[i][0]+" and store="+ret[i][2],App.TransName);
+                // a line of one property and unit was posted to its own balance row (UpdateNote)
+                string pu = "";
+                if (ret[i][4] != "0" & ret[i][5] != "0") pu = " and prop=" + ret[i][4] + " and unit=" + ret[i][5];
+                string oldbal = DataAccess.ExecVal("select count(*) from bal where serial=" + ret[i][0]+" and store="+ret[i][2]+pu,App.TransName);
                 if ((oldbal != "") & (oldbal != "0"))
                 {
                     cmdText = "update bal set bal=bal" + cmdr +
                           ret[i][1]
-                           + " where serial=" + ret[i][0]+" and store="+ret[i][2];
+                           + " where serial=" + ret[i][0]+" and store="+ret[i][2]+pu;
                     trn.Add(cmdText);
                 }
                

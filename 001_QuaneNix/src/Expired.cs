@@ -69,7 +69,7 @@ namespace QuaneNix
 
             // An empty id is replaced by the serial of the enterprise row of type 86. The same
             // number is passed to Search.
-            if (Id == "")
+            if (Id == "" || Id == "0")
                 Id = DataAccess.ExecVal("select serial from enterprise where type=86", App.DataName);
         }
         void ShapGrid()

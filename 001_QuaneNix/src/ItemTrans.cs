@@ -788,7 +788,7 @@ namespace QuaneNix
                         // Received rows are written with typed 1. That flag is what makes the
                         // balance step below add instead of subtract.
                         sqs = "insert into itemcd(ref,id,[date],qty,item,store,typed,prop,price,total) values(" + Reference.Text + "," + Id + ",'" +DateTime.Parse(Edate.Text).ToString(App.DateFormat) + "'," +
-                            SqlNumber(Grid2.Rows[i].Cells[2].Value) + "," + Grid2.Rows[i].Tag.ToString() + "," + DataBase.GetComboSelection(Storef ) + "," + "1,0," + SqlNumber(Grid2.Rows[i].Cells[3].Value) + "," + SqlNumber(Grid2.Rows[i].Cells[4].Value) + ")";
+                            SqlNumber(Grid2.Rows[i].Cells[2].Value) + "," + Grid2.Rows[i].Tag.ToString() + "," + DataBase.GetComboSelection(Storet) + "," + "1,0," + SqlNumber(Grid2.Rows[i].Cells[3].Value) + "," + SqlNumber(Grid2.Rows[i].Cells[4].Value) + ")";
 
                         sqlAr.Add(sqs);
                     }
@@ -825,14 +825,14 @@ namespace QuaneNix
         {
             // update bal
 
-            List<List<string>> re = DataAccess.ExecQuary("select store,item,qty,itemx,qty,typed from itemcd where ref=" + Reference.Text + " and id=" + Id, App.TransName);
+            List<List<string>> re = DataAccess.ExecQuary("select store,item,qty,item,qty,typed from itemcd where ref=" + Reference.Text + " and id=" + Id, App.TransName);
             // This is the exact reverse of the save step: given quantities are added back and
             // received quantities are taken off again. It has to run before the itemcd rows are
             // deleted, because it reads them.
             for (int i = 1; i < re.Count; i++)
             {
-                if (re[i][5] == "0") DataAccess.Exec("update bal set bal=bal+" + re[i][2] + " where item=" + re[i][1] + " and store=" + re[i][0], App.TransName);
-                if (re[i][5] == "1") DataAccess.Exec("update bal set bal=bal-" + re[i][2] + " where item=" + re[i][1] + " and store=" + re[i][0], App.TransName);
+                if (re[i][5] == "0") DataAccess.Exec("update bal set bal=bal+" + re[i][2] + " where serial=" + re[i][1] + " and store=" + re[i][0], App.TransName);
+                if (re[i][5] == "1") DataAccess.Exec("update bal set bal=bal-" + re[i][2] + " where serial=" + re[i][1] + " and store=" + re[i][0], App.TransName);
             }
 
             //=========================================

@@ -49,7 +49,7 @@ namespace QuaneNix
             this.ShapGrid();
             this.Grid1.DoubleClick += new EventHandler(this.gridclick);
             this.Grid1.CellEndEdit += new DataGridViewCellEventHandler(this.gride);
-            this.Ctype.SelectedIndex = type - 3;
+            this.Ctype.SelectedIndex = type == 3 ? 0 : 1;
             this.Ctype.Enabled = false;
             this.Type = type.ToString();
             if (this.Type == "3")
@@ -290,7 +290,7 @@ namespace QuaneNix
             if (list.Count > 1)
             {
                 this.Reference.Text = rf;
-                this.Ctype.SelectedIndex = int.Parse(list[1][0]) - 3;
+                this.Ctype.SelectedIndex = list[1][0] == "3" ? 0 : 1;
                 this.Sdate.Value = DateTime.Parse(list[1][1]);
                 this.Edate.Value = DateTime.Parse(list[1][2]);
                 this.Description.Text = list[1][3];
@@ -375,7 +375,7 @@ namespace QuaneNix
                 DataAccess.Exec(string.Concat(textArray1), App.DataName);
                 textArray1 = new string[] { "delete from projdatad where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Type };
                 DataAccess.Exec(string.Concat(textArray1), App.DataName);
-                textArray1 = new string[] { "delete from projitems where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Type };
+                textArray1 = new string[] { "delete from projitems where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Ctype.SelectedIndex.ToString() };
                 DataAccess.Exec(string.Concat(textArray1), App.DataName);
                 this.Clear();
             }

@@ -1261,6 +1261,7 @@ namespace QuaneNix
 
 
                     }
+                    else TaxAble = 0;
 
 
 
@@ -2606,8 +2607,8 @@ namespace QuaneNix
 
 
 
-                // The loop stops only on an exact zero, which happens when a base fits the
-                // previous band exactly.
+                // The loop stops once the whole base has been taxed (the band that holds the
+                // remainder sets it to zero).
                 if (TaxAble == 0) break;
 
 
@@ -2633,6 +2634,7 @@ namespace QuaneNix
 
 
                 }
+                else TaxAble = 0;
 
 
 

@@ -373,7 +373,7 @@ namespace QuaneNix
 					// The button is disabled while the delete runs so a second click cannot start
 					// another delete.
 					this.Delete.Enabled = false;
-					Business.DeleteOffer(this.Reference.Text, App.CurOrdId, this.Type, 0);
+					Business.DeleteOffer(this.Reference.Text, this.Id, this.Type, 0);
 					this.Clear();
 					this.Delete.Enabled = true;
 				}

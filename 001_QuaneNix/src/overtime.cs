@@ -78,17 +78,17 @@ namespace QuaneNix
         }
 
         /// <summary>
-        /// Rows where either column 2 or column 3 is null or empty are left untouched.
+        /// Rows where either column 3 (start) or column 4 (end) is null or empty are left untouched.
         /// </summary>
         private void Calc()
         {
             for (int i = 0; i < Grid1.Rows.Count - 1; i++)
             {
-                if (Grid1.Rows[i].Cells[2].Value != null & Grid1.Rows[i].Cells[3].Value != null)
+                if (Grid1.Rows[i].Cells[3].Value != null & Grid1.Rows[i].Cells[4].Value != null)
                 {
-                    if (Grid1.Rows[i].Cells[2].Value.ToString() != "" & Grid1.Rows[i].Cells[3].Value.ToString() != "")
+                    if (Grid1.Rows[i].Cells[3].Value.ToString() != "" & Grid1.Rows[i].Cells[4].Value.ToString() != "")
                     {
-                        Grid1.Rows[i].Cells[4].Value = (double.Parse(Grid1.Rows[i].Cells[3].Value.ToString()) - double.Parse(Grid1.Rows[i].Cells[2].Value.ToString())).ToString();
+                        Grid1.Rows[i].Cells[5].Value = (double.Parse(Grid1.Rows[i].Cells[4].Value.ToString()) - double.Parse(Grid1.Rows[i].Cells[3].Value.ToString())).ToString();
                     }
                 }
             }

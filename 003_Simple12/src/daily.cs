@@ -1749,7 +1749,7 @@ namespace Simple12
   {
       panel5.Visible = false;
       Reference.Text = "";
-      Edate.Text=DateTime.Now.ToString();
+      Edate.Value = DateTime.Now;
       Chkno.Text = "";
       Debit.Text = "";
       Credit.Text = "";
@@ -1820,6 +1820,7 @@ namespace Simple12
          rec.Date = Edate.Value.ToString(App.DateFormat);
          rec.Id = DataBase.GetComboSelection(Cpos);
          rec.Type = DataBase.GetComboSelection(Ctype);
+         if (rec.Type == "") rec.Type = "0";
          rec.Commenet = Comment.Text;
          for (int r = 0; r < Grid1.Rows.Count - 1; r++)
          {

@@ -385,7 +385,7 @@ namespace Simple12
             // Clear runs before the unit selection is restored. This keeps any reset done inside
             // Clear from overwriting the chosen Cpos value.
             Clear();
-            DataBase.SetComboSelection(Cpos, id);
+            DataBase.SetComboSelection(Cpos, Id);
             // unit.txt, if present, overrides the unit chosen from id.
             if (File.Exists("unit.txt")) DataBase.SetComboSelection(Cpos, File.ReadAllText("unit.txt"));
             if (Cpos.Items.Count > 1) Cpos.Enabled = true;
@@ -459,9 +459,10 @@ namespace Simple12
                     {
                         int x = Grid1.Rows.Add();
                         Grid1.Rows[x].Cells[r].Value = items[0];
-                        // Cprice must hold a numeric selection or int.Parse throws. An unknown ref
-                        // still yields an Item, whose Serial is concatenated into SQL below.
-                        Item ii = Item.GetByRef(items[0], InvType, int.Parse(DataBase.GetComboSelection(Cprice)));
+                        // No price list chosen in Cprice gives 0. An unknown ref still yields an
+                        // Item, whose Serial is concatenated into SQL below.
+                        int tt = 0; int.TryParse(DataBase.GetComboSelection(Cprice), out tt);
+                        Item ii = Item.GetByRef(items[0], InvType, tt);
                         if (Lc == 1) { Grid1.Rows[x].Cells["netprice"].Value = DataAccess.ExecVal("select cprice from item where serial=" + ii.Serial, App.DataName); }
                         if (UseNotes == 0 & Grid1.Rows[x].Cells["store"].Tag == null)
                         {

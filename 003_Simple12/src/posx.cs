@@ -487,7 +487,7 @@ namespace Simple12
                 {
                     string rfx = Grid1.CurrentCell.Value.ToString();
                     Item dr = Item.GetByRef(rfx, Type);
-                    Grid1.CurrentRow.Tag = dr.Serial;
+                    Grid1.CurrentRow.Cells[0].Tag = dr.Serial;
                     Grid1.CurrentRow.Cells[1].Value = dr.Descx;
                     Grid1.CurrentRow.Cells[2].Value = dr.Price;
                     Grid1.CurrentRow.Cells[3].Value = "1";

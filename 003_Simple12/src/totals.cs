@@ -328,9 +328,8 @@ namespace Simple12
                         try
                         {
                             // A code shorter than the group code makes Substring throw. The catch
-                            // then skips that account and the loop moves on. The type is compared
-                            // with Ctype's Serial, not with Sys.
-                            if (SS[i].Type == ty.Serial & gcode == SS[i].Code.Substring(0, gcode.Length))
+                            // then skips that account and the loop moves on.
+                            if (SS[i].Type == Sys & gcode == SS[i].Code.Substring(0, gcode.Length))
                             {
                                 {
                                     {

@@ -119,6 +119,7 @@ namespace Simple12
 
                     Pa.Curr = Curr;
                     Pa.Rate = Rate;
+                    Pa.Id = treasury;
                     Pa.Save();
                     DataAccess.Exec("update sinv set pay=" + Pa.Ref + ",payid=" + treasury + " where ref=" + inv + " and id=" + id, App.TransName);
                     GetAll();
