@@ -14,3 +14,4 @@ create table subjectsd(description text(100),serial long,reference long);
 create table teachers(serial long,description text(100),reference long,descx text(100),ref long);
 create table teachsubj(reference long,lecture long,subject long,include long,certificate long);
 create table sgroup(reference long,description text(100));
+create table activities(reference long,description text(100));

@@ -2,7 +2,7 @@
 -- Tables the program reads and writes that its own start DDL (App.AlterAccess, medical/hotel.AlterAccess) does not create.
 create table acc(serial long,code text(50),descx text(100),year long,atype long,type long,curr long,ref text(50));
 create table accounts(serial long,description text(100),reference long,id long,groupd text(100),classd text(100));
-create table asset(date datetime,price double,dep long,serial long,ref text(50),code text(50),descx text(100));
+create table asset(date datetime,price double,dep double,serial long,ref text(50),code text(50),descx text(100));
 create table assetd(date datetime,amount double,[desc] text(100),serial long);
 create table auth(company long,serial long);
 create table codes(serial long,code text(50),qty double,price double,total double);
@@ -27,8 +27,8 @@ create table groupd(id long,pid text(50));
 create table gurantee(payee long,item long,serial long,ref long,id long);
 create table ibonus(qty double,bonus long,serial long);
 create table invprice(serial long,item long,pprice double,sprice double);
-create table iphase(serial long,serx long,descx text(100),time long,cost double,line long,ref long,[row] long);
-create table irow(ref long,serial long,serx long,descx text(100),formula long,quantity long);
+create table iphase(serial long,serx long,descx text(100),time double,cost double,line long,ref long,[row] long);
+create table irow(ref long,serial long,serx long,descx text(100),formula long,quantity double);
 create table irown(descx text(100),serial long,item long);
 create table item(pprice double,serial long,sprice double,store long,logistic text(100),discp double,discv double,
   addp long,addv long,taxp double,taxv double,type long,itype long,weight double,nweight long,[limit] double,

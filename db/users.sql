@@ -13,7 +13,7 @@ create table insure(salary double,taxf double,fixed long,dynamic long,serial lon
 create table itemtypes(ref long,descx text(100));
 create table langs(alld longtext,serial long);
 create table moved(dep long,sdate datetime,edate datetime,serial long);
-create table payroll(s1s long,s1e long,late double,hpm long,day long,cfi double,cdi double,pfi double,pdi double);
+create table payroll(s1s double,s1e double,late double,hpm long,day long,cfi double,cdi double,pfi double,pdi double);
 create table person(serial long,descx text(100),dep long,supervisor long,job long,sdate datetime,edate datetime,
   code text(50),bdate datetime,phone text(50),email text(100),serx long,updf long,delf long,adminf long,ptype long,
   ref long);

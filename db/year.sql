@@ -51,19 +51,24 @@ create table ordersd(price double,typed long,reference long,item long,qty double
 create table overtime(hn double,hv double,serial long,month long,hf long,ht long,day long,std text(4));
 create table papin(serial integer primary key autoincrement,payee long,amount double,rate double,date datetime,
   ret long,code text(50),payeex long,chkno text(100),ref long,id long,lc long,total double,curr long,bank long,
-  place long,payed long,paid long,bdesc text(100),comment text(250),edate datetime,day long,month long,std text(4),
+  place long,payed double,paid long,bdesc text(100),comment text(250),edate datetime,day long,month long,std text(4),
   box double,type long);
 create table papout(serial integer primary key autoincrement,payee long,amount double,rate double,date datetime,
   ret long,code text(50),payeex long,ref long,id long,chkno text(100),lc long,total double,curr long,bank long,
-  place long,payed long,paid long,bdesc text(100),comment text(250),edate datetime,day long,month long,std text(4),
+  place long,payed double,paid long,bdesc text(100),comment text(250),edate datetime,day long,month long,std text(4),
   box double,type long);
 create table pcredit(payee long,amount double,ref long,id long,comment text(250),staxv double,ataxv double,
-  dtaxv double,date datetime,chkno text(100),total double,discv double,stamp long,insure double,proj long);
+  dtaxv double,date datetime,chkno text(100),total double,discv double,stamp double,insure double,proj long,day long,
+  month long,std text(4));
 create table pcreditd(ref long,id long,serial long,descx text(100),comment text(250),tqty double,percent double,
-  qty double,totqty double,price double,stotal double,discp double,discv double,total double);
+  qty double,totqty double,price double,stotal double,discp double,discv double,total double,date datetime,
+  proj long,payee long);
 create table pdebit(comment text(250),id long,ref long,payee long,amount double,staxv double,ataxv double,
-  dtaxv double,date datetime,chkno text(100),descx text(100),total double,proj long);
-create table pdebitd(total double,serial long,qty double);
+  dtaxv double,date datetime,chkno text(100),descx text(100),total double,proj long,day long,month long,std text(4),
+  discv double,stamp double,insure double);
+create table pdebitd(total double,serial long,qty double,ref long,id long,date datetime,proj long,payee long,
+  descx text(100),comment text(250),tqty double,percent double,totqty double,price double,stotal double,discp double,
+  discv double);
 create table penalty(amount double,type long,person long,cmonth long,ref long,date datetime,value double);
 create table pinv(ref long,id long,payee long,pay long,amount double,date datetime,payid long,discv double,
   total double,store long,paid long,type long,staxv double,item long,comment text(250),pdesc text(100),ataxv double,
@@ -96,9 +101,11 @@ create table ppayout(payee long,amount double,rate double,date datetime,curr lon
 create table prod(ref long,id long,date datetime,cust long,ordref long,odate datetime,store long,[row] long,
   expense double,amount double,status long,month long,day long,std text(4));
 create table proddx(item long,qty double,store long,ref long,id long,date datetime,price double,prop long,unit long,
-  descx text(100),formula long,total double,[row] long,run long);
+  descx text(100),formula long,total double,[row] long,run long,prod long,odate datetime,month long,day long,
+  std text(4),cust long);
 create table proddy(item long,qty double,store long,ref long,id long,prop long,unit long,date datetime,
-  descx text(100),total double,price double,brk long);
+  descx text(100),total double,price double,brk long,prod long,odate datetime,month long,day long,std text(4),
+  cust long);
 create table rent(person long,ref long,date datetime,amount double);
 create table rentd(amount double,person long,month long,flag long,ref long);
 create table rma(item long,store long,date datetime);
@@ -174,3 +181,5 @@ create table packsd(ref long,id long,typed long,itemref long,item long,descx tex
   reference long);
 create table pickups(ref long,edate datetime,payee long,area long,address text(250),car long,driver long,
   descx text(250),amount double,flag long);
+create table calls(id long,ref long,payee long,item long,serial text(50),edate datetime,etype long,gaurantee long,
+  mcontract long,status text(250),person long,flag long,adate datetime,machine long);

@@ -160,14 +160,15 @@ public partial class App
         // pterms is created a few lines above without serial and flag. They are added here, so
         // this alter must stay after that create.
         DataAccess.Exec("alter table pterms add serial autoincrement,flag long", DataName);
-        DataAccess.Exec("alter table contractdue add flag log", DataName);
+        DataAccess.Exec("alter table contractdue add flag long", DataName);
 
-        // Rental contracts: rents is the header, and rentsd holds the due entries, with currency
-        // and payment type added by the following alters.
+        // Rental contracts: rents is the header, and rentsd holds the due entries, with currency,
+        // payment type and serial added by the following alters.
         DataAccess.Exec("create table rents(id long,ref long,descx text(250),sdate datetime,edate datetime,payee long,pdesc text(150),total double,amount double,actd text(100),insure double,ptype long,discv double,curr long,rate double,staxv double,ataxv double,dtaxv double)", DataName);
         DataAccess.Exec("create table rentsd(id long,ref long,descx text(250),payee long,pdesc text(150),amount double,edate datetime)", DataName);
         DataAccess.Exec("alter table rentsd add curr long,rate double", DataName);
         DataAccess.Exec("alter table rentsd add ptype long", DataName);
+        DataAccess.Exec("alter table rentsd add serial autoincrement", DataName);
         // contractDue is created here, and its currency, payment type and serial columns are added
         // right after. Because the create lists no serial column, the autoincrement serial can
         // only come from the alter at the end of this group.
@@ -211,7 +212,7 @@ public partial class App
         DataAccess.Exec("create table plcfg(id long,serial long,descx text(100),acc long,m1 double,m2 double,m3 double,m4 double,m5 double,m6 double,m7 double,m8 double,m9 double,m10 double,m11 double,m12 double)", DataName);
         DataAccess.Exec("create table itypes(serial long,descx text(100))", DataName);
 
-        DataAccess.Exec("create table salesord(id long,ref long,edate datetime,payee long,phone tet(50),pdesc tet(100),descx memo,amount double,pydate datetime,pyamount float,pycode text(50),bank long,prdate datetime,pramount double,prcode text(50),supp long,cdate datetime,camount double,ccode text(50),company long,address text(250),country text(50),comment text(250),flag long)",TransName);
+        DataAccess.Exec("create table salesord(id long,ref long,edate datetime,payee long,phone text(50),pdesc text(100),descx memo,amount double,pydate datetime,pyamount float,pycode text(50),bank long,prdate datetime,pramount double,prcode text(50),supp long,cdate datetime,camount double,ccode text(50),company long,address text(250),country text(50),comment text(250),flag long)",TransName);
         
         // This visitors table is in the user store. A different visitors table, with its own
         // columns, is created in AlDataName further down.

@@ -66,7 +66,7 @@ namespace QuaneNix
             // The label is null when the edit is cancelled, and then nothing is written.
             if (e.Label != null)
             {
-                DataAccess.Exec("update enterprise set descx='" + SqlText(e.Label) + "' where serial=" + item.Serial, App.DataName);
+                DataAccess.Exec("update enterprise set descx='" + SqlText(e.Label) + "' where serial=" + item.Serial, "pictures");
                 item.Description = e.Label;
             }
         }

@@ -769,7 +769,7 @@ namespace QuaneNix {
                         string DayDesc = DataAccess.ExecVal("select descx from gvac where date=" + App.PrepDate(Sdate), App.TransName);
                         if (DayDesc == "") {
                             ldays++;
-                            DayDesc = DataAccess.ExecVal("select ref from vac where person=" + empser + " and sdate>=" + App.PrepDate(Sdate) + " and edate<=" + App.PrepDate(Sdate), App.TransName);
+                            DayDesc = DataAccess.ExecVal("select ref from vac where person=" + empser + " and sdate<=" + App.PrepDate(Sdate) + " and edate>=" + App.PrepDate(Sdate), App.TransName);
                             if (DayDesc != "") days++;
                             else {
                                 string dt1 = DataAccess.ExecVal("select s1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
@@ -787,7 +787,7 @@ namespace QuaneNix {
                                     // Lateness is the clock-in value minus the shift start, both
                                     // read as hour.fraction numbers. A negative result is clamped
                                     // to zero so that early arrivals count as zero minutes.
-                                    string TLate = (double.Parse(dt1) - Sts).ToString(App.Format);
+                                    string TLate = (double.Parse(dt1) - Sts).ToString("0.00", CultureInfo.InvariantCulture);
                                     if (TLate.StartsWith("-")) TLate = "0";
                                     // The text is split at '.' into whole hours times 60 plus the
                                     // fraction digits times 60/100, with integer division. With a
@@ -843,7 +843,7 @@ namespace QuaneNix {
                     string DayDesc = DataAccess.ExecVal("select descx from gvac where date=" + App.PrepDate(Sdate), App.TransName);
                     if (DayDesc == "") {
                         ldays++;
-                        DayDesc = DataAccess.ExecVal("select ref from vac where serial=" + empser + " and sdate>=" + App.PrepDate(Sdate) + " and edate<=" + App.PrepDate(Sdate), App.TransName);
+                        DayDesc = DataAccess.ExecVal("select ref from vac where serial=" + empser + " and sdate<=" + App.PrepDate(Sdate) + " and edate>=" + App.PrepDate(Sdate), App.TransName);
                         if (DayDesc != "") ldd++;
                         else {
                             string dt1 = "";
@@ -870,7 +870,7 @@ namespace QuaneNix {
                                 // This follows the same hour.fraction conversion as GetAll: with a
                                 // two-decimal format, 9.30 minus 9 gives "0.30", which becomes 18
                                 // minutes.
-                                string TLate = (double.Parse(dt1) - Sts).ToString(App.Format);
+                                string TLate = (double.Parse(dt1) - Sts).ToString("0.00", CultureInfo.InvariantCulture);
                                 if (TLate.StartsWith("-")) TLate = "0";
                                 string[] t1 = TLate.Split(char.Parse("."));
                                 double ltime = 0;
@@ -884,10 +884,10 @@ namespace QuaneNix {
                                     Grid1.Rows[id].Cells[0].Value = Cemp.Text;
                                     Grid1.Rows[id].Cells[1].Value = Sdate.ToShortDateString();
                                     Grid1.Rows[id].Cells[2].Value = dt1;
-                                    Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select e1 from timed where serial=" + empser + " and edate=" + App.PrepDate(Sdate), App.TransName);
+                                    Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select e1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
                                     // With Check1 ticked, the leave time read from timed just
                                     // above is replaced by the latest logger entry with typed=1.
-                                    if (Check1.Checked) Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select etime from logger where typed=1 and serial=" + empser + " and date=" + App.PrepDate(Sdate) + "order by etime desc", App.TransName);
+                                    if (Check1.Checked) Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select etime from logger where typed=1 and serial=" + empser + " and edate=" + App.PrepDate(Sdate) + "order by etime desc", App.TransName);
                                     Grid1.Rows[id].Cells[4].Value = ltime.ToString(App.Format);
                                     Grid1.Rows[id].Cells[5].Value = Sdate.DayOfWeek;
                                     latdays++;
@@ -902,8 +902,8 @@ namespace QuaneNix {
                                         Grid1.Rows[id].Cells[0].Value = Cemp.Text;
                                         Grid1.Rows[id].Cells[1].Value = Sdate.ToShortDateString();
                                         Grid1.Rows[id].Cells[2].Value = dt1;
-                                        Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select e1 from timed where serial=" + empser + " and edate=" + App.PrepDate(Sdate), App.TransName);
-                                        if (Check1.Checked) Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select etime from logger where typed=1 and serial=" + empser + " and date=" + App.PrepDate(Sdate) + "order by etime desc", App.TransName);
+                                        Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select e1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
+                                        if (Check1.Checked) Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select etime from logger where typed=1 and serial=" + empser + " and edate=" + App.PrepDate(Sdate) + "order by etime desc", App.TransName);
                                         Grid1.Rows[id].Cells[5].Value = Sdate.DayOfWeek;
                                     }
                                 }
@@ -944,7 +944,7 @@ namespace QuaneNix {
                         List<List<string>> dt = DataAccess.ExecQuary("select serial,descx from person where dep=" + DataBase.GetComboSelection(Cunit), App.UserName);
                         for (int i1 = 1; i1 < dt.Count; i1++) {
                             empser = dt[i1][0];
-                            DayDesc = DataAccess.ExecVal("select ref from vac where person=" + empser + " and sdate>=" + App.PrepDate(Sdate) + " and edate<=" + App.PrepDate(Sdate), App.TransName);
+                            DayDesc = DataAccess.ExecVal("select ref from vac where person=" + empser + " and sdate<=" + App.PrepDate(Sdate) + " and edate>=" + App.PrepDate(Sdate), App.TransName);
                             if (DayDesc != "") ldd++;
                             else {
                                 string dt1 = "";
@@ -966,7 +966,7 @@ namespace QuaneNix {
                                     double Sts = double.Parse(s1s.Text);
                                     string CSts = DataAccess.ExecVal("select stime from person where serial=" + empser, App.UserName);
                                     if (CSts != "" & CSts != "0") Sts = double.Parse(CSts);
-                                    string TLate = (double.Parse(dt1) - Sts).ToString(App.Format);
+                                    string TLate = (double.Parse(dt1) - Sts).ToString("0.00", CultureInfo.InvariantCulture);
                                     if (TLate.StartsWith("-")) TLate = "0";
                                     string[] t1 = TLate.Split(char.Parse("."));
                                     double ltime = 0;
@@ -980,8 +980,8 @@ namespace QuaneNix {
                                         Grid1.Rows[id].Cells[0].Value = dt[i1][1];
                                         Grid1.Rows[id].Cells[1].Value = Sdate.ToShortDateString();
                                         Grid1.Rows[id].Cells[2].Value = dt1;
-                                        Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select e1 from timed where serial=" + empser + " and edate=" + App.PrepDate(Sdate), App.TransName);
-                                        if (Check1.Checked) Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select etime from logger where typed=1 and serial=" + empser + " and date=" + App.PrepDate(Sdate) + "order by etime desc", App.TransName);
+                                        Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select e1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
+                                        if (Check1.Checked) Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select etime from logger where typed=1 and serial=" + empser + " and edate=" + App.PrepDate(Sdate) + "order by etime desc", App.TransName);
                                         Grid1.Rows[id].Cells[4].Value = ltime.ToString(App.Format);
                                         Grid1.Rows[id].Cells[5].Value = Sdate.DayOfWeek;
                                         latdays++;

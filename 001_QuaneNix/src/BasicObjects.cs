@@ -175,6 +175,8 @@ namespace QuaneNix
             InitializeComponent();
             App.Rtl(this);
             ShapGrid();
+            // The salespeople, as the invoice screen lists them in its own csales.
+            DataBase.FillType(csales, "13");
         }
 
         /// <summary>

@@ -86,7 +86,7 @@ namespace QuaneNix
                                 if (Bals[i].Serial == Info[z][0])
                                 {
                                     r = 1;
-                                    if (Sign == "-") Bals[i].CBal += double.Parse(Info[z][1]);
+                                    if (Sign == "+") Bals[i].CBal += double.Parse(Info[z][1]);
                                     else Bals[i].CBal -= double.Parse(Info[z][1]);
                                     break;
                                 }
@@ -95,7 +95,7 @@ namespace QuaneNix
                             {
                                 Bal pal = new Bal();
                                 pal.Serial = Info[z][0];
-                                if (Sign == "-") pal.CBal += double.Parse(Info[z][1]);
+                                if (Sign == "+") pal.CBal += double.Parse(Info[z][1]);
                                 else pal.CBal -= double.Parse(Info[z][1]);
                                 Bals.Add(pal);
                             }

@@ -24,14 +24,14 @@ namespace QuaneNix
                 m = DataAccess.ExecVal("select count(*) from bal where serial=" + Data[1][0], App.TransName);
                 if (m != "" & m != "0")
                 {
-                    if (Type == 1) ss = "update bal set bal=bal-" + Data[1][1] + " where serial=" + Data[1][0];
+                    if (Type == 1 | Type == 4) ss = "update bal set bal=bal-" + Data[1][1] + " where serial=" + Data[1][0];
                     else ss = "update bal set bal=bal+" + Data[1][1] + " where serial=" + Data[1][0];
                     t.Add(ss);
                 }
                 else
                 {
                     string l = DataAccess.ExecVal("select type from enterprise where serial=" + Data[1][0], App.DataName);
-                    if (Type == 1) ss = "insert into bal(serial,typed,bal,start) values(" + Data[1][0] + "," + l + ",-" + Data[1][1] + ",0)";
+                    if (Type == 1 | Type == 4) ss = "insert into bal(serial,typed,bal,start) values(" + Data[1][0] + "," + l + ",-" + Data[1][1] + ",0)";
                     else ss = "insert into bal(serial,typed,bal,start) values(" + Data[1][0] + "," + l + "," + Data[1][1] + ",0)";
                     t.Add(ss);
                 }
@@ -122,8 +122,8 @@ namespace QuaneNix
             t.Add("delete from " + s2 + " where ref=" + Ref + " and id=" + Id);
             DataAccess.Exec(t, App.TransName);
 
-            if (Type == "2") Drecord(9, Id, Ref, "1", "1");
-            else Drecord(8, Id, Ref, "1", "1");
+            if (Type == "2") Drecord(9, Ref, Id, "1", "1");
+            else Drecord(8, Ref, Id, "1", "1");
         }
 
         public static void DeleteWorkOrder(string Ref, string Id, int opt)

@@ -82,7 +82,9 @@ namespace QuaneNix
                         trn.Add(cmdText);
                     }
 
-                    if (ret[1][2] != "")
+                    // pay holds the payee's type until a payment is linked (Invoice.Save), so
+                    // only a linked payment (pay and payid) is deleted.
+                    if ((ret[1][2] != "") & (ret[1][3] != ""))
                         DeletePayment(ret[1][2], ret[1][3], Type, 1);
 
                 }
@@ -704,6 +706,7 @@ namespace QuaneNix
                         Cost = Item.GetCurPrice(ret[i][0], ret[i][4]);
                         if (Cost == "0")
                             Cost = Item.GetAvPrice(ret[i][0]);
+                        avpr = Item.GetAvPrice(ret[i][0]);
                     }
                     else
                     {

@@ -21,6 +21,14 @@ namespace QuaneNix
             string condition = "";
             switch (Table)
             {
+                // The invoice lines move stock as UpdateInvoice posts them: qty+bonus, bundles
+                // through their parts.
+                case "pinvd":
+                case "rpinvd":
+                case "sinvd":
+                case "rsinvd":
+                case "ginvd":
+                case "rginvd":
                 case "prep":
                     items = DataAccess.ExecQuary("select item," + Store + ",prop,unit,sum(qty+bonus) from " + Table + Date + condition + " group by item," + Store + ",prop,unit", App.TransName);
                     // Every loop over a result starts at index 1, so row 0 of each ExecQuary

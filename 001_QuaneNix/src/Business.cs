@@ -29,15 +29,15 @@ namespace QuaneNix
             //restore and delete original record if exists
             {
                 List<List<string>> lst;
-                // Reads a previous invoice for this asset so its amount can be taken back off the
-                // supplier balance before the invoice is rebuilt; the "+" step near the end adds
-                // the new amount, so a rerun nets to one application.
-                lst = DataAccess.ExecQuary("select supp,amount from ainv where id=" + Id + " and serial=" + Serial + " and serx=" + Serx, App.TransName);
+                // Reads a previous invoice for this asset so its amount can be given back to the
+                // supplier balance before the invoice is rebuilt; the "-" step near the end takes
+                // the new amount off (as UpdateCsBals counts ainv), so a rerun nets to one application.
+                lst = DataAccess.ExecQuary("select payee,amount from ainv where id=" + Id + " and serial=" + Serial + " and serx=" + Serx, App.TransName);
                 // Row 0 of ExecQuary results is skipped and data is read from row 1, so a count of
                 // 1 or less means no matching row.
                 if (lst.Count > 1)
                 {
-                    DataAccess.Exec(Item.GetUpdateBal(lst[1][0], lst[1][1], "-"), App.TransName);
+                    DataAccess.Exec(Item.GetUpdateBal(lst[1][0], lst[1][1], "+"), App.TransName);
                 }
             }
             string Ref;
@@ -107,10 +107,10 @@ namespace QuaneNix
             //add balance if supplier
             {
                 List<List<string>> lst;
-                lst = DataAccess.ExecQuary("select supp,amount from ainv where id=" + Id + " and serial=" + Serial + " and serx=" + Serx, App.TransName);
+                lst = DataAccess.ExecQuary("select payee,amount from ainv where id=" + Id + " and serial=" + Serial + " and serx=" + Serx, App.TransName);
                 if (lst.Count > 1)
                 {
-                    DataAccess.Exec(Item.GetUpdateBal(lst[1][0], lst[1][1], "+"), App.TransName);
+                    DataAccess.Exec(Item.GetUpdateBal(lst[1][0], lst[1][1], "-"), App.TransName);
                 }
             }
             // The journal entry is booked even when no invoice was written; Ref may then be an
@@ -120,9 +120,9 @@ namespace QuaneNix
 
         public static void DelRecord(int ttype, string tref, string tid)
         {
-            // Journal rows are deleted only when dailyrecs.txt exists in the working directory;
-            // otherwise this call does nothing.
-            if (System.IO.File.Exists("dailyrecs.txt"))
+            // Journal rows are deleted under the same condition Drecord posts them: dailyrecs.txt
+            // exists in the working directory or App.Demo is nonzero; otherwise this call does nothing.
+            if (System.IO.File.Exists("dailyrecs.txt") | App.Demo != 0)
             {
                 // Types 13, 14, 24 and 25 are matched by cheque number instead of id and
                 // reference.

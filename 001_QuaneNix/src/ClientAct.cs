@@ -60,7 +60,7 @@ namespace QuaneNix
         {
             Grid1.Rows.Clear();
             string payee = DataBase.GetComboSelection(Cpayee);
-            if (payee == "") return;
+            if (payee == "0") return;
             List<List<string>> rs = DataAccess.ExecQuary("select ref,adate,edate,person,descx from clientact where id=" + Id + " and payee=" + payee + " order by adate", App.TransName);
             for (int i = 1; i < rs.Count; i++)
             {

@@ -66,12 +66,15 @@ namespace QuaneNix
         }
 
         /// <summary>
-        /// The Serial of the selected Item, "" when none is selected.
+        /// The Serial of the selected Item, "0" when none is selected.
         /// </summary>
         public static String GetComboSelection(ComboBox Comb)
         {
+            // Payee branch lists (Item.GetBranches) hold Branch records, keyed by their branch number.
+            Branch Br = Comb.SelectedItem as Branch;
+            if (Br != null) return Br.branch;
             Item It = Comb.SelectedItem as Item;
-            if (It == null) return "";
+            if (It == null) return "0";
             return It.Serial;
         }
 
@@ -84,7 +87,8 @@ namespace QuaneNix
             for (int i = 0; i < Comb.Items.Count && Index == -1; i++)
             {
                 Item It = Comb.Items[i] as Item;
-                if (It != null && It.Serial == Serial) Index = i;
+                Branch Br = Comb.Items[i] as Branch;
+                if ((It != null && It.Serial == Serial) || (Br != null && Br.branch == Serial)) Index = i;
             }
             Comb.SelectedIndex = Index;
         }
@@ -158,7 +162,7 @@ namespace QuaneNix
         public static String GetCurrRate(ComboBox Comb)
         {
             String Code = GetComboSelection(Comb);
-            if (Code == "") return "";
+            if (Code == "0") return "";
             return DataAccess.ExecVal("select rate from curr where code=" + Code, App.DataName);
         }
 

@@ -40,7 +40,7 @@ namespace QuaneNix
         {
             Grid1.Rows.Clear();
             string cash = DataBase.GetComboSelection(Ccash);
-            if (cash == "") return 0;
+            if (cash == "0") return 0;
             string day = App.PrepDate(Edate.Value.Date);
             double bal = D(DataAccess.ExecVal("select sum(amount*rate) from cashin where id=" + cash + " and [date]<" + day, App.TransName)) -
                 D(DataAccess.ExecVal("select sum(amount*rate) from cashout where id=" + cash + " and [date]<" + day, App.TransName));

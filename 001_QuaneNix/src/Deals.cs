@@ -43,7 +43,7 @@ namespace QuaneNix
         {
             Grid1.Rows.Clear();
             string payee = DataBase.GetComboSelection(Cpayee);
-            if (payee == "") return;
+            if (payee == "0") return;
             List<List<string>> rs = DataAccess.ExecQuary("select item,gcode,price,disc,qty from deals where serial=" + payee, App.DataName);
             for (int i = 1; i < rs.Count; i++)
             {
@@ -97,7 +97,7 @@ namespace QuaneNix
         private void Save_Click(object sender, EventArgs e)
         {
             string payee = DataBase.GetComboSelection(Cpayee);
-            if (payee == "") return;
+            if (payee == "0") return;
             Grid1.EndEdit();
             List<string> sqls = new List<string>();
             sqls.Add("delete from deals where serial=" + payee);

@@ -175,9 +175,9 @@ namespace QuaneNix
             }
 
             if (Type == "2")
-                Business.Drecord(9, Id, Ref, Curr, Rate);
+                Business.Drecord(9, Ref, Id, Curr, Rate);
             else
-                Business.Drecord(8, Id, Ref, Curr, Rate);
+                Business.Drecord(8, Ref, Id, Curr, Rate);
 
             LogAction.Add("92", "0", Id, Ref, "" + Title + "", Menu);// Transactions Log
         }

@@ -32,6 +32,18 @@ namespace QuaneNix
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.TextBox Email;
         private System.Windows.Forms.CheckBox Payroll;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.TextBox Salary;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.TextBox Taxf;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.TextBox Fixed;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.TextBox Dynamic;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.TextBox Vac;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.TextBox Vacx;
 
         protected override void Dispose(bool disposing)
         {
@@ -73,6 +85,18 @@ namespace QuaneNix
             this.label10 = new System.Windows.Forms.Label();
             this.Email = new System.Windows.Forms.TextBox();
             this.Payroll = new System.Windows.Forms.CheckBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.Salary = new System.Windows.Forms.TextBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.Taxf = new System.Windows.Forms.TextBox();
+            this.label13 = new System.Windows.Forms.Label();
+            this.Fixed = new System.Windows.Forms.TextBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.Dynamic = new System.Windows.Forms.TextBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.Vac = new System.Windows.Forms.TextBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.Vacx = new System.Windows.Forms.TextBox();
             this.Cap.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -302,6 +326,7 @@ namespace QuaneNix
             // Edate
             // 
             this.Edate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.Edate.ShowCheckBox = true;
             this.Edate.Location = new System.Drawing.Point(660, 275);
             this.Edate.Name = "Edate";
             this.Edate.Size = new System.Drawing.Size(130, 22);
@@ -366,12 +391,120 @@ namespace QuaneNix
             this.Payroll.TabIndex = 29;
             this.Payroll.Text = "payroll";
             // 
+            // label11
+            // 
+            this.label11.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label11.Location = new System.Drawing.Point(300, 450);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(120, 22);
+            this.label11.TabIndex = 30;
+            this.label11.Text = "salary";
+            // 
+            // Salary
+            // 
+            this.Salary.Location = new System.Drawing.Point(430, 450);
+            this.Salary.Name = "Salary";
+            this.Salary.Size = new System.Drawing.Size(130, 22);
+            this.Salary.TabIndex = 31;
+            // 
+            // label12
+            // 
+            this.label12.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label12.Location = new System.Drawing.Point(580, 450);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(80, 22);
+            this.label12.TabIndex = 32;
+            this.label12.Text = "taxfree";
+            // 
+            // Taxf
+            // 
+            this.Taxf.Location = new System.Drawing.Point(660, 450);
+            this.Taxf.Name = "Taxf";
+            this.Taxf.Size = new System.Drawing.Size(130, 22);
+            this.Taxf.TabIndex = 33;
+            // 
+            // label13
+            // 
+            this.label13.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label13.Location = new System.Drawing.Point(300, 485);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(120, 22);
+            this.label13.TabIndex = 34;
+            this.label13.Text = "insuref";
+            // 
+            // Fixed
+            // 
+            this.Fixed.Location = new System.Drawing.Point(430, 485);
+            this.Fixed.Name = "Fixed";
+            this.Fixed.Size = new System.Drawing.Size(130, 22);
+            this.Fixed.TabIndex = 35;
+            // 
+            // label14
+            // 
+            this.label14.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label14.Location = new System.Drawing.Point(580, 485);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(80, 22);
+            this.label14.TabIndex = 36;
+            this.label14.Text = "insured";
+            // 
+            // Dynamic
+            // 
+            this.Dynamic.Location = new System.Drawing.Point(660, 485);
+            this.Dynamic.Name = "Dynamic";
+            this.Dynamic.Size = new System.Drawing.Size(130, 22);
+            this.Dynamic.TabIndex = 37;
+            // 
+            // label15
+            // 
+            this.label15.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label15.Location = new System.Drawing.Point(300, 520);
+            this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(120, 22);
+            this.label15.TabIndex = 38;
+            this.label15.Text = "vacations";
+            // 
+            // Vac
+            // 
+            this.Vac.Location = new System.Drawing.Point(430, 520);
+            this.Vac.Name = "Vac";
+            this.Vac.Size = new System.Drawing.Size(130, 22);
+            this.Vac.TabIndex = 39;
+            // 
+            // label16
+            // 
+            this.label16.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.label16.Location = new System.Drawing.Point(580, 520);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(80, 22);
+            this.label16.TabIndex = 40;
+            this.label16.Text = "uprapt";
+            // 
+            // Vacx
+            // 
+            this.Vacx.Location = new System.Drawing.Point(660, 520);
+            this.Vacx.Name = "Vacx";
+            this.Vacx.Size = new System.Drawing.Size(130, 22);
+            this.Vacx.TabIndex = 41;
+            // 
             // Employee
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.ClientSize = new System.Drawing.Size(820, 520);
+            this.ClientSize = new System.Drawing.Size(820, 560);
+            this.Controls.Add(this.Vacx);
+            this.Controls.Add(this.label16);
+            this.Controls.Add(this.Vac);
+            this.Controls.Add(this.label15);
+            this.Controls.Add(this.Dynamic);
+            this.Controls.Add(this.label14);
+            this.Controls.Add(this.Fixed);
+            this.Controls.Add(this.label13);
+            this.Controls.Add(this.Taxf);
+            this.Controls.Add(this.label12);
+            this.Controls.Add(this.Salary);
+            this.Controls.Add(this.label11);
             this.Controls.Add(this.Payroll);
             this.Controls.Add(this.Email);
             this.Controls.Add(this.label10);

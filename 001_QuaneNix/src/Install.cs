@@ -64,7 +64,7 @@ namespace QuaneNix
         {
             Cref.Items.Clear();
             string payee = DataBase.GetComboSelection(Cpayee);
-            if (payee == "") return;
+            if (payee == "0") return;
             List<List<string>> rs = DataAccess.ExecQuary("select ref from install where payee=" + payee + " order by ref", App.TransName);
             for (int i = 1; i < rs.Count; i++) Cref.Items.Add(rs[i][0]);
         }
@@ -119,7 +119,7 @@ namespace QuaneNix
         {
             string payee = DataBase.GetComboSelection(Cpayee);
             int months;
-            if (payee == "" || !int.TryParse(Months.Text, out months) || months < 1)
+            if (payee == "0" || !int.TryParse(Months.Text, out months) || months < 1)
             {
                 MessageBox.Show("Choose Client");
                 return;

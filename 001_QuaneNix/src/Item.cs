@@ -24,7 +24,7 @@ namespace QuaneNix
         public string Way;
         public string Disc1;
         public string Disc2;
-        public string Limit;
+        public string Limit = "";
         public string Credit;
         public string Flag;
         public string Stax;

@@ -815,8 +815,11 @@ namespace QuaneNix
         {
             // The "R" format with the invariant culture always writes '.' as the decimal separator
             // and keeps full precision, whatever the user's locale. Input that is not numeric
-            // throws here, before anything is executed.
-            return double.Parse(value.ToString()).ToString("R", CultureInfo.InvariantCulture);
+            // throws here, before anything is executed. A zero total shows empty under App.Format
+            // ("#######.##"), and empty is saved as 0.
+            string text = value.ToString();
+            if (text == "") text = "0";
+            return double.Parse(text).ToString("R", CultureInfo.InvariantCulture);
         }
 
         //-----------------

@@ -9,7 +9,8 @@ namespace QuaneNix
     /// The list of payroll allowances (type 0, table allowd) or deductions (type 1, table discd)
     /// that the employee screen offers. A row keeps its ref, because salaryd and salarydd point at
     /// it; new rows take the next ref. Rows marked "all" apply to every employee and are not
-    /// offered for assignment one by one.
+    /// offered for assignment one by one. Value (below 1 a share of the basic salary, else an
+    /// amount), the lower and upper limits and the taxed part are the rule Payroll.Init reads.
     /// </summary>
     public class allowd : Form
     {
@@ -42,13 +43,15 @@ namespace QuaneNix
             all.HeaderText = Dictionary.GetProgLabell("all");
             all.Width = 60;
             Grid1.Columns.Add(all);
+            foreach (string n in new string[] { "value", "min", "max", "tax" })
+                Grid1.Columns[Grid1.Columns.Add("", Dictionary.GetProgLabell(n))].Width = 70;
             LoadGrid();
         }
 
         void LoadGrid()
         {
             Grid1.Rows.Clear();
-            List<List<string>> rs = DataAccess.ExecQuary("select ref,descx,typex,[all] from " + Table + " order by ref", App.UserName);
+            List<List<string>> rs = DataAccess.ExecQuary("select ref,descx,typex,[all],[value],llimit,ulimit,taxv from " + Table + " order by ref", App.UserName);
             for (int i = 1; i < rs.Count; i++)
             {
                 int r = Grid1.Rows.Add();
@@ -56,6 +59,7 @@ namespace QuaneNix
                 Grid1.Rows[r].Cells[1].Value = rs[i][1];
                 Grid1.Rows[r].Cells[2].Value = rs[i][2];
                 Grid1.Rows[r].Cells[3].Value = rs[i][3] == "1" || rs[i][3] == "True";
+                for (int c = 4; c < 8; c++) Grid1.Rows[r].Cells[c].Value = rs[i][c];
             }
         }
 
@@ -84,7 +88,14 @@ namespace QuaneNix
                 if (Grid1.Rows[i].Cells[2].Value != null) int.TryParse(Grid1.Rows[i].Cells[2].Value.ToString(), out typex);
                 string all = "0";
                 if (Grid1.Rows[i].Cells[3].Value is bool && (bool)Grid1.Rows[i].Cells[3].Value) all = "1";
-                sqls.Add("insert into " + Table + "(ref,descx,typex,[all]) values(" + rf + ",'" + desc.Replace("'", "''") + "'," + typex + "," + all + ")");
+                string[] rule = new string[4];
+                for (int c = 4; c < 8; c++)
+                {
+                    double v = 0;
+                    if (Grid1.Rows[i].Cells[c].Value != null) double.TryParse(Grid1.Rows[i].Cells[c].Value.ToString(), out v);
+                    rule[c - 4] = v.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                }
+                sqls.Add("insert into " + Table + "(ref,descx,typex,[all],[value],llimit,ulimit,taxv) values(" + rf + ",'" + desc.Replace("'", "''") + "'," + typex + "," + all + "," + string.Join(",", rule) + ")");
             }
             DataAccess.Exec(sqls, App.UserName);
             LoadGrid();
@@ -122,7 +133,7 @@ namespace QuaneNix
             this.Cap.Controls.Add(this.Head);
             this.Cap.Location = new System.Drawing.Point(12, 12);
             this.Cap.Name = "Cap";
-            this.Cap.Size = new System.Drawing.Size(500, 52);
+            this.Cap.Size = new System.Drawing.Size(720, 52);
             this.Cap.TabIndex = 0;
             // 
             // Head
@@ -140,7 +151,7 @@ namespace QuaneNix
             // 
             this.Cls.BackColor = System.Drawing.Color.Transparent;
             this.Cls.LinkColor = System.Drawing.Color.Maroon;
-            this.Cls.Location = new System.Drawing.Point(518, 3);
+            this.Cls.Location = new System.Drawing.Point(738, 3);
             this.Cls.Name = "Cls";
             this.Cls.Size = new System.Drawing.Size(30, 26);
             this.Cls.TabIndex = 1;
@@ -153,7 +164,7 @@ namespace QuaneNix
             this.Grid1.BackgroundColor = System.Drawing.Color.White;
             this.Grid1.Location = new System.Drawing.Point(12, 72);
             this.Grid1.Name = "Grid1";
-            this.Grid1.Size = new System.Drawing.Size(500, 320);
+            this.Grid1.Size = new System.Drawing.Size(720, 320);
             this.Grid1.TabIndex = 2;
             // 
             // Save
@@ -161,7 +172,7 @@ namespace QuaneNix
             this.Save.BackColor = System.Drawing.Color.DimGray;
             this.Save.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Save.ForeColor = System.Drawing.Color.White;
-            this.Save.Location = new System.Drawing.Point(429, 400);
+            this.Save.Location = new System.Drawing.Point(649, 400);
             this.Save.Name = "Save";
             this.Save.Size = new System.Drawing.Size(83, 46);
             this.Save.TabIndex = 3;
@@ -174,7 +185,7 @@ namespace QuaneNix
             this.Delete.BackColor = System.Drawing.Color.DimGray;
             this.Delete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Delete.ForeColor = System.Drawing.Color.White;
-            this.Delete.Location = new System.Drawing.Point(340, 400);
+            this.Delete.Location = new System.Drawing.Point(560, 400);
             this.Delete.Name = "Delete";
             this.Delete.Size = new System.Drawing.Size(83, 46);
             this.Delete.TabIndex = 4;
@@ -187,7 +198,7 @@ namespace QuaneNix
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.ClientSize = new System.Drawing.Size(554, 460);
+            this.ClientSize = new System.Drawing.Size(774, 460);
             this.Controls.Add(this.Delete);
             this.Controls.Add(this.Save);
             this.Controls.Add(this.Grid1);

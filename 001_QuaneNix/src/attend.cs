@@ -568,7 +568,8 @@ namespace QuaneNix
         /// </summary>
         private void SaveDay()
         {
-            for (int j = 0; j < Grid1.Rows.Count; j++)
+            // The grid's last row is its empty new row, which holds no person.
+            for (int j = 0; j < Grid1.Rows.Count - 1; j++)
             {
                 DataAccess.Exec("delete from timed where serial=" + Grid1.Rows[j].Tag.ToString() + " and date=" + App.PrepDate(Edate.Value), App.TransName);
 
@@ -819,7 +820,7 @@ namespace QuaneNix
         {
             this.Cursor = Cursors.WaitCursor;
 
-            for (int j = 0; j < Grid1.Rows.Count - 2; j++)
+            for (int j = 0; j < Grid1.Rows.Count - 1; j++)
             {
                 if (Grid1.Rows[j].Cells[2].Value == null)
                     Grid1.Rows[j].Cells[2].Value = "0";

@@ -45,7 +45,7 @@ namespace QuaneNix
         {
             Grid1.Rows.Clear();
             string emp = DataBase.GetComboSelection(Cemp);
-            if (emp == "") return;
+            if (emp == "0") return;
             List<List<string>> rs = DataAccess.ExecQuary("select ref,edate,descx,val from empbonus where person=" + emp + " order by edate", App.TransName);
             for (int i = 1; i < rs.Count; i++)
             {

@@ -147,9 +147,9 @@ namespace QuaneNix {
         private void DoMent() {
             double sum=0;
             string order="";
-            // The car is matched on payee here, while other<>0 in the query and cell 5 below use
-            // the other field, so the car filter and the car column come from different fields.
-            if (Ccar.SelectedIndex != -1) order = " and payee=" + DataBase.GetComboSelection(Ccar);
+            // The car of a maintenance invoice is its other field (as DoGeneral sums it); payee is
+            // the supplier shown in cell 3.
+            if (Ccar.SelectedIndex != -1) order = " and other=" + DataBase.GetComboSelection(Ccar);
 
             Grid1.Rows.Clear();
             List<List<string>> local;

@@ -461,8 +461,6 @@ namespace QuaneNix
                                         IT.Pprice = pprice;
                                         IT.Sprice = sprice;
                                         IT.Descx = Grid1.Rows[i].Cells[1].Value.ToString();
-                                        IT.Store = "184";
-                                        IT.Supp = "22155";
                                         IT.Save();
                                         string barcode = "";
                                         if (Grid1.Rows[i].Cells[6].Value != null)

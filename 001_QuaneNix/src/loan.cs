@@ -54,7 +54,7 @@ namespace QuaneNix
         {
             Grid1.Rows.Clear();
             string emp = DataBase.GetComboSelection(Cemp);
-            if (emp == "") return;
+            if (emp == "0") return;
             List<List<string>> rs = DataAccess.ExecQuary("select ref,[date],amount from rent where person=" + emp + " order by [date]", App.TransName);
             for (int i = 1; i < rs.Count; i++)
             {
@@ -106,7 +106,7 @@ namespace QuaneNix
         {
             string emp = DataBase.GetComboSelection(Cemp);
             int months;
-            if (emp == "" || !int.TryParse(Months.Text, out months) || months < 1 || D(Amount.Text) <= 0)
+            if (emp == "0" || !int.TryParse(Months.Text, out months) || months < 1 || D(Amount.Text) <= 0)
             {
                 MessageBox.Show("Choose Employee");
                 return;

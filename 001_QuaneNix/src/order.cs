@@ -97,7 +97,7 @@ namespace QuaneNix
         public int SType = 4;
         public int Depose = 0;
         public string Table = "porder";
-        private string Tabled = "";
+        private string Tabled = "porderd";
         public string CashId;
         public string Id;
         public int CurRef = 1;
@@ -1846,7 +1846,7 @@ namespace QuaneNix
             }
             else
             {
-                Cbal.Text = Item.GetBal(S.Serial);
+                Cbal.Text = Item.GetBalA(S.Serial);
                 if (S.Limit != "" & S.Limit != "0")
                 {
                     Amount.Tag = S.Limit;

@@ -323,6 +323,7 @@ namespace QuaneNix
                     apl.Modules.Add(new Mod(cfgs[i]));
                 }
             }
+            if (apl.Modules.Count == 0) apl.Modules.AddRange(App.CurApp.Modules);
 
             Tree1.Nodes.Clear();
 

@@ -47,7 +47,7 @@ namespace QuaneNix
         {
             Grid1.Rows.Clear();
             string emp = DataBase.GetComboSelection(Cemp);
-            if (emp == "") return;
+            if (emp == "0") return;
             List<List<string>> rs = DataAccess.ExecQuary("select ref,sdate,edate,days,typex from vac where person=" + emp + " order by sdate", App.TransName);
             for (int i = 1; i < rs.Count; i++)
             {
@@ -98,7 +98,7 @@ namespace QuaneNix
         private void Save_Click(object sender, EventArgs e)
         {
             string emp = DataBase.GetComboSelection(Cemp);
-            if (emp == "")
+            if (emp == "0")
             {
                 MessageBox.Show("Choose Employee");
                 return;

@@ -58,7 +58,7 @@ namespace Simple12
         {
             Grid1.Rows.Clear();
             string dep = DataBase.GetComboSelection(Cdep);
-            if (dep == "") return;
+            if (dep == "0") return;
             List<List<string>> rs = DataAccess.ExecQuary("select ser,actdesc,descx,sdate,edate,estimate,status from actassign where admin=" + dep + " order by sdate", App.TransName);
             for (int i = 1; i < rs.Count; i++)
             {

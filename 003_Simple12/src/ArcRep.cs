@@ -42,7 +42,7 @@ namespace Simple12
         {
             Grid1.Rows.Clear();
             string dep = DataBase.GetComboSelection(Cdep);
-            if (dep == "")
+            if (dep == "0")
             {
                 MessageBox.Show("Choose Departement");
                 return 0;

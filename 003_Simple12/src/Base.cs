@@ -1672,7 +1672,7 @@ namespace Simple12
                     frm = new Execution();
                     break;
                 case "06":
-                    frm = new Tinv();
+                    frm = new Execution(1);
                     break;
                 case "07":
                     frm = new ToursRep();

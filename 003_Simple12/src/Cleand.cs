@@ -150,6 +150,7 @@ namespace Simple12
             Users = App.GetIds("13");
             Sales.Tag = null;
             Payee.Tag = null;
+            Technicam.Tag = null;
         }
 
         private static string SqlText(string v)
@@ -798,7 +799,9 @@ namespace Simple12
             DateTime d = DateTime.Now;
             string l = d.Day.ToString();
             string m = d.Month.ToString();
-            string n = Dictionary.GetProgLabel("dryclean") + " " + Reference.Text;
+            string n = "Clean Invoice " + Reference.Text;
+            if (App.Lang == 0)
+                n = "فاتورة تنظيف " + Reference.Text;
             string am;
             n += " " + l + "-" + m + "/";
             am = DataAccess.ExecVal("select amount from cashin where comment='" + n + "'", App.TransName);
@@ -871,6 +874,7 @@ namespace Simple12
             {
                 if (Wind.Assert() && Reference.Text != "")
                 {
+                    UpdateInv("-");
                     DataAccess.Exec("delete from clean where ref=" + Reference.Text + " and id=" + Id, App.TransName);
                     DataAccess.Exec("delete from cleand where ref=" + Reference.Text + " and id=" + Id, App.TransName);
                     Clear();

@@ -614,6 +614,7 @@ namespace Simple12
                 wo.Total = Total.Text;
                 wo.Comment = Comment.Text;
                 wo.Phase = DataBase.GetComboSelection(Cprocess);
+                if (wo.Phase == "") wo.Phase = "0";
                 wo.Save();
                 // Save fills in the ref for a new order, which is copied back so a later Save or
                 // Delete targets the stored record.

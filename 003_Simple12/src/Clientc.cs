@@ -116,16 +116,16 @@ namespace Simple12
         }
         public string Save()
         {
-            if (Ref == "")
+            if (string.IsNullOrEmpty(Serial))
             {
-                Serial = Item.SaveNew(DataItem.GetTypeCode("35"), Descx, "35", "", "enterprise", App.DataName);
+                Serial = Item.SaveNew(DataItem.GetTypeCode("35"), Descx, "35", Ref, "enterprise", App.DataName);
                 Ref = DataAccess.ExecVal("select ref from enterprise where serial=" + SqlText.Num(Serial),App.DataName);
             }
             DataAccess.Exec("update enterprise set descx='" + SqlText.Esc(Descx) + "' where serial=" + SqlText.Num(Serial), App.DataName);
             DataAccess.Exec("delete from hotels where serial=" + SqlText.Num(Serial), App.AlDataName);
             string x = "insert into hotels(serial,ref,descx,disc,phone,esingle,edouble,nsingle,ndouble) values("+SqlText.Num(Serial)+",'"+SqlText.Esc(Ref)+"','" + SqlText.Esc(Descx) + "'," + SqlText.Num(Discount) + ",'" + SqlText.Esc(phone) + "'," + SqlText.Num(Esingle) + "," + SqlText.Num(Edouble) + "," + SqlText.Num(Nsingle) + "," + SqlText.Num(Ndouble) + ")";
             DataAccess.Exec(x, App.AlDataName);
-            return Ref;
+            return Serial;
         }
     }
     public class Client
@@ -154,16 +154,16 @@ namespace Simple12
         }
         public string Save()
         {
-            if (Ref == "")
+            if (string.IsNullOrEmpty(Serial))
             {
-                Serial = Item.SaveNew(DataItem.GetTypeCode("37"), Descx, "37", "", "enterprise", App.DataName);
+                Serial = Item.SaveNew(DataItem.GetTypeCode("37"), Descx, "37", Ref, "enterprise", App.DataName);
                 Ref = DataAccess.ExecVal("select ref from enterprise where serial=" + SqlText.Num(Serial), App.DataName);
             }
             DataAccess.Exec("update enterprise set descx='" + SqlText.Esc(Descx) + "' where serial=" + SqlText.Num(Serial), App.DataName);
             DataAccess.Exec("delete from clients where serial=" + SqlText.Num(Serial), App.AlDataName);
             string x = "insert into clients(serial,ref,descx,disc,phone) values(" + SqlText.Num(Serial) + ",'" + SqlText.Esc(Ref) + "','" + SqlText.Esc(Descx) + "'," + SqlText.Num(Discount) + ",'" + SqlText.Esc(phone) + "')";
             DataAccess.Exec(x, App.AlDataName);
-            return Ref;
+            return Serial;
         }
     }
 

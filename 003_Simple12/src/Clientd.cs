@@ -62,6 +62,7 @@ namespace Simple12
             enter.phone = Phone.Text;
 
             Serial.Text = enter.Save();
+            Ref.Text = enter.Ref;
             // Runs after Save so the account entry gets the serial Save returned, and before
             // Clear, which empties the fields it reads.
             App.UpdateAcc("37", Serial.Text, Ref.Text, Descx.Text);

@@ -338,6 +338,9 @@ namespace Simple12
                     nation = "0";
                 }
 
+                String Company = DataBase.GetComboSelection(Ccompany);
+                if (Company == "")
+                    Company = "0";
                 String Ss = "";
                 if (Serial.Text == "")
                 {
@@ -346,7 +349,7 @@ namespace Simple12
                                    "'" + Rdate.Value.ToString(App.DateFormat) + "'," + Ref.Tag.ToString() + ",'" +
                                   Esc(Descx.Text) + "'," + nation + "," + CurConf + "," + Cur + "," + Curv + "," + Reg.Serial + ",0," + Reg.Price + "," + Hotel + "," + Acc + "," +
                                   Atype + "," + Accfees + "," + Wshops + "," + Total.Text + ",0," + Amount.Text+","+
-                                  DataBase.GetComboSelection(Ccompany) + "," + Cover.Text + ",'" + Arrival.Value.ToString (App.DateFormat) + "','" + Departure.Value.ToString (App.DateFormat) + "'," + Days.ToString () + ",0,0)";
+                                  Company + "," + Cover.Text + ",'" + Arrival.Value.ToString (App.DateFormat) + "','" + Departure.Value.ToString (App.DateFormat) + "'," + Days.ToString () + ",0,0)";
                     DataAccess.Exec(Ss, App.AlDataName);
                     // The new serx is read back by conference and visitor, and the workshop rows
                     // below need it. If more than one subscription matches, the value returned
@@ -357,7 +360,7 @@ namespace Simple12
                 {
                     Ss = "update confsub set serial=" + Ref.Tag.ToString() + ",descx='" + Esc(Descx.Text) + "',nationality=" + nation + ",curr=" + Cur + ",rate=" + Curv + ",reg=" + Reg.Serial + ",rtype=0,regfees=" + Reg.Price + ",hotel=" + Hotel +
                         ",acc=" + Acc + ",atype=" + Atype + ",accfees=" + Accfees + ",workshopfees=" + Wshops + ",total=" + Total.Text + "" +
-                        ",amount=" + Amount.Text + ",company="+DataBase.GetComboSelection(Ccompany)+",cover="+Cover.Text+",arrival='" + Arrival.Value.ToString (App.DateFormat) + "',departure='" + Departure.Value.ToString (App.DateFormat) + "',nights=" + Days.ToString () + " where serx=" + Serial.Text;
+                        ",amount=" + Amount.Text + ",company="+Company+",cover="+Cover.Text+",arrival='" + Arrival.Value.ToString (App.DateFormat) + "',departure='" + Departure.Value.ToString (App.DateFormat) + "',nights=" + Days.ToString () + " where serx=" + Serial.Text;
 
                     DataAccess.Exec(Ss, App.AlDataName);
                 }

@@ -931,6 +931,10 @@ namespace Simple12
             string amount = Num(Amount.Text);
             string months = Num(Monthly.Text);
             string rate = Num(Rate.Text);
+            string acc = DataBase.GetComboSelection(Cacc);
+            if (acc == "") acc = "0";
+            string curr = DataBase.GetComboSelection(Curr);
+            if (curr == "") curr = "0";
 
             List<string> Qur = new List<string>();
             List<string> Qurs = new List<string>();
@@ -941,7 +945,7 @@ namespace Simple12
             Qur.Add("insert into contracts(id,ref,descx,[date],payee,pdesc,total,amount,discv,curr,rate,staxv,ataxv,dtaxv,months,sdate,edate,ptype,acc) values(" +
                   Id + "," +  refNo + ",'" + Description.Text.Replace("'", "''") + "','" + Date.Value.ToString(App.DateFormat) + "'," +
                   Payee.Tag.ToString() + ",'" + Pdescription.Text.Replace("'", "''") + "',"+
-                 amount + "," + amount + ",0,0,1,0,0,0,"+ months + ",'" + Sdate.Value.ToString(App.DateFormat) + "','" + Edate.Value.ToString(App.DateFormat)+"',"+fls+","+DataBase.GetComboSelection(Cacc)+")");
+                 amount + "," + amount + ",0,0,1,0,0,0,"+ months + ",'" + Sdate.Value.ToString(App.DateFormat) + "','" + Edate.Value.ToString(App.DateFormat)+"',"+fls+","+acc+")");
              
             // Count - 1 skips the grid's trailing new-row placeholder. If AllowUserToAddRows is
             // ever turned off, this would drop the last real row.
@@ -992,7 +996,7 @@ namespace Simple12
                         if (xe == "") xe = "0";
                         Qur.Add("insert into contractsd(id,ref,[date],payee,curr,rate,serial,iref,idesc,qty,price,labour,total,done) values(" +
                              Id+","+ refNo + ",'" + Date.Value.ToString(App.DateFormat) + "'," +
-                           Payee.Tag.ToString() + "," + DataBase.GetComboSelection(Curr) + "," + rate + "," +
+                           Payee.Tag.ToString() + "," + curr + "," + rate + "," +
                          Num(serial) + ",'" + x.Replace("'", "''") + "','" + y.Replace("'", "''") + "'," + Num(u) + "," + Num(v) + "," + Num(w) + "," + Num(z) + "," + Num(xe) + ")");
                     }
                     catch (Exception)
@@ -1170,6 +1174,15 @@ namespace Simple12
 
         private void Delete_Click(object sender, System.EventArgs e)
         {
+            if (Reference.Text != "" && Wind.Assert())
+            {
+                string refNo = Num(Reference.Text);
+                DataAccess.Exec("delete from contracts where ref=" + refNo, App.DataName);
+                DataAccess.Exec("delete from contractsd where ref=" + refNo, App.DataName);
+                DataAccess.Exec("delete from contractDue where ref=" + refNo, App.DataName);
+                Clear();
+                LoadAll();
+            }
            }
 
         private void Arcb_Click(object sender, EventArgs e)

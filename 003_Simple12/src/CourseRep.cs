@@ -142,7 +142,7 @@ namespace Simple12 {
             if (Ccourses.SelectedItem != null) {
                 W = " and course=" + DataBase.GetComboSelection(Ccourses);
             }
-            if (Pcode.Tag != null) W = " and payee=" + Pcode.Tag.ToString();
+            if (Pcode.Tag != null) W = " and client=" + Pcode.Tag.ToString();
             var TT = DataBase.GetComboSelection(Cteacher);
 
             var V = DataAccess.ExecQuary("select ref,descx,sdate,edate,price,course,teacher,client from pcourses where sdate>="

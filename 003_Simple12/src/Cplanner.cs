@@ -156,7 +156,7 @@ private void LoadAll()
                 for (int j = 1; j < 32; j++)
                 {
                     string x = "";
-                    var l2 = DataAccess.ExecQuary("select ref,shour,ehour,teacher from hallres where date=" + App.PrepDate(CurDate) + " order by shour", App.TransName);
+                    var l2 = DataAccess.ExecQuary("select ref,shour,ehour,teacher from hallres where date=" + App.PrepDate(CurDate) + " and room=" + d[i][0] + " order by shour", App.TransName);
                     for (int m = 1; m < l2.Count; m++)
                     {
                         String teacher = "";

@@ -242,7 +242,7 @@ namespace Simple12
                 Grid1.Rows[r].Cells[6].Value = App.AdjustDate(rs[i][5]);
                 Grid1.Rows[r].Cells[7].Value = rs[i][6];
             }
-            Count.Text = (rs.Count - 1).ToString();
+            Count.Text = Math.Max(rs.Count - 1, 0).ToString();
         }
         private void Go_Click(object sender, EventArgs e)
         {

@@ -23,6 +23,13 @@ namespace Simple12
             return "'" + SqlText(Value) + "'";
         }
 
+        // An optional list left unselected is stored as 0 (GetComboSelection gives "" for none).
+        private static string ComboSel(System.Windows.Forms.ComboBox Comb)
+        {
+            string Value = QuaneNix.DataBase.GetComboSelection(Comb);
+            return Value == "" ? "0" : Value;
+        }
+
         public void LoadNodess(System.Windows.Forms.TreeNode Tr)
         {
 
@@ -454,7 +461,7 @@ namespace Simple12
                     Suppl = IM.Serial;
                 }
                 string Itypes = "0";
-                if (typeflag == 1) Itypes = QuaneNix.DataBase.GetComboSelection(Itype);
+                if (typeflag == 1) Itypes = ComboSel(Itype);
                 else Itypes = Itype.SelectedIndex.ToString();
 
                 string SubType = "0";
@@ -491,7 +498,7 @@ namespace Simple12
                 QuaneNix.DataAccess.Exec(Qry, QuaneNix.App.DataName);
                 QuaneNix.DataAccess.ExecVal("update item set sdesc='" + SqlText(Sdesc.Text) + "' where serial=" + Serial.Text, QuaneNix.App.DataName);
                 QuaneNix.DataAccess.Exec("update item set cprice=" + SqlNumber(Cprice.Text) + ",nweight=" + SqlNumber(Nweight.Text) + ",weight=" + SqlNumber(Fweight.Text) + ",box=" + SqlNumber(Box.Text) + ",packet=" + SqlNumber(Packet.Text) +
-                    ",curr=" + QuaneNix.DataBase.GetComboSelection(Curr) + " where serial=" + Serial.Text, QuaneNix.App.DataName);
+                    ",curr=" + ComboSel(Curr) + " where serial=" + Serial.Text, QuaneNix.App.DataName);
                 QuaneNix.DataAccess.Exec("update enterprise set pprice=" + SqlNumber(Pprice.Text) + ",sprice=" + SqlNumber(Sprice.Text) + " where serial=" + Serial.Text, QuaneNix.App.DataName);
                 if (System.IO.File.Exists("notes.txt")) QuaneNix.DataAccess.ExecVal("update item set basic=" + SqlNumber(Box.Text) + " where serial=" + Serial.Text, QuaneNix.App.DataName);
             }
@@ -581,7 +588,7 @@ namespace Simple12
                 Sqlx.Add("delete from store where serial=" + Serial.Text);
                 Sqlx.Add("delete from logistic where store=" + Serial.Text);
                 string Qry = "insert into store(serial,ref,descx,code,[type],address,area) values(" +
-                    Serial.Text + ",'" + SqlText(Code.Text) + "','" + SqlText(Descx.Text) + "','" + SqlText(Ref.Text) + "'," + ItemTypes.SelectedIndex + ",'" + SqlText(Staddress.Text) + "'," + QuaneNix.DataBase.GetComboSelection(Starea) + ")";
+                    Serial.Text + ",'" + SqlText(Code.Text) + "','" + SqlText(Descx.Text) + "','" + SqlText(Ref.Text) + "'," + ItemTypes.SelectedIndex + ",'" + SqlText(Staddress.Text) + "'," + ComboSel(Starea) + ")";
                 Sqlx.Add(Qry);
 
                 for (int i = 0; i < StoreGrid.Rows.Count; i++)
@@ -622,7 +629,7 @@ namespace Simple12
             if (Rorder.Text == "") Rorder.Text = "0";
             string Qry = "insert into cust(serial,ref,descx,code,limit,credit,price,area,status,sales) values(" +
                 Serial.Text + ",'" + SqlText(Code.Text) + "','" + SqlText(Descx.Text) + "','" + SqlText(Ref.Text) + "'," + SqlNumber(Climit.Text) + "," + SqlNumber(Cperiod.Text) +
-                "," + (Prices.SelectedIndex + 1) + "," + QuaneNix.DataBase.GetComboSelection(Areas) + "," + Status + "," + QuaneNix.DataBase.GetComboSelection(Csales) + ")";
+                "," + (Prices.SelectedIndex + 1) + "," + ComboSel(Areas) + "," + Status + "," + ComboSel(Csales) + ")";
             Sqlx.Add(Qry);
             for (int i = 0; i < grid1.Rows.Count; i++)
             {

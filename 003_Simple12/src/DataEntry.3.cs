@@ -372,7 +372,6 @@ namespace Simple12
         {
             if (Tree1.SelectedNode == null)
                 Tree1.SelectedNode = Tree1.Nodes[0];
-            App.Demo = 0;
             string rpt = "adata.xml";
             if (App.RtlFlag == 0)
                 rpt = "ebal.xml";

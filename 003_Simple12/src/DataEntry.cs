@@ -268,6 +268,8 @@ namespace Simple12
 			Ref.KeyPress += new KeyPressEventHandler(refkey);
 			DataBase.FillType(Csales,"13");
 			DataBase.FillType(Areas,"14");
+			DataBase.FillType(Starea,"14");
+			DataBase.FillCurr(Curr);
 			// Tree1.Nodes[0] always exists here because InitTree adds the root node before this
 			// point.
 			if(Tree1.Nodes[0].Nodes.Count >1)

@@ -41,6 +41,7 @@ namespace Simple12
             Grid2.Columns[i].Width = 300;
 
             Grid2.CellBeginEdit += grid2e;
+            DataBase.FillType(Areas, "14");
 
             // The query result starts with a header row, so data begins at index 1. The same holds
             // in every loop over ExecQuary results here.
@@ -187,6 +188,8 @@ namespace Simple12
             }
 
             string reference = SqlNumber(Reference.Text);
+            string area = DataBase.GetComboSelection(Areas);
+            if (area == "") area = "0";
 
             string sql = "insert into dinv(id,ref,code,[date],payee,carrier,supp,area,address,status,pprice,sprice,invid,invref) values(";
             sql += Id + ",";
@@ -196,7 +199,7 @@ namespace Simple12
             sql += Pcode.Tag.ToString() + ",";
             sql += clientId + ",";
             sql += carrierId+ ",";
-            sql += DataBase.GetComboSelection(Areas) + ",'";
+            sql += area + ",'";
             sql += SqlText(Address.Text) + "',0,";
             sql += pprice + ",";
             sql += sprice + ",";

@@ -11,13 +11,27 @@ namespace Simple12
   {
     public int ChkFlag = 0;
     public string Id = "0";
-    public Execution()
+    // Mode 1 is the tours' client invoice: the client's lines (filed.payee) at the file's price,
+    // kept in tinv/tinvd and added to the client's balance. Mode 0 executes the agent's lines
+    // (filed.supp) at the agent's price in serexec/serexecd, taken off the agent's balance.
+    int Mode = 0;
+    string Tb = "serexec", Col = "supp", Sg = "-", Back = "+";
+    public Execution() : this(0) { }
+    public Execution(int mode)
     {
       InitializeComponent();
+      Mode = mode;
+      if (Mode == 1)
+      {
+        Tb = "tinv"; Col = "payee"; Sg = "+"; Back = "-";
+        label1.Tag = "العميل"; label1.Text = "client"; Head.Text = "toursinv";
+      }
       App.Rtl(this);
       ShapGrid();
       DataBase.FillType(Cservices, "24");
-      DataBase.FillType(Cpayee, "26");
+      DataBase.FillType(Cpayee, Mode == 1 ? "5" : "26");
+      DataBase.FillCurr(Curr);
+      if (Curr.Items.Count > 0) Curr.SelectedIndex = 0;
       Grid1.CellEndEdit += new DataGridViewCellEventHandler(gride);
       Grid1.DoubleClick += new EventHandler(gridclick);
       Disc.KeyPress += new KeyPressEventHandler(disck);
@@ -97,15 +111,15 @@ namespace Simple12
         int chk = 0;
         // The query result includes a leading header row, so data starts at index 1 and Count > 1
         // means at least one match. Lines whose filed flag is 0 and that match the current service
-        // and supplier are the only ones fetched.
+        // and supplier (the client in mode 1) are the only ones fetched.
         List<List<string>> QR = IsNum(rf) ?
-          DataAccess.ExecQuary("select payee,sid,price,qty,nights,total from filed where flag=0 and ref=" + rf + " and service=" + ser + " and supp=" + sup, App.TransName)
+          DataAccess.ExecQuary("select payee,sid,price,qty,nights,total from filed where flag=0 and ref=" + rf + " and service=" + ser + " and " + Col + "=" + sup, App.TransName)
           : new List<List<string>>();
         if (QR.Count > 1)
         {
-          // A line is skipped if serexecd already holds this file number, service and sid. This
-          // keeps the same supplier line from being executed twice.
-          string QR1 = DataAccess.ExecVal("select ref from serexecd where fileno='" + rf.Replace("'", "''") + "' and service=" + ser + " and sid=" + QR[1][1], App.TransName);
+          // A line is skipped if serexecd (tinvd) already holds this file number, service and sid.
+          // This keeps the same line from being executed (invoiced) twice.
+          string QR1 = DataAccess.ExecVal("select ref from " + Tb + "d where fileno='" + rf.Replace("'", "''") + "' and service=" + ser + " and sid=" + QR[1][1], App.TransName);
           if (QR1 == "")
           {
             // chk records that the current row has been filled. Any later matching lines must then
@@ -114,10 +128,15 @@ namespace Simple12
             // The price lookup tries the agent-specific price first and falls back to the
             // service's list price. If neither exists it uses 1, so the line total is never
             // multiplied by an empty value.
-            string pric = DataAccess.ExecVal("select pprice from agentd where serial=" + sup + " and service=" + ser + " and id=" + QR[1][1], App.DataName);
+            // In mode 1 the client is invoiced at the price the file holds for the line.
+            string pric = QR[1][2];
+            if (Mode == 0)
+            {
+            pric = DataAccess.ExecVal("select pprice from agentd where serial=" + sup + " and service=" + ser + " and id=" + QR[1][1], App.DataName);
             if (pric == "" || pric == "0")
               pric = DataAccess.ExecVal("select pprice from servicesd where serial=" + ser + " and id=" + QR[1][1], App.DataName);
             if (pric == "") pric = "1";
+            }
             Grid1.CurrentRow.Cells[1].Tag = QR[1][0];
             Grid1.CurrentRow.Cells[2].Tag = QR[1][1];
             Grid1.CurrentRow.Cells[1].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + QR[1][0], App.DataName);
@@ -132,13 +151,17 @@ namespace Simple12
         {
           for (int i = 2; i < QR.Count; i++)
           {
-            string QR1 = DataAccess.ExecVal("select ref from serexecd where fileno='" + rf.Replace("'", "''") + "' and service=" + ser + " and sid=" + QR[i][1], App.TransName);
+            string QR1 = DataAccess.ExecVal("select ref from " + Tb + "d where fileno='" + rf.Replace("'", "''") + "' and service=" + ser + " and sid=" + QR[i][1], App.TransName);
             if (QR1 == "")
             {
-              string pric = DataAccess.ExecVal("select pprice from agentd where serial=" + sup + " and service=" + ser + " and id=" + QR[i][1], App.DataName);
+              string pric = QR[i][2];
+              if (Mode == 0)
+              {
+              pric = DataAccess.ExecVal("select pprice from agentd where serial=" + sup + " and service=" + ser + " and id=" + QR[i][1], App.DataName);
               if (pric == "" || pric == "0")
                 pric = DataAccess.ExecVal("select pprice from servicesd where serial=" + ser + " and id=" + QR[i][1], App.DataName);
               if (pric == "") pric = "1";
+              }
               // The first unexecuted line reuses the row being edited. Each later one gets a new
               // row. With three matches where the first is already executed, the second fills the
               // current row and the third adds a row.
@@ -253,7 +276,7 @@ namespace Simple12
     private void InvSearch_Click(object sender, EventArgs e)
     {
       TextBox t = new TextBox();
-      Search frm = new Search(6661, Id, t); frm.ShowDialog();
+      Search frm = new Search(Mode == 1 ? 6662 : 6661, Id, t); frm.ShowDialog();
       if (t.Text != "") GetRec(t.Text);
     }
     #endregion
@@ -264,7 +287,7 @@ namespace Simple12
       ChkFlag = 1;
       Clear();
       List<List<string>> QR = IsNum(rf) ?
-        DataAccess.ExecQuary("select payee,service,comment,total,discv,staxv,amount,curr,rate,date from serexec where ref=" + rf + " and id=" + Id, App.TransName)
+        DataAccess.ExecQuary("select payee,service,comment,total,discv,staxv,amount,curr,rate,date from " + Tb + " where ref=" + rf + " and id=" + Id, App.TransName)
         : new List<List<string>>();
       if (QR.Count > 1)
       {
@@ -281,7 +304,7 @@ namespace Simple12
         Edate.Value = DateTime.Parse(QR[1][9]);
         
         QR =
-           DataAccess.ExecQuary("select fileno,payee,service,sid,price,qty,nights,total from serexecd where ref=" + rf + " and id=" + Id, App.TransName);
+           DataAccess.ExecQuary("select fileno,payee,service,sid,price,qty,nights,total from " + Tb + "d where ref=" + rf + " and id=" + Id, App.TransName);
         for (int i89 = 1; i89 < QR.Count; i89++)
         {
           int i = Grid1.Rows.Add();
@@ -314,24 +337,25 @@ namespace Simple12
       {
         // A new reference is one past the highest reference under this Id, starting at 1 when none
         // exist.
-        string rf = DataAccess.ExecVal("select max(ref) from serexec where id=" + Id, App.TransName);
+        string rf = DataAccess.ExecVal("select max(ref) from " + Tb + " where id=" + Id, App.TransName);
         if (rf == "") Reference.Text = "1"; else Reference.Text = (int.Parse(rf) + 1).ToString();
       }
       else
       {
-        string am = DataAccess.ExecVal("select amount from serexec  where id=" + Id +" and ref=" + Reference.Text, App.TransName);
+        string am = DataAccess.ExecVal("select amount from " + Tb + "  where id=" + Id +" and ref=" + Reference.Text, App.TransName);
         // When an existing record is re-saved, its old amount is added back to the agent's balance
-        // before the record is deleted and rewritten. The new amount is then subtracted, so the
+        // (taken off the client's in mode 1) before the record is deleted and rewritten. The new
+        // amount is then posted with the opposite sign, so the
         // balance moves only by the difference.
-        if (am != "" && am != "0") SQ.Add(Item.GetUpdateBal(Pcode.Tag.ToString(), am, "+"));
+        if (am != "" && am != "0") SQ.Add(Item.GetUpdateBal(Pcode.Tag.ToString(), am, Back));
       }
       // Empty discount or tax is stored as 0 so the insert statement has a value in every
       // position.
       if (Disc.Text == "") Disc.Text = "0";
       if (Stax.Text == "") Stax.Text = "0";
-      SQ.Add("delete from serexec where id=" + Id +" and ref=" + Reference.Text);
-      SQ.Add("delete from serexecd where id=" + Id +" and ref=" + Reference.Text);
-      string SS = "insert into serexec(id,ref,payee,[date],service,comment,total,discv,staxv,amount,curr,rate) values(" 
+      SQ.Add("delete from " + Tb + " where id=" + Id +" and ref=" + Reference.Text);
+      SQ.Add("delete from " + Tb + "d where id=" + Id +" and ref=" + Reference.Text);
+      string SS = "insert into " + Tb + "(id,ref,payee,[date],service,comment,total,discv,staxv,amount,curr,rate) values(" 
         + Id + "," + Reference.Text + "," +
       Pcode.Tag.ToString() + ",'" + Edate.Value.ToString(App.DateFormat) + "'," +
       Scode.Tag.ToString() + ",'" + Comment.Text.Replace("'", "''") + "'," + Total.Text + "," + Disc.Text + "," + Stax.Text + "," + Amount.Text + "," +
@@ -344,7 +368,7 @@ namespace Simple12
         if (Grid1.Rows[i].Cells[1].Tag != null && Grid1.Rows[i].Cells[2].Tag != null)
         {
           if (Grid1.Rows[i].Cells[0].Value == null) Grid1.Rows[i].Cells[0].Value = "0";
-          SS = "insert into serexecd(id,ref,fileno,payee,service,sid,price,qty,nights,total) values("
+          SS = "insert into " + Tb + "d(id,ref,fileno,payee,service,sid,price,qty,nights,total) values("
             + Id + "," + Reference.Text + "," +
           "'" + Grid1.Rows[i].Cells[0].Value.ToString().Replace("'", "''") + "'," + Grid1.Rows[i].Cells[1].Tag.ToString() + "," +
             DataBase.GetComboSelection(Cservices) + "," + Grid1.Rows[i].Cells[2].Tag.ToString() + "," +
@@ -353,9 +377,9 @@ namespace Simple12
           SQ.Add(SS);
         }
       }
-      SQ.Add(Item.GetUpdateBal(Pcode.Tag.ToString(), Amount.Text, "-"));
+      SQ.Add(Item.GetUpdateBal(Pcode.Tag.ToString(), Amount.Text, Sg));
       // All statements go to the database in one call, in this order: balance restore, deletes,
-      // header insert, line inserts, balance debit.
+      // header insert, line inserts, balance posting.
       DataAccess.Exec(SQ, App.TransName);
     }
 
@@ -364,7 +388,9 @@ namespace Simple12
       bool chk = true;
       string mass;
       if (Pcode.Tag == null)
-      { mass = "Agent Not Defined"; if (App.Lang == 0) mass = "يجب تجديد الوكيل"; MessageBox.Show(mass); chk = false; }
+      { mass = "Agent Not Defined"; if (App.Lang == 0) mass = "يجب تجديد الوكيل";
+        if (Mode == 1) { mass = "Client Not Defined"; if (App.Lang == 0) mass = "يجب تجديد العميل"; }
+        MessageBox.Show(mass); chk = false; }
       if (Scode.Tag == null)
       { mass = "Service Not Defined"; if (App.Lang == 0) mass = "يجب تجديد الخدمة"; MessageBox.Show(mass); chk = false; }
       // A count of 1 means only the new-row placeholder exists, so there are no lines.
@@ -446,12 +472,12 @@ namespace Simple12
       if (Reference.Text != "" && IsNum(Reference.Text))
       {
         List<string> SQ = new List<string>();
-        string am = DataAccess.ExecVal("select amount from serexec  where id=" + Id +" and ref=" + Reference.Text, App.TransName);
-        // The agent is credited back the stored amount before the header and its lines are
-        // removed.
-        if (am != "" && am != "0") SQ.Add(Item.GetUpdateBal(Pcode.Tag.ToString(), am, "+"));
-        SQ.Add("delete from serexec where id=" + Id +" and ref=" + Reference.Text);
-        SQ.Add("delete from serexecd where id=" + Id +" and ref=" + Reference.Text);
+        string am = DataAccess.ExecVal("select amount from " + Tb + "  where id=" + Id +" and ref=" + Reference.Text, App.TransName);
+        // The stored amount is put back on the agent's balance (taken off the client's in mode 1)
+        // before the header and its lines are removed.
+        if (am != "" && am != "0") SQ.Add(Item.GetUpdateBal(Pcode.Tag.ToString(), am, Back));
+        SQ.Add("delete from " + Tb + " where id=" + Id +" and ref=" + Reference.Text);
+        SQ.Add("delete from " + Tb + "d where id=" + Id +" and ref=" + Reference.Text);
         DataAccess.Exec(SQ, App.TransName);
         Clear();
       }

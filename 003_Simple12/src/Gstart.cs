@@ -142,7 +142,7 @@ namespace Simple12
                 string serial = grid1.Rows[i].Tag.ToString();
                 // An empty result means the store has no row for this item yet, so the insert
                 // branch runs.
-                string g = DataAccess.ExecVal("select ref from goldb where serial=" + serial + " and store=" + store, App.TransName);
+                string g = DataAccess.ExecVal("select serial from goldb where serial=" + serial + " and store=" + store, App.TransName);
                 string no = grid1.Rows[i].Cells[2].Value.ToString();
                 string w = grid1.Rows[i].Cells[3].Value.ToString();
                 string p = grid1.Rows[i].Cells[4].Value.ToString();

@@ -117,7 +117,7 @@ namespace Simple12
                 }
                 if (Reference.Text == "")
                 {
-                    string max = DataAccess.ExecVal("select max(ref) from loan", App.DataName);
+                    string max = DataAccess.ExecVal("select max(ref) from trust", App.DataName);
                     if (max != "") Reference.Text = (int.Parse(max) + 1).ToString();
                     else Reference.Text = "1";
                 }

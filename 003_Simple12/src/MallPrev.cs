@@ -284,7 +284,7 @@ namespace Simple12
                 }
                 else Grid1.Rows[r].DefaultCellStyle.BackColor = System.Drawing.Color.LightYellow;
             }
-            Count.Text = (rs.Count - 1).ToString();
+            Count.Text = Math.Max(rs.Count - 1, 0).ToString();
             Rented.Text = rented.ToString();
         }
         private void Go_Click(object sender, EventArgs e)

@@ -511,7 +511,7 @@ namespace Simple12
 						if(Radio2.Checked)
 						{
 							DataAccess.Exec(Item.GetUpdateBal(Grid1.Rows[i].Tag.ToString(),DataBase.GetComboSelection(Cstore),qty.ToString(),"+"),App.TransName);
-							DataAccess.Exec(Item.GetUpdateBal(Payee.Tag.ToString(),DataBase.GetComboSelection(Cstore),amt.ToString(),"-"),App.TransName);
+							DataAccess.Exec(Item.GetUpdateBal(Payee.Tag.ToString(),amt.ToString(),"-"),App.TransName);
 						}
 					}
 				}

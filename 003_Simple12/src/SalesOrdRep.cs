@@ -55,7 +55,7 @@ namespace Simple12
             pro = 0; if (Data[i][5] != "") pro += double.Parse(Data[i][5]);
                      if (Data[i][6] != "") pro += double.Parse(Data[i][6]);
             Grid1.Rows[j].Cells[5].Value = pro.ToString(App.Format);
-            Grid1.Rows[j].Cells[6].Value = (double.Parse(Data[i][4]) - pro).ToString(App.Format);
+            Grid1.Rows[j].Cells[6].Value = ((Data[i][4] != "" ? double.Parse(Data[i][4]) : 0) - pro).ToString(App.Format);
             if (Data[i][6] != "" & Data[i][6] != "0") Grid1.Rows[j].Cells[7].Value = Dictionary.GetProgLabel("freight");
             // This runs after the freight check, so when both costs are nonzero the status shows
             // purchase.

@@ -445,7 +445,7 @@ namespace Simple12
         public void GetRec(string rf)
         {
             Clear();
-            List<List<string>> rs = DataAccess.ExecQuary("select descx,ref,sales,edate,monthly,deposit,raise,flag,boked from bids where serial=" + Num(rf), App.TransName);
+            List<List<string>> rs = DataAccess.ExecQuary("select descx,ref,sales,edate,monthly,deposit,[raise],flag,boked from bids where serial=" + Num(rf), App.TransName);
             if (rs.Count > 1)
             {
                 Reference.Text = rf;

@@ -254,7 +254,7 @@ namespace Simple12
                 Grid1.Rows[r].Cells[4].Value = DataAccess.ExecVal("select sum(degree) from evals where applicant=" + rs[i][0], App.TransName);
                 Grid1.Rows[r].Cells[5].Value = rs[i][4] == "1" ? Dictionary.GetProgLabel("yes") : Dictionary.GetProgLabel("no");
             }
-            Count.Text = (rs.Count - 1).ToString();
+            Count.Text = Math.Max(rs.Count - 1, 0).ToString();
         }
         private void Go_Click(object sender, EventArgs e)
         {

@@ -1717,7 +1717,6 @@ namespace Simple12
 
         private void Print_Click(object sender, EventArgs e)
         {
-            App.Demo = 0;
             // The report layout file depends on text direction, using abalance.xml for
             // right-to-left and ebalance.xml otherwise.
             string s = "abalance.xml";

@@ -600,18 +600,22 @@ namespace Simple12
                 return;
             }
 
+            string area = DataBase.GetComboSelection(Carea);
+            if (area == "") area = "0";
+            string driver = DataBase.GetComboSelection(Cperson);
+            if (driver == "") driver = "0";
             List<string> M = new List<string>();
             M.Add("delete from caroper where id=" + Id + " and ref=" + Reference.Text);
             M.Add("delete from caroperd where id=" + Id + " and ref=" + Reference.Text);
             string s = "insert into caroper(id,ref,[date],car,way,comment,amount,driver) values(" + Id + "," + Reference.Text + ",";
-            s = s + "'" + Edate.Value.ToString(App.DateFormat) + "'," + DataBase.GetComboSelection(Ccar) + "," + DataBase.GetComboSelection(Carea) + ",'" + Comment.Text.Replace("'", "''") + "'," + Amount.Text + "," + DataBase.GetComboSelection(Cperson) + ")";
+            s = s + "'" + Edate.Value.ToString(App.DateFormat) + "'," + DataBase.GetComboSelection(Ccar) + "," + area + ",'" + Comment.Text.Replace("'", "''") + "'," + Amount.Text + "," + driver + ")";
             M.Add(s);
             for (int i = 0; i < grid1.Rows.Count - 1; i++)
             {
                 if (grid1.Rows[i].Tag != null)
                 {
                     s = "insert into caroperd(id,ref,[date],car,area,way,price,qty,total) values(" + Id + "," + Reference.Text + ",'" + Edate.Value.ToString(App.DateFormat) + "',";
-                    s = s + DataBase.GetComboSelection(Ccar) + "," + DataBase.GetComboSelection(Carea) + "," + grid1.Rows[i].Tag.ToString() + "," + SqlNum(grid1.Rows[i].Cells[1].Value) + "," + SqlNum(grid1.Rows[i].Cells[2].Value) + "," + SqlNum(grid1.Rows[i].Cells[3].Value) + ")";
+                    s = s + DataBase.GetComboSelection(Ccar) + "," + area + "," + grid1.Rows[i].Tag.ToString() + "," + SqlNum(grid1.Rows[i].Cells[1].Value) + "," + SqlNum(grid1.Rows[i].Cells[2].Value) + "," + SqlNum(grid1.Rows[i].Cells[3].Value) + ")";
                     M.Add(s);
                 }
             }

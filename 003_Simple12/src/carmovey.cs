@@ -154,6 +154,13 @@ namespace Simple12
             FillAll();
         }
         
+        // An optional list left unselected is stored as 0 (GetComboSelection gives "" for none).
+        static string ComboSel(ComboBox c)
+        {
+            string s = DataBase.GetComboSelection(c);
+            return s == "" ? "0" : s;
+        }
+
         void SaveRec()
         {
             
@@ -198,7 +205,7 @@ namespace Simple12
                     if (Amount.Text == "") Amount.Text = "0";
                     // typed stores Ctype.SelectedIndex: 0 cash, 1 credit, 2 settlement, or -1 when
                     // nothing is chosen. GetRec restores it by index.
-                    mysql.Add("insert into caroper(id,ref,[date],car,area,[way],[driver],payee,fees,total,staxv,amount,comment,[owner],[fault],brand,typed,flyno) values(" + Id + "," + Reference.Text + ",'" + Edate.Value.ToString(App.DateFormat) + "'," + DataBase.GetComboSelection(Ccar) + "," + DataBase.GetComboSelection(Carea) + "," + DataBase.GetComboSelection(Careax) + "," + DataBase.GetComboSelection(Cperson) + "," + DataBase.GetComboSelection(Ccompany) + "," + Fees.Text + "," + Value.Text + "," + Staxv.Text + "," + Amount.Text+",'"+Sql(Comment.Text)+"','"+Sql(Ownerd.Text)+"','"+Sql(Fault.Text)+"','"+Sql(Brand.Text)+"',"+Ctype.SelectedIndex.ToString ()+",'"+Sql(Number .Text)+"')");
+                    mysql.Add("insert into caroper(id,ref,[date],car,area,[way],[driver],payee,fees,total,staxv,amount,comment,[owner],[fault],brand,typed,flyno) values(" + Id + "," + Reference.Text + ",'" + Edate.Value.ToString(App.DateFormat) + "'," + DataBase.GetComboSelection(Ccar) + "," + ComboSel(Carea) + "," + ComboSel(Careax) + "," + ComboSel(Cperson) + "," + ComboSel(Ccompany) + "," + Fees.Text + "," + Value.Text + "," + Staxv.Text + "," + Amount.Text+",'"+Sql(Comment.Text)+"','"+Sql(Ownerd.Text)+"','"+Sql(Fault.Text)+"','"+Sql(Brand.Text)+"',"+Ctype.SelectedIndex.ToString ()+",'"+Sql(Number .Text)+"')");
                     DataAccess.Exec(mysql, App.TransName);
                     Cursor = Cursors.Default;
                 }

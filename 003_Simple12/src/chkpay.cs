@@ -111,7 +111,7 @@ namespace Simple12
             Chkno.Items.Clear();
             // Only cheques that are not fully paid are listed. Row 0 of the result is skipped as
             // the header.
-            List<List<string>> a = DataAccess.ExecQuary("select chkno from " + Tabled + " where paid<amount", App.TransName);
+            List<List<string>> a = DataAccess.ExecQuary("select chkno from " + Tabled + " where payed<amount", App.TransName);
 
             for (int i = 1; i < a.Count; i++)
             {

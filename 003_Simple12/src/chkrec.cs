@@ -104,7 +104,7 @@ namespace Simple12
         private void Cchk_SelectedIndexChanged(object sender, EventArgs e)
         {
             string ck = DataBase.GetComboSelection(Cchk);
-            if (ck != "") Amount.Text = DataAccess.ExecVal("select price from macchk where ref=" + Num(ck), App.AlDataName);
+            if (ck != "0") Amount.Text = DataAccess.ExecVal("select price from macchk where ref=" + Num(ck), App.AlDataName);
         }
 
         private void Cpatient_SelectedIndexChanged(object sender, EventArgs e)

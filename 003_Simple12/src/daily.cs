@@ -2229,17 +2229,17 @@ namespace Simple12
  private void checkBox1_CheckedChanged(object sender, EventArgs e)
  {
      long rnum;
-     // Posting changes are written straight to storage for a numeric reference, keyed by the
-     // form's Id rather than the current unit selection.
+     // Posting changes are written straight to storage for a numeric reference of the current
+     // unit, as Save and Delete key it.
      if (Reference.Text != "" && long.TryParse(Reference.Text, out rnum))
      {
          if (checkBox1.Checked)
          {
-             DataAccess.Exec("update daily set status=1 where ref=" + rnum.ToString() + " and id="+Id, App.TransName);
+             DataAccess.Exec("update daily set status=1 where ref=" + rnum.ToString() + " and id="+DataBase.GetComboSelection(Cpos), App.TransName);
          }
          else
          {
-             DataAccess.Exec("update daily set status=0 where ref=" + rnum.ToString() + " and id="+Id, App.TransName);
+             DataAccess.Exec("update daily set status=0 where ref=" + rnum.ToString() + " and id="+DataBase.GetComboSelection(Cpos), App.TransName);
          }
          string msg = "Done";
          if (App.Lang == 0) msg = "تم";

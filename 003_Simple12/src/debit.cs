@@ -629,6 +629,7 @@ namespace Simple12
         Id = DataAccess.ExecVal("select serial from enterprise where type=92" ,App.DataName);
      
       DataBase.LoadProj(Cproj);
+      DataBase.FillCurr(Curr);
       Grid1.CellEndEdit += new DataGridViewCellEventHandler(gride);
       Grid1.DoubleClick += new EventHandler(gridclick);
       Stax.KeyPress += new KeyPressEventHandler(calctx);
@@ -927,7 +928,7 @@ namespace Simple12
         {
           int j = Grid1.Rows.Add();
           DCdets d = t.Details[i];
-          Grid1.Rows[j].Tag = d.Storal;
+          Grid1.Rows[j].Tag = d.Phase;
           Grid1.Rows[j].Cells[0].Value = d.Descx;
           Grid1.Rows[j].Cells[1].Value = d.Tqty;
           Grid1.Rows[j].Cells[2].Value = d.Percent;
@@ -962,6 +963,7 @@ namespace Simple12
       t.Insure = Insure.Text;
       t.Amount = Amount.Text;
       t.Curr = DataBase.GetComboSelection(Curr);
+      if (t.Curr == "") t.Curr = "0";
       t.Rate = Rate.Text;
       for(int i=0;i<Grid1.Rows.Count-1;i++)
       {
@@ -986,13 +988,13 @@ namespace Simple12
       }
       t.Save();
       // The reference is read back after Save so that Drecord is posted under the saved reference.
-      // Record kind 8 is used for contractors and 9 for clients.
+      // Record kind 9 (pcredit) is used for contractors and 8 (pdebit) for clients.
       Reference.Text = t.Ref;
       if(Type=="2")
-        Business.Drecord(8, Reference.Text, Id, DataBase.GetComboSelection(Curr), Rate.Text);
+        Business.Drecord(9, Reference.Text, Id, t.Curr, Rate.Text);
       
       else 
-        Business.Drecord(9, Reference.Text, Id, DataBase.GetComboSelection(Curr), Rate.Text);
+        Business.Drecord(8, Reference.Text, Id, t.Curr, Rate.Text);
     }
 
 
@@ -1037,7 +1039,7 @@ namespace Simple12
       if (Pcode.Tag == null)
       {
         s = "يجب تحديد العميل أو المقاول";
-        if (App.Lang == 0)
+        if (App.Lang != 0)
           s = "Payee Not Defined";
         MessageBox.Show(s);
         ok = false;
@@ -1045,7 +1047,7 @@ namespace Simple12
       if (Cproj.SelectedIndex == -1)
       {
         s = "يجب تحديد المشروع";
-        if (App.Lang == 0)
+        if (App.Lang != 0)
           s = "Project Not Defined";
         MessageBox.Show(s);
         ok = false;
@@ -1075,9 +1077,9 @@ namespace Simple12
         if (Wind.Assert())
         {
           if (Type == "2")
-            Business.DelRecord(8, Reference.Text, Id);
-          else
             Business.DelRecord(9, Reference.Text, Id);
+          else
+            Business.DelRecord(8, Reference.Text, Id);
           Business.DeleteDebitCredit(Reference.Text, Id, Type, 0);
           Clear();
         }

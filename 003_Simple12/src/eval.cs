@@ -23,6 +23,7 @@ namespace Simple12
         private CheckBox Accept;
         private DataGridView Grid1;
         private Button Save;
+        private Button Items;
 
         protected override void Dispose(bool disposing)
         {
@@ -44,6 +45,7 @@ namespace Simple12
             this.Accept = new CheckBox();
             this.Grid1 = new DataGridView();
             this.Save = new Button();
+            this.Items = new Button();
             this.Cap.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Grid1)).BeginInit();
             this.SuspendLayout();
@@ -136,6 +138,18 @@ namespace Simple12
             this.Save.UseVisualStyleBackColor = false;
             this.Save.Click += new System.EventHandler(this.Save_Click);
             // 
+            // Items
+            // 
+            this.Items.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.Items.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.Items.Location = new System.Drawing.Point(126, 558);
+            this.Items.Name = "Items";
+            this.Items.Size = new System.Drawing.Size(90, 30);
+            this.Items.TabIndex = 61;
+            this.Items.Text = "definitions";
+            this.Items.UseVisualStyleBackColor = false;
+            this.Items.Click += new System.EventHandler(this.Items_Click);
+            // 
             // eval
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -148,6 +162,7 @@ namespace Simple12
             this.Controls.Add(this.Accept);
             this.Controls.Add(this.Grid1);
             this.Controls.Add(this.Save);
+            this.Controls.Add(this.Items);
             this.Controls.Add(this.Cap);
             this.Controls.Add(this.Cls);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -233,6 +248,14 @@ namespace Simple12
         private void Save_Click(object sender, EventArgs e)
         {
             if (Capplicant.SelectedItem != null) SaveRec();
+        }
+        // The evaluation items (sevald), which no other screen enters; the grid is refilled after.
+        private void Items_Click(object sender, EventArgs e)
+        {
+            QuaneNix.data d = new QuaneNix.data("reference", "description", "sevald", App.SchoolName, 0);
+            d.StartPosition = FormStartPosition.CenterScreen;
+            d.ShowDialog();
+            Capplicant_SelectedIndexChanged(null, EventArgs.Empty);
         }
     }
 }

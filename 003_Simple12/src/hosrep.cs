@@ -45,7 +45,7 @@ namespace Simple12
             App.Rtl(this);
             App.FillMonth(Cmonth);
             DataBase.FillCurr(this.Curr);
-            DataBase.FillType(Cplace, "5");
+            DataBase.FillType(Cplace, "36");
             DataBase.FillType(Cdoctor, "9");
   
             List<List<string>> L = DataAccess.ExecQuary("select ref,descx from doctors",App.AlDataName);
@@ -341,7 +341,7 @@ namespace Simple12
             string doctor = "";
             if (Cdoctor.SelectedIndex != -1) doctor = DataBase.GetComboSelection(Cdoctor);
             string whr = "";
-            if (place != "") whr = " and place=" + place;
+            if (place != "") whr = " and payee=" + place;
             if (doctor != "") whr += " and doctor=" + doctor;
             
             double tot = 0;
@@ -379,7 +379,7 @@ namespace Simple12
             string doctor = "";
             if (Cdoctor.SelectedIndex != -1) doctor = DataBase.GetComboSelection(Cdoctor);
             string whr = "";
-            if (place != "") whr = " and place=" + place;
+            if (place != "") whr = " and payee=" + place;
             if (doctor != "") whr += " and doctor=" + doctor;
 
             double tot = 0;

@@ -611,6 +611,18 @@ namespace Simple12
                     Description.Tag = q[1][1];
                     Croom.Tag = q[1][2];
                 }
+                else
+                {
+                    // A hotel room's open check-in (chkin) links the charge to that stay and guest,
+                    // as the departure folio reads it.
+                    q = DataAccess.ExecQuary("select name,ref,guest from chkin where leave=0 and [unit]='" + Quote(DataBase.GetComboSelection(Croom)) + "'", App.AlDataName);
+                    if (q.Count > 1)
+                    {
+                        Description.Text = q[1][0];
+                        Description.Tag = q[1][1];
+                        Croom.Tag = q[1][2];
+                    }
+                }
             }
 
         }

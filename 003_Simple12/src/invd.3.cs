@@ -59,7 +59,6 @@ namespace Simple12
 
         if (Rate.Text == "") invoice.Rate = "1"; else invoice.Rate = Rate.Text;
         invoice.Sales = DataBase.GetComboSelection(csales);
-        if (invoice.Sales == "") invoice.Sales = "0";
         invoice.Store = DataBase.GetComboSelection(Cstore);
         if (Deposit.Text != "") invoice.Deposit = Deposit.Text;
         if (Credit.Text != "") invoice.Credit = Credit.Text;

@@ -459,10 +459,9 @@ namespace Simple12
                     {
                         int x = Grid1.Rows.Add();
                         Grid1.Rows[x].Cells[r].Value = items[0];
-                        // No price list chosen in Cprice gives 0. An unknown ref still yields an
-                        // Item, whose Serial is concatenated into SQL below.
-                        int tt = 0; int.TryParse(DataBase.GetComboSelection(Cprice), out tt);
-                        Item ii = Item.GetByRef(items[0], InvType, tt);
+                        // Cprice must hold a numeric selection or int.Parse throws. An unknown ref
+                        // still yields an Item, whose Serial is concatenated into SQL below.
+                        Item ii = Item.GetByRef(items[0], InvType, int.Parse(DataBase.GetComboSelection(Cprice)));
                         if (Lc == 1) { Grid1.Rows[x].Cells["netprice"].Value = DataAccess.ExecVal("select cprice from item where serial=" + ii.Serial, App.DataName); }
                         if (UseNotes == 0 & Grid1.Rows[x].Cells["store"].Tag == null)
                         {

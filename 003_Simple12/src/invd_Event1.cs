@@ -220,9 +220,9 @@ namespace Simple12
         /// </summary>
         private void gride(object sender, DataGridViewCellEventArgs e)
         {
-            // tt is read from the price-list combo on every cell edit, not only for iref; no price
-            // list chosen gives 0.
-            int tt = 0; int.TryParse(DataBase.GetComboSelection(Cprice), out tt);
+            // tt is read from the price-list combo on every cell edit, not only for iref. This
+            // needs Cprice to have a selection that parses as an int.
+            int tt = int.Parse(DataBase.GetComboSelection(Cprice));
             // A warning only: a price at or below the average cost is still accepted. This check
             // applies only when InvType is 2 or 3.
             if (Grid1.Columns[e.ColumnIndex].Name == "price"

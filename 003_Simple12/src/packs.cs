@@ -124,7 +124,7 @@ namespace Simple12
             Cord.Items.Clear();
             Grid1.Rows.Clear();
             string payee = DataBase.GetComboSelection(Cpayee);
-            if (payee == "") return;
+            if (payee == "0") return;
             List<List<string>> rs = DataAccess.ExecQuary("select distinct reference from ordersd where typed=3 and payee=" + payee + " and qty-done-cqty>0", App.TransName);
             for (int i = 1; i < rs.Count; i++) Cord.Items.Add(rs[i][0]);
         }

@@ -315,7 +315,7 @@ namespace Simple12
                 Grid1.Rows[r].Cells[6].Value = (a - b).ToString(App.Format);
                 t += a; p += b;
             }
-            Sold.Text = sold.ToString() + " / " + (rs.Count - 1).ToString();
+            Sold.Text = sold.ToString() + " / " + Math.Max(rs.Count - 1, 0).ToString();
             Total.Text = t.ToString(App.Format);
             Paid.Text = p.ToString(App.Format);
             Rest.Text = (t - p).ToString(App.Format);

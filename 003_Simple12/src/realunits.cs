@@ -228,7 +228,7 @@ namespace Simple12
                 if (rs[i][6] != "" && rs[i][6] != "0")
                     Grid1.Rows[r].Cells[5].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + rs[i][6], App.DataName);
             }
-            Count.Text = (rs.Count - 1).ToString();
+            Count.Text = Math.Max(rs.Count - 1, 0).ToString();
         }
         public void SaveRec()
         {

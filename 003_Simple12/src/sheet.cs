@@ -352,7 +352,7 @@ namespace Simple12
 		public double GetDebitors()
 		{
 			double Debitors=0;
-			string ExecVal=DataAccess.ExecVal("select sum(amount*rate) from papin where paid=0"+App.PrepDate(Edate.Value),App.TransName);
+			string ExecVal=DataAccess.ExecVal("select sum(amount*rate) from papin where paid=0 and date<="+App.PrepDate(Edate.Value),App.TransName);
 			if(ExecVal!="")Debitors+=double.Parse(ExecVal);
 			List<List<string>>Debitor=DataAccess.ExecQuary("select serial from balexpense where type=2",App.UserName);
 			for(int r=1;r<Debitor.Count;r++)
@@ -368,7 +368,7 @@ namespace Simple12
 		public double GetCreditors()
 		{
 			double Creditors=0;
-			string ExecVal=DataAccess.ExecVal("select sum(amount*rate) from papout where paid=0"+App.PrepDate(Edate.Value),App.TransName);
+			string ExecVal=DataAccess.ExecVal("select sum(amount*rate) from papout where paid=0 and date<="+App.PrepDate(Edate.Value),App.TransName);
 			if(ExecVal!="")Creditors+=double.Parse(ExecVal);
 			List<List<string>>Creditor=DataAccess.ExecQuary("select serial from balexpense where type=3",App.UserName);
 			for(int r=1;r<Creditor.Count;r++)

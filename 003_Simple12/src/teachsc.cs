@@ -219,7 +219,7 @@ namespace Simple12
                 string sem = DataAccess.ExecVal("select description from semisters where certificate=" + rs[i][3] + " and reference=" + rs[i][4], App.SchoolName);
                 Grid1.Rows[l - 1].Cells[d].Value = rs[i][2] + "\r\n" + sem + " / " + rs[i][5];
             }
-            Count.Text = (rs.Count - 1).ToString();
+            Count.Text = Math.Max(rs.Count - 1, 0).ToString();
         }
         private void Go_Click(object sender, EventArgs e)
         {

@@ -70,8 +70,8 @@ namespace Simple12
             Radio2.CheckedChanged += new EventHandler(Radio);
             DataBase.FillItemGroups("5", Cgroup);
             DataBase.FillItemGroups("2", Igroup);
-            Sdate.Text = "01/07/" + App.TransName;
-            Edate.Text = "30/06/" + (int.Parse(App.TransName) + 1);
+            Sdate.Value = DateTime.Parse("01/07/" + App.TransName);
+            Edate.Value = DateTime.Parse("30/06/" + (int.Parse(App.TransName) + 1));
             Grid1.DoubleClick += new EventHandler(gridclick);
           }
         /// <summary>

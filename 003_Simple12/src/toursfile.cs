@@ -23,6 +23,7 @@ public class ToursFile : Form
         App.Rtl(this);
         ShapGrid();
         DataBase.FillType(csales,"13");
+        DataBase.FillCurr(Curr);
         Grid1.DoubleClick += new System.EventHandler(gridclick);
         Grid1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(gride);
         Disc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(disck);

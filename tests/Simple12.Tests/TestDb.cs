@@ -9,7 +9,8 @@ using Xunit;
 namespace Simple12.Tests
 {
     // Fresh shipped databases in a temporary folder, brought up as the program's first start and a login do
-    // (Program.Start, the start DDL, AppType's base records and chart of accounts, Login, LoadSession).
+    // (Program.Start, AppType's start DDL, base records and chart of accounts, the start DDL again after its restart,
+    // Login, LoadSession).
     // Tests that use the databases share this one state: they belong to the "db" collection.
     public class TestDb
     {
@@ -26,11 +27,13 @@ namespace Simple12.Tests
             File.WriteAllText(Dir + "CurLang.txt", "1");
             Environment.CurrentDirectory = Dir;
             Program.Start();
+            // The first start (AppType's Go) and the start after its restart (Program.Main).
+            App.AlterDbase();
+            new BasicObjects().SaveAll();
+            Ledger.LoadDefaultTree();
             App.AlterDbase();
             medical.AlterDbase();
             hotel.AlterDbase();
-            new BasicObjects().SaveAll();
-            Ledger.LoadDefaultTree();
             Assert.True(Login.LogIn(new Item("99999", "", "admin"), "1234"));
             Program.LoadSession();
             Ready = true;

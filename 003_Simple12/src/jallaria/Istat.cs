@@ -47,7 +47,7 @@ namespace Simple12.jallaria
         void LoadProps()
         {
             List<List<string>> DTS = DataAccess.ExecQuary("select serial,typed,descx from sizecolor order by serial,typed", App.DataName);
-            for (int I = 0; I < DTS.Count; I++)
+            for (int I = 1; I < DTS.Count; I++)
             {
                 if (DTS[I][1] == "1")
                 {

@@ -608,8 +608,8 @@ namespace Simple12.union
 
             QuaneNix.App.FillMonth(this.Mfrom);
             QuaneNix.App.FillMonth(this.Mto);
-            Mfrom.SelectedIndex = DateTime.Now.Month + 1;
-            Mto.SelectedIndex = DateTime.Now.Month + 1;
+            Mfrom.SelectedIndex = DateTime.Now.Month - 1;
+            Mto.SelectedIndex = DateTime.Now.Month - 1;
             Yearf.Text = DateTime.Now.Year.ToString();
             Yeart.Text = DateTime.Now.Year.ToString();
         }

@@ -1,0 +1,40 @@
+using System.Linq;
+using System.Windows.Forms;
+using QuaneNix;
+using Xunit;
+
+namespace Simple12.Tests
+{
+    // The maintenance module (menu 13): a call entered is offered for assignment and goes to the technician.
+    [Collection("db")]
+    public class MaintenanceTests
+    {
+        [Fact]
+        public void CallEnteredIsOfferedForAssignmentAndGoesToTheChosenTechnician()
+        {
+            string client = MenuUi.Record("5", "MNT-C", "maintenance client"), mac = MenuUi.Record("10", "MNT-M", "maintenance machine");
+            string tech = MenuUi.Record("13", "MNT-T", "maintenance technician");
+            string rf;
+            using (Form f = MenuUi.Open("1303024001"))
+            {
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cpayee"), client);
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cmac"), mac);
+                MenuUi.F<TextBox>(f, "Status").Text = "does not start";
+                MenuUi.Click(f, "Save");
+                rf = MenuUi.F<TextBox>(f, "Reference").Text;
+            }
+            Assert.Equal(mac, DataAccess.ExecVal("select machine from calls where id=0 and ref=" + rf, App.TransName));
+            using (Form f = MenuUi.Open("1304024001"))
+            {
+                ListBox open = MenuUi.F<ListBox>(f, "listBox1");
+                Item call = open.Items.Cast<Item>().First(i => i.Ref == rf);
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cperson"), tech);
+                open.SelectedItem = call;
+                MenuUi.Call(f, "Add", open, System.EventArgs.Empty);
+                MenuUi.Click(f, "Save");
+                Assert.DoesNotContain(open.Items.Cast<Item>(), i => i.Ref == rf);
+                Assert.Contains(MenuUi.F<ListBox>(f, "listBox2").Items.Cast<Item>(), i => i.Ref == rf);
+            }
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Windows.Forms;
+using QuaneNix;
+using Xunit;
+
+namespace Simple12.Tests
+{
+    // The month's salary (Salary, as the payroll and pay-slip screens build it) and the overtime screen.
+    [Collection("db")]
+    public class PayrollRulesTests
+    {
+        static string Employee(string rf, string salary)
+        {
+            string emp = MenuUi.Record("13", rf, "payroll " + rf);
+            DataAccess.Exec("insert into person(serial,serx,descx,sdate,ptype) values(" + emp + "," + emp + ",'payroll " + rf + "','2025-01-01 00:00:00',1)", App.UserName);
+            DataAccess.Exec("insert into insure(serial,salary,taxf,fixed,dynamic) values(" + emp + "," + salary + ",0,1000,500)", App.UserName);
+            return emp;
+        }
+
+        // Puts back rows read before the test changed the settings.
+        static void Put(string table, System.Collections.Generic.List<System.Collections.Generic.List<string>> rows)
+        {
+            for (int i = 1; i < rows.Count; i++)
+                DataAccess.Exec("insert into " + table + " values(" + string.Join(",", rows[i].ConvertAll(v => v == "" ? "null" : v)) + ")", App.UserName);
+        }
+
+        [Fact]
+        public void NetTakesAllowancesPenaltiesInsuranceLoansAndTaxBandByBand()
+        {
+            string emp = Employee("PRS-E", "3000");
+            string month = "3", year = App.TransName;
+            var payroll = DataAccess.ExecQuary("select s1s,s1e,late,hpm,[day],cfi,cdi,pfi,pdi from payroll", App.UserName);
+            var tax = DataAccess.ExecQuary("select [value],tax from tax", App.UserName);
+            DataAccess.Exec("delete from payroll", App.UserName);
+            DataAccess.Exec("delete from tax", App.UserName);
+            DataAccess.Exec("insert into payroll(cfi,cdi,pfi,pdi) values(0.2,0.1,0.1,0.05)", App.UserName);
+            DataAccess.Exec("insert into allowd(ref,descx,[all],[value],llimit,ulimit,taxv) values(9501,'payroll housing',1,0.1,0,0,0)", App.UserName);
+            foreach (string band in new[] { "1000,0", "1000,0.1", "5000,0.2", "10000,0.3" })
+                DataAccess.Exec("insert into tax([value],tax) values(" + band + ")", App.UserName);
+            DataAccess.Exec("insert into penalty(amount,type,person,cmonth) values(1,0," + emp + "," + month + ")", year);
+            DataAccess.Exec("insert into rentd(amount,person,month) values(200," + emp + "," + month + ")", year);
+            try
+            {
+                Payroll.Init();
+                Salary s = new Salary(emp, month, year, 0, 0);
+                // taxable 3000 + 300 - 100 (a day) - 125 (employee insurance) = 3075: 0 + 100 + 1075 x 0.2
+                Assert.Equal(new double[] { 300, 100, 125, 250, 200, 315 }, new[] { s.AllowValue, s.Penality, s.Einsure, s.Cinsure, s.Loan, s.Tax });
+                Assert.Equal(2310, s.Net, 6);
+                Assert.Equal(2310, Salary.GetSal(emp, month, year, 0, 0), 6);
+            }
+            finally
+            {
+                DataAccess.Exec("delete from allowd where ref=9501", App.UserName);
+                DataAccess.Exec("delete from tax", App.UserName);
+                DataAccess.Exec("delete from payroll", App.UserName);
+                Put("payroll(s1s,s1e,late,hpm,[day],cfi,cdi,pfi,pdi)", payroll);
+                Put("tax([value],tax)", tax);
+                Payroll.Init();
+            }
+        }
+
+        [Fact]
+        public void OvertimeHoursAreEndLessStartAndThePayrollPaysThemAtTheHourValue()
+        {
+            string emp = Employee("PRO-E", "3000");
+            Form f = MenuUi.Open("0619022002");
+            DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
+            MenuUi.Enter(f, g, 0, 0, "PRO-E", "gride");
+            MenuUi.Enter(f, g, 0, 2, "inventory count", "gride");
+            MenuUi.Enter(f, g, 0, 3, "16", "gride");
+            MenuUi.Enter(f, g, 0, 4, "19", "gride");
+            g.Rows[0].Cells[6].Value = "20";
+            Assert.Equal("3", g.Rows[0].Cells[5].Value);
+            MenuUi.Click(f, "Save");
+            f.Close();
+            Assert.Equal(60, new Salary(emp, DateTime.Now.Month.ToString(), App.TransName, 0, 0).OverTime, 6);
+        }
+    }
+}

@@ -1,0 +1,190 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using QuaneNix;
+using Xunit;
+
+namespace Simple12.Tests
+{
+    // The real-estate, owners' union, mall units and tickets screens that the menu opens: what they save, read
+    // back by the module's reports and screens.
+    [Collection("db")]
+    public class PropertyTests
+    {
+        static T F<T>(object o, string name) { return ScreensTests.Field<T>(o, name); }
+        static void Text(Form f, string name, string text) { F<Control>(f, name).Text = text; }
+
+        static void Pick(ComboBox c, string descx)
+        {
+            c.SelectedIndex = c.Items.Cast<object>().ToList().FindIndex(i => ((Item)i).Descx == descx);
+            Assert.NotEqual(-1, c.SelectedIndex);
+        }
+
+        static string[] Row(Form f, int cell, string value)
+        {
+            DataGridViewRow r = F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[cell].Value) == value);
+            return r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
+        }
+
+        [Fact]
+        public void SoldUnitsInstalmentsAndTheirPaymentShowInTheDueAndProjectReports()
+        {
+            using (Form f = Base.GetForm("4001018001"))
+            {
+                f.Show();
+                Text(f, "Description", "t16 tower");
+                ScreensTests.Click(f, "Save");
+                Text(f, "Builds", "1");
+                Text(f, "Bflours", "1");
+                Text(f, "Bcode", "T16-");
+                Text(f, "Bmeters", "300");
+                F<DataGridView>(f, "Gridx").Rows[2].Cells[1].Value = "120";
+                ScreensTests.Click(f, "SaveProj");
+            }
+            using (Form f = Base.GetForm("4002018001"))
+            {
+                Pick(F<ComboBox>(f, "Cproj"), "t16 tower");
+                F<DataGridView>(f, "Grid1").Rows[0].Cells[4].Value = "1000";
+                ScreensTests.Click(f, "Save");
+            }
+            CoreTests.NewRecord("5", "t16 buyer");
+            using (Form f = Base.GetForm("4008028001"))
+            {
+                Pick(F<ComboBox>(f, "Cproj"), "t16 tower");
+                F<ComboBox>(f, "Cunit").SelectedIndex = 0;
+                Assert.Equal(new[] { "120", "1000" }, new[] { F<Control>(f, "Meters").Text, F<Control>(f, "Price").Text });
+                Pick(F<ComboBox>(f, "Cpayee"), "t16 buyer");
+                Text(f, "Deposit", "20000");
+                Text(f, "Instcount", "2");
+                ScreensTests.Click(f, "Go");
+                ScreensTests.Click(f, "Save");
+            }
+            using (Form f = Base.GetForm("4009028001"))
+            {
+                f.Show();
+                Pick(F<ComboBox>(f, "Cpayee"), "t16 buyer");
+                DataGridView g = F<DataGridView>(f, "Grid1");
+                g.CurrentCell = g.Rows[0].Cells[0];
+                ScreensTests.Click(f, "Save");
+            }
+            using (Form f = Base.GetForm("4011028001"))
+            {
+                Pick(F<ComboBox>(f, "Cproj"), "t16 tower");
+                ScreensTests.Click(f, "Go");
+                Assert.Equal(new[] { "t16 buyer", "120000", "70000", "50000" }, Row(f, 0, "T16-1/1/1").Skip(3).ToArray());
+                Assert.Equal("1 / 1", F<Control>(f, "Sold").Text);
+            }
+            using (Form f = Base.GetForm("4010028001"))
+            {
+                Pick(F<ComboBox>(f, "Cproj"), "t16 tower");
+                F<DateTimePicker>(f, "Edate").Value = DateTime.Today.AddMonths(2);
+                ScreensTests.Click(f, "Go");
+                Assert.Equal(new[] { "50000", "50000", "" }, F<DataGridView>(f, "Grid1").Rows[0].Cells.Cast<DataGridViewCell>().Skip(4).Select(c => (string)c.Value).ToArray());
+                Assert.Equal(new[] { "100000", "50000", "50000" }, new[] { F<Control>(f, "Total").Text, F<Control>(f, "Paid").Text, F<Control>(f, "Rest").Text });
+            }
+        }
+
+        [Fact]
+        public void ContractorContractAmountIsItsWorksPlusTaxes()
+        {
+            CoreTests.NewRecord("4", "t16 contractor");
+            using (Form f = Base.GetForm("4003018001"))
+            {
+                Text(f, "Description", "t16 concrete");
+                Pick(F<ComboBox>(f, "Cpayee"), "t16 contractor");
+                DataGridView g = F<DataGridView>(f, "Grid1");
+                int r = g.Rows.Add();
+                g.Rows[r].Cells[1].Value = "columns";
+                g.Rows[r].Cells[2].Value = "10";
+                g.Rows[r].Cells[3].Value = "50";
+                Text(f, "Stax", "70");
+                Text(f, "Dtax", "20");
+                ScreensTests.Click(f, "Save");
+            }
+            Assert.Equal(new[] { "500", "550", "t16 contractor" }, DataAccess.ExecQuary("select total,amount,pdesc from projcontracts where descx='t16 concrete'", App.DataName)[1]);
+        }
+
+        [Fact]
+        public void MeetingAgendaGetsItsVotesAndIsTheOneOwnersAttend()
+        {
+            using (Form f = Base.GetForm("3908038001"))
+            {
+                Text(f, "Description", "t16 meeting");
+                DataGridView g = F<DataGridView>(f, "Grid1");
+                g.Rows[g.Rows.Add()].Cells[0].Value = "t16 budget";
+                g.Rows[g.Rows.Add()].Cells[0].Value = "t16 guards";
+                ScreensTests.Click(f, "Save");
+            }
+            using (Form f = Base.GetForm("3911038001"))
+                Assert.Equal("t16 meeting", F<Control>(f, "Mtxt").Text);
+            using (Form f = Base.GetForm("3910038001"))
+            {
+                Pick(F<ComboBox>(f, "Cmeet"), "t16 meeting");
+                F<DataGridView>(f, "Grid1").Rows[1].Cells[2].Value = "12";
+                ScreensTests.Click(f, "Save");
+            }
+            using (Form f = Base.GetForm("3910038001"))
+            {
+                Pick(F<ComboBox>(f, "Cmeet"), "t16 meeting");
+                Assert.Equal(new[] { "2", "t16 guards", "12" }, Row(f, 1, "t16 guards"));
+            }
+        }
+
+        [Fact]
+        public void UnitBidReopensWithItsTerms()
+        {
+            using (Form f = Base.GetForm("4110029002"))
+            {
+                Text(f, "Description", "t16 bidder");
+                Text(f, "Monthly", "7000");
+                Text(f, "Raise", "10");
+                ScreensTests.Click(f, "Save");
+                ListBox l = F<ListBox>(f, "listBox1");
+                ScreensTests.Click(f, "New");
+                l.SelectedIndex = l.Items.Cast<Item>().ToList().FindIndex(i => i.Descx == "t16 bidder");
+                Assert.Equal(new[] { "t16 bidder", "7000", "10" }, new[] { F<Control>(f, "Description").Text, F<Control>(f, "Monthly").Text, F<Control>(f, "Raise").Text });
+            }
+        }
+
+        [Fact]
+        public void TicketGoesToTheEmployeeAndShowsOpenInTheReport()
+        {
+            DataAccess.Exec("insert into types(ref,descx,type) values(1601,'t16 noise',2)", App.DataName);
+            CoreTests.NewRecord("13", "t16 agent");
+            using (Form f = Base.GetForm("4202018001"))
+            {
+                Text(f, "Phone", "t16 0100");
+                Text(f, "Descx", "t16 caller");
+                Text(f, "Memo", "t16 loud music");
+                Pick(F<ComboBox>(f, "Cat"), "t16 noise");
+                Pick(F<ComboBox>(f, "Cemp"), "t16 agent");
+                ScreensTests.Click(f, "Save");
+            }
+            using (Form f = Base.GetForm("4204038001"))
+                Assert.Equal(new[] { "t16 agent", "t16 caller", "t16 loud music" }, Row(f, 3, "t16 loud music").Skip(1).Take(3).ToArray());
+            using (Form f = Base.GetForm("4205038001"))
+            {
+                ScreensTests.Click(f, "Go");
+                Assert.Equal(new[] { "t16 caller", "t16 noise", "t16 agent", Dictionary.GetProgLabel("open") }, Row(f, 2, "t16 0100").Skip(3).Take(4).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ApprovedPermitShowsItsRequesterWhileInForce()
+        {
+            string a;
+            using (Form f = Base.GetForm("4209038001"))
+            {
+                Text(f, "Description", "t16 engineer");
+                Text(f, "Company", "t16 fixit");
+                ScreensTests.Click(f, "Save");
+                a = F<Control>(f, "Reference").Text;
+            }
+            // A permit asked for by him and approved on the permits screen.
+            DataAccess.Exec("insert into auths(endate,authid,atype,reason,sdate,edate,descx,flag,unit) values(" + App.PrepDate(DateTime.Today) + "," + a + ",2,''," +
+                App.PrepDate(DateTime.Today.AddDays(-1)) + "," + App.PrepDate(DateTime.Today.AddDays(1)) + ",'t16 tools',1,'T16-U')", App.TransName);
+            using (Form f = Base.GetForm("4210038001"))
+                Assert.Equal(new[] { "t16 engineer", "t16 fixit", "T16-U" }, Row(f, 7, "t16 tools").Skip(2).Take(3).ToArray());
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using QuaneNix;
+using Xunit;
+
+namespace Simple12.Tests
+{
+    // Stock postings of the screens in scope: the jallaria store notes with their card and balance reports, and the
+    // production note, opened from their menu options.
+    [Collection("db")]
+    public class StoresTests
+    {
+        static DataGridViewRow Find(Form f, string grid, int cell, string value)
+        {
+            return ScreensTests.Field<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[cell].Value) == value);
+        }
+
+        static void Note(string code, string item, string qty, string price)
+        {
+            using (Form f = Base.GetForm(code))
+            {
+                DataGridView g = ScreensTests.Field<DataGridView>(f, "Grid1");
+                int r = g.Rows.Add();
+                g.Rows[r].Cells["iref"].Value = item;
+                g.CurrentCell = g.Rows[r].Cells[0];
+                System.Reflection.MethodInfo edit = f.GetType().GetMethod("GridEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                edit.Invoke(f, new object[] { g, new DataGridViewCellEventArgs(0, r) });
+                g.Rows[r].Cells["qty"].Value = qty;
+                if (price != null) g.Rows[r].Cells["price"].Value = price;
+                g.CurrentCell = g.Rows[r].Cells["qty"];
+                edit.Invoke(f, new object[] { g, new DataGridViewCellEventArgs(g.Columns["qty"].Index, r) });
+                ScreensTests.Click(f, "Save");
+            }
+        }
+
+        [Fact]
+        public void StoreNotesMoveTheItemCardAndTheBalanceReport()
+        {
+            string item = SalesPointTests.NewItem("PZ-J1", "pz store cloth", "12");
+            Note("3809028001", "PZ-J1", "10", "8");
+            Note("3808028001", "PZ-J1", "4", null);
+            Assert.Equal("6", Item.GetBal(item));
+            using (Form f = Base.GetForm("3805028001"))
+            {
+                ScreensTests.Field<TextBox>(f, "Ref").Text = "PZ-J1";
+                ScreensTests.Click(f, "Go");
+                var bal = ScreensTests.Field<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value));
+                Assert.Equal(new[] { "0", "10", "6" }, bal);
+            }
+            using (Form f = Base.GetForm("3806028001"))
+            {
+                ScreensTests.Field<ComboBox>(f, "Stores").SelectedIndex = 0;
+                ScreensTests.Click(f, "Go");
+                DataGridViewRow row = Find(f, "Grid1", 0, "PZ-J1");
+                Assert.Equal(new object[] { "6", "48" }, new[] { row.Cells[3].Value, row.Cells[4].Value });
+            }
+        }
+
+        [Fact]
+        public void ProductionNoteAddsTheProductAndTakesItsMaterialsByTheBillOfMaterials()
+        {
+            string product = SalesPointTests.NewItem("PZ-R1", "pz production table", "100");
+            string wood = SalesPointTests.NewItem("PZ-R2", "pz production wood", "3");
+            DataAccess.Exec("insert into irow(serial,serx,quantity) values(" + product + "," + wood + ",2)", App.DataName);
+            using (Form f = Base.GetForm("0705024001"))
+            {
+                DataGridView g = ScreensTests.Field<DataGridView>(f, "Grid1");
+                System.Reflection.MethodInfo edit = f.GetType().GetMethod("grid1e", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                int r = g.Rows.Add();
+                g.Rows[r].Cells[0].Value = "PZ-R1";
+                g.CurrentCell = g.Rows[r].Cells[0];
+                edit.Invoke(f, new object[] { g, new DataGridViewCellEventArgs(0, r) });
+                g.Rows[r].Cells[3].Value = "5";
+                edit.Invoke(f, new object[] { g, new DataGridViewCellEventArgs(3, r) });
+                ScreensTests.Click(f, "button1");
+                Assert.Equal("30", ScreensTests.Field<Label>(f, "Raw").Text);
+                ScreensTests.Field<ComboBox>(f, "Pstore").SelectedIndex = 0;
+                ScreensTests.Field<ComboBox>(f, "Rstore").SelectedIndex = 0;
+                ScreensTests.Click(f, "Save");
+            }
+            Assert.Equal(new[] { "5", "-10" }, new[] { Item.GetBal(product), Item.GetBal(wood) });
+        }
+    }
+}

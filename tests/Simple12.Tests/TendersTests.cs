@@ -1,0 +1,46 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using QuaneNix;
+using Xunit;
+
+namespace Simple12.Tests
+{
+    // The tenders module (menu 25): a tender's progress set on the status screen drives the tenders report.
+    [Collection("db")]
+    public class TendersTests
+    {
+        [Fact]
+        public void TenderStatusAndAcceptedNetPriceAreWhatTheTendersReportFilters()
+        {
+            string client = MenuUi.Record("5", "TND-C", "tender authority"), product = MenuUi.Record("2", "TND-P", "tender pump");
+            string now = App.PrepDate(DateTime.Now.Date);
+            // a tender as the tender screen records it: header and one product line
+            DataAccess.Exec("insert into tender(id,ref,part,status,payee,[date],edate) values(0,9181,0,0," + client + "," + now + "," + now + ")", App.TransName);
+            DataAccess.Exec("insert into tenderdd(id,ref,part,ser,serx,product,descx,qty,price,total,payee,edate) values(0,9181,0,1,1," + product + ",'tender pump',2,100,200," + client + "," + now + ")", App.TransName);
+            using (Form f = MenuUi.Open("2510026001"))
+            {
+                ComboBox offer = MenuUi.F<ComboBox>(f, "Coffer");
+                offer.SelectedItem = offer.Items.Cast<Item>().First(i => i.Ref == "9181");
+                MenuUi.F<ComboBox>(f, "Cstatus").SelectedIndex = 3;
+                DataGridViewRow line = MenuUi.F<DataGridView>(f, "Grid1").Rows[0];
+                line.Cells[3].Value = true;
+                line.Cells[4].Value = true;
+                line.Cells[5].Value = "95";
+                MenuUi.Click(f, "Save");
+            }
+            Assert.Equal(new[] { "1", "1", "95" }, DataAccess.ExecQuary("select taccept,faccept,netprice from tenderdd where id=0 and ref=9181", App.TransName)[1].ToArray());
+            using (Form f = MenuUi.Open("2506036001"))
+            {
+                ComboBox status = MenuUi.F<ComboBox>(f, "Cstatus");
+                status.SelectedIndex = 3;
+                MenuUi.Click(f, "Go");
+                DataGridViewRow row = MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "9181");
+                Assert.Equal(new object[] { "tender authority", status.Items[3].ToString() }, new[] { row.Cells[2].Value, row.Cells[3].Value });
+                status.SelectedIndex = 0;
+                MenuUi.Click(f, "Go");
+                Assert.DoesNotContain(MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[0].Value == "9181");
+            }
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using QuaneNix;
+using Xunit;
+
+namespace Simple12.Tests
+{
+    // The treasury module (menu 04): a letter of guarantee entered is listed by the guarantees report.
+    [Collection("db")]
+    public class TreasuryTests
+    {
+        [Fact]
+        public void GuaranteeEnteredShowsInTheGuaranteesReportUntilReleased()
+        {
+            string bank = MenuUi.Record("6", "TRS-B", "treasury guarantee bank");
+            using (Form f = MenuUi.Open("0420024003"))
+            {
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cbank"), bank);
+                MenuUi.F<TextBox>(f, "Pdesc").Text = "ministry of works";
+                MenuUi.F<DateTimePicker>(f, "Edate").Value = DateTime.Now.AddMonths(3);
+                MenuUi.F<TextBox>(f, "Amount").Text = "5000";
+                MenuUi.F<TextBox>(f, "Depositx").Text = "500";
+                MenuUi.Click(f, "Save");
+                using (Form r = MenuUi.Open("0421024003"))
+                {
+                    DataBase.SetComboSelection(MenuUi.F<ComboBox>(r, "Cbank"), bank);
+                    MenuUi.F<ComboBox>(r, "Cstatus").SelectedIndex = 0;
+                    Assert.Equal(5000, (double)MenuUi.Call(r, "GetAll"));
+                    DataGridViewRow row = MenuUi.F<DataGridView>(r, "Grid1").Rows[0];
+                    Assert.Equal(new object[] { "treasury guarantee bank", "ministry of works", "500" }, new[] { row.Cells[1].Value, row.Cells[2].Value, row.Cells[7].Value });
+                    MenuUi.F<CheckBox>(f, "Released").Checked = true;
+                    MenuUi.Click(f, "Save");
+                    Assert.Equal(0, (double)MenuUi.Call(r, "GetAll"));
+                }
+            }
+        }
+    }
+}

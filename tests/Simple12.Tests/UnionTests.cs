@@ -1,0 +1,84 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using QuaneNix;
+using Xunit;
+
+namespace Simple12.Tests
+{
+    // The union module (units, owners, rents, expense plans), opened from its menu options.
+    [Collection("db")]
+    public class UnionTests
+    {
+        static DataGridViewRow Find(Form f, string grid, int cell, string value)
+        {
+            return ScreensTests.Field<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[cell].Value) == value);
+        }
+
+        [Fact]
+        public void OwnedUnitGetsItsTotalAndARentGetsItsMonthlyDues()
+        {
+            using (Form o = Base.GetForm("3902018001"))
+            {
+                ScreensTests.Field<TextBox>(o, "Descx").Text = "pz union owner";
+                ScreensTests.Field<TextBox>(o, "Ref").Text = "PZ-O1";
+                ScreensTests.Click(o, "Save");
+            }
+            string owner = DataAccess.ExecVal("select serial from enterprise where ref='PZ-O1'", App.DataName);
+            using (Form u = Base.GetForm("3901018001"))
+            {
+                ScreensTests.Field<TextBox>(u, "Ref").Text = "PZ-U1";
+                DataBase.SetComboSelection(ScreensTests.Field<ComboBox>(u, "Cowner"), owner);
+                ScreensTests.Field<TextBox>(u, "Meters").Text = "50";
+                ScreensTests.Field<TextBox>(u, "Price").Text = "100";
+                ScreensTests.Click(u, "Save");
+            }
+            Assert.Equal(new[] { owner, "5000" }, DataAccess.ExecQuary("select owner,total from runits where ref='PZ-U1'", App.DataName)[1]);
+
+            using (Form r = new Simple12.union.Renters())
+            {
+                ScreensTests.Field<TextBox>(r, "Descx").Text = "pz union renter";
+                ScreensTests.Click(r, "Save");
+            }
+            DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            using (Form r = Base.GetForm("3903028001"))
+            {
+                ComboBox renter = ScreensTests.Field<ComboBox>(r, "Crenter");
+                renter.SelectedIndex = renter.Items.Cast<Item>().ToList().FindIndex(i => i.Descx == "pz union renter");
+                ScreensTests.Field<DateTimePicker>(r, "Sdate").Value = first;
+                ScreensTests.Field<DateTimePicker>(r, "Edate").Value = first.AddMonths(5);
+                ScreensTests.Field<TextBox>(r, "Amount").Text = "1000";
+                ScreensTests.Click(r, "Save");
+            }
+            Assert.Equal("6", DataAccess.ExecVal("select count(*) from rentsd where pdesc='pz union renter'", App.DataName));
+            using (Form rep = Base.GetForm("3904038001"))
+            {
+                ScreensTests.Click(rep, "Go");
+                DataGridViewRow due = Find(rep, "Grid1", 1, "pz union renter");
+                Assert.Equal(new object[] { "1000", "1000" }, new[] { due.Cells[4].Value, due.Cells[8].Value });
+                Assert.NotNull(due.Cells[0].Tag);
+            }
+        }
+
+        [Fact]
+        public void ExpensePlanGivesTheDueOfTheChosenMonths()
+        {
+            string expense = Item.SaveNew(DataItem.GetTypeCode("7"), "pz union guard", "7", "PZ-E1", "enterprise", App.DataName);
+            using (Form f = Base.GetForm("3905028001"))
+            {
+                ComboBox from = ScreensTests.Field<ComboBox>(f, "Mfrom"), to = ScreensTests.Field<ComboBox>(f, "Mto");
+                Assert.Equal(DateTime.Today.Month - 1, from.SelectedIndex);
+                ScreensTests.Field<ComboBox>(f, "Cgroub").SelectedIndex = 0;
+                DataBase.SetComboSelection(ScreensTests.Field<ComboBox>(f, "Cexpenses"), expense);
+                ScreensTests.Field<TextBox>(f, "Monthly").Text = "100";
+                ScreensTests.Click(f, "Save");
+
+                from.SelectedIndex = 0;
+                to.SelectedIndex = 2;
+                ScreensTests.Click(f, "Go");
+                DataGridViewRow row = Find(f, "Grid1", 0, expense);
+                Assert.Equal(new object[] { "300", "300" }, new[] { row.Cells[2].Value, row.Cells[6].Value });
+            }
+        }
+    }
+}
