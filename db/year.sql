@@ -181,5 +181,3 @@ create table packsd(ref long,id long,typed long,itemref long,item long,descx tex
   reference long);
 create table pickups(ref long,edate datetime,payee long,area long,address text(250),car long,driver long,
   descx text(250),amount double,flag long);
-create table calls(id long,ref long,payee long,item long,serial text(50),edate datetime,etype long,gaurantee long,
-  mcontract long,status text(250),person long,flag long,adate datetime,machine long);

@@ -13,7 +13,7 @@ namespace QuaneNix
         {
             string Table = "porderd";
             string oppTable = "pofferd";
-            if (Type == 2)
+            if (Type > 2)
             {
                 Table = "sorderd";
                 oppTable = "sofferd";

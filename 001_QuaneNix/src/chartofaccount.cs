@@ -854,7 +854,6 @@ namespace QuaneNix
         private void Print_Click(object sender, EventArgs e)
         {
             if (Tree1.SelectedNode == null) Tree1.SelectedNode = Tree1.Nodes[0];
-            App.Demo = 0;
             string file = "adata.xml";
             if (App.RtlFlag == 0) file = "ebal.xml";
             prnt pr = new prnt(file, new adddata(PrepData));

@@ -630,7 +630,6 @@ namespace QuaneNix
             // Dep is read when Go is clicked, so the Do methods filter by the unit chosen at that
             // moment.
             Dep = DataBase.GetComboSelection(Cunit);
-            if (Dep == "") Dep = "0";
             // Old rows are cleared, but the columns stay as the last type change left them; the Do
             // methods expect the layout built for the current Ctype.
             Grid1.Rows.Clear();

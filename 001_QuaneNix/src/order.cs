@@ -1432,7 +1432,7 @@ namespace QuaneNix
                         Grid1.Rows[r].Cells[1].Value = App.Choices[i].Descx;
                         Grid1.Rows[r].Cells["price"].Value = Item.GetPrice(App.Choices[i], Type);
                         string cprice = DataBase.GetComboSelection(Cprice);
-                        if (cprice != "0" & cprice != "") Grid1.Rows[r].Cells["price"].Value = DataAccess.ExecVal("select price from prices where serial=" + App.Choices[i].Serial + " and serx=" + cprice, App.DataName);
+                        if (cprice != "0") Grid1.Rows[r].Cells["price"].Value = DataAccess.ExecVal("select price from prices where serial=" + App.Choices[i].Serial + " and serx=" + cprice, App.DataName);
                         Grid1.Rows[r].Cells["qty"].Value = 1;
                         if (Pcode.Tag != null)
                         {
@@ -1459,7 +1459,7 @@ namespace QuaneNix
                         Grid1.Rows[r].Cells[1].Value = App.Choices[i].Descx;
                         Grid1.Rows[r].Cells["price"].Value = Item.GetPrice(App.Choices[i], Type);
                         string cprice = DataBase.GetComboSelection(Cprice);
-                        if (cprice != "0" & cprice != "") Grid1.Rows[r].Cells["price"].Value = DataAccess.ExecVal("select price from prices where serial=" + App.Choices[i].Serial + " and serx=" + cprice, App.DataName);
+                        if (cprice != "0") Grid1.Rows[r].Cells["price"].Value = DataAccess.ExecVal("select price from prices where serial=" + App.Choices[i].Serial + " and serx=" + cprice, App.DataName);
                         Grid1.Rows[r].Cells["qty"].Value = 1;
                         string sprice = DataAccess.ExecVal("select sprice from invprice where serial=" + Pcode.Tag.ToString() + " and item=" + App.Choices[i].Serial, App.DataName);
                         if (sprice != "" & sprice != "0")

@@ -798,7 +798,6 @@ namespace QuaneNix
                 }
                 private void Print_Click(object sender, EventArgs e)
                 {
-                        App.Demo = 0;
                         string rfn = "invser.xml";
                         prnt pr = new prnt(rfn, new adddata(Prep));
                         pr.MdiParent = this.MdiParent;
