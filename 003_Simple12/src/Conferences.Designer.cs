@@ -13,6 +13,9 @@ namespace Simple12
         private Button New;
         private Button Save;
         private Button Delete;
+        private Button Acts;
+        private Button Comms;
+        private Button Spons;
         private ListBox List1;
         private Label label1;
         private TextBox Serial;
@@ -53,6 +56,9 @@ namespace Simple12
             this.New = new Button();
             this.Save = new Button();
             this.Delete = new Button();
+            this.Acts = new Button();
+            this.Comms = new Button();
+            this.Spons = new Button();
             this.List1 = new ListBox();
             this.label1 = new Label();
             this.Serial = new TextBox();
@@ -132,12 +138,60 @@ namespace Simple12
             this.Delete.UseVisualStyleBackColor = false;
             this.Delete.Click += new EventHandler(this.Delete_Click);
             // 
+            // Acts, Comms, Spons: the conference's activities, committees and sponsors, opened on the record shown
+            // 
+            this.Acts.BackColor = Color.FromArgb(3, 94, 162);
+            this.Acts.FlatAppearance.BorderSize = 0;
+            this.Acts.FlatStyle = FlatStyle.Flat;
+            this.Acts.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
+            this.Acts.ForeColor = Color.White;
+            this.Acts.Location = new Point(421, 5);
+            this.Acts.Name = "Acts";
+            this.Acts.Size = new Size(83, 46);
+            this.Acts.TabIndex = 404;
+            this.Acts.Text = "activities";
+            this.Acts.UseVisualStyleBackColor = false;
+            this.Acts.Click += new EventHandler(this.Acts_Click);
+            // 
+            // Comms
+            // 
+            this.Comms.BackColor = Color.FromArgb(3, 94, 162);
+            this.Comms.FlatAppearance.BorderSize = 0;
+            this.Comms.FlatStyle = FlatStyle.Flat;
+            this.Comms.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
+            this.Comms.ForeColor = Color.White;
+            this.Comms.Location = new Point(505, 5);
+            this.Comms.Name = "Comms";
+            this.Comms.Size = new Size(83, 46);
+            this.Comms.TabIndex = 405;
+            this.Comms.Text = "committies";
+            this.Comms.UseVisualStyleBackColor = false;
+            this.Comms.Click += new EventHandler(this.Comms_Click);
+            // 
+            // Spons
+            // 
+            this.Spons.BackColor = Color.FromArgb(3, 94, 162);
+            this.Spons.FlatAppearance.BorderSize = 0;
+            this.Spons.FlatStyle = FlatStyle.Flat;
+            this.Spons.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
+            this.Spons.ForeColor = Color.White;
+            this.Spons.Location = new Point(589, 5);
+            this.Spons.Name = "Spons";
+            this.Spons.Size = new Size(83, 46);
+            this.Spons.TabIndex = 406;
+            this.Spons.Text = "sponsors";
+            this.Spons.UseVisualStyleBackColor = false;
+            this.Spons.Click += new EventHandler(this.Spons_Click);
+            // 
             // Cap
             // 
             this.Cap.BackColor = Color.FromArgb(0, 113, 197);
             this.Cap.Controls.Add(this.Head);
             this.Cap.Controls.Add(this.New);
             this.Cap.Controls.Add(this.Save);
+            this.Cap.Controls.Add(this.Acts);
+            this.Cap.Controls.Add(this.Comms);
+            this.Cap.Controls.Add(this.Spons);
             this.Cap.Controls.Add(this.Delete);
             this.Cap.Location = new Point(26, 23);
             this.Cap.Name = "Cap";

@@ -227,6 +227,24 @@ namespace Simple12
             }
         }
 
+        // The activities (confact: sessions, free talks, debates, workshops), committees (confcom) and
+        // sponsor invoices of the conference shown; subscriptions, booking, attendance and
+        // payments read what they save.
+        private void Acts_Click(object sender, EventArgs e)
+        {
+            if (Serial.Text != "") new ConfAct(Serial.Text, Descx.Text, DataBase.GetComboSelection(Cspec)).ShowDialog();
+        }
+
+        private void Comms_Click(object sender, EventArgs e)
+        {
+            if (Serial.Text != "") new Committees(Serial.Text, Descx.Text, DataBase.GetComboSelection(Cspec)).ShowDialog();
+        }
+
+        private void Spons_Click(object sender, EventArgs e)
+        {
+            if (Serial.Text != "") new Sponsers(Serial.Text, Descx.Text).ShowDialog();
+        }
+
         private void List1_SelectedIndexChanged(object sender, EventArgs e)
         {
             Item it = List1.SelectedItem as Item;
