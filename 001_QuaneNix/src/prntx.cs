@@ -123,6 +123,7 @@ namespace QuaneNix
             this.Cap.BackColor = System.Drawing.Color.DarkGray;
             this.Cap.Controls.Add(this.Head);
             this.Cap.Controls.Add(this.PrintBt);
+            this.Cap.Controls.Add(this.label1);
             this.Cap.Location = new System.Drawing.Point(12, 12);
             this.Cap.Name = "Cap";
             this.Cap.Size = new System.Drawing.Size(820, 52);
@@ -175,7 +176,7 @@ namespace QuaneNix
             // 
             this.label1.BackColor = System.Drawing.Color.Transparent;
             this.label1.ForeColor = System.Drawing.Color.Maroon;
-            this.label1.Location = new System.Drawing.Point(12, 640);
+            this.label1.Location = new System.Drawing.Point(320, 16);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(400, 20);
             this.label1.TabIndex = 4;
@@ -188,7 +189,6 @@ namespace QuaneNix
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.ClientSize = new System.Drawing.Size(874, 670);
-            this.Controls.Add(this.label1);
             this.Controls.Add(this.Pre);
             this.Controls.Add(this.Cls);
             this.Controls.Add(this.Cap);

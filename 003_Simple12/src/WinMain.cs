@@ -48,8 +48,8 @@ namespace Simple12
             App.ShowMenu = new Procedure(this.ShowMenu);
             App.HideMenu = new Procedure(this.HideMenu);
             // The "x" of every screen (App.Cls) hands its form to RemoveAct, which closes it and
-            // takes it off the bar.
-            App.PrepClose = new EventHandler(Base.RemoveAct);
+            // takes it off the bar, once the click is over (Mono's LinkLabel repaints itself after its Click).
+            App.PrepClose = new EventHandler(this.CloseLater);
             this.Text = App.CurApp.Name;
             this.Usr.Text = App.CurUser.Descx;
             this.LoadMenu();
@@ -151,6 +151,11 @@ namespace Simple12
                 }
             }
             App.Rtl(this.Opts);
+        }
+
+        void CloseLater(object sender, EventArgs e)
+        {
+            this.BeginInvoke(new EventHandler(Base.RemoveAct), sender, e);
         }
 
         void ShowMenu()
