@@ -98,10 +98,10 @@ create table ppayin(payee long,amount double,rate double,date datetime,curr long
 create table ppayout(payee long,amount double,rate double,date datetime,curr long,chkno text(100),id long,ref long,
   lc long,total double,payeex long,comment text(250),ptype long,code text(50),typed long,expense double,std text(4),
   month long,day long);
-create table prod(ref long,id long,date datetime,cust long,ordref long,odate datetime,store long,[row] long,
+create table prod(ref long,id long,date datetime,cust long,ordref long,odate datetime,store long,[row] double,
   expense double,amount double,status long,month long,day long,std text(4));
 create table proddx(item long,qty double,store long,ref long,id long,date datetime,price double,prop long,unit long,
-  descx text(100),formula long,total double,[row] long,run long,prod long,odate datetime,month long,day long,
+  descx text(100),formula long,total double,[row] double,run double,prod long,odate datetime,month long,day long,
   std text(4),cust long);
 create table proddy(item long,qty double,store long,ref long,id long,prop long,unit long,date datetime,
   descx text(100),total double,price double,brk long,prod long,odate datetime,month long,day long,std text(4),

@@ -1147,6 +1147,8 @@ namespace QuaneNix
                 if(frm.Controls[i].Name=="Cls"  || frm.Controls[i].Name=="Clos")
 
                     frm.Controls[i].Click+=new EventHandler(Cls);
+                // Mono draws a LinkLabel's text only when it is aligned top-left: so the "x" shows.
+                if (frm.Controls[i] is LinkLabel && (frm.Controls[i].Name == "Cls" || frm.Controls[i].Name == "Clos")) ((LinkLabel)frm.Controls[i]).TextAlign = ContentAlignment.TopLeft;
 
                 if (frm.Controls[i].Name == "Cap" || frm.Controls[i].Name == "Head")
                 {

@@ -247,6 +247,23 @@ namespace QuaneNix
         }
 
         /// <summary>
+        /// Mono ends the edit of a grid's new row while it is still the new row, whose cells read null; the typed
+        /// value is kept, and the row added, right after. True when the edit is in the new row: Edit then handles
+        /// it once the row is added, with that cell current.
+        /// </summary>
+        public static bool AfterNewRow(DataGridView Grid, DataGridViewCellEventArgs e, DataGridViewCellEventHandler Edit)
+        {
+            if (e.RowIndex < 0 || !Grid.Rows[e.RowIndex].IsNewRow) return false;
+            Grid.BeginInvoke(new MethodInvoker(delegate
+            {
+                if (e.RowIndex >= Grid.Rows.Count || Grid.Rows[e.RowIndex].IsNewRow) return;
+                Grid.CurrentCell = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                Edit(Grid, e);
+            }));
+            return true;
+        }
+
+        /// <summary>
         /// Budget of an expense item for a month: [0] the plan of the month, [1] the plan of the year to that month,
         /// [2] the amount paid (cashout) in the month, [3] paid in the year to that month.
         /// </summary>

@@ -248,8 +248,10 @@ namespace QuaneNix
         {
             long max = 0, n;
             List<List<string>> rs = DataAccess.ExecQuary("select ref from " + table, dbname);
+            // Refs with a leading zero are no counter values: group refs (001, 0005, ...) and the
+            // accounts App.UpdateAcc names "015" + the party's ref, which read as numbers would grow each next ref.
             for (int i = 1; i < rs.Count; i++)
-                if (long.TryParse(rs[i][0], out n) && n > max) max = n;
+                if (!rs[i][0].StartsWith("0") && long.TryParse(rs[i][0], out n) && n > max) max = n;
             return (max + 1).ToString();
         }
 

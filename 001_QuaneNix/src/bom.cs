@@ -56,6 +56,8 @@ namespace QuaneNix
         }
         private void gride(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono: the edit of the new row is handled once the row is added.
+            if (DataBase.AfterNewRow(Grid1, e, gride)) return;
             if (e.ColumnIndex == 0)
             {
                 if (Grid1.CurrentCell.Value != null)

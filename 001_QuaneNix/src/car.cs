@@ -106,6 +106,8 @@ namespace QuaneNix
                 sqls.Add("insert into carsd(serial,descx,period,frequency) values(" + serial + ",'" + Quote(row.Cells[0].Value) + "'," + Num(row.Cells[1].Value) + "," + Num(row.Cells[2].Value) + ")");
             }
             DataAccess.Exec(sqls, App.DataName);
+            // The school's bus register (the bus's name by its number), which the bus allocation reads.
+            DataAccess.Exec(new List<string> { "delete from bus where ref=" + Num(Reference.Text), "insert into bus(Description,ref) values('" + Quote(Descx.Text) + "'," + Num(Reference.Text) + ")" }, App.AlDataName);
             LoadAll();
             GetRec(serial);
         }
@@ -116,6 +118,7 @@ namespace QuaneNix
             string serial = Reference.Tag.ToString();
             DataAccess.Exec("delete from carsd where serial=" + serial, App.DataName);
             DataAccess.Exec("delete from enterprise where serial=" + serial, App.DataName);
+            DataAccess.Exec("delete from bus where ref=" + Num(Reference.Text), App.AlDataName);
             Clear();
             LoadAll();
         }

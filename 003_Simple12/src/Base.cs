@@ -253,6 +253,8 @@ namespace Simple12
         public static void ShowForm(Form frm, string txt)
         {
             frm.StartPosition = FormStartPosition.Manual;
+            // Mono lays a screen out by its default font (wider than the designed 6x13) before it comes here: back to the design.
+            if (frm.AutoScaleMode == AutoScaleMode.Font) frm.Scale(new SizeF(6f / frm.AutoScaleDimensions.Width, 13f / frm.AutoScaleDimensions.Height));
             var rand = new Random();
             if (frm != null)
             {   var id=rand.Next().ToString();

@@ -133,6 +133,7 @@ namespace Simple12
 
             Grid1.Rows.Clear();
             Grid2.Rows.Clear();
+            Check1.Checked = false;
         }
 
         private static string SqlText(string s)
@@ -200,7 +201,8 @@ namespace Simple12
             sql += clientId + ",";
             sql += carrierId+ ",";
             sql += area + ",'";
-            sql += SqlText(Address.Text) + "',0,";
+            // status: 1 once the delivery is ticked Finished (GetRec shows it from here).
+            sql += SqlText(Address.Text) + "'," + (Check1.Checked ? "1" : "0") + ",";
             sql += pprice + ",";
             sql += sprice + ",";
             sql += InvId + ",";
@@ -319,12 +321,13 @@ namespace Simple12
                 InvRef = l[1][11];
             }
 
-            l = DataAccess.ExecQuary("select descx,weight,comment from dinvd where id="+Id+" and ref="+reference,App.TransName);
+            l = DataAccess.ExecQuary("select descx,weight,comment,cost from dinvd where id="+Id+" and ref="+reference,App.TransName);
             for (int i=1;i< l.Count;i++)
             {
                 int j = Grid1.Rows.Add();
                 Grid1.Rows[j].Cells[0].Value = l[i][0];
                 Grid1.Rows[j].Cells[1].Value = l[i][1];
+                Grid1.Rows[j].Cells[2].Value = l[i][3];
 
             }
 

@@ -326,7 +326,8 @@ namespace Simple12 {
                 int row = Grid1.Rows.Add();
                 Grid1.Rows[row].Cells[0].Value = balance.ToString(App.Format);
                 Grid1.Rows[row].Cells[4].Value = Dictionary.GetProgLabel("startbal");
-                for (DateTime day = Sdate.Value; day < Edate.Value; day = day.AddDays(1)) {
+                // Every day from From to To, both included (a month's To is its last day at midnight).
+                for (DateTime day = Sdate.Value.Date; day <= Edate.Value.Date; day = day.AddDays(1)) {
                     List<List<string>> rows = DataAccess.ExecQuary("select payee,qty from pinvd where item=" + fuel.Serial + " and date=" + App.PrepDate(day), App.TransName);
                     for (int k = 1; k < rows.Count; k++) {
                         if (rows[k][1] != "") balance += double.Parse(rows[k][1]);

@@ -54,9 +54,8 @@ namespace Simple12
       private void grid2click( object sender, EventArgs e )
       {
          int year = DateTime.Now.Year;
-         // The month comes from the clicked row's position, not its text: row index 0 gives month
-         // 1, row index 4 gives month 5.
-         int month = Grid2.CurrentRow.Index + 1;
+         // The month is the clicked row's (ShapGrid keeps it in the row's Tag).
+         int month = ( int )Grid2.CurrentRow.Tag;
          // The string is built day first, then month, then year, so it is read according to the
          // current culture's date order.
          Sdate.Value = DateTime.Parse( "1/" + month.ToString() + "/" + year.ToString() );
@@ -244,7 +243,9 @@ namespace Simple12
          for( int i = 1; i < View.Count; i++ )
          {
             num = Grid2.Rows.Add();
-            Grid2.Rows[ num ].Cells[ 0 ].Value = Dictionary.GetMonthName( i );
+            // Only months with invoices have a row: the name and the row's month come from the query.
+            Grid2.Rows[ num ].Tag = int.Parse( View[ i ][ 0 ] );
+            Grid2.Rows[ num ].Cells[ 0 ].Value = Dictionary.GetMonthName( ( int )Grid2.Rows[ num ].Tag );
             Grid2.Rows[ num ].Cells[ 1 ].Value = View[ i ][ 1 ];
             // Picture
             try

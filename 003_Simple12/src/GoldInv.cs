@@ -128,6 +128,8 @@ namespace Simple12
 
         private void Grid1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono: the edit of the new row is handled once the row is added.
+            if (DataBase.AfterNewRow(Grid1, e, Grid1_CellEndEdit)) return;
             DataGridViewRow row = Grid1.Rows[e.RowIndex];
             if (e.ColumnIndex == 0)
             {

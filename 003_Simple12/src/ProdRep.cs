@@ -72,6 +72,8 @@ namespace Simple12
 
         void Gride(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono: the edit of the new row is handled once the row is added.
+            if (DataBase.AfterNewRow(Grid2, e, Gride)) return;
             if(e.ColumnIndex==0)
             {
                 if (Grid2.CurrentCell.Value != null)

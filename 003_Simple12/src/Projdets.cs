@@ -308,6 +308,9 @@ namespace Simple12
         }
         public void NodeSelect(object sender, TreeViewEventArgs e)
         {
+            // Mono raises AfterSelect with no node when the selected node is removed (LoadNodes
+            // clears the children of a clicked expanded node).
+            if (e.Node == null) return;
             LoadNode(e.Node);
         }
         /// <summary>

@@ -1646,6 +1646,8 @@ namespace Simple12
   }
   private void GridEdit(object sender, DataGridViewCellEventArgs e)
   {
+      // Mono: the edit of the new row is handled once the row is added.
+      if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
       panel3.Visible = false;
       if (e.ColumnIndex == 0)
       {

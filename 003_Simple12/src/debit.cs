@@ -717,7 +717,7 @@ namespace Simple12
           // The qty column starts as the remaining planned quantity. Example: planned 40 and
           // billed 15 give 25.
           Grid1.Rows[j].Cells[3].Value = (mm - qq).ToString();
-          Grid1.Rows[j].Cells[4].Value = DataAccess.ExecVal("select cprice from phased where serial=" + App.Choices[i].Serial,App.DataName);
+          Grid1.Rows[j].Cells[5].Value = DataAccess.ExecVal("select cprice from phased where serial=" + App.Choices[i].Serial,App.DataName);
         }
         Calc();
       }

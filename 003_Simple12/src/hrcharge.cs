@@ -309,6 +309,7 @@ namespace Simple12
             this.Delete.Tag = "حذف";
             this.Delete.Text = "delete";
             this.Delete.UseVisualStyleBackColor = false;
+            this.Delete.Click += new EventHandler(this.Delete_Click);
             // 
             // Print
             // 
@@ -584,6 +585,11 @@ namespace Simple12
                     Delete.Enabled = false;
                 }
             }
+        }
+
+        private void Delete_Click(object sender, EventArgs e)
+        {
+            if (Wind.Assert()) DelRec();
         }
 
         private void Search_Click(object sender, EventArgs e)

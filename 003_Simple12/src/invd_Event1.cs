@@ -220,6 +220,8 @@ namespace Simple12
         /// </summary>
         private void gride(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono: the edit of the new row is handled once the row is added.
+            if (DataBase.AfterNewRow(Grid1, e, gride)) return;
             // tt is read from the price-list combo on every cell edit, not only for iref. This
             // needs Cprice to have a selection that parses as an int.
             int tt = int.Parse(DataBase.GetComboSelection(Cprice));

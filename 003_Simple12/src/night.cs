@@ -10,6 +10,9 @@ namespace Simple12
 {
     public partial class night : Form
     {
+        // The action of Button1 (see GetRec). Not kept in Button1.Tag: App.LoadConfig's FlipTip
+        // swaps a button's Text and Tag while the mouse is over it.
+        string Act = "";
         /// <summary>
         /// Opens on the date of the night whose status is 0, if there is one; otherwise the picker
         /// keeps its default date.
@@ -107,26 +110,28 @@ namespace Simple12
                     Status.Text = Dictionary.GetProgLabel("open") + " [" + irs[1][18] + "]";
                     Button1.Text = Dictionary.GetProgLabel("close");
 
-                    // Button1.Tag carries the action for Button1_Click: "0" creates the night, "2"
+                    // Act carries the action for Button1_Click: "0" creates the night, "2"
                     // closes it and "1" reopens it.
-                    Button1.Tag = "2";
+                    Act = "2";
                 }
                 else
                 {
                     Status.Text =Dictionary.GetProgLabel( "close") + " [" + irs[1][18] + "]";
                     Button1.Text = Dictionary.GetProgLabel("open");
-                    Button1.Tag = "1";
+                    Act = "1";
                 }
             }
             else
             {
-                // With no night row, the button offers to create one (Tag "0"). The month and year
+                // With no night row, the button offers to create one (Act "0"). The month and year
                 // columns are still filled from the other nights.
                 MessageBox.Show("No Data Available For This Date");
                 Button1.Text = Dictionary.GetProgLabel("initialize");
-                Button1.Tag = "0";
+                Act = "0";
                
             }
+            // The tip that FlipTip shows on mouse-over is the same label.
+            Button1.Tag = Button1.Text;
             // Month-to-date sums every night of the same year and month up to the chosen day.
             // Available (av) is not summed; it is derived below.
             irs = DataAccess.ExecQuary("select sum(house),sum(ooo),sum(hu),sum(compd),sum(vac),sum(tpax),sum(hupax),sum(cpax),sum(stayo),sum(unexp),sum(noshow),sum(cancel),sum(arr),sum(dep),sum(revenue) from nights where year(edate)=" + Sdate.Value.Year.ToString() + " and month(edate)=" + Sdate.Value.Month.ToString() + " and day(edate)<=" + Sdate.Value.Day.ToString(), App.AlDataName);
@@ -296,7 +301,7 @@ namespace Simple12
         private void Button1_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            switch (Button1.Tag.ToString())
+            switch (Act)
             {
                 // Creates the night as open (status 0) with the next id. An empty max on an empty
                 // table gives id 1.

@@ -1304,6 +1304,8 @@ namespace Simple12
         
         private void grid3e(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono: the edit of the new row is handled once the row is added.
+            if (DataBase.AfterNewRow(Grid3, e, grid3e)) return;
             if (e.ColumnIndex == 0)
             {
                 try

@@ -425,6 +425,10 @@ namespace Simple12
                     }
                 }
                 Stotal.Text = ix.ToString(App.Format);
+                // The service is on the marked rows; ChckFlag keeps Atax's TextChanged from totalling the whole table again.
+                ChckFlag = 1;
+                if (Serv.Checked) Atax.Text = (ix * 0.12).ToString(App.Format); else Atax.Text = "";
+                ChckFlag = 0;
 
                 if (Disc.Text != "")
                     ix -= double.Parse(Disc.Text);

@@ -91,6 +91,8 @@ namespace Simple12
         }
         private void grid1e(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono: the edit of the new row is handled once the row is added.
+            if (DataBase.AfterNewRow(Grid1, e, grid1e)) return;
             if (e.ColumnIndex == 0)
             {
                 if (Grid1.CurrentCell.Value != null)
@@ -196,6 +198,8 @@ namespace Simple12
         }
         private void grid2e(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono: the edit of the new row is handled once the row is added.
+            if (DataBase.AfterNewRow(Grid2, e, grid2e)) return;
             if (e.ColumnIndex == 0)
             {
                 if (Grid2.CurrentCell.Value != null)

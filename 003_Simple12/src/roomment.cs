@@ -94,6 +94,16 @@ namespace Simple12
             Thour.Text = rs[1][10];
         }
 
+        // The kinds of maintenance (rment) that a saved entry needs are entered here, as the guest
+        // profile enters its lists.
+        void AddType_Click(object sender, EventArgs e)
+        {
+            new dataenter(new List<Item> { new Item("rment", App.AlDataName, Dictionary.GetProgLabel("type")) }).ShowDialog();
+            Mtype.Items.Clear();
+            List<List<string>> rs = DataAccess.ExecQuary("select ref,descx from rment order by ref", App.AlDataName);
+            for (int i = 1; i < rs.Count; i++) Mtype.Items.Add(new Item(rs[i][0], rs[i][0], rs[i][1]));
+        }
+
         void New_Click(object sender, EventArgs e)
         {
             Clear();

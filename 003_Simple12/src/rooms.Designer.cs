@@ -32,6 +32,8 @@ namespace Simple12
         private TextBox Ext;
         private Label label9;
         private ComboBox Csection;
+        private Button AddType;
+        private Button AddView;
         private IContainer components = null;
 
         protected override void Dispose(bool disposing)
@@ -70,6 +72,8 @@ namespace Simple12
             this.Ext = new TextBox();
             this.label9 = new Label();
             this.Csection = new ComboBox();
+            this.AddType = new Button();
+            this.AddView = new Button();
             this.Cap.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -228,8 +232,20 @@ namespace Simple12
             this.Cutype.DropDownStyle = ComboBoxStyle.DropDownList;
             this.Cutype.Location = new Point(360, 123);
             this.Cutype.Name = "Cutype";
-            this.Cutype.Size = new Size(200, 21);
+            this.Cutype.Size = new Size(155, 21);
             this.Cutype.TabIndex = 413;
+            // 
+            // AddType
+            // 
+            this.AddType.BackColor = Color.DimGray;
+            this.AddType.FlatStyle = FlatStyle.Flat;
+            this.AddType.ForeColor = Color.White;
+            this.AddType.Location = new Point(518, 122);
+            this.AddType.Name = "AddType";
+            this.AddType.Size = new Size(42, 23);
+            this.AddType.Text = "add";
+            this.AddType.UseVisualStyleBackColor = false;
+            this.AddType.Click += new EventHandler(this.AddType_Click);
             // 
             // label4
             // 
@@ -250,8 +266,20 @@ namespace Simple12
             this.Cview.DropDownStyle = ComboBoxStyle.DropDownList;
             this.Cview.Location = new Point(690, 123);
             this.Cview.Name = "Cview";
-            this.Cview.Size = new Size(200, 21);
+            this.Cview.Size = new Size(155, 21);
             this.Cview.TabIndex = 415;
+            // 
+            // AddView
+            // 
+            this.AddView.BackColor = Color.DimGray;
+            this.AddView.FlatStyle = FlatStyle.Flat;
+            this.AddView.ForeColor = Color.White;
+            this.AddView.Location = new Point(848, 122);
+            this.AddView.Name = "AddView";
+            this.AddView.Size = new Size(42, 23);
+            this.AddView.Text = "add";
+            this.AddView.UseVisualStyleBackColor = false;
+            this.AddView.Click += new EventHandler(this.AddView_Click);
             // 
             // label5
             // 
@@ -366,6 +394,8 @@ namespace Simple12
             this.Controls.Add(this.Descx);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.Cutype);
+            this.Controls.Add(this.AddType);
+            this.Controls.Add(this.AddView);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.Cview);
             this.Controls.Add(this.label5);

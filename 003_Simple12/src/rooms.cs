@@ -104,6 +104,20 @@ namespace Simple12
             }
         }
 
+        // The room types and views (utypes, views) that the front desk screens read are entered here,
+        // as the guest profile enters its lists.
+        private void AddType_Click(object sender, EventArgs e)
+        {
+            new dataenter(new List<Item> { new Item("utypes", App.AlDataName, Dictionary.GetProgLabel("roomtype")) }).ShowDialog();
+            DataBase.FillCombo(Cutype, "utypes", App.AlDataName);
+        }
+
+        private void AddView_Click(object sender, EventArgs e)
+        {
+            new dataenter(new List<Item> { new Item("views", App.AlDataName, Dictionary.GetProgLabel("view")) }).ShowDialog();
+            DataBase.FillCombo(Cview, "views", App.AlDataName);
+        }
+
         private void List1_SelectedIndexChanged(object sender, EventArgs e)
         {
             Item it = List1.SelectedItem as Item;

@@ -19,6 +19,8 @@ namespace Simple12
             App.FillCombo(Certificate, "certificates",App.SchoolName);
             ShapGrid();
             grid1.RowsAdded += new DataGridViewRowsAddedEventHandler(gridr);
+            // Mono raises no RowsAdded for a row the user types in, only UserAddedRow: the row above takes its defaults here too.
+            grid1.UserAddedRow += delegate(object s, DataGridViewRowEventArgs e) { gridr(s, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1)); };
             grid1.KeyPress += new KeyPressEventHandler(gridk);
             grid1.DoubleClick += new EventHandler(griddk);
             grid1.CellEndEdit += new DataGridViewCellEventHandler(gride);

@@ -385,6 +385,8 @@ namespace Simple12
         }
         private void gridedit(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono: the edit of the new row is handled once the row is added.
+            if (DataBase.AfterNewRow(Grid1, e, gridedit)) return;
             if (e.ColumnIndex == 1)
             {
                 if (Grid1.CurrentCell.Value != null)

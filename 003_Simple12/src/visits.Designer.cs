@@ -321,7 +321,7 @@ namespace Simple12
             this.Drugs.FlatStyle = FlatStyle.Flat;
             this.Drugs.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
             this.Drugs.ForeColor = Color.White;
-            this.Drugs.Location = new Point(360, 204);
+            this.Drugs.Location = new Point(360, 245);
             this.Drugs.Name = "Drugs";
             this.Drugs.Size = new Size(83, 26);
             this.Drugs.TabIndex = 422;
@@ -338,7 +338,7 @@ namespace Simple12
             this.Sheet.FlatStyle = FlatStyle.Flat;
             this.Sheet.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
             this.Sheet.ForeColor = Color.White;
-            this.Sheet.Location = new Point(690, 204);
+            this.Sheet.Location = new Point(690, 245);
             this.Sheet.Name = "Sheet";
             this.Sheet.Size = new Size(83, 26);
             this.Sheet.TabIndex = 423;
@@ -357,7 +357,7 @@ namespace Simple12
             Grid1Style.SelectionForeColor = Color.Black;
             this.Grid1.DefaultCellStyle = Grid1Style;
             this.Grid1.GridColor = Color.Gainsboro;
-            this.Grid1.Location = new Point(250, 241);
+            this.Grid1.Location = new Point(250, 277);
             this.Grid1.Name = "Grid1";
             this.Grid1.RowHeadersVisible = false;
             this.Grid1.Size = new Size(560, 250);

@@ -93,6 +93,8 @@ namespace Simple12
         {
             DataGridView g = (DataGridView)sender;
             DataGridViewRow row = g.Rows[e.RowIndex];
+            // Mono: the edit of the new row is handled once the row is added.
+            if (DataBase.AfterNewRow(g, e, Grid_CellEndEdit)) return;
             if (e.ColumnIndex == 0 && row.Cells[0].Value != null)
             {
                 Item it = Item.GetByRef(row.Cells[0].Value.ToString(), 1);

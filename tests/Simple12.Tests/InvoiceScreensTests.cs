@@ -282,7 +282,7 @@ namespace Simple12.Tests
             Form f = Open("2210034001");
             Boxes(() => F<DateTimePicker>(f, "Sdate").Value = day);
             Click(f, "Button1");
-            Assert.Equal("2", F<Button>(f, "Button1").Tag);
+            Assert.Equal("2", F<string>(f, "Act"));
             Assert.Equal("0", DataAccess.ExecVal("select status from nights where edate=" + App.PrepDate(day), al));
             Assert.NotEqual("0", DataAccess.ExecVal("select house from nights where edate=" + App.PrepDate(day), al));
             Click(f, "Button1");

@@ -50,6 +50,10 @@ namespace Simple12
 				Grid1.ColumnHeadersDefaultCellStyle.Font=new Font("Tahoma",14,FontStyle.Bold);
 				Grid1.DefaultCellStyle.Font=new Font("Tahoma",14,FontStyle.Bold);
 			}
+			// Rows and headers as high as the 14-point font: Mono draws no text in a cell lower than its font.
+			Grid1.RowTemplate.Height=Grid1.DefaultCellStyle.Font.Height+8;
+			Grid1.ColumnHeadersHeightSizeMode=DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
+			Grid1.ColumnHeadersHeight=Grid1.ColumnHeadersDefaultCellStyle.Font.Height+8;
 			ShapGrid();
 			OrdId=App.CurOrdId;
 			GetList();
