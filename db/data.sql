@@ -1,7 +1,7 @@
 -- data.mdb, App.DataName: master data (accounts tree in enterprise, items, customers, ...).
 -- Tables the program reads and writes that its own start DDL (App.AlterAccess, medical/hotel.AlterAccess) does not create.
 create table acc(serial long,code text(50),descx text(100),year long,atype long,type long,curr long,ref text(50));
-create table accounts(serial long,description text(100),reference long,id long,groupd text(100),classd text(100));
+create view accounts as select serial,descx as description,ref as reference,type as id,null as groupd,null as classd from enterprise;
 create table asset(date datetime,price double,dep double,serial long,ref text(50),code text(50),descx text(100));
 create table assetd(date datetime,amount double,[desc] text(100),serial long);
 create table auth(company long,serial long);
@@ -45,6 +45,12 @@ create table phased(descx text(100),serial long,proj long,id long,cqty double,pe
   esdate datetime,eedate datetime,sdate datetime,edate datetime,ecqty double,ecprice double,ectotal double,
   cprice double,ctotal double,cont long,epqty double,epprice double,eptotal double,pqty double,pprice double,
   ptotal double,ppen long,ref long,cpentotal double,ppentotal double,per double,memo longtext);
+-- The start DDL creates periods empty; the tax screens list it as the year's four quarters, in this order.
+create table periods(ref long,descx text(50));
+insert into periods(ref,descx) values(1,'Quarter 1');
+insert into periods(ref,descx) values(2,'Quarter 2');
+insert into periods(ref,descx) values(3,'Quarter 3');
+insert into periods(ref,descx) values(4,'Quarter 4');
 create table pphase(person long,descx text(100),phase long);
 create table priced(serial long,descx text(100));
 create table prices(price double,serial long,serx long);

@@ -363,6 +363,15 @@ namespace QuaneNix
             if(CheckData())
             SaveAll();
         }
+        void Delete_Click(object sender, EventArgs e)
+        {
+            if (Grid1.CurrentRow == null || Grid1.CurrentRow.Tag == null) return;
+            if (Wind.Assert())
+            {
+                DataAccess.Exec("delete from archive where serial=" + Grid1.CurrentRow.Tag.ToString(), ArcDb);
+                GetRec();
+            }
+        }
         /// <summary>
         /// Shows a message for each missing selection, so both a missing department and a missing
         /// subject can be reported together.
@@ -483,6 +492,7 @@ namespace QuaneNix
             this.Delete.Tag = "حذف";
             this.Delete.Text = "delete";
             this.Delete.UseVisualStyleBackColor = false;
+            this.Delete.Click += new System.EventHandler(this.Delete_Click);
             // 
             // Save
             // 

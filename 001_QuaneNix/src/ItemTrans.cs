@@ -540,6 +540,7 @@ namespace QuaneNix
         {
 
             DataGridView Td = (DataGridView)sender;
+            if (DataBase.AfterNewRow(Td, e, GridEdit)) return;
             if (e.ColumnIndex == 0 && Td.CurrentCell.Value != null)
             {
                 // Editing the code column looks the item up again and overwrites the description,

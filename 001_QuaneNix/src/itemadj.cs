@@ -96,6 +96,7 @@ namespace QuaneNix
         }
         private void GridEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
             if (e.ColumnIndex == 0)
             {
                 string val = Grid1.CurrentCell.Value.ToString();

@@ -184,6 +184,7 @@ namespace QuaneNix
 
         private void GridEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
             if (Grid1.Columns[e.ColumnIndex].Name == "iref" && Grid1.Rows[e.RowIndex].Cells["iref"].Value != null)
             {
                 Item It = Item.GetByRef(Grid1.Rows[e.RowIndex].Cells["iref"].Value.ToString(), 0);

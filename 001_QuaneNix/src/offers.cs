@@ -107,6 +107,7 @@ namespace QuaneNix
 
 		private void GridEdit(object sender, DataGridViewCellEventArgs e)
 		{
+			if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
 			// Editing the reference column looks the item up and resets price and quantity, so
 			// prices typed earlier on that row are lost.
 			if (e.ColumnIndex == 0)

@@ -1367,6 +1367,7 @@ namespace QuaneNix
 
         private void GridEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
             if (e.ColumnIndex == 0)
             {
                 int x = Cprice.SelectedIndex;

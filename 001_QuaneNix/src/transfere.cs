@@ -120,6 +120,7 @@ namespace QuaneNix
         }
         private void GridEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
             if (e.ColumnIndex == 0 & Grid1.CurrentCell != null)
             {
                 if (Grid1.CurrentCell.Value != null)

@@ -16,6 +16,9 @@ namespace Simple12
 
         private List<Item>  CurGroups;
         private List<Item> Ways;
+        // The pieces picked on the Gs buttons. Not kept in their Tag: App.LoadConfig's FlipTip swaps a
+        // button's Text and Tag while the mouse is over it.
+        private Dictionary<Control, CleanItem> Picked = new Dictionary<Control, CleanItem>();
 
 
         private Control CurCrtl;
@@ -220,7 +223,7 @@ namespace Simple12
         {
 
             Button b = (Button)sender;
-            Item it = (Item)b.Tag;
+            Item it = CurGroups[CurPage * 12 + int.Parse(b.Name.Substring(2)) - 1];
 
             if (it.Ref == "99999")
             {
@@ -265,7 +268,7 @@ namespace Simple12
 
                     if (!Gs.Visible)
                     {
-                        Gs.Tag = c;
+                        Picked[Gs] = c;
                         Gs.Text = b.Text + "\n\r["+c.Qty+"]";
                         Gs.BackColor = Ccolor.BackColor;
                         Gs.Visible = true;
@@ -334,7 +337,7 @@ namespace Simple12
             {
                 if (panel1.Controls[i].Visible)
                 {
-                    CleanItem c = (CleanItem)panel1.Controls[i].Tag;
+                    CleanItem c = Picked[panel1.Controls[i]];
                     cl.Add(c);
                 }
             }

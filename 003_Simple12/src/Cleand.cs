@@ -508,7 +508,8 @@ namespace Simple12
         private void PrintCode(object sender,EventArgs e)
         {
             Button b = (Button)sender;
-            CurCode = "*"+b.Tag.ToString()+"*";
+            // The piece's code, by the button's place (DrawItems): its Tag is swapped by App.LoadConfig's FlipTip on mouse-over.
+            CurCode = "*" + Items[int.Parse(b.Name.Substring(1)) - 1].Code + "*";
             System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
             pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintBarCode);
             pd.Print();

@@ -100,6 +100,7 @@ namespace Simple12
     }
     private void gride(object sender, DataGridViewCellEventArgs e)
     {
+      if (DataBase.AfterNewRow(Grid1, e, gride)) return;
       #region offer1
       if (e.ColumnIndex == 0)
       {

@@ -213,6 +213,7 @@ namespace Simple12
 		
 		void GridEdit(object sender,DataGridViewCellEventArgs e)
 		{
+			if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
 			if(e.ColumnIndex == 0)
 			{
 				string str1 = Grid1.CurrentCell.Value.ToString();

@@ -116,6 +116,7 @@ namespace Simple12
             string rf = Num(Reference.Text);
             string lab = Num(DataBase.GetComboSelection(Clab));
             List<string> sql = new List<string>();
+            List<List<string>> taken = DataAccess.ExecQuary("select test from requestd where flag=1 and ref=" + rf, App.TransName);
             sql.Add("delete from request where ref=" + rf);
             sql.Add("delete from requestd where ref=" + rf);
             sql.Add("insert into request(ref,lab,patient,pdesc,doctor,edate,phone,address,total,discv,amount,person,flag) values(" + rf + "," + lab + "," +
@@ -125,6 +126,7 @@ namespace Simple12
             for (int i = 0; i < Grid1.Rows.Count; i++)
                 sql.Add("insert into requestd(ref,lab,test,descx,price,flag,edate) values(" + rf + "," + lab + "," + Num(Grid1.Rows[i].Cells[0].Value) + ",'" +
                     Esc(Convert.ToString(Grid1.Rows[i].Cells[1].Value)) + "'," + Num(Grid1.Rows[i].Cells[2].Value) + ",0," + App.PrepDate(Edate.Value) + ")");
+            for (int i = 1; i < taken.Count; i++) sql.Add("update requestd set flag=1 where ref=" + rf + " and test=" + Num(taken[i][0]));
             DataAccess.Exec(sql, App.TransName);
             return Reference.Text;
         }

@@ -461,8 +461,7 @@ namespace Simple12
         {
             #region Root
             InitializeComponent();
-            if (App.Lang == 0)
-                App.Rtl(this);
+            App.Rtl(this);
             #endregion Root
             #region Start
             DataBase.FillType(Ccar, "3");

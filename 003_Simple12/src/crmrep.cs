@@ -320,8 +320,13 @@ namespace Simple12
 
         private void Employee_Click(object sender, EventArgs e)
         {
-            SearchObj B = new SearchObj(5);
+            SearchObj B = new SearchObj(13);
             B.ShowDialog();
+            if (App.Choices.Count > 0)
+            {
+                Employee.Tag = App.Choices[0].Serial;
+                Employee.Text = App.Choices[0].Descx;
+            }
         }
     }
 }

@@ -153,6 +153,7 @@ namespace Simple12
 
 		void GridEdit(object sender,DataGridViewCellEventArgs e)
 		{
+			if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
 			if (e.ColumnIndex == 0) {
 				string reference = Grid1.CurrentCell.Value.ToString();
 				Item itm = Item.GetByRef(reference,3);

@@ -148,9 +148,8 @@ namespace Simple12
                         grid1.Rows[row].Cells[5].Value = DataAccess.ExecVal("select sum(qty-done-cqty) from ordersd where typed=1 and item=" + allpack[i].Items[d].Item, App.TransName);
                         grid1.Rows[row].Cells[6].Value = allpack[i].Items[d].Qty;
                         grid1.Rows[row].Cells[7].Value = allpack[i].Boxs.ToString();
-                        // Total is box count times quantity per box, e.g. 4 boxes of 25 give 100;
-                        // the quantity text must parse as a whole number or the loop throws.
-                        grid1.Rows[row].Cells[8].Value = (allpack[i].Boxs * int.Parse(allpack[i].Items[d].Qty)).ToString();
+                        // Total is box count times quantity per box, e.g. 4 boxes of 25 give 100.
+                        grid1.Rows[row].Cells[8].Value = (allpack[i].Boxs * double.Parse(allpack[i].Items[d].Qty)).ToString();
                     }
 
                 }

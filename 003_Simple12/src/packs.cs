@@ -98,6 +98,7 @@ namespace Simple12
             if (rs.Count < 2) return;
             Clear();
             Cref.Tag = rf;
+            Cref.SelectedItem = rf;
             DateTime d;
             if (DateTime.TryParse(rs[1][0], out d)) Edate.Value = d;
             DataBase.SetComboSelection(Cpayee, rs[1][1]);
@@ -116,7 +117,7 @@ namespace Simple12
 
         private void Cref_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Cref.SelectedItem != null) GetRec(Cref.SelectedItem.ToString());
+            if (Cref.SelectedItem != null && !Equals(Cref.SelectedItem, Cref.Tag)) GetRec(Cref.SelectedItem.ToString());
         }
 
         private void Cpayee_SelectedIndexChanged(object sender, EventArgs e)

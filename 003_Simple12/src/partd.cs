@@ -54,9 +54,9 @@ namespace Simple12
                 MessageBox.Show("Complete Data");
                 return;
             }
-            string max = DataAccess.ExecVal("select max(serial) from part", App.DataName);
-            int m;
-            string serial = int.TryParse(max, out m) ? (m + 1).ToString() : "1";
+            // A part is also a type-201 record (the farm screens list parts by it, partobj files objects under its
+            // code), under the same serial.
+            string serial = Item.SaveNew(DataItem.GetTypeCode("201"), Descx.Text, "201", "", "enterprise", App.DataName);
             DataAccess.Exec("insert into part(serial,descx,sized,typed,edate,price,color) values(" + serial + ",'" + Descx.Text.Replace("'", "''") + "',"
                 + Num(Sized.Text) + ",0,'" + DateTime.Now.ToString(App.DateFormat) + "'," + Num(Price.Text) + "," + Colour.BackColor.ToArgb() + ")", App.DataName);
             Close();

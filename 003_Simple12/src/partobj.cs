@@ -796,7 +796,7 @@ namespace Simple12
             if (!Wind.Assert()) return;
             DataAccess.Exec("delete from enterprise where serial=" + Serial.Text, App.DataName);
             DataAccess.Exec("delete from partobjs where serial=" + Part + " and serx=" + Parts + " and ref=" + Serial.Text, App.DataName);
-            DataAccess.Exec("delete from objsspecs where serial=" + Part  + " and serx=" + Parts  + " and ref=" + Serial.Text   + " order by refx", App.DataName);
+            DataAccess.Exec("delete from objsspecs where serial=" + Part  + " and serx=" + Parts  + " and ref=" + Serial.Text, App.DataName);
             App.DeleteImage("pictures", "students", "reference",  Serial.Text);
             Clear();
             LoadAll();

@@ -102,6 +102,7 @@ namespace Simple12
             Go.Tag = "موافق" ;
             Go.Text = "go" ;
             Go.UseVisualStyleBackColor = false ;
+            Go.Click += new EventHandler (Go_Click) ;
             //
             // label1
             //
@@ -223,7 +224,7 @@ namespace Simple12
 
             ShapGrid () ;
 
-            DataBase.FillCombo (Custs , "accounts" , App.DataName , " where id=5") ;
+            DataBase.FillType (Custs , "5") ;
             List<List<string>> dt = DataAccess.ExecQuary ("select reference,description from cont where flag=0 order by reference desc" , App.TransName) ;
             for (int i = 1 ; i < dt.Count ; i++)
             {
@@ -371,7 +372,7 @@ namespace Simple12
 
                         Grid1.Rows [k].Cells [6].Value = Packs [i].Items [j].Qty ;
                         Grid1.Rows [k].Cells [7].Value = Packs [i].Boxs.ToString () ;
-                        Grid1.Rows [k].Cells [8].Value = (Packs [i].Boxs * int.Parse (Packs [i].Items [j].Qty)).ToString () ;
+                        Grid1.Rows [k].Cells [8].Value = (Packs [i].Boxs * double.Parse (Packs [i].Items [j].Qty)).ToString () ;
                     }
                 }
             }

@@ -72,6 +72,8 @@ public class ToursFile : Form
        // column does nothing.
        if(Grid1.CurrentCell.ColumnIndex==1 || Grid1.CurrentCell.ColumnIndex==2)
          {
+        // Mono begins an edit of the new row on the double-click and adds it as a blank row when that edit ends.
+        Grid1.CancelEdit();
         Serbro f=new Serbro(0);
         f.ShowDialog();
         for(int i=0;i<App.Choices.Count;i++)
