@@ -188,6 +188,19 @@ namespace Simple12.Tests
             return f;
         }
 
+        // Types a code into the first cell of the grid's new row through its editing box and ends the edit, as the user does.
+        internal static DataGridView TypeInNewRow(Form f, string code)
+        {
+            DataGridView g = F<DataGridView>(f, "Grid1");
+            g.Focus();
+            g.CurrentCell = g.Rows[g.NewRowIndex].Cells[0];
+            g.BeginEdit(true);
+            g.EditingControl.Text = code;
+            g.EndEdit();
+            Application.DoEvents();
+            return g;
+        }
+
         // Types a value into a grid cell and ends the edit, as the user does.
         internal static void Enter(Form f, DataGridView g, int row, int col, string value, string handler)
         {

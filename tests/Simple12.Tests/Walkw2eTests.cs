@@ -113,13 +113,7 @@ namespace Simple12.Tests
             {
                 MenuUi.F<TextBox>(f, "Scode").Text = "w2e-SX";
                 MenuUi.F<TextBox>(f, "Pcode").Text = "w2e-AX";
-                DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-                g.Focus();
-                g.CurrentCell = g.Rows[g.NewRowIndex].Cells[0];
-                g.BeginEdit(true);
-                g.EditingControl.Text = "9301";
-                g.EndEdit();
-                Application.DoEvents();
+                DataGridView g = MenuUi.TypeInNewRow(f, "9301");
                 Assert.Equal("w2e traveller", (string)g.Rows[0].Cells[1].Value);
             }
         }

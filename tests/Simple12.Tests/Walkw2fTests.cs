@@ -51,13 +51,7 @@ namespace Simple12.Tests
             MenuUi.Item("W2F-P1", "w2f filter", null);
             using (Form f = MenuUi.Open("1305024001"))
             {
-                DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-                g.Focus();
-                g.CurrentCell = g.Rows[g.NewRowIndex].Cells[0];
-                g.BeginEdit(true);
-                g.EditingControl.Text = "W2F-P1";
-                g.EndEdit();
-                Application.DoEvents();
+                DataGridView g = MenuUi.TypeInNewRow(f, "W2F-P1");
                 Assert.Equal("w2f filter", (string)g.Rows[0].Cells[1].Value);
             }
         }

@@ -67,21 +67,9 @@ namespace Simple12.Tests
             string rf = "W2T-" + option;
             MenuUi.Item(rf, "w2t item " + option, null);
             Form f = MenuUi.Open(option);
-            DataGridView g = TypeInNewRow(f, rf);
+            DataGridView g = MenuUi.TypeInNewRow(f, rf);
             Assert.Equal("w2t item " + option, g.Rows[0].Cells[1].Value);
             f.Close();
-        }
-
-        static DataGridView TypeInNewRow(Form f, string code)
-        {
-            DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-            g.Focus();
-            g.CurrentCell = g.Rows[g.NewRowIndex].Cells[0];
-            g.BeginEdit(true);
-            g.EditingControl.Text = code;
-            g.EndEdit();
-            Application.DoEvents();
-            return g;
         }
     }
 }

@@ -15,13 +15,7 @@ namespace Simple12.Tests
         {
             MenuUi.Item("WM-R1", "walk wm wood", null);
             Form f = MenuUi.Open("0703014001");
-            DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-            g.Focus();
-            g.CurrentCell = g.Rows[g.NewRowIndex].Cells[0];
-            g.BeginEdit(true);
-            g.EditingControl.Text = "WM-R1";
-            g.EndEdit();
-            Application.DoEvents();
+            DataGridView g = MenuUi.TypeInNewRow(f, "WM-R1");
             Assert.Equal("walk wm wood", g.Rows[0].Cells[1].Value);
             Assert.Equal("1", g.Rows[0].Cells["Qty"].Value);
             f.Close();
@@ -33,13 +27,7 @@ namespace Simple12.Tests
         {
             MenuUi.Item("WM-P1", "walk wm chair", null);
             Form f = MenuUi.Open("0705024001");
-            DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-            g.Focus();
-            g.CurrentCell = g.Rows[g.NewRowIndex].Cells[0];
-            g.BeginEdit(true);
-            g.EditingControl.Text = "WM-P1";
-            g.EndEdit();
-            Application.DoEvents();
+            DataGridView g = MenuUi.TypeInNewRow(f, "WM-P1");
             Assert.Equal("walk wm chair", g.Rows[0].Cells[1].Value);
             f.Close();
         }
@@ -65,13 +53,7 @@ namespace Simple12.Tests
         {
             MenuUi.Item("WM-M1", "walk wm cement", null);
             Form f = MenuUi.Open("0805024001");
-            DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-            g.Focus();
-            g.CurrentCell = g.Rows[g.NewRowIndex].Cells[0];
-            g.BeginEdit(true);
-            g.EditingControl.Text = "WM-M1";
-            g.EndEdit();
-            Application.DoEvents();
+            DataGridView g = MenuUi.TypeInNewRow(f, "WM-M1");
             Assert.Equal("walk wm cement", g.Rows[0].Cells[1].Value);
             Assert.Equal("1", g.Rows[0].Cells[2].Value);
             f.Close();

@@ -59,13 +59,7 @@ namespace Simple12.Tests
         {
             MenuUi.Item("WR-G1", "wr gold bangle", null);
             Form f = MenuUi.Open("3206028001");
-            DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-            g.Focus();
-            g.CurrentCell = g.Rows[g.NewRowIndex].Cells[0];
-            g.BeginEdit(true);
-            g.EditingControl.Text = "WR-G1";
-            g.EndEdit();
-            Application.DoEvents();
+            DataGridView g = MenuUi.TypeInNewRow(f, "WR-G1");
             string descx = (string)g.Rows[0].Cells[1].Value;
             f.Close();
             Assert.Equal("wr gold bangle", descx);

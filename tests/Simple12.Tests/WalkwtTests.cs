@@ -46,13 +46,7 @@ namespace Simple12.Tests
         {
             MenuUi.Record("15", "WT-A1", "walk wt account");
             Form f = MenuUi.Open("0504026001");
-            DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-            g.Focus();
-            g.CurrentCell = g.Rows[g.NewRowIndex].Cells[0];
-            g.BeginEdit(true);
-            g.EditingControl.Text = "WT-A1";
-            g.EndEdit();
-            Application.DoEvents();
+            DataGridView g = MenuUi.TypeInNewRow(f, "WT-A1");
             Assert.Equal("walk wt account", g.Rows[0].Cells[1].Value);
             f.Close();
         }
