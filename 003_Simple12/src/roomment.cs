@@ -17,8 +17,7 @@ namespace Simple12
             App.Rtl(this);
             List<List<string>> rs = DataAccess.ExecQuary("select ref,descx from rooms", App.AlDataName);
             for (int i = 1; i < rs.Count; i++) Croom.Items.Add(new Item(rs[i][0], rs[i][0], rs[i][1]));
-            rs = DataAccess.ExecQuary("select ref,descx from rment order by ref", App.AlDataName);
-            for (int i = 1; i < rs.Count; i++) Mtype.Items.Add(new Item(rs[i][0], rs[i][0], rs[i][1]));
+            LoadTypes();
             Cstatus.Items.Add(Dictionary.GetProgLabel("planned"));
             Cstatus.Items.Add(Dictionary.GetProgLabel("done"));
             DataBase.FillType(Cpayee, "4");
@@ -99,6 +98,11 @@ namespace Simple12
         void AddType_Click(object sender, EventArgs e)
         {
             new dataenter(new List<Item> { new Item("rment", App.AlDataName, Dictionary.GetProgLabel("type")) }).ShowDialog();
+            LoadTypes();
+        }
+
+        void LoadTypes()
+        {
             Mtype.Items.Clear();
             List<List<string>> rs = DataAccess.ExecQuary("select ref,descx from rment order by ref", App.AlDataName);
             for (int i = 1; i < rs.Count; i++) Mtype.Items.Add(new Item(rs[i][0], rs[i][0], rs[i][1]));
