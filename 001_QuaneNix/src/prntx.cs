@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -74,19 +73,9 @@ namespace QuaneNix
         PrintReport Prepare()
         {
             PrintReport pr = new PrintReport(Fname, App.Lang);
-            PrepCells(pr.RepHeader);
-            PrepCells(pr.Header);
-            PrepCells(pr.Sumery);
-            PrepCells(pr.Footer);
+            App.PrepRep(pr);
             if (AddData != null) AddData(pr);
             return pr;
-        }
-
-        void PrepCells(List<PrintCell> All)
-        {
-            for (int i = 0; i < All.Count; i++)
-                if (All[i].Value != "")
-                    All[i].Value = Dictionary.GetProgLabel(All[i].Value);
         }
 
         public void Print(Int16 Copy)
