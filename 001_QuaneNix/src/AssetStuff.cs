@@ -138,8 +138,8 @@ namespace QuaneNix
             return assets;
         }
         /// <summary>
-        /// Straight-line depreciation by day. The daily amount is Price*Dep/365; for example, a
-        /// price of 3650 with Dep 0.2 gives 2 per day. PrevYears covers the days from purchase to 1
+        /// Straight-line depreciation by day. The daily amount is Price*Dep/100/365 (Dep is a
+        /// percent); a price of 3650 with Dep 20 gives 2 per day. PrevYears covers the days from purchase to 1
         /// January of CDate's year. CurYear covers the days from that 1 January, or from the
         /// purchase date if it falls in the same year, up to CDate. Together they never exceed
         /// Price.
@@ -147,7 +147,7 @@ namespace QuaneNix
         public void CalcDep(DateTime CDate)
         {
             double days = 0;
-            double val = double.Parse(Price) * double.Parse(Dep) / 365;
+            double val = double.Parse(Price) * double.Parse(Dep) / 100 / 365;
             DateTime Adate = DateTime.Parse(Date);
             // 01/01 reads the same whether the culture puts day or month first.
             DateTime Fdate = DateTime.Parse("01/01/" + CDate.Year.ToString());

@@ -104,6 +104,7 @@ namespace QuaneNix
             Items.Date = Date;
             Items.Proj = Proj;
             Items.Phase = Phase;
+            Items.Total = Material;
             Items.Save();
 
             Workers.Ref = Ref;

@@ -355,6 +355,7 @@ namespace QuaneNix
 		}
 		public void clear(){
 			Itemd.Text = "";
+			Itemd.Tag = null;
 			Description.Text = "";
 			Formula.Text = "";
 			if(!Check1.Checked) Grid1.Rows.Clear();

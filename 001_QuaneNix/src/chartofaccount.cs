@@ -868,7 +868,7 @@ namespace QuaneNix
             pr.SetVal("RepHeader", "Title", App.Title);
             App.PrepRep(pr);
             string lin = "ــ ـــ ـــ ـــ ـــ ـــ ـــ ـــ ـــ ـــ ـــ ـــ ـــ ـــ ـ";
-            List<List<string>> lst = DataAccess.ExecQuary("select ref,code,descx from enterprise where pid like '00010009%' order by code", App.DataName);
+            List<List<string>> lst = DataAccess.ExecQuary("select ref,code,descx from enterprise where pid like '" + Esc(Pid) + "%' order by code", App.DataName);
             for (int a = 1; a < lst.Count; a++)
             {
                 // The indent is the code length minus 12, taken from the start of lin: a

@@ -161,9 +161,9 @@ namespace QuaneNix
 
         void Itemd_TextChanged(object sender, EventArgs e)
         {
-            // Any change of code clears the description and lines; they reload only when the code
-            // matches an item with a description.
-            Description.Text = ""; Grid1.Rows.Clear();
+            // Any change of code clears the item, its description and lines; they reload only when
+            // the code matches an item with a description.
+            Description.Text = ""; Grid1.Rows.Clear(); Itemd.Tag = null;
             if (Itemd.Text != "")
             {
                 Item Ms = Item.GetByRef(Itemd.Text, 0);

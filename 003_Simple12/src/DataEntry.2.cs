@@ -229,7 +229,7 @@ namespace Simple12
                         Serial.Text = QuaneNix.Item.SaveNew(DI.Code, Descx.Text, Type, Ref.Text, "enterprise", QuaneNix.App.DataName);
                         Ref.Text = QuaneNix.DataAccess.ExecVal("select ref from enterprise where serial=" + Serial.Text, QuaneNix.App.DataName);
                     }
-                    else
+                    // A new record gets its other fields (the key among them) here too, as on every later Save.
                     {
                         Isexp = "0";
                         string Exists = "0";

@@ -333,7 +333,7 @@ namespace Simple12 {
                         if (rows[k][1] != "") balance += double.Parse(rows[k][1]);
                         row = Grid1.Rows.Add();
                         Grid1.Rows[row].Cells[0].Value = balance.ToString(App.Format);
-                        Grid1.Rows[row].Cells[2].Value = rows[k][1];
+                        Grid1.Rows[row].Cells[1].Value = rows[k][1];
                         Grid1.Rows[row].Cells[3].Value = day.ToShortDateString();
                         Grid1.Rows[row].Cells[4].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + rows[k][0], App.DataName);
                     }
@@ -342,7 +342,7 @@ namespace Simple12 {
                         balance -= double.Parse(sales);
                         row = Grid1.Rows.Add();
                         Grid1.Rows[row].Cells[0].Value = balance.ToString(App.Format);
-                        Grid1.Rows[row].Cells[1].Value = sales;
+                        Grid1.Rows[row].Cells[2].Value = sales;
                         Grid1.Rows[row].Cells[3].Value = day.ToShortDateString();
                         Grid1.Rows[row].Cells[4].Value = Dictionary.GetProgLabel("sals");
                     }

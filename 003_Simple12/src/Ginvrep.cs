@@ -33,8 +33,8 @@ namespace Simple12
       // Variables
       string Type;
       /// <summary>
-      /// Type is only used when querying invoices, so it can be set after the monthly grid is
-      /// built. ShapGrid filters by no invoice type and totals every month.
+      /// Type is set before the monthly grid is built: ShapGrid totals each month of that invoice
+      /// type only.
       /// </summary>
       public Ginvrep( string type )
       {
@@ -43,12 +43,12 @@ namespace Simple12
          // Applied right after the designer builds the controls, so the layout is adjusted before
          // any grid is filled.
          App.Rtl( this );
+         // Type of invoice
+         Type = type;
          // Data for grid2
          ShapGrid();
          // Click method of grid2
          Grid2.Click += new EventHandler( grid2click );
-         // Type of invoice
-         Type = type;
       }
       // Grid2 Click method
       private void grid2click( object sender, EventArgs e )
@@ -180,8 +180,8 @@ namespace Simple12
                   Grid1.Rows[ num ].Cells[ 1 ].Value = App.AdjustDate( View[ i ][ 1 ] );
                   // Each row runs its own lookup of the payee name, so a long range means one
                   // extra query per invoice.
-                  Grid1.Rows[ num ].Cells[ 2 ].Value = DataAccess.ExecVal( "select descx from enterprise where serial=" + View[ i ][ 2 ], App.DataName );
-                  Grid1.Rows[ num ].Cells[ 3 ].Value = View[ i ][ 3 ];
+                  Grid1.Rows[ num ].Cells[ 3 ].Value = DataAccess.ExecVal( "select descx from enterprise where serial=" + View[ i ][ 2 ], App.DataName );
+                  Grid1.Rows[ num ].Cells[ 2 ].Value = View[ i ][ 3 ];
                   try{ totals += double.Parse( View[ i ][ 3 ] ); }catch( Exception ) {}
                }
             }
@@ -235,7 +235,7 @@ namespace Simple12
          List<List<string>> View =
             DataAccess.ExecQuary
             ( 
-               "select month(edate),sum(total) from goldinvd"
+               "select month(edate),sum(total) from goldinvd where typed=" + Type
                + " group by month(edate) order by month(edate)" 
                , App.TransName
             );

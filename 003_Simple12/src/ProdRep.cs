@@ -128,7 +128,7 @@ namespace Simple12
             string SD = App.PrepDate(DateTime.Parse(Sdate.Text));
             string ED = App.PrepDate(DateTime.Parse(Edate.Text));
 
-            List<List<string>> RS = DataAccess.ExecQuary("select ref,date,item,descx,qty,row,id from proddx where date>=" + App.PrepDate(DateTime.Parse(Sdate.Text))
+            List<List<string>> RS = DataAccess.ExecQuary("select ref,date,item,descx,qty,row*qty,id from proddx where date>=" + App.PrepDate(DateTime.Parse(Sdate.Text))
                  + " and date<=" + App.PrepDate(DateTime.Parse(Edate.Text)) + wh, App.TransName);
 
             for (int I = 1; I < RS.Count; I++)

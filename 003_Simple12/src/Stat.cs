@@ -841,13 +841,13 @@ namespace Simple12
                	}
 				pr.Dvalues.Add(V);
                }
-				pr.SetVal("Sumery","Debit",Credit.Text);
-				pr.SetVal("Sumery","Credit",Debit.Text);
+				pr.SetVal("Sumery","Debit",Debit.Text);
+				pr.SetVal("Sumery","Credit",Credit.Text);
 				pr.SetVal("Sumery","Balance",Bal.Text);
 				pr.SetVal("Sumery","Net",Net.Text);
 				
-				pr.SetVal("Footer","Debit",Credit.Text);
-				pr.SetVal("Footer","Credit",Debit.Text);
+				pr.SetVal("Footer","Debit",Debit.Text);
+				pr.SetVal("Footer","Credit",Credit.Text);
 				pr.SetVal("Footer","Balance",Bal.Text);
 				pr.SetVal("Footer","Net",Net.Text);
 				

@@ -674,6 +674,7 @@ namespace Simple12
                         string id = Program.SendNotification(rights, Message.Text);
                     }
                 }
+                mon.Close();
             }
             else
                 MessageBox.Show("يجب تحديد الرسالة");

@@ -78,7 +78,7 @@ namespace Simple12.Tests
             fuel.SelectedItem = fuel.Items.Cast<Item>().First(i => i.Serial == item);
             MenuUi.F<ComboBox>(f, "Cmonth").SelectedIndex = 10;
             MenuUi.Click(f, "Go");
-            bool shown = MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells[1].Value == "40");
+            bool shown = MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells[2].Value == "40");
             f.Close();
             Assert.True(shown);
         }

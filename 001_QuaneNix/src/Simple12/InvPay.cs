@@ -34,7 +34,7 @@ namespace Simple12
             App.Rtl(this);
             ShapGrid();
 
-            Ids = App.GetIds("53:55");
+            Ids = App.GetIds("53:55:60");
 
             Treas = App.GetIds("54");
             
