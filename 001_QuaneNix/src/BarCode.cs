@@ -128,6 +128,7 @@ namespace QuaneNix
         }
         void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gride)) return;
             if (e.ColumnIndex == 0)
             {
                 if (Grid1.CurrentCell.Value != null)

@@ -249,7 +249,7 @@ namespace QuaneNix
         /// <summary>
         /// Mono ends the edit of a grid's new row while it is still the new row, whose cells read null; the typed
         /// value is kept, and the row added, right after. True when the edit is in the new row: Edit then handles
-        /// it once the row is added, with that cell current.
+        /// it once the row is added, with that cell current; then the user is back on the cell they moved to.
         /// </summary>
         public static bool AfterNewRow(DataGridView Grid, DataGridViewCellEventArgs e, DataGridViewCellEventHandler Edit)
         {
@@ -257,8 +257,10 @@ namespace QuaneNix
             Grid.BeginInvoke(new MethodInvoker(delegate
             {
                 if (e.RowIndex >= Grid.Rows.Count || Grid.Rows[e.RowIndex].IsNewRow) return;
-                Grid.CurrentCell = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                DataGridViewCell Moved = Grid.CurrentCell, Edited = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                Grid.CurrentCell = Edited;
                 Edit(Grid, e);
+                if (Moved != null && Moved.DataGridView == Grid && Grid.CurrentCell == Edited) Grid.CurrentCell = Moved;
             }));
             return true;
         }

@@ -73,6 +73,7 @@ namespace QuaneNix
 
         private void Grid1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, Grid1_CellEndEdit)) return;
             DataGridViewRow row = Grid1.Rows[e.RowIndex];
             if (e.ColumnIndex == 0)
             {

@@ -191,6 +191,7 @@ namespace QuaneNix
         /// </summary>
         void GridEdit1(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, GridEdit1)) return;
             if (e.ColumnIndex == 0)
             {
                 string Ref = Grid1.CurrentCell.Value.ToString();
@@ -209,6 +210,7 @@ namespace QuaneNix
 
         void GridEdit2(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid2, e, GridEdit2)) return;
             if (e.ColumnIndex == 0)
             {
                 string Ref = Grid2.CurrentCell.Value.ToString();

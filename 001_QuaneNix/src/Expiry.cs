@@ -43,6 +43,7 @@ namespace QuaneNix
         }
         private void gride(Object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gride)) return;
             if (e.ColumnIndex == 0)
             {
                 if (Grid1.CurrentCell.Value != null)

@@ -28,6 +28,7 @@ namespace QuaneNix
 
         private void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid3, e, gride)) return;
             if (e.ColumnIndex == 0)
             {
                 try

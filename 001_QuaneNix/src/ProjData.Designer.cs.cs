@@ -72,6 +72,7 @@ namespace QuaneNix
 
         private void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(this.Grid1, e, this.gride)) return;
             this.Calc();
         }
 

@@ -93,6 +93,7 @@ namespace QuaneNix
         /// </summary>
         void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gride)) return;
             DataGridViewRow row = Grid1.Rows[e.RowIndex];
             if (e.ColumnIndex == 0)
             {

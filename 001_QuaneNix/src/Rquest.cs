@@ -524,6 +524,7 @@ namespace QuaneNix
         }
         private void gride(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gride)) return;
             if (e.ColumnIndex == 0)
             {
                 if (Grid1.CurrentRow.Cells[e.ColumnIndex].Value != null)

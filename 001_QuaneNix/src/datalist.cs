@@ -68,6 +68,7 @@ namespace QuaneNix
         }
         private void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gride)) return;
             if (e.ColumnIndex == 6)
             {
 

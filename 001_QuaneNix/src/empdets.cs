@@ -56,6 +56,7 @@ namespace QuaneNix
         void gride(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView griddd = ((DataGridView)sender);
+            if (DataBase.AfterNewRow(griddd, e, gride)) return;
             if (e.ColumnIndex == 3)
             {
                 try

@@ -33,6 +33,7 @@ namespace QuaneNix
 
         void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gride)) return;
             if (e.ColumnIndex == 0)
             {
                 string Data = Convert.ToString(Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);

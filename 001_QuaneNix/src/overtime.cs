@@ -68,6 +68,7 @@ namespace QuaneNix
         /// </summary>
         private void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gride)) return;
             if (e.ColumnIndex == 0 & Grid1.CurrentCell.Value != null)
             {
                 Item Im = Item.GetByRef(Grid1.CurrentCell.Value.ToString(),0);

@@ -133,6 +133,7 @@ namespace Simple12
 
         private void Grid1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, Grid1_CellEndEdit)) return;
             DataGridViewRow row = Grid1.Rows[e.RowIndex];
             if (e.ColumnIndex == 0 && row.Cells[0].Value != null && row.Cells[1].Value == null)
             {

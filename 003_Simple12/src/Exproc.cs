@@ -149,6 +149,7 @@ namespace Simple12
         private void Grid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView g = (DataGridView)sender;
+            if (DataBase.AfterNewRow(g, e, Grid_CellEndEdit)) return;
             DataGridViewRow row = g.Rows[e.RowIndex];
             if (e.ColumnIndex == 0)
             {

@@ -74,6 +74,7 @@ namespace Simple12
 
         void Grid1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, Grid1_CellEndEdit)) return;
             DataGridViewRow row = Grid1.Rows[e.RowIndex];
             if (e.ColumnIndex == 0 && row.Cells[0].Value != null)
             {

@@ -74,6 +74,7 @@ namespace Simple12
 
         private void Grid1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, Grid1_CellEndEdit)) return;
             if (e.ColumnIndex != 1) return;
             DataGridViewCell cell = Grid1.Rows[e.RowIndex].Cells[1];
             cell.Tag = null;

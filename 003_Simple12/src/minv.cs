@@ -92,6 +92,7 @@ namespace Simple12
 
         private void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (QuaneNix.DataBase.AfterNewRow(Grid1, e, gride)) return;
             // Only an edit in the code column looks the item up and resets qty to 1. Every edit
             // recalculates.
             if (e.ColumnIndex == 0 & !(Grid1.CurrentCell.Value == null))

@@ -81,6 +81,7 @@ namespace Simple12
 		
 		private void gride(object sender ,DataGridViewCellEventArgs e)
 		{
+			if (DataBase.AfterNewRow(Grid1, e, gride)) return;
 			if(e.ColumnIndex  == 0)
 			{
 				if(Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)

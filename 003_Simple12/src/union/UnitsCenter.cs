@@ -68,6 +68,7 @@ namespace Simple12.union
         /// </summary>
         void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gride)) return;
             string cod = Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
             if (cod != "")
             {
