@@ -3018,19 +3018,19 @@ namespace Simple12
 
         /// <summary>
         /// Builds the bottom shortcut bar of six 165 px buttons placed 166 px apart (0, 166, 332,
-        /// …). Under right-to-left layout each left edge becomes 830 − x − 165, so the first button
-        /// sits at 665.
+        /// …) on a panel as wide as the six. Under right-to-left layout each left edge becomes
+        /// 996 − x − 165, so the first button sits at 831.
         /// </summary>
         public static Panel GetExtend(Apps CurApp, EventHandler click)
         {
             Panel Pan = new Panel();
-            Pan.Size = new Size(800 + 30, 86);
+            Pan.Size = new Size(166 * 6, 86);
             Pan.BackColor = Color.Gainsboro;
             int x = 0;
             int x1;
             int w = 165;
             if (App.RtlFlag == 1)
-                x1 = 800 + 30 - x - w;
+                x1 = Pan.Width - x - w;
             else
                 x1 = x;
             // A placeholder button is built first. When the app has an eighth module it is
@@ -3053,7 +3053,7 @@ namespace Simple12
             Pan.Controls.Add(bt);
             x = x + w + 1;
             if (App.RtlFlag == 1)
-                x1 = 800 + 30 - x - w;
+                x1 = Pan.Width - x - w;
             else
                 x1 = x;
 
@@ -3072,7 +3072,7 @@ namespace Simple12
             Pan.Controls.Add(bt);
             x = x + w + 1;
             if (App.RtlFlag == 1)
-                x1 = 800 + 30 - x - w;
+                x1 = Pan.Width - x - w;
             else
                 x1 = x;
 
@@ -3085,7 +3085,7 @@ namespace Simple12
             Pan.Controls.Add(bt);
             x = x + w + 1;
             if (App.RtlFlag == 1)
-                x1 = 800 + 30 - x - w;
+                x1 = Pan.Width - x - w;
             else
                 x1 = x;
 
@@ -3098,7 +3098,7 @@ namespace Simple12
             Pan.Controls.Add(bt);
             x = x + w + 1;
             if (App.RtlFlag == 1)
-                x1 = 800 + 30 - x - w;
+                x1 = Pan.Width - x - w;
             else
                 x1 = x;
 
@@ -3111,7 +3111,7 @@ namespace Simple12
             Pan.Controls.Add(bt);
             x = x + w + 1;
             if (App.RtlFlag == 1)
-                x1 = 800 + 30 - x - w;
+                x1 = Pan.Width - x - w;
             else
                 x1 = x;
 

@@ -10,8 +10,10 @@ namespace Simple12
     /// <summary>
     /// The main window: the MDI parent of every screen (Base.Parent, App.Parent). Task is the bar
     /// with the menu button and Act1..Act6, one per open screen (Base.ShowAct, Base.RemoveAct).
-    /// Smenu is the side menu over the work area: the modules of the current package (App.CurApp)
-    /// and the option buttons of the chosen one, each opening its screen through Base.ShowScreen.
+    /// Smenu is the side menu over the work area: the modules of the current package (App.CurApp),
+    /// the page of the chosen one (AppPrep.GetModulePanel: option buttons, each opening its screen
+    /// through Base.ShowScreen) and the bar of AppPrep.GetExtend (8th/9th module, password,
+    /// calendar, backup, dashboard).
     /// Base.ShowApp folds Smenu away when a screen opens; Base.ShowAct unfolds it when the last
     /// one closes.
     /// </summary>
@@ -30,6 +32,8 @@ namespace Simple12
         private Button Act5;
         private Button Act6;
         private Label Usr;
+        int admin;
+        string cfg = "";
 
         public WinMain()
         {
@@ -58,34 +62,27 @@ namespace Simple12
         }
 
         /// <summary>
-        /// One button per module of the package; the administrator (and users with the admin
-        /// right) also get the system module. Other users see only the options that the
-        /// users-rights screen saved for them (person.cfg).
+        /// One button per module of the package, the first seven (the 8th and 9th are on the bar,
+        /// AppPrep.GetExtend); the administrator (and users with the admin right) also get the
+        /// system module. Other users see only the options that the users-rights screen saved for
+        /// them (person.cfg).
         /// </summary>
         void LoadMenu()
         {
             List<Mod> mods = new List<Mod>(App.CurApp.Modules);
-            int admin = (App.CurUser.Serial == "99999" || App.Adminf == 1) ? 1 : 0;
-            string cfg = "";
-            if (admin == 1)
+            if (mods.Count > 7) mods.RemoveRange(7, mods.Count - 7);
+            this.admin = (App.CurUser.Serial == "99999" || App.Adminf == 1) ? 1 : 0;
+            if (this.admin == 1)
             {
                 for (int i = 0; i < Base.BackOffice.Count; i++)
                     if (Base.BackOffice[i].Id == "99") mods.Add(Base.BackOffice[i]);
             }
-            else cfg = DataAccess.ExecVal("select cfg from person where serial=" + App.CurUser.Serial, App.UserName);
+            else this.cfg = DataAccess.ExecVal("select cfg from person where serial=" + App.CurUser.Serial, App.UserName);
             int y = 5;
             for (int i = 0; i < mods.Count; i++)
             {
-                Mod md = mods[i];
-                if (admin == 0)
-                {
-                    md = new Mod();
-                    md.Id = mods[i].Id;
-                    md.Name = mods[i].Name;
-                    for (int j = 0; j < mods[i].Options.Count; j++)
-                        if (cfg.Contains(mods[i].Options[j].Name + "!" + mods[i].Options[j].Id)) md.Options.Add(mods[i].Options[j]);
-                    if (md.Options.Count == 0) continue;
-                }
+                Mod md = this.Rights(mods[i]);
+                if (this.admin == 0 && md.Options.Count == 0) continue;
                 Button bt = new Button();
                 bt.Name = "tbMod" + i;
                 bt.Text = Dictionary.GetProgLabel(md.Name);
@@ -97,60 +94,44 @@ namespace Simple12
                 bt.FlatAppearance.MouseOverBackColor = Color.SteelBlue;
                 bt.ForeColor = Color.White;
                 bt.BackColor = this.Mods.BackColor;
-                bt.Click += new EventHandler(this.ShowOptions);
+                bt.Click += new EventHandler(this.ShowModule);
                 this.Mods.Controls.Add(bt);
                 y += 40;
             }
             App.Rtl(this.Mods);
-            if (this.Mods.Controls.Count > 0) this.ShowOptions(this.Mods.Controls[0], EventArgs.Empty);
+            Panel ext = AppPrep.GetExtend(App.CurApp, new EventHandler(this.ShowModule));
+            ext.Location = new Point((this.Smenu.Width - ext.Width) / 2, this.Smenu.Height - ext.Height);
+            ext.Anchor = AnchorStyles.Bottom;
+            this.Smenu.Controls.Add(ext);
+            if (this.Mods.Controls.Count > 0) this.ShowModule(this.Mods.Controls[0], EventArgs.Empty);
+        }
+
+        /// <summary>The module as this user may use it: other users keep only the options of their rights.</summary>
+        Mod Rights(Mod m)
+        {
+            if (this.admin == 1) return m;
+            Mod md = new Mod();
+            md.Id = m.Id;
+            md.Name = m.Name;
+            for (int j = 0; j < m.Options.Count; j++)
+                if (this.cfg.Contains(m.Options[j].Name + "!" + m.Options[j].Id)) md.Options.Add(m.Options[j]);
+            return md;
         }
 
         /// <summary>
-        /// The options of the clicked module, three to a row; the colour follows the kind of
-        /// option (Id character 5: 1 data, 3 reports), as on the module panels of AppPrep.
+        /// The clicked module's page (AppPrep.GetModulePanel: its options and, for the
+        /// administrator, its figures) in the options area; the module buttons of the side list
+        /// and of the bar both come here.
         /// </summary>
-        void ShowOptions(object sender, EventArgs e)
+        void ShowModule(object sender, EventArgs e)
         {
-            Button mb = (Button)sender;
-            Mod md = (Mod)mb.Tag;
-            for (int i = 0; i < this.Mods.Controls.Count; i++) this.Mods.Controls[i].BackColor = this.Mods.BackColor;
-            mb.BackColor = Color.SteelBlue;
+            Mod md = this.Rights((Mod)((Button)sender).Tag);
+            for (int i = 0; i < this.Mods.Controls.Count; i++)
+                this.Mods.Controls[i].BackColor = ((Mod)this.Mods.Controls[i].Tag).Id == md.Id ? Color.SteelBlue : this.Mods.BackColor;
             while (this.Opts.Controls.Count > 0) this.Opts.Controls[0].Dispose();
-            Label hd = new Label();
-            hd.Text = Dictionary.GetProgLabel(md.Name);
-            hd.Font = new Font(Draw.FontName, 12, FontStyle.Bold);
-            hd.ForeColor = Color.FromArgb(47, 73, 108);
-            hd.Location = new Point(20, 10);
-            hd.Size = new Size(720, 30);
-            this.Opts.Controls.Add(hd);
-            int x = 20, y = 50, cols = 0;
-            for (int i = 0; i < md.Options.Count; i++)
-            {
-                Button bt = new Button();
-                bt.Name = "tbOpt" + i;
-                bt.ForeColor = Color.Navy;
-                if (md.Options[i].Id.Substring(5, 1) == "1") bt.ForeColor = Color.DarkGreen;
-                if (md.Options[i].Id.Substring(5, 1) == "3") bt.ForeColor = Color.Maroon;
-                bt.Text = Dictionary.GetProgLabel(md.Options[i].Name);
-                bt.Tag = md.Options[i];
-                bt.TextAlign = ContentAlignment.MiddleLeft;
-                bt.FlatStyle = FlatStyle.Flat;
-                bt.FlatAppearance.BorderSize = 0;
-                bt.FlatAppearance.MouseOverBackColor = Color.WhiteSmoke;
-                bt.Size = new Size(230, 28);
-                bt.Location = new Point(x, y);
-                bt.Click += new EventHandler(Base.ShowScreen);
-                this.Opts.Controls.Add(bt);
-                x += 240;
-                cols++;
-                if (cols > 2)
-                {
-                    cols = 0;
-                    x = 20;
-                    y += 34;
-                }
-            }
-            App.Rtl(this.Opts);
+            Panel pan = AppPrep.GetModulePanel(md, this.Opts.Width, this.Opts.Height);
+            pan.Anchor = AnchorStyles.None;
+            this.Opts.Controls.Add(pan);
         }
 
         void CloseLater(object sender, EventArgs e)
@@ -295,7 +276,7 @@ namespace Simple12
             this.Mods.BackColor = Color.FromArgb(47, 73, 108);
             this.Mods.Location = new Point(0, 0);
             this.Mods.Name = "Mods";
-            this.Mods.Size = new Size(200, 600);
+            this.Mods.Size = new Size(200, 514);
             this.Mods.TabIndex = 0;
             // Opts
             this.Opts.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -303,7 +284,7 @@ namespace Simple12
             this.Opts.BackColor = Color.FromArgb(250, 251, 252);
             this.Opts.Location = new Point(200, 0);
             this.Opts.Name = "Opts";
-            this.Opts.Size = new Size(800, 600);
+            this.Opts.Size = new Size(800, 514);
             this.Opts.TabIndex = 1;
             // WinMain
             base.AutoScaleDimensions = new SizeF(6f, 13f);
