@@ -907,7 +907,7 @@ namespace Simple12
                 y += 30;
                 AddRow(Pan4, "porders", DataAccess.ExecVal("select count(*) from porder", App.TransName), y);
                 y += 30;
-                AddRow(Pan4, "projects", DataAccess.ExecVal("select count(*) from projdata where type=1", App.TransName), y);
+                AddRow(Pan4, "projects", DataAccess.ExecVal("select count(*) from projdata where typed=1", App.DataName), y);
             }
             else if (type == 5)
             {
@@ -919,7 +919,7 @@ namespace Simple12
                 y += 30;
                 AddRow(Pan4, "sorders", DataAccess.ExecVal("select count(*) from sorder", App.TransName), y);
                 y += 30;
-                AddRow(Pan4, "projects", DataAccess.ExecVal("select count(*) from projdata where type=2", App.TransName), y);
+                AddRow(Pan4, "projects", DataAccess.ExecVal("select count(*) from projdata where typed=3", App.DataName), y);
             }
 
             App.Rtl(Pan4);

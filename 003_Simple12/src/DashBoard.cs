@@ -21,13 +21,17 @@ namespace Simple12
         {
             InitializeComponent();
             App.Rtl(this);
-            // The AppPrep panels place themselves for the layout direction, so they are added
-            // after Rtl has mirrored the form's own controls.
+            // The AppPrep panels are added after Rtl has mirrored the form's own controls, placed
+            // for the layout direction on the 1000-wide design that Base.ShowForm stretches.
             Panel summ = AppPrep.GetSummery();
-            summ.Location = new Point(1100, 70);
+            summ.Location = new Point(App.RtlFlag == 1 ? 10 : 740, 70);
             Controls.Add(summ);
-            Controls.Add(AppPrep.GetRatios());
-            Controls.Add(AppPrep.GetWarn());
+            Panel rt = AppPrep.GetRatios();
+            rt.Location = new Point(App.RtlFlag == 1 ? 305 : 195, 70);
+            Controls.Add(rt);
+            Panel wrn = AppPrep.GetWarn();
+            wrn.Location = new Point(App.RtlFlag == 1 ? 315 : 195, 260);
+            Controls.Add(wrn);
             Chart.BackgroundImage = AppPrep.getDraws();
         }
 
@@ -54,7 +58,7 @@ namespace Simple12
             this.Cap.Controls.Add(this.Head);
             this.Cap.Location = new System.Drawing.Point(12, 12);
             this.Cap.Name = "Cap";
-            this.Cap.Size = new System.Drawing.Size(1060, 52);
+            this.Cap.Size = new System.Drawing.Size(940, 52);
             this.Cap.TabIndex = 0;
             // 
             // Head
@@ -72,7 +76,7 @@ namespace Simple12
             // 
             this.Cls.BackColor = System.Drawing.Color.Transparent;
             this.Cls.LinkColor = System.Drawing.Color.Maroon;
-            this.Cls.Location = new System.Drawing.Point(1330, 3);
+            this.Cls.Location = new System.Drawing.Point(965, 3);
             this.Cls.Name = "Cls";
             this.Cls.Size = new System.Drawing.Size(30, 26);
             this.Cls.TabIndex = 1;
@@ -83,9 +87,9 @@ namespace Simple12
             // Chart
             // 
             this.Chart.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.Chart.Location = new System.Drawing.Point(23, 72);
+            this.Chart.Location = new System.Drawing.Point(10, 70);
             this.Chart.Name = "Chart";
-            this.Chart.Size = new System.Drawing.Size(175, 270);
+            this.Chart.Size = new System.Drawing.Size(175, 300);
             this.Chart.TabIndex = 2;
             this.Chart.TabStop = false;
             // 
@@ -94,7 +98,7 @@ namespace Simple12
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(1366, 660);
+            this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Controls.Add(this.Chart);
             this.Controls.Add(this.Cls);
             this.Controls.Add(this.Cap);
