@@ -172,12 +172,12 @@ namespace QuaneNix
         /// </summary>
         public static string GetNewCode(string pid)
         {
-            return NextCode(pid, DataAccess.ExecVal("select max(code) from enterprise where pid='" + Esc(pid) + "'", App.DataName));
+            return NextCode(pid, DataAccess.ExecVal("select max(code) from enterprise where pid='" + Esc(pid) + "' and code like '" + Esc(pid) + "____'", App.DataName));
         }
 
         public static string GetNewCode(string pid, string type, string table, string dbname)
         {
-            return NextCode(pid, DataAccess.ExecVal("select max(code) from " + table + " where pid='" + Esc(pid) + "'", dbname));
+            return NextCode(pid, DataAccess.ExecVal("select max(code) from " + table + " where pid='" + Esc(pid) + "' and code like '" + Esc(pid) + "____'", dbname));
         }
 
         static string NextCode(string pid, string last)
@@ -197,7 +197,7 @@ namespace QuaneNix
         {
             string serial = NextSerial(table, dbname);
             if (string.IsNullOrEmpty(reference)) reference = NextRef(table, dbname);
-            string code = NextCode(pid, DataAccess.ExecVal("select max(code) from " + table + " where pid='" + Esc(pid) + "'", dbname));
+            string code = NextCode(pid, DataAccess.ExecVal("select max(code) from " + table + " where pid='" + Esc(pid) + "' and code like '" + Esc(pid) + "____'", dbname));
             DataAccess.Exec("insert into " + table + "(serial,status,edate,pid,code,ref,descx,[type]) values(" + serial + ",0," +
                 App.PrepDate(DateTime.Now) + ",'" + Esc(pid) + "','" + Esc(code) + "','" + Esc(reference) + "','" + Esc(descx) + "'," + D(type).ToString(CultureInfo.InvariantCulture) + ")", dbname);
             return serial;
@@ -210,7 +210,7 @@ namespace QuaneNix
         public static string SaveNewId(string id, string pid, string descx, string type, string reference, string table, string dbname)
         {
             string serial = NextSerial(table, dbname);
-            string code = NextCode(pid, DataAccess.ExecVal("select max(code) from " + table + " where pid='" + Esc(pid) + "' and id=" + id, dbname));
+            string code = NextCode(pid, DataAccess.ExecVal("select max(code) from " + table + " where pid='" + Esc(pid) + "' and id=" + id + " and code like '" + Esc(pid) + "____'", dbname));
             DataAccess.Exec("insert into " + table + "(serial,id,pid,code,ref,descx,[type]) values(" + serial + "," + id + ",'" + Esc(pid) + "','" +
                 Esc(code) + "','" + Esc(reference) + "','" + Esc(descx) + "'," + D(type).ToString(CultureInfo.InvariantCulture) + ")", dbname);
             return serial;
@@ -682,9 +682,13 @@ namespace QuaneNix
             new[] { "sinv", "d" },
             new[] { "rpinv", "d" },
             new[] { "cashout", "d" },
+            new[] { "pdebit", "d" },
+            new[] { "debits", "d" },
             new[] { "pinv", "c" },
             new[] { "rsinv", "c" },
             new[] { "cashin", "c" },
+            new[] { "pcredit", "c" },
+            new[] { "credits", "c" },
         };
 
         static double[] CsMovesIn(string serial, string dates)

@@ -53,11 +53,11 @@ namespace QuaneNix
             {
                 case "1": sql = "select month(date),sum(amount*rate) from sinv where type=1 group by month(date)"; break;
                 case "2": sql = "select month(date),sum(amount*rate) from sinv where type=0 group by month(date)"; break;
-                case "3": sql = "select month(date),sum(amount*rate) from cashin group by month(date)"; break;
+                case "3": sql = "select month(date),sum(amount*rate) from cashin where ptype<>1 group by month(date)"; break;
                 case "4": sql = "select month(date),sum(amount*rate) from papin group by month(date)"; break;
                 case "8": sql = "select month(date),sum(amount*rate) from pinv where type=1 group by month(date)"; break;
                 case "9": sql = "select month(date),sum(amount*rate) from pinv where type=0 group by month(date)"; break;
-                case "10": sql = "select month(date),sum(amount*rate) from cashout group by month(date)"; break;
+                case "10": sql = "select month(date),sum(amount*rate) from cashout where ptype<>1 group by month(date)"; break;
                 case "11": sql = "select month(date),sum(amount*rate) from papout group by month(date)"; break;
             }
             if (sql == "") return t;

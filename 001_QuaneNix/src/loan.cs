@@ -7,7 +7,7 @@ namespace QuaneNix
 {
     /// <summary>
     /// An employee's loan (rent in the year: person, ref, date, amount) and its equal monthly
-    /// instalments (rentd: ref, person, month, amount, flag 0 until the payroll marks the month
+    /// instalments (rentd: ref, person, month, year, amount, flag 0 until the payroll marks the month
     /// paid), which the payroll deducts by month and the employee report lists as paid and
     /// pending.
     /// </summary>
@@ -78,7 +78,7 @@ namespace QuaneNix
             Amount.Text = rs[1][1];
             Months.Text = DataAccess.ExecVal("select count(*) from rentd where ref=" + rf, App.TransName);
             int m;
-            if (int.TryParse(DataAccess.ExecVal("select min([month]) from rentd where ref=" + rf, App.TransName), out m) && m >= 1 && m <= 12) Cmonth.SelectedIndex = m - 1;
+            if (int.TryParse(DataAccess.ExecVal("select [month] from rentd where ref=" + rf + " order by [year],[month]", App.TransName), out m) && m >= 1 && m <= 12) Cmonth.SelectedIndex = m - 1;
             Reference.Text = rf;
         }
 
@@ -100,7 +100,7 @@ namespace QuaneNix
 
         /// <summary>
         /// Stores the loan and splits its amount into equal instalments from the chosen month on,
-        /// one per month within the year (the last month takes what remains).
+        /// one per month, past December into the next year (the last month takes what remains).
         /// </summary>
         private void Save_Click(object sender, EventArgs e)
         {
@@ -112,7 +112,6 @@ namespace QuaneNix
                 return;
             }
             int first = Cmonth.SelectedIndex + 1;
-            if (months > 13 - first) months = 13 - first;
             if (Reference.Text == "")
             {
                 string mx = DataAccess.ExecVal("select max(ref) from rent", App.TransName);
@@ -127,7 +126,7 @@ namespace QuaneNix
             for (int i = 0; i < months; i++)
             {
                 double v = i == months - 1 ? amount - part * (months - 1) : part;
-                sqls.Add("insert into rentd(ref,person,[month],amount,flag) values(" + Reference.Text + "," + emp + "," + (first + i) + "," + Num(Math.Round(v, 2)) + ",0)");
+                sqls.Add("insert into rentd(ref,person,[month],[year],amount,flag) values(" + Reference.Text + "," + emp + "," + ((first + i - 1) % 12 + 1) + "," + (Ldate.Value.Year + (first + i - 1) / 12) + "," + Num(Math.Round(v, 2)) + ",0)");
             }
             DataAccess.Exec(sqls, App.TransName);
             LoadLoans();

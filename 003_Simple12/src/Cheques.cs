@@ -38,7 +38,7 @@ namespace Simple12
             Grid1.Rows.Clear();
             string table = Ctype.SelectedIndex == 1 ? "papout" : "papin";
             string w = Cstatus.SelectedIndex == 1 ? " and payed<amount" : "";
-            List<List<string>> rs = DataAccess.ExecQuary("select chkno,payee,bdesc,[date],amount,payed,comment from " + table + " where [date]>=" + App.PrepDate(Sdate.Value.Date) +
+            List<List<string>> rs = DataAccess.ExecQuary("select chkno,payee,bank,[date],amount,payed,comment from " + table + " where [date]>=" + App.PrepDate(Sdate.Value.Date) +
                 " and [date]<=" + App.PrepDate(Edate.Value.Date) + w + " order by [date]", App.TransName);
             double tot = 0;
             for (int i = 1; i < rs.Count; i++)
@@ -46,7 +46,7 @@ namespace Simple12
                 int r = Grid1.Rows.Add();
                 Grid1.Rows[r].Cells[0].Value = rs[i][0];
                 Grid1.Rows[r].Cells[1].Value = rs[i][1] == "" ? "" : DataAccess.ExecVal("select descx from enterprise where serial=" + rs[i][1], App.DataName);
-                Grid1.Rows[r].Cells[2].Value = rs[i][2];
+                Grid1.Rows[r].Cells[2].Value = rs[i][2] == "" ? "" : DataAccess.ExecVal("select descx from enterprise where serial=" + rs[i][2], App.DataName);
                 Grid1.Rows[r].Cells[3].Value = App.AdjustDate(rs[i][3]);
                 Grid1.Rows[r].Cells[4].Value = rs[i][4];
                 Grid1.Rows[r].Cells[5].Value = rs[i][5];

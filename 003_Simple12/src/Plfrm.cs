@@ -8,7 +8,7 @@ namespace Simple12
 {
     /// <summary>
     /// The profit and loss by month: its lines (plcfg: serial = the line, descx, acc = the
-    /// account's enterprise serial) are typed in with the account code; Go computes for each
+    /// account's enterprise serial) are typed in with the account's reference; Go computes for each
     /// line and month of the year the account's net movement in the journal (credit - debit in
     /// local currency, over the account and the accounts under its code), stores it in m1..m12
     /// and totals the lines.
@@ -58,7 +58,7 @@ namespace Simple12
                 Grid1.Rows[r].Tag = rs[i][0];
                 Grid1.Rows[r].Cells[0].Value = rs[i][1];
                 Item acc = rs[i][2] == "" ? new Item() : Item.GetBySerial(rs[i][2]);
-                Grid1.Rows[r].Cells[1].Value = acc.Code;
+                Grid1.Rows[r].Cells[1].Value = acc.Ref;
                 Grid1.Rows[r].Cells[1].Tag = acc.Serial;
                 double t = 0;
                 for (int m = 1; m <= 12; m++)
@@ -78,7 +78,7 @@ namespace Simple12
             DataGridViewCell cell = Grid1.Rows[e.RowIndex].Cells[1];
             cell.Tag = null;
             if (cell.Value == null) return;
-            Item acc = Item.GetByCode(cell.Value.ToString());
+            Item acc = Item.GetByRef(cell.Value.ToString(), 0);
             if (acc.Serial == null) return;
             cell.Tag = acc.Serial;
             if (Grid1.Rows[e.RowIndex].Cells[0].Value == null) Grid1.Rows[e.RowIndex].Cells[0].Value = acc.Descx;
@@ -119,7 +119,7 @@ namespace Simple12
             {
                 DataGridViewRow row = Grid1.Rows[i];
                 if (row.IsNewRow || row.Cells[1].Value == null) continue;
-                string code = row.Cells[1].Value.ToString().Replace("'", "''");
+                string code = Item.GetBySerial(row.Cells[1].Tag.ToString()).Code.Replace("'", "''");
                 string set = "";
                 for (int m = 1; m <= 12; m++)
                 {

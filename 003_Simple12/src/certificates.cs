@@ -9,7 +9,7 @@ namespace Simple12
     /// <summary>
     /// Certificates (school stages) and their semisters (grades) in App.SchoolName: a semister's number,
     /// name, count of rooms (classes) and of subjects. The students, assignment, timetable and the
-    /// dashboard read them.
+    /// dashboard read them. A credit-hours certificate is typed 1, as the credit terms list it.
     /// </summary>
     public class certificates : Form
     {
@@ -21,6 +21,7 @@ namespace Simple12
         private TextBox Reference;
         private Label lDescription;
         private TextBox Description;
+        private CheckBox Credit;
         private DataGridView Grid1;
         private ListBox listBox1;
         private Button New;
@@ -45,6 +46,7 @@ namespace Simple12
             this.Reference = new TextBox();
             this.lDescription = new Label();
             this.Description = new TextBox();
+            this.Credit = new CheckBox();
             this.Grid1 = new DataGridView();
             this.listBox1 = new ListBox();
             this.New = new Button();
@@ -118,6 +120,14 @@ namespace Simple12
             this.Description.TabIndex = 2;
             this.Description.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
+            // Credit
+            // 
+            this.Credit.Location = new System.Drawing.Point(340, 562);
+            this.Credit.Name = "Credit";
+            this.Credit.Size = new System.Drawing.Size(200, 22);
+            this.Credit.TabIndex = 3;
+            this.Credit.Text = "credithours";
+            // 
             // Grid1
             // 
             this.Grid1.BackgroundColor = System.Drawing.Color.White;
@@ -185,6 +195,7 @@ namespace Simple12
             this.Controls.Add(this.Reference);
             this.Controls.Add(this.lDescription);
             this.Controls.Add(this.Description);
+            this.Controls.Add(this.Credit);
             this.Controls.Add(this.Grid1);
             this.Controls.Add(this.listBox1);
             this.Controls.Add(this.New);
@@ -236,6 +247,7 @@ namespace Simple12
         {
             Reference.Text = "";
             Description.Text = "";
+            Credit.Checked = false;
             Grid1.Rows.Clear();
         }
         public void SaveRec()
@@ -248,7 +260,7 @@ namespace Simple12
             string R = Num(Reference.Text);
             List<string> sql = new List<string>();
             sql.Add("delete from certificates where reference=" + R);
-            sql.Add("insert into certificates(reference,description,serial,typed) values(" + R + "," + "'" + Quote(Description.Text) + "'" + "," + Num(Reference.Text) + "," + "0" + ")");
+            sql.Add("insert into certificates(reference,description,serial,typed) values(" + R + "," + "'" + Quote(Description.Text) + "'" + "," + Num(Reference.Text) + "," + (Credit.Checked ? "1" : "0") + ")");
             sql.Add("delete from semisters where certificate=" + R);
             for (int k = 0; k < Grid1.Rows.Count; k++)
             {
@@ -261,11 +273,12 @@ namespace Simple12
         public void GetRec(string rf)
         {
             Clear();
-            List<List<string>> rs = DataAccess.ExecQuary("select description from certificates where reference=" + Num(rf), App.SchoolName);
+            List<List<string>> rs = DataAccess.ExecQuary("select description,typed from certificates where reference=" + Num(rf), App.SchoolName);
             if (rs.Count > 1)
             {
                 Reference.Text = rf;
                 Description.Text = rs[1][0];
+                Credit.Checked = rs[1][1] == "1";
                 rs = DataAccess.ExecQuary("select reference,description,rooms,subjects from semisters where certificate=" + Num(rf)  + " order by reference", App.SchoolName);
                 for (int k = 1; k < rs.Count; k++)
                 {

@@ -66,8 +66,8 @@ namespace Simple12.Tests
             // the open check-in as the arrivals screen saves it
             string max = DataAccess.ExecVal("select max(ref) from chkin", A);
             DataAccess.Exec("insert into chkin(ref,arr,dep,name,[unit],total,curr,rate,company,leave,guest,adults,childs) values(" +
-                (max == "" ? 1 : long.Parse(max) + 1) + "," + App.PrepDate(DateTime.Now.AddDays(-2)) + "," + App.PrepDate(DateTime.Now.AddDays(1)) +
-                ",'HS guest','" + room + "',400,1,1,0,0,0,1,0)", A);
+                (max == "" ? 1 : long.Parse(max) + 1) + "," + App.PrepDate(DateTime.Now.AddDays(-2)) + "," + App.PrepDate(DateTime.Now) +
+                ",'HS guest','" + room + "',800,1,1,0,0,0,1,0)", A);
             using (Form f = MenuUi.Open("2213024001"))
             {
                 Pick(f, "Croom", room);
@@ -84,7 +84,7 @@ namespace Simple12.Tests
             using (Form f = MenuUi.Open("2206026001"))
             {
                 Pick(f, "Croom", room);
-                // two nights at 400 and 40 paid out, less the 300 deposit
+                // the check-in's total for its two nights and 40 paid out, less the 300 deposit
                 Assert.Equal("540", MenuUi.F<TextBox>(f, "Total").Text);
                 MenuUi.Click(f, "Save");
             }
