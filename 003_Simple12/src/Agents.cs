@@ -372,6 +372,8 @@ namespace Simple12
 
 		private void gridclick(object sender,EventArgs e)
 		{
+            // Mono begins an edit of the new row on the double-click and adds it as a blank row when that edit ends.
+            grid1.CancelEdit();
             Serbro f = new Serbro(1);
             f.ShowDialog();
             for (int i = 0; i < App.Choices.Count; i++)

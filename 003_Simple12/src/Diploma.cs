@@ -398,6 +398,8 @@ namespace Simple12
         {
             // The dialog sets the selection on Ccourses; the hidden combo serves only as the list
             // of choices.
+            // Mono begins an edit of the new row on the double-click and adds it as a blank row when that edit ends.
+            grid1.CancelEdit();
             bigcombo f = new bigcombo(Ccourses);
             f.ShowDialog();
             if (Ccourses.SelectedItem != null)

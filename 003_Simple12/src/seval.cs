@@ -50,6 +50,8 @@ namespace Simple12
         #region Definitions
         public void GetRec()
         {
+            // Mono loses a row added while the current cell is on the new row (where Enter on the last student leaves it).
+            grid1.CurrentCell = null;
             grid1.Columns.Clear();
             int c;
             if (App.Lang == 0)

@@ -333,12 +333,15 @@ while(p.StartsWith("0"))p=p.Substring(1);
 m=m.Replace(":","");
 while(m.StartsWith("0"))m=m.Substring(1);
 ind=Grid1.Rows.Add();
+// Each row its own style, white, as the sends expect (Mono's rows share the template's style).
+Grid1.Rows[ind].DefaultCellStyle=new DataGridViewCellStyle(Grid1.RowTemplate.DefaultCellStyle){BackColor=Color.White};
 Grid1.Rows[ind].Cells[0].Value=w[1][0];
 Grid1.Rows[ind].Cells[1].Value=p;
 Grid1.Rows[ind].Cells[2].Value=m;
 Grid1.Rows[ind].Cells[3].Value=w[1][3];
 }else{
 ind=Grid2.Rows.Add();
+Grid2.Rows[ind].DefaultCellStyle=new DataGridViewCellStyle(Grid2.RowTemplate.DefaultCellStyle){BackColor=Color.White};
 Grid2.Rows[ind].Cells[0].Value=w[1][0];
 Grid2.Rows[ind].Cells[1].Value=w[1][3];
 }
