@@ -47,6 +47,7 @@ namespace Simple12
         }
         void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (QuaneNix.DataBase.AfterNewRow(Grid1, e, gride)) return;
             if ((e.ColumnIndex == 0) && (Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null))
             {
                 // The tag is cleared first so a code that no longer matches a center stops

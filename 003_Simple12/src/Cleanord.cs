@@ -477,6 +477,7 @@ namespace Simple12
         }
         private void GridEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
             // Column 0 is the item ref; editing it reloads the row's serial, name and, for the
             // user with serial "99999" only, a price. Quantity resets to "1".
             if (e.ColumnIndex == 0)

@@ -390,6 +390,7 @@ namespace Simple12
 
         void gride(object sender, EventArgs e)
         {
+            if (DataBase.AfterNewRow(grid1, (DataGridViewCellEventArgs)e, gride)) return;
             if (grid1.CurrentCell.ColumnIndex == 1)
             {
                 // Parse follows the current culture and throws on an empty or non-numeric cell, so

@@ -265,6 +265,7 @@ namespace Simple12
 
         void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(grid1, e, gride)) return;
 
             if (grid1.CurrentRow.Cells[1].Value == null)
             {

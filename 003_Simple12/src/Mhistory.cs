@@ -433,6 +433,7 @@ namespace Simple12
 
         private void gridk(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gridk)) return;
             switch (e.ColumnIndex)
             {
                 case 0:

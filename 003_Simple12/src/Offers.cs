@@ -333,6 +333,7 @@ namespace Simple12
 
         private void gridedit(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gridedit)) return;
             if (e.ColumnIndex == 0)
             {
                 // A cleared code cell leaves the row's earlier lookup in place.

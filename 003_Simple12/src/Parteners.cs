@@ -137,6 +137,7 @@ namespace Simple12
         }
         void gridedit(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gridedit)) return;
             if (e.ColumnIndex == 0)
             {
                 if (Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)

@@ -931,6 +931,7 @@ namespace Simple12
 
         private void gridedit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gridedit)) return;
             if (e.ColumnIndex == 1)
             {
                 if (Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)

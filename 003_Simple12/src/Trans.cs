@@ -93,6 +93,7 @@ namespace Simple12
 
         void Grid1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, Grid1_CellEndEdit)) return;
             if (e.ColumnIndex == 0) SetItem(Grid1.Rows[e.RowIndex]);
             Calc();
         }

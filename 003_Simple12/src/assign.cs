@@ -94,6 +94,7 @@ namespace Simple12
         #region - Grid Cotrol -
         private void gridc(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(grid1, e, gridc)) return;
             // The name and gender are filled in only when column 0 holds a whole number that
             // matches a student. Otherwise the row is left as typed.
             if (e.ColumnIndex == 0 & grid1.CurrentCell.Value != null)

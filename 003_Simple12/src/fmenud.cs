@@ -74,6 +74,7 @@ namespace Simple12
 
         private void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, gride)) return;
             if (e.ColumnIndex == 0)
             {
                 if (Grid1.CurrentCell.Value.ToString() != "")

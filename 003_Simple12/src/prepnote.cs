@@ -72,6 +72,7 @@ namespace Simple12
 
         private void grid1e(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, grid1e)) return;
             if (e.ColumnIndex == 0)
             {
                 if (Grid1.CurrentCell.Value != null)

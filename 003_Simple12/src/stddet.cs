@@ -44,6 +44,7 @@ namespace Simple12
         }
         void gride(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(grid1, e, gride)) return;
             if (e.ColumnIndex == 0 & grid1.CurrentCell.Value != null)
             {
                 if (grid1.CurrentCell.Value.ToString() != "")
