@@ -492,6 +492,34 @@ namespace QuaneNix
 
         private void Print_Click(object sender, EventArgs e)
         {
+            string fname = "aexpired.xml";
+            if (App.RtlFlag == 0) fname = "eexpired.xml";
+            prnt cm = new prnt(fname, new adddata(Prep));
+            cm.MdiParent = this.MdiParent;
+            cm.Show();
+        }
+        /// <summary>
+        /// Prints the code, name and qty of each line, as the adjustment note does, so the prices
+        /// hidden from other users stay off paper. Returned lines follow under their caption.
+        /// </summary>
+        private void Prep(printing.PrintReport pr)
+        {
+            pr.SetVal("RepHeader", "RepHead", Head.Text);
+            pr.SetVal("RepHeader", "Reference", Reference.Text);
+            pr.SetVal("RepHeader", "Date", Edate.Text);
+            pr.SetVal("RepHeader", "Store", Store.Text);
+            pr.SetVal("RepHeader", "Comment", Comment.Text);
+            pr.SetVal("RepHeader", "Company", App.Company);
+            pr.SetVal("RepHeader", "Title", App.Title);
+            for (int i = 0; i < Grid1.Rows.Count - 1; i++)
+                pr.Dvalues.Add(new List<string> { Convert.ToString(Grid1.Rows[i].Cells["ref"].Value), Convert.ToString(Grid1.Rows[i].Cells["descx"].Value), Convert.ToString(Grid1.Rows[i].Cells["qty"].Value) });
+            if (Grid2.Rows.Count > 1) pr.Dvalues.Add(new List<string> { "", label3.Text, "" });
+            for (int i = 0; i < Grid2.Rows.Count - 1; i++)
+                pr.Dvalues.Add(new List<string> { Convert.ToString(Grid2.Rows[i].Cells["ref"].Value), Convert.ToString(Grid2.Rows[i].Cells["descx"].Value), Convert.ToString(Grid2.Rows[i].Cells["qty"].Value) });
+            pr.SetVal("Sumery", "Nox", Nox.Text);
+            pr.SetVal("Footer", "Address1", App.Add1);
+            pr.SetVal("Footer", "Address2", App.Add2);
+            pr.SetVal("Footer", "Phone", App.Phone);
         }
 
         protected override void Dispose(bool disposing)

@@ -519,6 +519,36 @@ namespace QuaneNix {
         }
         //-------------------------------------
         private void Print_Click(object sender, EventArgs e) {
+            string S = "acarrep.xml";
+            if (App.RtlFlag == 0) S = "ecarrep.xml";
+            prnt printfrm = new prnt(S, new adddata(Prep));
+            printfrm.MdiParent = MdiParent;
+            printfrm.Show();
+        }
+        //-------------------------------------
+        private void Prep(printing.PrintReport pr) {
+            pr.SetVal("RepHeader", "Company", App.Company);
+            pr.SetVal("RepHeader", "Title", App.Title);
+            pr.SetVal("RepHeader", "RepHead", Ctype.Text);
+            pr.SetVal("RepHeader", "Sdate", Sdate.Text);
+            pr.SetVal("RepHeader", "Edate", Edate.Text);
+            pr.SetVal("RepHeader", "Car", Ccar.Text);
+            // The columns change with the report type, so the print heads are the grid's own and
+            // only its columns print.
+            for (int j = 0; j < Grid1.Columns.Count; j++)
+                pr.SetVal("Header", "C" + j, Grid1.Columns[j].HeaderText);
+            while (pr.Details.Count > Grid1.Columns.Count) pr.Details.RemoveAt(pr.Details.Count - 1);
+            for (int i = 0; i < Grid1.Rows.Count - 1; i++) {
+                List<string> arr = new List<string>();
+                for (int j = 0; j < Grid1.Columns.Count; j++) {
+                    if (Grid1.Rows[i].Cells[j].Value != null) arr.Add(Grid1.Rows[i].Cells[j].Value.ToString()); else arr.Add("");
+                }
+                pr.Dvalues.Add(arr);
+            }
+            pr.SetVal("Sumery", "Total", Amount.Text);
+            pr.SetVal("Footer", "Address1", App.Add1);
+            pr.SetVal("Footer", "Address2", App.Add2);
+            pr.SetVal("Footer", "Phone", App.Phone);
         }
     }
 }

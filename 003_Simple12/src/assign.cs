@@ -389,6 +389,33 @@ namespace Simple12
         #region - Print -
         private void Print_Click(object sender, EventArgs e)
         {
+            string fi = "aassign.xml";
+            if (App.RtlFlag == 0) fi = "eassign.xml";
+            prnt prt = new prnt(fi, new adddata(Prep));
+            prt.MdiParent = MdiParent;
+            prt.Show();
+        }
+        private void Prep(printing.PrintReport pr)
+        {
+            pr.SetVal("RepHeader", "RepHead", Head.Text);
+            pr.SetVal("RepHeader", "Certificate", Certificate.Text);
+            pr.SetVal("RepHeader", "Semister", Semister.Text);
+            pr.SetVal("RepHeader", "Rooms", Rooms.Text);
+            pr.SetVal("RepHeader", "Company", App.Company);
+            pr.SetVal("RepHeader", "Title", App.Title);
+            // The last row of grid1 is its new-row line, as in the save above.
+            for (int i = 0; i < grid1.Rows.Count - 1; i++)
+            {
+                List<string> values = new List<string>();
+                for (int j = 0; j < grid1.Columns.Count; j++)
+                {
+                    if (grid1.Rows[i].Cells[j].Value != null) values.Add(grid1.Rows[i].Cells[j].Value.ToString()); else values.Add("");
+                }
+                pr.Dvalues.Add(values);
+            }
+            pr.SetVal("Footer", "Address1", App.Add1);
+            pr.SetVal("Footer", "Address2", App.Add2);
+            pr.SetVal("Footer", "Phone", App.Phone);
         }
         #endregion
         private void New_Click(object sender, EventArgs e)

@@ -146,6 +146,38 @@ namespace Simple12
         }
         void Print_Click(object sender, EventArgs e)
         {
+            string fi = "aattendance.xml";
+            if (App.RtlFlag == 0) fi = "eattendance.xml";
+            prnt prt = new prnt(fi, new adddata(Prep));
+            prt.MdiParent = MdiParent;
+            prt.Show();
+        }
+        void Prep(printing.PrintReport pr)
+        {
+            pr.SetVal("RepHeader", "RepHead", Head.Text);
+            pr.SetVal("RepHeader", "Student", Payee.Text + " " + label2.Text);
+            pr.SetVal("RepHeader", "Sdate", Sdate.Text);
+            pr.SetVal("RepHeader", "Edate", Edate.Text);
+            pr.SetVal("RepHeader", "Certificate", Certificate.Text);
+            pr.SetVal("RepHeader", "Semister", Semister.Text);
+            pr.SetVal("RepHeader", "Company", App.Company);
+            pr.SetVal("RepHeader", "Title", App.Title);
+            // One student's absences and the totals per student have different columns, so the
+            // print heads are the grid's own.
+            for (int j = 0; j < grid1.Columns.Count; j++)
+                pr.SetVal("Header", "C" + j, grid1.Columns[j].HeaderText);
+            for (int i = 0; i < grid1.Rows.Count - 1; i++)
+            {
+                List<string> values = new List<string>();
+                for (int j = 0; j < grid1.Columns.Count; j++)
+                {
+                    if (grid1.Rows[i].Cells[j].Value != null) values.Add(grid1.Rows[i].Cells[j].Value.ToString()); else values.Add("");
+                }
+                pr.Dvalues.Add(values);
+            }
+            pr.SetVal("Footer", "Address1", App.Add1);
+            pr.SetVal("Footer", "Address2", App.Add2);
+            pr.SetVal("Footer", "Phone", App.Phone);
         }
         private void Certificate_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -442,7 +442,39 @@ namespace Simple12
         }
         private void Print_Click(object sender, EventArgs e)
         {
-         
+            string fi = "aexamd.xml";
+            if (QuaneNix.App.RtlFlag == 0) fi = "eexamd.xml";
+            QuaneNix.prnt prt = new QuaneNix.prnt(fi, new QuaneNix.adddata(Prep));
+            prt.MdiParent = MdiParent;
+            prt.Show();
+        }
+        private void Prep(printing.PrintReport pr)
+        {
+            pr.SetVal("RepHeader", "RepHead", Head.Text);
+            pr.SetVal("RepHeader", "Term", Term.Text);
+            pr.SetVal("RepHeader", "Subject", Subject.Text);
+            pr.SetVal("RepHeader", "Exam", Exam.Text);
+            pr.SetVal("RepHeader", "Sections", Sections.Text);
+            pr.SetVal("RepHeader", "Rooms", Rooms.Text);
+            pr.SetVal("RepHeader", "Company", QuaneNix.App.Company);
+            pr.SetVal("RepHeader", "Title", QuaneNix.App.Title);
+            // The subject's parts add their own columns, so the print heads are the grid's own and
+            // only its columns print.
+            for (int j = 0; j < grid1.Columns.Count; j++)
+                pr.SetVal("Header", "C" + j, grid1.Columns[j].HeaderText);
+            while (pr.Details.Count > grid1.Columns.Count) pr.Details.RemoveAt(pr.Details.Count - 1);
+            for (int i = 0; i < grid1.Rows.Count; i++)
+            {
+                List<string> values = new List<string>();
+                for (int j = 0; j < grid1.Columns.Count; j++)
+                {
+                    if (grid1.Rows[i].Cells[j].Value != null) values.Add(grid1.Rows[i].Cells[j].Value.ToString()); else values.Add("");
+                }
+                pr.Dvalues.Add(values);
+            }
+            pr.SetVal("Footer", "Address1", QuaneNix.App.Add1);
+            pr.SetVal("Footer", "Address2", QuaneNix.App.Add2);
+            pr.SetVal("Footer", "Phone", QuaneNix.App.Phone);
         }
       
         private void Term_SelectedIndexChanged(object sender, EventArgs e)

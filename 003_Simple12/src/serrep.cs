@@ -212,7 +212,11 @@ namespace Simple12
 
         private void Print_Click(object sender, EventArgs e)
         {
-
+            string fi = "aserrep.xml";
+            if (App.RtlFlag == 0) fi = "eserrep.xml";
+            prnt prt = new prnt(fi, new adddata(Prep));
+            prt.MdiParent = MdiParent;
+            prt.Show();
         }
 
         /// <summary>
@@ -235,7 +239,28 @@ namespace Simple12
         }
         void Prep(PrintReport pr)
         {
-            
+            pr.SetVal("RepHeader", "RepHead", Head.Text);
+            pr.SetVal("RepHeader", "Sdate", Sdate.Text);
+            pr.SetVal("RepHeader", "Edate", Edate.Text);
+            pr.SetVal("RepHeader", "Company", App.Company);
+            pr.SetVal("RepHeader", "Title", App.Title);
+            // One column per day of the range, so the print heads are the grid's own and only its
+            // columns print.
+            for (int j = 0; j < grid1.Columns.Count; j++)
+                pr.SetVal("Header", "C" + j, grid1.Columns[j].HeaderText);
+            while (pr.Details.Count > grid1.Columns.Count) pr.Details.RemoveAt(pr.Details.Count - 1);
+            for (int i = 0; i < grid1.Rows.Count; i++)
+            {
+                List<string> values = new List<string>();
+                for (int j = 0; j < grid1.Columns.Count; j++)
+                {
+                    if (grid1.Rows[i].Cells[j].Value != null) values.Add(grid1.Rows[i].Cells[j].Value.ToString()); else values.Add("");
+                }
+                pr.Dvalues.Add(values);
+            }
+            pr.SetVal("Footer", "Address1", App.Add1);
+            pr.SetVal("Footer", "Address2", App.Add2);
+            pr.SetVal("Footer", "Phone", App.Phone);
         }
 
 

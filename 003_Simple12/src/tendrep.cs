@@ -391,7 +391,37 @@ namespace Simple12
         }
         private void Print_Click(object sender, EventArgs e)
         {
-
+            string fi = "atendrep.xml";
+            if (App.RtlFlag == 0) fi = "etendrep.xml";
+            prnt prt = new prnt(fi, new adddata(Prep));
+            prt.MdiParent = MdiParent;
+            prt.Show();
+        }
+        private void Prep(printing.PrintReport pr)
+        {
+            pr.SetVal("RepHeader", "RepHead", Head.Text);
+            pr.SetVal("RepHeader", "Sdate", Sdate.Text);
+            pr.SetVal("RepHeader", "Edate", Edate.Text);
+            pr.SetVal("RepHeader", "Client", Pdescription.Text);
+            pr.SetVal("RepHeader", "Status", Cstatus.Text);
+            pr.SetVal("RepHeader", "Company", App.Company);
+            pr.SetVal("RepHeader", "Title", App.Title);
+            // The list by product has other columns than the list of tenders, so the print heads
+            // are the grid's own.
+            for (int j = 0; j < Grid1.Columns.Count; j++)
+                pr.SetVal("Header", "C" + j, Grid1.Columns[j].HeaderText);
+            for (int i = 0; i < Grid1.Rows.Count; i++)
+            {
+                List<string> values = new List<string>();
+                for (int j = 0; j < Grid1.Columns.Count; j++)
+                {
+                    if (Grid1.Rows[i].Cells[j].Value != null) values.Add(Grid1.Rows[i].Cells[j].Value.ToString()); else values.Add("");
+                }
+                pr.Dvalues.Add(values);
+            }
+            pr.SetVal("Footer", "Address1", App.Add1);
+            pr.SetVal("Footer", "Address2", App.Add2);
+            pr.SetVal("Footer", "Phone", App.Phone);
         }
 
         /// <summary>

@@ -1072,6 +1072,14 @@ public class terms : System.Windows.Forms.Form
                                    Clear();
                                    break ;
 
+                  case "Print"   :
+                                   string fi = "aterms.xml" ;
+                                   if ( App.RtlFlag == 0 ) fi = "eterms.xml" ;
+                                   prnt prt = new prnt ( fi , new adddata ( Prep ) ) ;
+                                   prt.MdiParent = MdiParent ;
+                                   prt.Show () ;
+                                   break ;
+
                   // The input dialog writes the typed reference into tt, which GetRec then loads.
                   case "Search":
 									TextBox tt;
@@ -1109,6 +1117,39 @@ public class terms : System.Windows.Forms.Form
 									break ;
 				 }
               this.Cursor = Cursors.Default ;
+          }
+
+        /// <summary>
+        /// Fills the term's layout from the screen. The credit-hour grid has a teacher column more,
+        /// so the print heads are the grid's own and only its columns print.
+        /// </summary>
+        private void Prep ( printing.PrintReport pr )
+          {
+           pr.SetVal ( "RepHeader" , "RepHead" , Head.Text );
+           pr.SetVal ( "RepHeader" , "Reference" , Reference.Text );
+           pr.SetVal ( "RepHeader" , "Description" , Description.Text );
+           pr.SetVal ( "RepHeader" , "Certificate" , Certificate.Text );
+           pr.SetVal ( "RepHeader" , "Semister" , Semister.Text );
+           pr.SetVal ( "RepHeader" , "Weeks" , Weeks.Text );
+           pr.SetVal ( "RepHeader" , "Company" , App.Company );
+           pr.SetVal ( "RepHeader" , "Title" , App.Title );
+           for ( int j = 0 ; j < grid1.Columns.Count ; j++ )
+               pr.SetVal ( "Header" , "C" + j , grid1.Columns[j].HeaderText );
+           while ( pr.Details.Count > grid1.Columns.Count ) pr.Details.RemoveAt ( pr.Details.Count - 1 );
+           for ( int i = 0 ; i < grid1.Rows.Count - 1 ; i++ )
+               {
+               List<string> values = new List<string>();
+               for ( int j = 0 ; j < grid1.Columns.Count ; j++ )
+                   {
+                   if ( grid1.Rows[i].Cells[j].Value != null ) values.Add ( grid1.Rows[i].Cells[j].Value.ToString() ); else values.Add ( "" );
+                   }
+               pr.Dvalues.Add ( values );
+               }
+           pr.SetVal ( "Sumery" , "Hours" , Hours.Text );
+           pr.SetVal ( "Sumery" , "Lectures" , lecno.Text );
+           pr.SetVal ( "Footer" , "Address1" , App.Add1 );
+           pr.SetVal ( "Footer" , "Address2" , App.Add2 );
+           pr.SetVal ( "Footer" , "Phone" , App.Phone );
           }
 
         /// <summary>

@@ -416,7 +416,12 @@ namespace Simple12.union
 
         private void Search_Click(object sender, EventArgs e)
         {
-
+            SearchObj sh = new SearchObj(int.Parse(Type));
+            sh.ShowDialog();
+            if (App.Choices.Count > 0)
+            {
+                GetRec(App.Choices[0].Serial);
+            }
         }
 
         private void Delete_Click(object sender, EventArgs e)

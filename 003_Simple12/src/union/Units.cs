@@ -1377,6 +1377,14 @@ namespace Simple12.union
 		}
 		private void Search_Click(object sender, EventArgs e)
 		{
+			// Units are no enterprise records, so the search runs over the runits table by name and
+			// gives back the ref, which loads the unit through Ref_TextChanged.
+			SearchObj so = new SearchObj(0, "runits", App.DataName);
+			so.ShowDialog();
+			if (App.Choices.Count > 0)
+			{
+				this.Ref.Text = App.Choices[0].Ref;
+			}
 		}
 		private void check2_CheckedChanged(object sender, EventArgs e)
 		{

@@ -963,6 +963,7 @@ namespace Simple12.union
         }
         private void Excel_Click(object sender, EventArgs e)
         {
+            App.ShowExcel(Grid1);
         }
     }
 }
