@@ -349,7 +349,7 @@ namespace Simple12
         }
         void Printit()
         {
-            prnt R = new prnt("", new adddata(Prep));
+            prnt R = new prnt("NameTag.xml", new adddata(Prep));
             R.MdiParent = MdiParent; 
             R.Print(1);
 

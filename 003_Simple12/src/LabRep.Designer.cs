@@ -140,7 +140,7 @@ namespace Simple12
                             grid1.Rows[k].Cells[3].Value = QuaneNix.DataAccess.ExecVal("select descx from patient where ref=" + list[i][3], QuaneNix.App.AlDataName);
                             grid1.Rows[k].Cells[4].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][6], QuaneNix.App.DataName);
                             string ss = QuaneNix.DataAccess.ExecVal("select place from patient where ref=" + list[i][3], QuaneNix.App.AlDataName);
-                            grid1.Rows[k].Cells[5].Value = QuaneNix.DataAccess.ExecVal("select descx from authority where ref=" + ss, QuaneNix.App.AlDataName);
+                            grid1.Rows[k].Cells[5].Value = QuaneNix.DataAccess.ExecVal("select descx from authority where serial=" + ss, QuaneNix.App.AlDataName);
                             grid1.Rows[k].Cells[6].Value = list2[j][1];
                         }
                         tot += double.Parse(list[i][5]);
@@ -160,7 +160,7 @@ namespace Simple12
                         grid1.Rows[k].Cells[2].Value = QuaneNix.DataAccess.ExecVal("select descx from doctors where ref=" + list[i][3], QuaneNix.App.AlDataName);
                         grid1.Rows[k].Cells[3].Value = QuaneNix.DataAccess.ExecVal("select descx from patient where ref=" + list[i][4], QuaneNix.App.AlDataName);
                         grid1.Rows[k].Cells[4].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][7], QuaneNix.App.DataName);
-                        grid1.Rows[k].Cells[5].Value = QuaneNix.DataAccess.ExecVal("select descx from authority where ref=" + list[i][5], QuaneNix.App.AlDataName);
+                        grid1.Rows[k].Cells[5].Value = QuaneNix.DataAccess.ExecVal("select descx from authority where serial=" + list[i][5], QuaneNix.App.AlDataName);
                     }
                     break;
                 case 2:
@@ -176,7 +176,7 @@ namespace Simple12
                         grid1.Rows[k].Cells[2].Value = QuaneNix.DataAccess.ExecVal("select descx from doctors where ref=" + list[i][3], QuaneNix.App.AlDataName);
                         grid1.Rows[k].Cells[3].Value = QuaneNix.DataAccess.ExecVal("select descx from patient where ref=" + list[i][4], QuaneNix.App.AlDataName);
                         grid1.Rows[k].Cells[4].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][7], QuaneNix.App.DataName);
-                        grid1.Rows[k].Cells[5].Value = QuaneNix.DataAccess.ExecVal("select descx from authority where ref=" + list[i][5], QuaneNix.App.AlDataName);
+                        grid1.Rows[k].Cells[5].Value = QuaneNix.DataAccess.ExecVal("select descx from authority where serial=" + list[i][5], QuaneNix.App.AlDataName);
                     }
                     break;
                 case 3:

@@ -156,7 +156,7 @@ namespace Simple12
 					// key used to look up an existing ref in credits. Changing its format breaks
 					// that match.
 					Ref=DataAccess.ExecVal("select ref from credits where comment='"+comment.Replace("'","''")+"'",App.TransName);
-					pay=new Pay(2,App.DataName);
+					pay=new Pay(2,App.TransName);
 					pay.Ref=Ref;
 					pay.Amount=Amount.Text;
 					// Local currency entries always carry a rate of 1.
@@ -171,7 +171,7 @@ namespace Simple12
 				{
 					comment=Conf.Text+":"+labelusd.Text+":"+Sdate.Value.ToShortDateString();
 					Ref=DataAccess.ExecVal("select ref from credits where comment='"+comment.Replace("'","''")+"'",App.TransName);
-					pay=new Pay(2,App.DataName);
+					pay=new Pay(2,App.TransName);
 					pay.Ref=Ref;
 					pay.Amount=USD.Text;
 					pay.Curr="2";
@@ -196,7 +196,7 @@ namespace Simple12
 					// per-currency keys for the same day.
 					comment=Conf.Text+":"+labelle.Text+":"+Dictionary.GetProgLabel("curr")+":"+Sdate.Value.ToShortDateString();
 					Ref=DataAccess.ExecVal("select ref from credits where comment='"+comment.Replace("'","''")+"'",App.TransName);
-					pay=new Pay(2,App.DataName);
+					pay=new Pay(2,App.TransName);
 					pay.Ref=Ref;
 					pay.Amount=value.ToString(App.Format);
 					pay.Curr="1";

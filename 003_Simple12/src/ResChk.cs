@@ -101,14 +101,13 @@ namespace Simple12
             if (chk == 1)
                 panel8.Visible = false;
             FillStatus();
-            // Clear runs before LoadRes so that in check-in mode Adate is today, and the
-            // open-booking filter by arrival date uses it.
+            // Clear runs before LoadRes; in check-in mode Adate is then pinned to the open night
+            // below, and LoadRes runs after it: the open-booking filter by arrival date uses it.
             Clear();
             if (chk == 1)
             {
                 Head.Text = Dictionary.GetProgLabel("arrival");
             }
-            LoadRes();
             tree1.NodeMouseClick += new TreeNodeMouseClickEventHandler(treeclick);
             // In check-in mode the arrival date is pinned to the open night (nights.status=0). If
             // there is none, Adate stays enabled, and Save_Click refuses to save until a night is
@@ -127,6 +126,7 @@ namespace Simple12
                     Adate.Enabled = false;
                 }
             }
+            LoadRes();
         }
 
         private void treeclick(object sender, TreeNodeMouseClickEventArgs e)

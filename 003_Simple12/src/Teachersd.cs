@@ -306,6 +306,7 @@ namespace Simple12
             this.listBox1.Name = "listBox1";
             this.listBox1.Size = new Size(285, 459);
             this.listBox1.TabIndex = 621;
+            this.listBox1.SelectedIndexChanged += new EventHandler(this.listBox1_SelectedIndexChanged);
             // 
             // grid1
             // 

@@ -330,7 +330,7 @@ namespace Simple12
         }
         public void DelRec()
         {
-            DataAccess.Exec("delete from packagedd where ref=" + Ref + " and item=" + Item,App.DataName);
+            DataAccess.Exec("delete from packagedd where ref=" + Ref + " and item=" + Item,App.AlDataName);
             Grid1.Rows.Clear();
         }
         public void GetRec()

@@ -289,6 +289,7 @@ namespace Simple12
 					int index = this.grid1.Rows.Add();
 					this.grid1.Rows[index].Cells[0].Value = list[i][0];
 					this.grid1.Rows[index].Cells[1].Value = hotel.ParseStatusCode(list[i][1]);
+					this.grid1.Rows[index].Cells[1].Tag = list[i][1];
 					this.grid1.Rows[index].Cells[2].Value = App.AdjustDate(list[i][2]);
 					this.grid1.Rows[index].Cells[3].Value = list[i][3];
 					if (list[i][1] == "0")

@@ -1002,14 +1002,14 @@ public class terms : System.Windows.Forms.Form
                      {
                       try
                          {
-                         hr = hr + int.Parse(grid1.Rows[i].Cells[1].Value.ToString());
+                         hr = hr + int.Parse(grid1.Rows[i].Cells[1 + Typed].Value.ToString());
                          } catch ( Exception ) { }
                       }
                   if ( grid1.Rows[i].Cells[3].Value != null )
                       {
                       try
                          {
-                         lc = lc + int.Parse(grid1.Rows[i].Cells[2].Value.ToString());
+                         lc = lc + int.Parse(grid1.Rows[i].Cells[2 + Typed].Value.ToString());
                           } catch ( Exception ) { }
                      }
 
