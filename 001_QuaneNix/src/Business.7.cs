@@ -50,7 +50,7 @@ public partial class Business
                     }
                     if (f == 0)
                     {
-                        if (Store != "0") c = new Statement(Payeex, Sdate, Store); else c = new Statement(x[j][4], Sdate, "");
+                        if (Store != "") c = new Statement(Payeex, Sdate, Store); else c = new Statement(x[j][4], Sdate, "");
                         c.States.Add(s);
                         Cs.Add(c);
                     }        
@@ -84,7 +84,7 @@ public partial class Business
                     }
                     if (f == 0)
                     {
-                        if (Store != "0") c = new Statement(Payeex, Sdate, Store); else c = new Statement(x[j][4], Sdate, "");
+                        if (Store != "") c = new Statement(Payeex, Sdate, Store); else c = new Statement(x[j][4], Sdate, "");
                         c.States.Add(s);
                         Cs.Add(c);
                     }   
@@ -116,7 +116,7 @@ public partial class Business
                     }
                     if (f == 0)
                     {
-                        if (Store != "0") c = new Statement(Payeex, Sdate, Store); else c = new Statement(x[j][4], Sdate, "");
+                        if (Store != "") c = new Statement(Payeex, Sdate, Store); else c = new Statement(x[j][4], Sdate, "");
                         c.States.Add(s);
                         Cs.Add(c);
                     }        
@@ -150,7 +150,7 @@ public partial class Business
                     }
                     if (f == 0)
                     {
-                        if (Store != "0") c = new Statement(Payeex, Sdate, Store); else c = new Statement(x[j][4], Sdate, "");
+                        if (Store != "") c = new Statement(Payeex, Sdate, Store); else c = new Statement(x[j][4], Sdate, "");
                         c.States.Add(s);
                         Cs.Add(c);
                     }   
@@ -181,7 +181,7 @@ public partial class Business
                     }
                     if (f == 0)
                     {
-                        if (Store != "0") c = new Statement(Payeex, Sdate, Store); else c = new Statement(x[j][4], Sdate, "");
+                        if (Store != "") c = new Statement(Payeex, Sdate, Store); else c = new Statement(x[j][4], Sdate, "");
                         c.States.Add(s);
                         Cs.Add(c);
                     }

@@ -638,6 +638,10 @@ namespace QuaneNix
             new[] { "proddy", "store", "qty", "-" },
             new[] { "trans", "tox", "qty", "+" },
             new[] { "trans", "fromx", "qty", "-" },
+            new[] { "iteme", "store", "iif(type=2,qty,0)", "+" },
+            new[] { "iteme", "store", "iif(type=1,qty,0)", "-" },
+            new[] { "itemcd", "store", "iif(typed=1,qty,0)", "+" },
+            new[] { "itemcd", "store", "iif(typed=0,qty,0)", "-" },
         };
 
         // Quantities in and out of the item (in the store, when one is given) in the dates.

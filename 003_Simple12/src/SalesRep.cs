@@ -89,10 +89,10 @@ namespace Simple12
                Item item = Item.GetBySerial(sales[i][0]);
                Grid1.Rows[r].Cells[0].Value = item.Ref;
                Grid1.Rows[r].Cells[1].Value = item.Descx;
-               string cash = DataAccess.ExecVal("select sum(amount*rate) from sinv where sales="+item.Serial
+               string cash = DataAccess.ExecVal("select sum(amount*rate) from sinv where sales="+sales[i][0]
                    +" and type=1 and date>="+sdate+" and date<="+edate,App.TransName);
                Grid1.Rows[r].Cells[2].Value = cash;
-               string cr =  DataAccess.ExecVal("select sum(amount*rate) from sinv where sales="+item.Serial
+               string cr =  DataAccess.ExecVal("select sum(amount*rate) from sinv where sales="+sales[i][0]
                    +" and type=0 and date>="+sdate+" and date<="+edate,App.TransName);
                Grid1.Rows[r].Cells[3].Value = cr;
                // An empty sum means no invoices of that type and counts as 0. With cash 600,
@@ -101,14 +101,14 @@ namespace Simple12
                if (cash != "") total = double.Parse(cash);
                if (cr != "") total += double.Parse(cr);
                Grid1.Rows[r].Cells[4].Value = total.ToString(App.Format);
-               string returns = DataAccess.ExecVal("select sum(amount*rate) from rsinv where sales=" + item.Serial
+               string returns = DataAccess.ExecVal("select sum(amount*rate) from rsinv where sales=" + sales[i][0]
      + " and date>=" + sdate + " and date<=" + edate, App.TransName);
                Grid1.Rows[r].Cells[5].Value = returns;
                // From here total holds the net, which the commission is based on.
                if (returns != "") total -= double.Parse(returns);
                Grid1.Rows[r].Cells[6].Value = total.ToString(App.Format);
                Grid1.Rows[r].Cells[7].Value = (total * rat).ToString(App.Format);
-               Grid1.Rows[r].Cells[8].Value = GetSalesDue(item.Serial);
+               Grid1.Rows[r].Cells[8].Value = GetSalesDue(sales[i][0]);
               
                
            }

@@ -50,7 +50,7 @@ namespace Simple12
         {
             grid1.Rows.Clear();
             grid1.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            DateTime ldt = Sdate.Value;
+            DateTime ldt = Sdate.Value.Date;
             string lek = Dictionary.GetProgLabel("lecture") + " ";
             string lro = Dictionary.GetProgLabel("room") + " ";
             string col = "";

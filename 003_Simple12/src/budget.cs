@@ -37,6 +37,8 @@ namespace Simple12
         public System.Windows.Forms.ComboBox Cbranch;
         private System.Windows.Forms.Label label1;
         public System.Windows.Forms.ComboBox Cpayee;
+        // The kind of the chosen type: the purchases and sales lists hold two entries each, kinds 3, 4 and 5, 6.
+        int Kind { get { return Ctype.SelectedIndex + (Sys == 2 ? 3 : Sys == 3 ? 5 : 0); } }
         public budget(int sys, int function)
         {
             InitializeComponent();
@@ -203,12 +205,12 @@ namespace Simple12
             }
             string query = "select serial,ref,descx from enterprise where type=" + y.Serial + gstring;
             string typestring = "";
-            // Indexes 3 to 6 narrow the plan to one stype/vtype pair. The other indexes add no
+            // Kinds 3 to 6 narrow the plan to one stype/vtype pair. The other kinds add no
             // type filter.
-            if (Ctype.SelectedIndex == 3) typestring = " and stype=1 and vtype=0 ";
-            if (Ctype.SelectedIndex == 4) typestring = " and stype=1 and vtype=1 ";
-            if (Ctype.SelectedIndex == 5) typestring = " and stype=3 and vtype=0 ";
-            if (Ctype.SelectedIndex == 6) typestring = " and stype=3 and vtype=1 ";
+            if (Kind == 3) typestring = " and stype=1 and vtype=0 ";
+            if (Kind == 4) typestring = " and stype=1 and vtype=1 ";
+            if (Kind == 5) typestring = " and stype=3 and vtype=0 ";
+            if (Kind == 6) typestring = " and stype=3 and vtype=1 ";
             List<List<string>> laba = DataAccess.ExecQuary(query, App.DataName);
             for (int x = 1; x < laba.Count; x++)
             {
@@ -240,9 +242,9 @@ namespace Simple12
             string bp = "0";
             string sts = "0";
             string vts = "0";
-            // Type indexes 3 to 6 map to the same stype/vtype pairs used in LoadValues and GetRep.
-            // Any other index saves 0 and 0.
-            switch (Ctype.SelectedIndex)
+            // Kinds 3 to 6 map to the same stype/vtype pairs used in LoadValues and GetRep.
+            // Any other kind saves 0 and 0.
+            switch (Kind)
             {
                 case 3: sts = "1"; vts = "0"; break;
                 case 4: sts = "1"; vts = "1"; break;
@@ -365,9 +367,9 @@ namespace Simple12
             {
                 ShapRep();
                 LoadRep();
-                // Only indexes 1 to 6 get actual figures. Index 0 shows just the stored plan from
+                // Only kinds 1 to 6 get actual figures. Kind 0 shows just the stored plan from
                 // LoadRep.
-                switch (Ctype.SelectedIndex)
+                switch (Kind)
                 {
                     case 1: ShowExpenses(); break;
                     case 2: ShowLedger(); break;
