@@ -47,13 +47,20 @@ create table operf(serial integer primary key autoincrement,ref long,id long,pha
   qty double,done double,[row] long);
 create table operfd(ref long,id long,serial long,type long,qty double,date datetime,phase long,person long,item long,
   tphase long,tperson long,price double,total double);
-create table ordersd(price double,typed long,reference long,item long,qty double,done double,cqty double,payee long);
+-- The packing screens read the order lines as ordersd (typed 3: the sales orders, typed 1: the purchase orders) and
+-- add what they pack to its done; the order screens keep them in sorderd and porderd.
+create view ordersd as select price,3 as typed,ref as reference,item,qty,done,cqty,payee from sorderd
+  union all select price,1,ref,item,qty,done,cqty,payee from porderd;
+create trigger ordersd_done instead of update on ordersd begin
+  update sorderd set done=new.done where old.typed=3 and ref=old.reference and item=old.item;
+  update porderd set done=new.done where old.typed=1 and ref=old.reference and item=old.item;
+end;
 create table overtime(hn double,hv double,serial long,month long,hf long,ht long,day long,std text(4));
-create table papin(serial integer primary key autoincrement,payee long,amount double,rate double,date datetime,
+create table papin(serial long,payee long,amount double,rate double,date datetime,
   ret long,code text(50),payeex long,chkno text(100),ref long,id long,lc long,total double,curr long,bank long,
   place long,payed double,paid long,bdesc text(100),comment text(250),edate datetime,day long,month long,std text(4),
   box double,type long);
-create table papout(serial integer primary key autoincrement,payee long,amount double,rate double,date datetime,
+create table papout(serial long,payee long,amount double,rate double,date datetime,
   ret long,code text(50),payeex long,ref long,id long,chkno text(100),lc long,total double,curr long,bank long,
   place long,payed double,paid long,bdesc text(100),comment text(250),edate datetime,day long,month long,std text(4),
   box double,type long);

@@ -14,8 +14,8 @@ namespace Simple12.Tests
         {
             string client = MenuUi.Record("5", "LGS-C", "export client"), item = MenuUi.Record("2", "LGS-I", "export product");
             DataAccess.Exec("insert into packd(reference,description) values(9171,'carton 9171')", App.DataName);
-            // the customer's order (typed 3) as the packing screens read it
-            DataAccess.Exec("insert into ordersd(typed,reference,item,qty,done,cqty,payee,price) values(3,9171," + item + ",100,0,0," + client + ",5)", App.TransName);
+            // the customer's sales order line, which the packing screens read as ordersd typed 3
+            DataAccess.Exec("insert into sorderd(ref,id,item,qty,done,cqty,payee,price) values(9171,0," + item + ",100,0,0," + client + ",5)", App.TransName);
             string cont;
             using (Form f = MenuUi.Open("0902024001"))
             {

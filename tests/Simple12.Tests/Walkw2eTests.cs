@@ -17,7 +17,7 @@ namespace Simple12.Tests
             string mx = DataAccess.ExecVal("select max(ref) from cont", App.TransName);
             string cont = ((mx == "" ? 0 : long.Parse(mx)) + 1).ToString();
             DataAccess.Exec("insert into cont(ref,reference,descx,description,flag) values(" + cont + "," + cont + ",'" + tag + "','" + tag + "',0)", App.TransName);
-            DataAccess.Exec("insert into ordersd(price,typed,reference,item,qty,done,cqty,payee) values(10,3," + cont + "77," + item + ",100,0,0," + cust + ")", App.TransName);
+            DataAccess.Exec("insert into sorderd(price,id,ref,item,qty,done,cqty,payee) values(10,0," + cont + "77," + item + ",100,0,0," + cust + ")", App.TransName);
             packing = MenuUi.Open("0903024001");
             DataBase.SetComboSelection(MenuUi.F<ComboBox>(packing, "Cpayee"), cust);
             MenuUi.F<ComboBox>(packing, "Cord").SelectedItem = cont + "77";
