@@ -344,10 +344,12 @@ namespace System.Data.OleDb
         public override long GetInt64(int ordinal) { return Convert.ToInt64(GetValue(ordinal)); }
         public override string GetString(int ordinal) { return Convert.ToString(GetValue(ordinal), CultureInfo.CurrentCulture); }
 
-        // A null buffer asks for the length of the field, as the program does before sizing its array.
+        // A null buffer asks for the length of the field, as the program does before sizing its array. A null field
+        // is no array: an invalid cast, as Jet's provider has it.
         public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length)
         {
             object v = GetValue(ordinal);
+            if (v is DBNull) throw new InvalidCastException("Specified cast is not valid.");
             byte[] data = v as byte[] ?? new byte[0];
             if (buffer == null) return data.Length;
             int n = (int)Math.Max(0, Math.Min(length, data.Length - dataOffset));
