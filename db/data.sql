@@ -5,6 +5,12 @@ create view accounts as select serial,descx as description,ref as reference,type
 create table asset(date datetime,price double,dep double,serial long,ref text(50),code text(50),descx text(100));
 create table assetd(date datetime,amount double,[desc] text(100),serial long);
 create table auth(company long,serial long);
+-- The start DDL creates cleanway empty and no screen writes it; the dry clean screens offer these cleaning methods
+-- (descx Arabic, descy English).
+create table cleanway(ref long,descx text(100),descy text(100));
+insert into cleanway(ref,descx,descy) values(1,'غسيل','Wash');
+insert into cleanway(ref,descx,descy) values(2,'تنظيف جاف','Dry Clean');
+insert into cleanway(ref,descx,descy) values(3,'كي','Iron');
 create table codes(serial long,code text(50),qty double,price double,total double);
 create table comunitdd(edate datetime,amount double,ptype long,serial long,descx text(250),payee long,
   pdesc text(150));
@@ -62,6 +68,11 @@ create table projects(descx text(100),ref long,code text(50),type long,serial lo
 create table ratesd(service long,reference long,qty double);
 create table services(serial long,description text(100),reference long);
 create table servicesd(descx text(100),serial long,id long,pprice double,sprice double);
+-- The start DDL creates sizecolor empty and no screen writes it; the inventory documents read typed 1 as a size and
+-- any other as a colour. Their notes and start balances write no colour (unit 0), so the one colour is serial 0.
+create table sizecolor(serial integer primary key autoincrement,typed long,descx text(100));
+insert into sizecolor(serial,typed,descx) values(0,2,'One colour');
+insert into sizecolor(serial,typed,descx) values(1,1,'One size');
 create table store(address text(250),type long,serial long,ref text(50),code text(50),descx text(100));
 create table supp(serial long);
 create table suppb(serial long);

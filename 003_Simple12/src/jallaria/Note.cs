@@ -772,6 +772,7 @@ namespace Simple12.jallaria
         }
         private void GridEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
             if (Grid1.Columns[e.ColumnIndex].Name == "qty" & Grid1.CurrentRow.Tag != null && Grid1.CurrentCell.Value != null
                 && int.Parse(Type) > 1 && int.Parse(Type) < 4)
             {
