@@ -9,6 +9,7 @@
 //   - alter table t add [column] a x, b y: all or nothing; the table must exist and each column must be new;
 //     an added autoincrement column numbers the existing rows (the table is rebuilt);
 //   - select [distinct] top n ...: limit n;  '?' markers bound by position;  '/' always divides as real numbers;
+//     "+" between two texts (literals, or text columns of the table a select reads) joins them, as in Jet;
 //   - the column name "limit" (a keyword in SQLite only) is bracketed;
 //   - Jet functions month(), year(), day(), len() (sum/count/max/min/trim are SQLite's own);
 //   - values come back as Jet returns them: Int32 for long/int/counter, Int16 short, Byte byte, Double for
@@ -105,10 +106,13 @@ namespace System.Data.OleDb
                     w[j].Text = ""; w[j + 1].Text = "";
                 }
             }
+            int from = w.FindIndex(t => Is(t, "from"));
+            TableInfo source = sel >= 0 && from >= 0 && from + 1 < w.Count && w[from + 1].Kind != K.Sym ? Columns(cn, Name(w[from + 1]), cmd.Transaction) : null;
             StringBuilder sb = new StringBuilder();
             foreach (Tok t in all)
             {
-                if (t.Kind == K.Date) sb.Append("'").Append(Stamp(Literal(t.Text))).Append("'");
+                if (t.Kind == K.Sym && t.Text == "+" && Joins(w, w.IndexOf(t), source)) sb.Append("||");
+                else if (t.Kind == K.Date) sb.Append("'").Append(Stamp(Literal(t.Text))).Append("'");
                 else if (t.Kind == K.Param) sb.Append("@p").Append(markers++);
                 else if (Is(t, "limit")) sb.Append("[limit]");
                 else if (t.Kind == K.Sym && t.Text == "/") sb.Append("* 1.0 /");
@@ -117,6 +121,20 @@ namespace System.Data.OleDb
             string result = sb.ToString();
             if (limit != null) result = result.TrimEnd().TrimEnd(';') + " limit " + limit;
             return result;
+        }
+
+        // Jet's "+" joins two texts: literals, or text columns of the table the select reads.
+        static bool Joins(List<Tok> w, int at, TableInfo source)
+        {
+            return at > 0 && at + 1 < w.Count && IsText(w[at - 1], source) && IsText(w[at + 1], source);
+        }
+
+        static bool IsText(Tok t, TableInfo source)
+        {
+            string declared;
+            if (t.Kind == K.Str) return true;
+            return source != null && (t.Kind == K.Word || t.Kind == K.Ident) && source.Types.TryGetValue(Name(t), out declared)
+                && ClrType(declared) == typeof(string);
         }
 
         static void Run(OleDbConnection cn, SqliteTransaction tx, string sql)
