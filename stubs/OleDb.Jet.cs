@@ -107,7 +107,8 @@ namespace System.Data.OleDb
                 }
             }
             int from = w.FindIndex(t => Is(t, "from"));
-            TableInfo source = sel >= 0 && from >= 0 && from + 1 < w.Count && w[from + 1].Kind != K.Sym ? Columns(cn, Name(w[from + 1]), cmd.Transaction) : null;
+            TableInfo source = sel >= 0 && from >= 0 && from + 1 < w.Count && w[from + 1].Kind != K.Sym && w.Exists(t => t.Text == "+")
+                ? Columns(cn, Name(w[from + 1]), cmd.Transaction) : null;
             StringBuilder sb = new StringBuilder();
             foreach (Tok t in all)
             {

@@ -172,16 +172,18 @@ namespace QuaneNix
         /// </summary>
         public static string GetNewCode(string pid)
         {
-            return NextCode(pid, DataAccess.ExecVal("select max(code) from enterprise where pid='" + Esc(pid) + "' and code like '" + Esc(pid) + "____'", App.DataName));
+            return NextCode(pid, "enterprise", "", App.DataName);
         }
 
         public static string GetNewCode(string pid, string type, string table, string dbname)
         {
-            return NextCode(pid, DataAccess.ExecVal("select max(code) from " + table + " where pid='" + Esc(pid) + "' and code like '" + Esc(pid) + "____'", dbname));
+            return NextCode(pid, table, "", dbname);
         }
 
-        static string NextCode(string pid, string last)
+        // The highest code of the parent's level (the parent's code and four characters) in the table, plus one.
+        static string NextCode(string pid, string table, string filter, string dbname)
         {
+            string last = DataAccess.ExecVal("select max(code) from " + table + " where pid='" + Esc(pid) + "'" + filter + " and code like '" + Esc(pid) + "____'", dbname);
             pid = pid ?? "";
             int n = 0;
             if (last != null && last.Length > pid.Length) int.TryParse(last.Substring(pid.Length), out n);
@@ -197,7 +199,7 @@ namespace QuaneNix
         {
             string serial = NextSerial(table, dbname);
             if (string.IsNullOrEmpty(reference)) reference = NextRef(table, dbname);
-            string code = NextCode(pid, DataAccess.ExecVal("select max(code) from " + table + " where pid='" + Esc(pid) + "' and code like '" + Esc(pid) + "____'", dbname));
+            string code = NextCode(pid, table, "", dbname);
             DataAccess.Exec("insert into " + table + "(serial,status,edate,pid,code,ref,descx,[type]) values(" + serial + ",0," +
                 App.PrepDate(DateTime.Now) + ",'" + Esc(pid) + "','" + Esc(code) + "','" + Esc(reference) + "','" + Esc(descx) + "'," + D(type).ToString(CultureInfo.InvariantCulture) + ")", dbname);
             return serial;
@@ -210,7 +212,7 @@ namespace QuaneNix
         public static string SaveNewId(string id, string pid, string descx, string type, string reference, string table, string dbname)
         {
             string serial = NextSerial(table, dbname);
-            string code = NextCode(pid, DataAccess.ExecVal("select max(code) from " + table + " where pid='" + Esc(pid) + "' and id=" + id + " and code like '" + Esc(pid) + "____'", dbname));
+            string code = NextCode(pid, table, " and id=" + id, dbname);
             DataAccess.Exec("insert into " + table + "(serial,id,pid,code,ref,descx,[type]) values(" + serial + "," + id + ",'" + Esc(pid) + "','" +
                 Esc(code) + "','" + Esc(reference) + "','" + Esc(descx) + "'," + D(type).ToString(CultureInfo.InvariantCulture) + ")", dbname);
             return serial;

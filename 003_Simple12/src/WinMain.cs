@@ -86,7 +86,7 @@ namespace Simple12
                 Button bt = new Button();
                 bt.Name = "tbMod" + i;
                 bt.Text = Dictionary.GetProgLabel(md.Name);
-                bt.Tag = md;
+                bt.Tag = mods[i];
                 bt.Size = new Size(this.Mods.Width - 10, 36);
                 bt.Location = new Point(5, y);
                 bt.FlatStyle = FlatStyle.Flat;
