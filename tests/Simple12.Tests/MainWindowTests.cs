@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using QuaneNix;
 using Xunit;
@@ -17,12 +16,6 @@ namespace Simple12.Tests
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
-        static void Press(Button b)
-        {
-            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
-            Application.DoEvents();
-        }
-
         [Fact]
         public void TheModulePageShowsItsFiguresAndAnOptionOpensItsScreen()
         {
@@ -31,7 +24,7 @@ namespace Simple12.Tests
                 main.Show();
                 Panel page = MenuUi.F<Panel>(main, "Opts").Controls.OfType<Panel>().Single();
                 Assert.Contains(All(page), c => c is Label && c.Text == Dictionary.GetProgLabel("startbalance"));
-                Press(All(page).OfType<Button>().First(b => b.Tag is Opt && ((Opt)b.Tag).Id.StartsWith("0102")));
+                MenuUi.Press(All(page).OfType<Button>().First(b => b.Tag is Opt && ((Opt)b.Tag).Id.StartsWith("0102")));
                 Assert.IsType<DataEntry>(Base.Acts.Last().Frm);
             }
         }
@@ -57,7 +50,7 @@ namespace Simple12.Tests
                 t.Start();
                 try
                 {
-                    Press(pass);
+                    MenuUi.Press(pass);
                     Assert.False(Login.LogIn(admin, "1234"));
                     Assert.True(Login.LogIn(admin, "5678"));
                 }

@@ -168,7 +168,13 @@ namespace Simple12.Tests
 
         internal static void Click(object form, string button)
         {
-            typeof(Button).GetMethod("OnClick", All).Invoke(F<Button>(form, button), new object[] { EventArgs.Empty });
+            Press(F<Button>(form, button));
+        }
+
+        // Clicks the button, also one that a screen builds at run time and keeps in no field.
+        internal static void Press(Button b)
+        {
+            typeof(Button).GetMethod("OnClick", All).Invoke(b, new object[] { EventArgs.Empty });
             Application.DoEvents();
         }
 
