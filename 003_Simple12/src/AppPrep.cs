@@ -2776,8 +2776,8 @@ namespace Simple12
         }
 
         /// <summary>
-        /// Returns [cashout sum, cashin sum] per month as raw query strings, with an empty result
-        /// replaced by "0". The loop runs for i = 1 to 11. These values are not cumulative, unlike
+        /// Returns [cashin sum, cashout sum] per month as raw query strings, with an empty result
+        /// replaced by "0". The loop runs for i = 1 to 12. These values are not cumulative, unlike
         /// the other monthly helpers.
         /// </summary>
         static List<List<string>> GetMonthlyCash()
@@ -2786,7 +2786,7 @@ namespace Simple12
             double itm = 0;
             
 
-            for (int i = 1; i < 12; i++)
+            for (int i = 1; i < 13; i++)
             {
                 string vx = DataAccess.ExecVal("select sum(amount) from cashout where month(date)=" + i.ToString(), App.TransName);
                 if (vx == "")
@@ -2795,8 +2795,8 @@ namespace Simple12
                 if (vx1 == "")
                     vx1 = "0";
                 List<string> liit = new List<string>();
-                liit.Add(vx);
                 liit.Add(vx1);
+                liit.Add(vx);
                 res.Add(liit);
             }
 

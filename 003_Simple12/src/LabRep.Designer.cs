@@ -17,7 +17,8 @@ namespace Simple12
             InitializeComponent();
             QuaneNix.App.Rtl(this);
             QuaneNix.App.FillCombox(Cdoctor, "doctors", QuaneNix.App.AlDataName);
-            QuaneNix.App.FillCombox(Cplace, "authority", QuaneNix.App.AlDataName);
+            List<List<string>> rs = QuaneNix.DataAccess.ExecQuary("select serial,descx from authority order by descx", QuaneNix.App.AlDataName);
+            for (int i = 1; i < rs.Count; i++) Cplace.Items.Add(new QuaneNix.Item(rs[i][0], rs[i][0], rs[i][1]));
             QuaneNix.App.FillCombox(Clab, "labs", QuaneNix.App.AlDataName);
             QuaneNix.DataBase.FillType(Cperson, "13");
             QuaneNix.App.FillMonth(Cmonth);

@@ -153,9 +153,9 @@ namespace Simple12
 				{
 					comment=Conf.Text+":"+labelle.Text+":"+Sdate.Value.ToShortDateString();
 					// The comment string, built from conference, currency label and day, is the
-					// key used to look up an existing ref in credits. Changing its format breaks
+					// key used to look up an existing ref in cashin. Changing its format breaks
 					// that match.
-					Ref=DataAccess.ExecVal("select ref from credits where comment='"+comment.Replace("'","''")+"'",App.TransName);
+					Ref=DataAccess.ExecVal("select ref from cashin where comment='"+comment.Replace("'","''")+"'",App.TransName);
 					pay=new Pay(2,App.TransName);
 					pay.Ref=Ref;
 					pay.Amount=Amount.Text;
@@ -170,7 +170,7 @@ namespace Simple12
 				if (USD.Text!="0")
 				{
 					comment=Conf.Text+":"+labelusd.Text+":"+Sdate.Value.ToShortDateString();
-					Ref=DataAccess.ExecVal("select ref from credits where comment='"+comment.Replace("'","''")+"'",App.TransName);
+					Ref=DataAccess.ExecVal("select ref from cashin where comment='"+comment.Replace("'","''")+"'",App.TransName);
 					pay=new Pay(2,App.TransName);
 					pay.Ref=Ref;
 					pay.Amount=USD.Text;
@@ -195,7 +195,7 @@ namespace Simple12
 					// The extra curr label keeps the combined entry's key distinct from the
 					// per-currency keys for the same day.
 					comment=Conf.Text+":"+labelle.Text+":"+Dictionary.GetProgLabel("curr")+":"+Sdate.Value.ToShortDateString();
-					Ref=DataAccess.ExecVal("select ref from credits where comment='"+comment.Replace("'","''")+"'",App.TransName);
+					Ref=DataAccess.ExecVal("select ref from cashin where comment='"+comment.Replace("'","''")+"'",App.TransName);
 					pay=new Pay(2,App.TransName);
 					pay.Ref=Ref;
 					pay.Amount=value.ToString(App.Format);
