@@ -24,7 +24,7 @@ public partial class Business
         switch (Table)
         {
             case "iteme":
-                x = DataAccess.ExecQuary("select ref,id,date,qty,item from " + Table + " where date>=" +  App.PrepDate (Sdate) +
+                x = DataAccess.ExecQuary("select ref,id,date,qty,item,type from " + Table + " where date>=" +  App.PrepDate (Sdate) +
                     " and date<=" + App.PrepDate(Edate) + t + Store, DbName);
                 for (j = 1; j < x.Count; j++)
                 {
@@ -34,14 +34,14 @@ public partial class Business
                     s.Date= DateTime.Parse(x[j][2]);
                     s.Ref = x[j][0];
                     s.Id = x[j][1];
-                    if (Debit == 1) s.Debit = double.Parse(x[j][3]); else s.Credit = double.Parse(x[j][3]);
+                    if (x[j][5] == "1") s.Debit = double.Parse(x[j][3]); else s.Credit = double.Parse(x[j][3]);
                     s.Type= Type;
                     m = "";
                     s.Desc = Desc +m;
                     f = 0;g = 0;
                     for (; g < Cs.Count; g++)
                     {
-                        if (Cs[g].Serial == Payeex)
+                        if (Cs[g].Serial == Payeex || Cs[g].Serial == x[j][4])
                         {
                             f = 1;
                             Cs[g].States.Add(s);
@@ -398,7 +398,7 @@ public partial class Business
                     f = 0;g = 0;
                     for (; g < Cs.Count; g++)
                     {
-                        if (Cs[g].Serial == Payeex)
+                        if (Cs[g].Serial == Payeex || Cs[g].Serial == x[j][4])
                         {
                             f = 1;
                             Cs[g].States.Add(s);

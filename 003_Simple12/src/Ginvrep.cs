@@ -168,7 +168,7 @@ namespace Simple12
                View = 
                      DataAccess.ExecQuary
                      (
-                        "select ref,date,payee,amount from " + main + " where "
+                        "select ref,date,payee,amount from " + main + " where id=0 and "
                         + "date>=" + date1 + " and "
                         + "date<=" + date2
                         , App.TransName 

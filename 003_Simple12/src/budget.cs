@@ -271,7 +271,7 @@ namespace Simple12
                 string ser = Grid1.Rows[x].Tag.ToString();
                 string  srr = DataAccess.ExecVal(
                     "select serial from forecost where serial="+ser + 
-                    " and payee=" +py+ " and branch=" +bp, App.TransName);
+                    " and payee=" +py+ " and branch=" +bp + " and stype=" + sts + " and vtype=" + vts, App.TransName);
                 if (srr == "")
                 {
                     // Column l maps to month l - 1. For example, column 2 is m1 and column 13 is

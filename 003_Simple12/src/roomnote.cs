@@ -203,7 +203,7 @@ namespace Simple12
 
 				Edate.Text = DateTime.Parse(Delivery.Date).ToString(App.DateFormat);
 
-				DataBase.SetComboSelection(Croom ,Delivery.Branch);
+				DataBase.SetComboSelection(Croom ,Delivery.Code);
 
                 Croom.Tag = Delivery.Payee;
                 Description.Tag = Delivery.Branch;
