@@ -151,7 +151,7 @@ namespace Simple12
             if (App.Lang == 0)
                 drawFont = App.Arabic;
             Panel Pan1 = new Panel();
-            Pan1.Size = new Size(800 - 10, 280);
+            Pan1.Size = new Size(800 - 20, 280 - 10);
             Pan1.BackColor = Color.FromArgb(253, 250, 254);
             Pan1.Location = new Point(10, 290);
             Pan1.AutoScroll = true;
@@ -186,7 +186,7 @@ namespace Simple12
                 bt.Click += new EventHandler(Base.ShowScreen);
                 bt.Left = x;
                 bt.Font = drawFont;
-                // Under right-to-left layout the button is mirrored within w = 690 px. bt.Width is
+                // Under right-to-left layout the button is mirrored within w = 680 px. bt.Width is
                 // still the default at this point, because the width is assigned further down.
                 if (App.RtlFlag == 1)
                     bt.Left = w - bt.Left - bt.Width;

@@ -131,7 +131,11 @@ namespace Simple12
             while (this.Opts.Controls.Count > 0) this.Opts.Controls[0].Dispose();
             Panel pan = AppPrep.GetModulePanel(md, this.Opts.Width, this.Opts.Height);
             pan.Anchor = AnchorStyles.None;
+            // Shown once it is in the options area: Mono gives the page's scrolled option area
+            // (AppPrep.AddOptions) its scroll bars only when it lays it out with a window handle.
+            pan.Visible = false;
             this.Opts.Controls.Add(pan);
+            pan.Visible = true;
         }
 
         void CloseLater(object sender, EventArgs e)
