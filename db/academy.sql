@@ -6,7 +6,7 @@ create table historyd(sdesc text(100),hours double,degree double,maxd double,min
   student long,certificate long,semister long,subject long,result long);
 create table notice(teacher long,edate datetime,reference long,notice text(100),typed long);
 create table semisters(serial long,description text(100),reference long,certificate long,rooms double,subjects long);
-create table sevald(reference long,description text(100));
+create table sevald(reference long,description text(100),maxd double);
 create table student(description text(100),reference long,certificate long,semister long,class long,mtype long,
   descx text(100),ref long,bdate datetime,cyear long);
 create table subjects(serial long,description text(100),reference long,descx text(100),ref long);

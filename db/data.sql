@@ -12,6 +12,10 @@ insert into cleanway(ref,descx,descy) values(1,'غسيل','Wash');
 insert into cleanway(ref,descx,descy) values(2,'تنظيف جاف','Dry Clean');
 insert into cleanway(ref,descx,descy) values(3,'كي','Iron');
 create table codes(serial long,code text(50),qty double,price double,total double);
+-- The start DDL creates comunit without bname, which the commercial units screen writes and reads (the SQL Server
+-- branch adds it); the start DDL adds insure.
+create table comunit(serial long,descx text(100),typed text(50),renter long,actd text(100),sdate datetime,
+  edate datetime,meters double,price double,comment text(250),bname text(100));
 create table comunitdd(edate datetime,amount double,ptype long,serial long,descx text(250),payee long,
   pdesc text(150));
 create table contracts(payee long,amount double,rate double,ref long,id long,pdesc text(100),total double,
@@ -69,10 +73,12 @@ create table ratesd(service long,reference long,qty double);
 create table services(serial long,description text(100),reference long);
 create table servicesd(descx text(100),serial long,id long,pprice double,sprice double);
 -- The start DDL creates sizecolor empty and no screen writes it; the inventory documents read typed 1 as a size and
--- any other as a colour. Their notes and start balances write no colour (unit 0), so the one colour is serial 0.
-create table sizecolor(serial integer primary key autoincrement,typed long,descx text(100));
-insert into sizecolor(serial,typed,descx) values(0,2,'One colour');
-insert into sizecolor(serial,typed,descx) values(1,1,'One size');
+-- any other as a colour. Their notes and start balances write no colour (unit 0), so the one colour is serial 0; a
+-- note posts a line only when its size and colour are both 0 or both not, so the one size is serial 0 too (serial is
+-- no key here), and both read by serial under one name.
+create table sizecolor(serial long,typed long,descx text(100));
+insert into sizecolor(serial,typed,descx) values(0,1,'Standard');
+insert into sizecolor(serial,typed,descx) values(0,2,'Standard');
 create table store(address text(250),type long,serial long,ref text(50),code text(50),descx text(100));
 create table supp(serial long);
 create table suppb(serial long);

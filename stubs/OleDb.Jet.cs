@@ -10,6 +10,7 @@
 //     an added autoincrement column numbers the existing rows (the table is rebuilt);
 //   - select [distinct] top n ...: limit n;  '?' markers bound by position;  '/' always divides as real numbers;
 //     "+" between two texts (literals, or text columns of the table a select reads) joins them, as in Jet;
+//     a date column of that table "+" a number adds that many days, as in Jet;
 //   - the column name "limit" (a keyword in SQLite only) is bracketed;
 //   - Jet functions month(), year(), day(), len() (sum/count/max/min/trim are SQLite's own);
 //   - values come back as Jet returns them: Int32 for long/int/counter, Int16 short, Byte byte, Double for
@@ -109,6 +110,9 @@ namespace System.Data.OleDb
             int from = w.FindIndex(t => Is(t, "from"));
             TableInfo source = sel >= 0 && from >= 0 && from + 1 < w.Count && w[from + 1].Kind != K.Sym && w.Exists(t => t.Text == "+")
                 ? Columns(cn, Name(w[from + 1]), cmd.Transaction) : null;
+            for (int i = 1; i + 1 < w.Count; i++)
+                if (w[i].Text == "+" && Declared(w[i - 1], source) == typeof(DateTime))
+                { w[i - 1].Text = "datetime(julianday(" + w[i - 1].Text + ")"; w[i + 1].Text += ")"; }
             StringBuilder sb = new StringBuilder();
             foreach (Tok t in all)
             {
@@ -132,10 +136,15 @@ namespace System.Data.OleDb
 
         static bool IsText(Tok t, TableInfo source)
         {
+            return t.Kind == K.Str || Declared(t, source) == typeof(string);
+        }
+
+        // The type of a column of the table the select reads, or null.
+        static Type Declared(Tok t, TableInfo source)
+        {
             string declared;
-            if (t.Kind == K.Str) return true;
             return source != null && (t.Kind == K.Word || t.Kind == K.Ident) && source.Types.TryGetValue(Name(t), out declared)
-                && ClrType(declared) == typeof(string);
+                ? ClrType(declared) : null;
         }
 
         static void Run(OleDbConnection cn, SqliteTransaction tx, string sql)

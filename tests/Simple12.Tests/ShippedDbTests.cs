@@ -124,20 +124,20 @@ namespace Simple12.Tests
                 DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Stores"), store);
                 MenuUi.Click(f, "Go");
                 DataGridViewRow row = MenuUi.F<DataGridView>(f, "Grid1").Rows[0];
-                Assert.Equal(new object[] { "SHD-S1", "One size", "7" }, new[] { row.Cells[0].Value, row.Cells[2].Value, row.Cells[3].Value });
+                Assert.Equal(new object[] { "SHD-S1", "Standard", "7" }, new[] { row.Cells[0].Value, row.Cells[2].Value, row.Cells[3].Value });
             }
             using (Form f = MenuUi.Open("3809028001"))
             {
                 DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Store"), store);
                 DataGridView g = MenuUi.TypeInNewRow(f, "SHD-S1");
-                g.Rows[0].Cells["size"].Tag = "1";
+                g.Rows[0].Cells["size"].Tag = "0";
                 g.Rows[0].Cells["qty"].Value = "5";
                 MenuUi.Click(f, "Save");
             }
             using (Form f = open("3807028001"))
             {
                 DataGridViewRow row = MenuUi.F<DataGridView>(f, "Grid1").Rows[0];
-                Assert.Equal(new object[] { "sized shirt", "One colour", "5" }, new[] { row.Cells[0].Value, row.Cells[1].Value, row.Cells[2].Value });
+                Assert.Equal(new object[] { "sized shirt", "Standard", "5" }, new[] { row.Cells[0].Value, row.Cells[1].Value, row.Cells[2].Value });
             }
         }
 
