@@ -282,14 +282,14 @@ namespace QuaneNix
             return Budget("serial=" + Serial, "select sum(debit*rate-credit*rate) from daily where code='" + Code.Replace("'", "''") + "'", Month);
         }
         /// <summary>
-        /// The same for an item bought (Type 1: pinvd) or sold (Type 3: sinvd), as quantity (Vtype 0) or value
-        /// (Vtype 1), for one payee and branch when they are given.
+        /// The same for an item bought (Type 1: pinvd) or sold (Type 3: sinvd) as quantity (Vtype 0), or for a
+        /// supplier or client as the value of its invoice lines (Vtype 1), for one payee and branch when they are given.
         /// </summary>
         public static List<double> GetPurSalBudget(String Serial, int Month, int Type, int Vtype, String Payee, String Branch)
         {
             String Head = "pinv";
             if (Type == 3) Head = "sinv";
-            String Actual = "select sum(" + (Vtype == 0 ? "qty" : "total") + ") from " + Head + "d where item=" + Serial;
+            String Actual = "select sum(" + (Vtype == 0 ? "qty" : "total") + ") from " + Head + "d where " + (Vtype == 0 ? "item=" : "payee=") + Serial;
             if (Payee != "") Actual += " and payee=" + Payee;
             if (Branch != "") Actual += " and ref in (select ref from " + Head + " where branch=" + Branch + " and " + Head + ".id=" + Head + "d.id)";
             String Plan = "serial=" + Serial + " and payee=" + (Payee == "" ? "0" : Payee) + " and branch=" + (Branch == "" ? "0" : Branch)

@@ -587,17 +587,20 @@ namespace QuaneNix
 
         /// <summary>
         /// The SQL that moves the item's balance in the store by the quantity ("+" receiving, "-"
-        /// delivery). An item without a bal row in the store gets one (start 0).
+        /// delivery). An item without a bal row in the store gets one (start 0) at once, so that
+        /// the statements of one save, run later together, all update that one row.
         /// </summary>
         public static string GetUpdateBal(string serial, string store, string qty, string sign)
         {
             string where = " where serial=" + serial + " and store=" + store;
             string m = DataAccess.ExecVal("select count(*) from bal" + where, App.TransName);
-            if (m != "" && m != "0")
-                return "update bal set bal=bal" + sign + "(" + qty + ")" + where;
-            string[] e = Enterprise(serial);
-            return "insert into bal(serial,typed,code,pid,store,start,bal,prop,unit) values(" + serial + "," + e[0] + ",'" + Esc(e[1]) + "','" + Esc(e[2]) + "'," +
-                store + ",0," + sign + "(" + qty + "),0,0)";
+            if (m == "" || m == "0")
+            {
+                string[] e = Enterprise(serial);
+                DataAccess.Exec("insert into bal(serial,typed,code,pid,store,start,bal,prop,unit) values(" + serial + "," + e[0] + ",'" + Esc(e[1]) + "','" + Esc(e[2]) + "'," +
+                    store + ",0,0,0,0)", App.TransName);
+            }
+            return "update bal set bal=bal" + sign + "(" + qty + ")" + where;
         }
 
         /// <summary>As GetUpdateBal(serial, store, qty, sign) for one property and unit of the item.</summary>
@@ -605,11 +608,13 @@ namespace QuaneNix
         {
             string where = " where serial=" + serial + " and store=" + store + " and prop=" + prop + " and unit=" + unit;
             string m = DataAccess.ExecVal("select count(*) from bal" + where, App.TransName);
-            if (m != "" && m != "0")
-                return "update bal set bal=bal" + sign + "(" + qty + ")" + where;
-            string[] e = Enterprise(serial);
-            return "insert into bal(serial,typed,code,pid,store,start,bal,prop,unit) values(" + serial + "," + e[0] + ",'" + Esc(e[1]) + "','" + Esc(e[2]) + "'," +
-                store + ",0," + sign + "(" + qty + ")," + prop + "," + unit + ")";
+            if (m == "" || m == "0")
+            {
+                string[] e = Enterprise(serial);
+                DataAccess.Exec("insert into bal(serial,typed,code,pid,store,start,bal,prop,unit) values(" + serial + "," + e[0] + ",'" + Esc(e[1]) + "','" + Esc(e[2]) + "'," +
+                    store + ",0,0," + prop + "," + unit + ")", App.TransName);
+            }
+            return "update bal set bal=bal" + sign + "(" + qty + ")" + where;
         }
 
         static string[] Enterprise(string serial)

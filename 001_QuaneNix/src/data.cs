@@ -93,6 +93,7 @@ namespace QuaneNix
                 }
                 string fcol = "", fval = "";
                 if (Fname != "") { fcol = "," + Fname; fval = "," + Fvalue; }
+                if (Table == "itemtypes") { fcol += ",code,pid"; fval += ",'" + Item.GetNewCode("", Fvalue, Table, DbName) + "',''"; }
                 if (Flag == -1)
                 {
                     DataAccess.Exec("insert into " + Table + "(" + Desc + fcol + ") values('" + descx + "'" + fval + ")", DbName);

@@ -8,7 +8,7 @@ namespace Simple12
 {
     /// <summary>
     /// The currency prices of the tender brands (currprice: brand, curr, edate, rate). A brand is
-    /// an item class (itemtypes of type 2), kept under its ref as the items' profile; the tender
+    /// an item class (itemtypes of type 2), kept under its code as the items' profile; the tender
     /// screens take the latest rate of an item's brand and currency.
     /// </summary>
     public partial class Currd : Form
@@ -40,7 +40,7 @@ namespace Simple12
             DataItem b = Cbrand.SelectedItem as DataItem;
             if (b == null) return "";
             long n;
-            return long.TryParse(b.Reference, out n) ? n.ToString() : "";
+            return long.TryParse(b.Code, out n) ? n.ToString() : "";
         }
 
         void LoadRates()

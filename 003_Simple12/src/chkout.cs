@@ -7,7 +7,7 @@ using QuaneNix;
 namespace Simple12
 {
     /// <summary>
-    /// Hotel check-out of a room: the folio of its open check-in (its total for the nights, room
+    /// Hotel check-out of a room: the folio of its open check-in (its total for the nights stayed of those booked, room
     /// charges, meal subscriptions and payments out as due; payments in and unused deposits as
     /// paid, all at their rates) and the voucher for the balance (voucher, lines in voucherd
     /// with the folio types: 1 stay, 2 room charge, 5 paid out, 6 paid in, 9 meals, 10 deposit).
@@ -115,7 +115,7 @@ namespace Simple12
             Lst.Clear();
             Chkin = "";
             string u = Esc(unit);
-            List<List<string>> rs = DataAccess.ExecQuary("select ref,name,arr,total*rate,company from chkin where leave=0 and [unit]='" + u + "'", App.AlDataName);
+            List<List<string>> rs = DataAccess.ExecQuary("select ref,name,arr,total*rate,company,dep from chkin where leave=0 and [unit]='" + u + "'", App.AlDataName);
             if (rs.Count < 2) return;
             Chkin = Num(rs[1][0]);
             Guest.Text = rs[1][1];
@@ -125,7 +125,9 @@ namespace Simple12
             if (!DateTime.TryParse(rs[1][2], out arr)) arr = Edate.Value;
             int nights = (Edate.Value.Date - arr.Date).Days;
             if (nights < 1) nights = 1;
-            Add("1", Chkin, App.AdjustDate(rs[1][2]), Dictionary.GetProgLabel("stay") + " " + nights, Val(rs[1][3]), 0);
+            DateTime dep;
+            int booked = DateTime.TryParse(rs[1][5], out dep) ? Math.Max(1, (dep.Date - arr.Date).Days) : nights;
+            Add("1", Chkin, App.AdjustDate(rs[1][2]), Dictionary.GetProgLabel("stay") + " " + nights, Val(rs[1][3]) * nights / booked, 0);
             string w = " where chkin=" + Chkin + " and [unit]='" + u + "'";
             Rows("2", "select ref,edate,amount*rate,comments from rcharge" + w + " and (flag=0 or flag is null)", false);
             Rows("9", "select ref,edate,amount*rate,descx from msub" + w + " and (flag=0 or flag is null)", false);
