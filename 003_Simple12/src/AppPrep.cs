@@ -3378,7 +3378,7 @@ namespace Simple12
                 labstr2 = labstr2 + labx1 + labx2 + "\r";
 
             labx2 = "";
-            labx1 = Dictionary.GetProgLabel("duepchk");
+            labx1 = Dictionary.GetProgLabel("duepinv");
             labx2 = "";
             exc = DataAccess.ExecQuary("select amount from pinv where credit>0 and date+credit=" + App.PrepDate(dt), App.TransName);
             for (int i = 1; i < exc.Count; i++)
