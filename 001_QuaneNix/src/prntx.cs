@@ -62,6 +62,8 @@ namespace QuaneNix
                 ps.DefaultPageSettings.Landscape = true;
             }
             doc.PrinterSettings = ps;
+            // As PrintReport.ShowPrev: the preview takes the landscape page turned.
+            if (pr.Orient == "1") doc.DefaultPageSettings.PaperSize = new PaperSize("A4", int.Parse(pr.Width.ToString()), int.Parse(pr.Height.ToString()));
             doc.PrintPage += new PrintPageEventHandler(pr.PrintPage);
             Pre.UseAntiAlias = true;
             Pre.Document = doc;

@@ -726,6 +726,8 @@ namespace printing
             }
 
             Doc.PrinterSettings = ps;
+            // The preview draws the document's own paper as it is given, not turned for Landscape (Mono): a landscape layout's page is given turned.
+            if (Orient == "1") Doc.DefaultPageSettings.PaperSize = new PaperSize("A4", int.Parse(Width.ToString()), int.Parse(Height.ToString()));
 
             // Create Preview Control...
             PrintPreviewDialog Pre = new PrintPreviewDialog();
@@ -770,6 +772,8 @@ namespace printing
             // Create Print Document...
             PrintDocument Doc = new PrintDocument();
             Doc.PrinterSettings = ps;
+            // The document keeps page settings of its own (Mono does not take them from PrinterSettings): the landscape page goes to it.
+            if (Orient == "1") Doc.DefaultPageSettings = ps.DefaultPageSettings;
             // Link the Print Requests...
             Doc.PrintPage += new PrintPageEventHandler(this.PrintPage);
             Doc.Print();
@@ -809,6 +813,7 @@ namespace printing
             // Create Print Document...
             PrintDocument Doc = new PrintDocument();
             Doc.PrinterSettings = ps;
+            if (Orient == "1") Doc.DefaultPageSettings = ps.DefaultPageSettings;
             // Link the Print Requests...
             Doc.PrintPage += new PrintPageEventHandler(this.PrintPage);
             Doc.Print();

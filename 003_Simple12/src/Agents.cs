@@ -394,6 +394,8 @@ namespace Simple12
             grid1.Columns[i].Width = 220;
             i = grid1.Columns.Add("", Dictionary.GetProgLabell("type"));
             grid1.Columns[i].Width = 150;
+            // The service and its kind come from the picker only: a click on the current cell there begins no edit, so a second double-click opens it again (Mono).
+            grid1.Columns[0].ReadOnly = grid1.Columns[1].ReadOnly = true;
             i = grid1.Columns.Add("", Dictionary.GetProgLabell("pprice"));
             grid1.Columns[i].Width = 80;            
             i = grid1.Columns.Add("", Dictionary.GetProgLabell("sprice"));

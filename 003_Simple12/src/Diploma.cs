@@ -431,6 +431,8 @@ namespace Simple12
             // cells by these positions.
             int i = grid1.Columns.Add("", Dictionary.GetProgLabell("course"));
             grid1.Columns[i].Width = 200;
+            // The course comes from the picker only: a click on the current cell there begins no edit, so a second double-click opens it again (Mono).
+            grid1.Columns[i].ReadOnly = true;
             i = grid1.Columns.Add("", Dictionary.GetProgLabell("price"));
             grid1.Columns[i].Width = 70;
         }

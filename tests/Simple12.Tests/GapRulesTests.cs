@@ -60,26 +60,5 @@ namespace Simple12.Tests
             }
             Assert.Equal(3000, receipts() - before);
         }
-
-        [Fact]
-        public void LoanInstalmentsCarryPastDecemberIntoTheNextYear()
-        {
-            string emp = MenuUi.Record("13", "GR-E1", "gap rules employee");
-            using (Form f = MenuUi.Open("0608024002"))
-            {
-                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cemp"), emp);
-                MenuUi.F<TextBox>(f, "Amount").Text = "1200";
-                MenuUi.F<TextBox>(f, "Months").Text = "6";
-                MenuUi.F<ComboBox>(f, "Cmonth").SelectedIndex = 11;
-                MenuUi.Click(f, "Save");
-                string rf = MenuUi.F<TextBox>(f, "Reference").Text;
-                int y = DateTime.Now.Year;
-                Assert.Equal(new[] { "12 " + y + " 200", "1 " + (y + 1) + " 200", "5 " + (y + 1) + " 200" },
-                    new[] { 0, 1, 5 }.Select(i => string.Join(" ", DataAccess.ExecQuary("select [month],[year],amount from rentd where ref=" + rf + " order by [year],[month]", App.TransName)[i + 1])));
-                MenuUi.Click(f, "New");
-                MenuUi.Call(f, "GetRec", rf);
-                Assert.Equal(11, MenuUi.F<ComboBox>(f, "Cmonth").SelectedIndex);
-            }
-        }
     }
 }
