@@ -538,13 +538,7 @@ namespace QuaneNix {
             for (int j = 0; j < Grid1.Columns.Count; j++)
                 pr.SetVal("Header", "C" + j, Grid1.Columns[j].HeaderText);
             while (pr.Details.Count > Grid1.Columns.Count) pr.Details.RemoveAt(pr.Details.Count - 1);
-            for (int i = 0; i < Grid1.Rows.Count - 1; i++) {
-                List<string> arr = new List<string>();
-                for (int j = 0; j < Grid1.Columns.Count; j++) {
-                    if (Grid1.Rows[i].Cells[j].Value != null) arr.Add(Grid1.Rows[i].Cells[j].Value.ToString()); else arr.Add("");
-                }
-                pr.Dvalues.Add(arr);
-            }
+            pr.AddRows(Grid1);
             pr.SetVal("Sumery", "Total", Amount.Text);
             pr.SetVal("Footer", "Address1", App.Add1);
             pr.SetVal("Footer", "Address2", App.Add2);

@@ -30,6 +30,20 @@ namespace printing
         public List<List<string>> Dvalues;
         public List<PrintCell> Footer;
         public int RowColor;
+        /// <summary>
+        /// Adds the grid's rows, not its new-row line, to Dvalues: each cell's value as text, "" when empty.
+        /// </summary>
+        public void AddRows(DataGridView grid)
+        {
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                if (row.IsNewRow) continue;
+                List<string> values = new List<string>();
+                foreach (DataGridViewCell cell in row.Cells)
+                    values.Add(cell.Value != null ? cell.Value.ToString() : "");
+                Dvalues.Add(values);
+            }
+        }
         public static List<List<string>> LoadData(string FileName)
         {
             // TrimEnd removes any trailing run of the characters '.', 'x', 'm' and 'l', not just

@@ -156,15 +156,7 @@ namespace Simple12
             pr.SetVal("RepHeader", "Edate", Edate.Text);
             pr.SetVal("RepHeader", "Company", App.Company);
             pr.SetVal("RepHeader", "Title", App.Title);
-            for (int i = 0; i < Grid1.Rows.Count; i++)
-            {
-                List<string> values = new List<string>();
-                for (int j = 0; j < Grid1.Columns.Count; j++)
-                {
-                    if (Grid1.Rows[i].Cells[j].Value != null) values.Add(Grid1.Rows[i].Cells[j].Value.ToString()); else values.Add("");
-                }
-                pr.Dvalues.Add(values);
-            }
+            pr.AddRows(Grid1);
             pr.SetVal("Footer", "Address1", App.Add1);
             pr.SetVal("Footer", "Address2", App.Add2);
             pr.SetVal("Footer", "Phone", App.Phone);

@@ -166,15 +166,7 @@ namespace Simple12
             // print heads are the grid's own.
             for (int j = 0; j < grid1.Columns.Count; j++)
                 pr.SetVal("Header", "C" + j, grid1.Columns[j].HeaderText);
-            for (int i = 0; i < grid1.Rows.Count - 1; i++)
-            {
-                List<string> values = new List<string>();
-                for (int j = 0; j < grid1.Columns.Count; j++)
-                {
-                    if (grid1.Rows[i].Cells[j].Value != null) values.Add(grid1.Rows[i].Cells[j].Value.ToString()); else values.Add("");
-                }
-                pr.Dvalues.Add(values);
-            }
+            pr.AddRows(grid1);
             pr.SetVal("Footer", "Address1", App.Add1);
             pr.SetVal("Footer", "Address2", App.Add2);
             pr.SetVal("Footer", "Phone", App.Phone);

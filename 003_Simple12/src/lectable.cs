@@ -281,13 +281,7 @@ namespace Simple12
      // columns print; a lesson cell prints as its subject over its teacher.
      for(int j=0;j<grid1.Columns.Count;j++)pr.SetVal("Header","C"+j,grid1.Columns[j].HeaderText);
      while(pr.Details.Count>grid1.Columns.Count)pr.Details.RemoveAt(pr.Details.Count-1);
-     for(int i=0;i<grid1.Rows.Count;i++)
-        {List<string> values=new List<string>();
-         for(int j=0;j<grid1.Columns.Count;j++)
-             {if(grid1.Rows[i].Cells[j].Value!=null)values.Add(grid1.Rows[i].Cells[j].Value.ToString());else values.Add("");
-             }
-         pr.Dvalues.Add(values);
-        }
+     pr.AddRows(grid1);
      pr.SetVal("Footer","Address1",QuaneNix.App.Add1);
      pr.SetVal("Footer","Address2",QuaneNix.App.Add2);
      pr.SetVal("Footer","Phone",QuaneNix.App.Phone);

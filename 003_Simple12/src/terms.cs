@@ -1136,15 +1136,7 @@ public class terms : System.Windows.Forms.Form
            for ( int j = 0 ; j < grid1.Columns.Count ; j++ )
                pr.SetVal ( "Header" , "C" + j , grid1.Columns[j].HeaderText );
            while ( pr.Details.Count > grid1.Columns.Count ) pr.Details.RemoveAt ( pr.Details.Count - 1 );
-           for ( int i = 0 ; i < grid1.Rows.Count - 1 ; i++ )
-               {
-               List<string> values = new List<string>();
-               for ( int j = 0 ; j < grid1.Columns.Count ; j++ )
-                   {
-                   if ( grid1.Rows[i].Cells[j].Value != null ) values.Add ( grid1.Rows[i].Cells[j].Value.ToString() ); else values.Add ( "" );
-                   }
-               pr.Dvalues.Add ( values );
-               }
+           pr.AddRows(grid1);
            pr.SetVal ( "Sumery" , "Hours" , Hours.Text );
            pr.SetVal ( "Sumery" , "Lectures" , lecno.Text );
            pr.SetVal ( "Footer" , "Address1" , App.Add1 );
