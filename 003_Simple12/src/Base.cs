@@ -227,12 +227,14 @@ namespace Simple12
                 Acts[ActIndex].Frm.BringToFront();
             }
          // When no screen is left, the side menu grows back in 5-pixel steps up to
-         // App.LocalHeight. DoEvents lets each step paint, so the growth is animated.
+         // App.LocalHeight. DoEvents lets each step paint, so the growth is animated; steps of 5
+         // can pass it, so it is set to exactly App.LocalHeight afterwards.
          if (Acts.Count==0)   while (Smenu.Height < App.LocalHeight)
             {
                 Smenu.Height += 5;
                 Application.DoEvents();
             }
+         if (Acts.Count == 0) Smenu.Height = App.LocalHeight;
         }
 
         /// <summary>

@@ -58,6 +58,7 @@ namespace Simple12
             this.Usr.Text = App.CurUser.Descx;
             this.LoadMenu();
             this.Resize += new EventHandler(this.SetSizes);
+            this.Opts.Resize += new EventHandler(this.CentrePage);
             this.Load += new EventHandler(this.SetSizes);
         }
 
@@ -130,12 +131,23 @@ namespace Simple12
                 this.Mods.Controls[i].BackColor = ((Mod)this.Mods.Controls[i].Tag).Id == md.Id ? Color.SteelBlue : this.Mods.BackColor;
             while (this.Opts.Controls.Count > 0) this.Opts.Controls[0].Dispose();
             Panel pan = AppPrep.GetModulePanel(md, this.Opts.Width, this.Opts.Height);
-            pan.Anchor = AnchorStyles.None;
+            pan.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             // Shown once it is in the options area: Mono gives the page's scrolled option area
             // (AppPrep.AddOptions) its scroll bars only when it lays it out with a window handle.
             pan.Visible = false;
             this.Opts.Controls.Add(pan);
             pan.Visible = true;
+        }
+
+        /// <summary>
+        /// Keeps the page centred in the options area as GetModulePanel placed it, from the area's
+        /// size alone: the menu folds and unfolds it at each screen (Mono moved an unanchored page
+        /// a little at every step), and the window's maximising grows it.
+        /// </summary>
+        void CentrePage(object sender, EventArgs e)
+        {
+            foreach (Control c in this.Opts.Controls)
+                c.Location = new Point(Math.Max(0, (this.Opts.Width - c.Width) / 2) + this.Opts.AutoScrollPosition.X, Math.Max(0, (this.Opts.Height - c.Height) / 2) + this.Opts.AutoScrollPosition.Y);
         }
 
         void CloseLater(object sender, EventArgs e)

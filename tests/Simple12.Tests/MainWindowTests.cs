@@ -30,6 +30,23 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void TheModulePageStandsWhereItWasAfterTheMenuFoldsAndUnfolds()
+        {
+            using (var main = new WinMain())
+            {
+                main.Show();
+                Panel page = MenuUi.F<Panel>(main, "Opts").Controls.OfType<Panel>().Single();
+                var before = page.Location;
+                for (int i = 0; i < 3; i++)
+                {
+                    App.HideMenu();
+                    App.ShowMenu();
+                }
+                Assert.Equal(before, page.Location);
+            }
+        }
+
+        [Fact]
         public void ThePinChangedFromTheBarIsTheOneTheLoginAsks()
         {
             Item admin = new Item("99999", "", "admin");
