@@ -41,7 +41,7 @@ namespace QuaneNix
             Type = type;
             DetailsQ = new List<Exprocd>();
             Details = new List<Exprocd>();
-            List<List<string>> qry = DataAccess.ExecQuary("select date,payee,store,item,qty,qtyx,shift,price,total,amount,curr,rate,stax,atax,dtax,disc,pack,packv,tops,iqty,rqty from exproc where id=" + Id +" and ref="+rf+" and typed="+Type, App.TransName);
+            List<List<string>> qry = DataAccess.ExecQuary("select date,payee,store,item,qty,qtyx,shift,price,total,amount,curr,rate,stax,atax,dtax,disc,pack,packv,tops,iqty,rqty,stotal from exproc where id=" + Id +" and ref="+rf+" and typed="+Type, App.TransName);
             if(qry.Count > 1)
             {
                 Ref = rf;
@@ -66,6 +66,7 @@ namespace QuaneNix
                 Tops = qry[1][18];
                 Iqty = qry[1][19];
                 Rqty = qry[1][20];
+                Stotal = qry[1][21];
             }
             qry = DataAccess.ExecQuary("select phase,item,store,qty,deliver,request,tin,tout,shift,price,total,amount,date,comment,prop,unit from exprocd where id=" + Id + " and ref=" + rf + " and typed=" + Type +" order by serial", App.TransName);
             for (int i = 1; i < qry.Count; i++)
