@@ -72,7 +72,7 @@ namespace QuaneNix
                     {
                         case "1":
                             if (Lang == 0) Res = "عشرة";
-                            else Res = "Tenth";
+                            else Res = "Ten";
                             break;
                         case "2":
                             if (Lang == 0) Res = "عشرون";
@@ -143,7 +143,7 @@ namespace QuaneNix
                             break;
                         case "8":
                             if (Lang == 0) Res = "ثمانمائة";
-                            else Res = "Eigh Hundred";
+                            else Res = "Eight Hundred";
                             break;
                         case "9":
                             if (Lang == 0) Res = "تسعمائة";

@@ -35,5 +35,18 @@ namespace Simple12.Tests
                 }
             }
         }
+
+        [Fact]
+        public void PaymentShowsTenAndEightHundredInWords()
+        {
+            using (Form f = MenuUi.Open("0404022001"))
+            {
+                MenuUi.F<TextBox>(f, "Amount").Text = "10";
+                Assert.Equal("Only Ten", MenuUi.F<Label>(f, "label14").Text);
+                MenuUi.F<TextBox>(f, "Amount").Text = "800";
+                Assert.Equal("Only Eight Hundred", MenuUi.F<Label>(f, "label14").Text);
+            }
+        }
+
     }
 }
