@@ -9,7 +9,8 @@ namespace QuaneNix
         /// Builds and widens the schema across several databases: DataName, TransName, UserName,
         /// AlDataName, SchoolName, PrnName, "pictures", and the names formed by prefixing
         /// "requests" or "refs" to TransName. Every statement is issued on every call, with no
-        /// existence check in this method. So on a database that is already set up, most creates
+        /// existence check in this method other than for the serial columns of the note detail
+        /// tables. So on a database that is already set up, most creates
         /// and adds meet an object that already exists. Whether that stops start-up depends on how
         /// DataAccess.Exec and AlterTable handle a failing statement. Statements run strictly in
         /// the order written, and each one goes to the database named by its second argument. A
@@ -568,13 +569,13 @@ namespace QuaneNix
             // The lab test catalogue goes to AlDataName. request and requestd go to TransName.
             DataAccess.Exec("create table testgroups(ref int,descx nvarchar(100))", AlDataName);
             DataAccess.Exec("create table tests(ref int,descx nvarchar(100),lab int,grp int,price float)", AlDataName);
-            DataAccess.Exec("create table testdets(ref int,serial int,descx nvarchar(100),startv nvarchar(100),endv nvarchar(100),comment text(250),xcor int,ycor int)", AlDataName);
+            DataAccess.Exec("create table testdets(ref int,serial int,descx nvarchar(100),startv nvarchar(100),endv nvarchar(100),comment nvarchar(250),xcor int,ycor int)", AlDataName);
             // request carries total, discv and amount. amount is the figure after discount.
-            DataAccess.Exec("create table request(ref int,lab int,patient int,pdesc nvarchar(100),doctor int,edate datetime,phone nvarchar(100),address text(250),total float,discv float,amount float,person int,flag int)", TransName);
+            DataAccess.Exec("create table request(ref int,lab int,patient int,pdesc nvarchar(100),doctor int,edate datetime,phone nvarchar(100),address nvarchar(250),total float,discv float,amount float,person int,flag int)", TransName);
             DataAccess.Exec("create table requestd(ref int,lab int,test int,descx nvarchar(100),price float,flag int)", TransName);
-            DataAccess.Exec("create table samples(ref int,lab int,edate datetime,patient int,pdesc nvarchar(100),doctor int,company int,test int,tdesc nvarchar(100),barcode text(50),person int,request int,rlab int,res int)", AlDataName);
+            DataAccess.Exec("create table samples(ref int,lab int,edate datetime,patient int,pdesc nvarchar(100),doctor int,company int,test int,tdesc nvarchar(100),barcode nvarchar(50),person int,request int,rlab int,res int)", AlDataName);
             DataAccess.Exec("create table testres(ref int,lab int,barcode nvarchar(100),patient int,pdesc nvarchar(100),test int,tdesc nvarchar(100),doctor int,company int,person int,sdate datetime,rdate datetime,report ntext)", AlDataName);
-            DataAccess.Exec("create table testresd(ref int,lab int,serial int,descx nvarchar(100),vald nvarchar(100),comment text(250))", AlDataName);
+            DataAccess.Exec("create table testresd(ref int,lab int,serial int,descx nvarchar(100),vald nvarchar(100),comment nvarchar(250))", AlDataName);
             // requestd is widened with edate right after the lab tables are created.
             DataAccess.Exec("alter table requestd add edate datetime", TransName);
             DataAccess.Exec("create table invbonus(ref int,id int,b1 float,b2 float,b3 float)", TransName);
@@ -618,27 +619,26 @@ namespace QuaneNix
             DataAccess.Exec("alter table cleand add sales int,technican int,curr int,rate float", TransName);
             // serial is dropped first because a table cannot hold two columns of the same name.
             // The next line re-adds it as an IDENTITY NOT NULL. Each call repeats the drop and
-            // re-add, so SQL Server renumbers existing rows every time. Any value saved elsewhere
-            // from an old pnoted.serial then no longer points at the same row. This only works
+            // re-add only while serial is not yet an identity, so existing identity values are
+            // kept. This only works
             // while serial is the table's one identity column.
-            DataAccess.Exec("alter table pnoted drop column [serial]", TransName);
-            DataAccess.Exec("alter table pnoted add [serial] [int] IDENTITY(1,1) NOT NULL", TransName);
+            DataAccess.Exec("if COLUMNPROPERTY(OBJECT_ID('pnoted'),'serial','IsIdentity')=0 alter table pnoted drop column [serial]", TransName);
+            DataAccess.Exec("if COLUMNPROPERTY(OBJECT_ID('pnoted'),'serial','IsIdentity') is null alter table pnoted add [serial] [int] IDENTITY(1,1) NOT NULL", TransName);
 
-            // rpnoted goes through the same drop and re-add as pnoted, with the same renumbering
-            // on every call.
-            DataAccess.Exec("alter table rpnoted drop column [serial]", TransName);
-            DataAccess.Exec("alter table rpnoted add [serial] [int] IDENTITY(1,1) NOT NULL", TransName);
+            // rpnoted goes through the same conditional drop and re-add as pnoted.
+            DataAccess.Exec("if COLUMNPROPERTY(OBJECT_ID('rpnoted'),'serial','IsIdentity')=0 alter table rpnoted drop column [serial]", TransName);
+            DataAccess.Exec("if COLUMNPROPERTY(OBJECT_ID('rpnoted'),'serial','IsIdentity') is null alter table rpnoted add [serial] [int] IDENTITY(1,1) NOT NULL", TransName);
 
-            // snoted is renumbered on every call in the same way.
-            DataAccess.Exec("alter table snoted drop column [serial]", TransName);
-            DataAccess.Exec("alter table snoted add [serial] [int] IDENTITY(1,1) NOT NULL", TransName);
+            // snoted is handled in the same way.
+            DataAccess.Exec("if COLUMNPROPERTY(OBJECT_ID('snoted'),'serial','IsIdentity')=0 alter table snoted drop column [serial]", TransName);
+            DataAccess.Exec("if COLUMNPROPERTY(OBJECT_ID('snoted'),'serial','IsIdentity') is null alter table snoted add [serial] [int] IDENTITY(1,1) NOT NULL", TransName);
 
-            // rsnoted is renumbered on every call in the same way.
-            DataAccess.Exec("alter table rsnoted drop column [serial]", TransName);
-            DataAccess.Exec("alter table rsnoted add [serial] [int] IDENTITY(1,1) NOT NULL", TransName);
+            // rsnoted is handled in the same way.
+            DataAccess.Exec("if COLUMNPROPERTY(OBJECT_ID('rsnoted'),'serial','IsIdentity')=0 alter table rsnoted drop column [serial]", TransName);
+            DataAccess.Exec("if COLUMNPROPERTY(OBJECT_ID('rsnoted'),'serial','IsIdentity') is null alter table rsnoted add [serial] [int] IDENTITY(1,1) NOT NULL", TransName);
 
             //hotel
-            DataAccess.Exec("create table mtypes(ref int,descx text(150))", AlDataName);
+            DataAccess.Exec("create table mtypes(ref int,descx nvarchar(150))", AlDataName);
             DataAccess.Exec("create table utypes(ref int,descx nvarchar(150))", AlDataName);
             DataAccess.Exec("create table views(ref int,descx nvarchar(150))", AlDataName);
             DataAccess.Exec("create table cats(ref int,descx nvarchar(150))", AlDataName);
@@ -646,25 +646,25 @@ namespace QuaneNix
             // rooms tracks arr and dep for the current stay, chkin for the check-in, and status
             // and keep for housekeeping.
             DataAccess.Exec("create table rooms(ref int,descx nvarchar(150),utype int,uview int,build nvarchar(50),floor nvarchar(50),status int,keep int,arr datetime,dep datetime,sdate datetime,beds int,ext nvarchar(10),chkin int,comment nvarchar(250),section int,price float)", AlDataName);
-            DataAccess.Exec("create table services(ref int,descx nvarchar(150),price double)", AlDataName);
+            DataAccess.Exec("create table services(ref int,descx nvarchar(150),price float)", AlDataName);
             // rcharge and rallow have identical columns, one for charges and one for allowances. A
             // column added to one should go to the other too.
-            DataAccess.Exec("create table rcharge(ref int,[unit] nvarchar(50),descx nvarchar(150),service int,total double,tax double,amount double,voucher int,edate datetime,chkin int,comments nvarchar(150),guest int,curr int,rate double,flag int)", AlDataName);
-            DataAccess.Exec("create table rallow(ref int,[unit] nvarchar(50),descx nvarchar(150),service int,total double,tax double,amount double,voucher int,edate datetime,chkin int,comments nvarchar(150),guest int,curr int,rate double,flag int)", AlDataName);
-            DataAccess.Exec("create table ptrans(ref int,edate datetime,funit nvarchar(50),fchkin int,tunit nvarchar(50),tchkin int,amount double,curr int,rate double,comments nvarchar(150),flag int)", AlDataName);
-            DataAccess.Exec("create table paid(ref int,edate datetime,amount double,descx nvarchar(150),[unit] nvarchar(50),chkin int,comments nvarchar(150),typed int,quest int,curr int,rate double,flag int)",AlDataName);
+            DataAccess.Exec("create table rcharge(ref int,[unit] nvarchar(50),descx nvarchar(150),service int,total float,tax float,amount float,voucher int,edate datetime,chkin int,comments nvarchar(150),guest int,curr int,rate float,flag int)", AlDataName);
+            DataAccess.Exec("create table rallow(ref int,[unit] nvarchar(50),descx nvarchar(150),service int,total float,tax float,amount float,voucher int,edate datetime,chkin int,comments nvarchar(150),guest int,curr int,rate float,flag int)", AlDataName);
+            DataAccess.Exec("create table ptrans(ref int,edate datetime,funit nvarchar(50),fchkin int,tunit nvarchar(50),tchkin int,amount float,curr int,rate float,comments nvarchar(150),flag int)", AlDataName);
+            DataAccess.Exec("create table paid(ref int,edate datetime,amount float,descx nvarchar(150),[unit] nvarchar(50),chkin int,comments nvarchar(150),typed int,quest int,curr int,rate float,flag int)",AlDataName);
             // nights keeps one row per night with room counts, guest counts and revenue.
-            DataAccess.Exec("create table nights(edate datetime,id int,house int,ooo int,hu int,compd int,vac int,av int,tpax int,hupax int,cpax int,stayo int,unexp int,noshow int,cancel int,arr int,dep int,revenue double,status int,ctime nvarchar(50))", AlDataName);
+            DataAccess.Exec("create table nights(edate datetime,id int,house int,ooo int,hu int,compd int,vac int,av int,tpax int,hupax int,cpax int,stayo int,unexp int,noshow int,cancel int,arr int,dep int,revenue float,status int,ctime nvarchar(50))", AlDataName);
             DataAccess.Exec("create table guest(ref int,family nvarchar(50),fname nvarchar(150),name nvarchar(50),id int,bdate datetime,phone nvarchar(100),address nvarchar(250),agent int,company int,gtype int,profession int,nationality int,rtype int,segment nvarchar(50))", AlDataName);
             DataAccess.Exec("alter table guest add nid nvarchar(100)", AlDataName);
             DataAccess.Exec("create table extends(ref int,[unit] nvarchar(50),odep datetime,ndep datetime)", AlDataName);
-            DataAccess.Exec("create table deposit(ref int,edate datetime,guest int,descx nvarchar(150),comments nvarchar(250),chkin int,amount double,typed int,[unit] nvarchar(50),paidin int)", AlDataName);
+            DataAccess.Exec("create table deposit(ref int,edate datetime,guest int,descx nvarchar(150),comments nvarchar(250),chkin int,amount float,typed int,[unit] nvarchar(50),paidin int)", AlDataName);
             // reservations and chkin have near-identical columns and each has its own identity
             // serial. chkin adds resref, which holds the reservation ref.
-            DataAccess.Exec("create table reservations(ref int,arr datetime,dep datetime,qty int,family nvarchar(50),fname nvarchar(150),name nvarchar(50),price double,statusd int,cdate datetime,edate datetime,nights int,utype int,nationald int,adults int,childs int,company int,agent int,foliod int,gtype int,sourced int,serial int identity(1,1),total double,restype int,package int,amount double,[unit] nvarchar(50),filled int,gcode nvarchar(50),curr int,rate double,breakfast double,lunch double,dinner double,stay double,stype int,rtype int,block int,comments nvarchar(150),segmentid nvarchar(50),guest int)", AlDataName);
-            DataAccess.Exec("create table chkin(ref int,arr datetime,dep datetime,qty int,family nvarchar(50),fname nvarchar(150),name nvarchar(50),price double,statusd int,cdate datetime,edate datetime,nights int,utype int,nationald int,adults int,childs int,company int,agent int,foliod int,gtype int,sourced int,serial int identity(1,1),total double,restype int,package int,amount double,[unit] nvarchar(50),resref int,leave int,gcode nvarchar(50),voucher int,curr int,rate double,timed nvarchar(50),breakfast double,lunch double,dinner double,rtype int,stay double,comments nvarchar(250),segmentd nvarchar(50),guest int,stype int)", AlDataName);
+            DataAccess.Exec("create table reservations(ref int,arr datetime,dep datetime,qty int,family nvarchar(50),fname nvarchar(150),name nvarchar(50),price float,statusd int,cdate datetime,edate datetime,nights int,utype int,nationald int,adults int,childs int,company int,agent int,foliod int,gtype int,sourced int,serial int identity(1,1),total float,restype int,package int,amount float,[unit] nvarchar(50),filled int,gcode nvarchar(50),curr int,rate float,breakfast float,lunch float,dinner float,stay float,stype int,rtype int,block int,comments nvarchar(150),segmentid nvarchar(50),guest int)", AlDataName);
+            DataAccess.Exec("create table chkin(ref int,arr datetime,dep datetime,qty int,family nvarchar(50),fname nvarchar(150),name nvarchar(50),price float,statusd int,cdate datetime,edate datetime,nights int,utype int,nationald int,adults int,childs int,company int,agent int,foliod int,gtype int,sourced int,serial int identity(1,1),total float,restype int,package int,amount float,[unit] nvarchar(50),resref int,leave int,gcode nvarchar(50),voucher int,curr int,rate float,timed nvarchar(50),breakfast float,lunch float,dinner float,rtype int,stay float,comments nvarchar(250),segmentd nvarchar(50),guest int,stype int)", AlDataName);
             //nights
-            DataAccess.Exec("create table chkind(ref int,arr datetime,dep datetime,service int,qty int,price double,total double,gcode nvarchar(50),serial int)", AlDataName);
+            DataAccess.Exec("create table chkind(ref int,arr datetime,dep datetime,service int,qty int,price float,total float,gcode nvarchar(50),serial int)", AlDataName);
             DataAccess.Exec("create table rment(ref int,descx nvarchar(150))", AlDataName);
             DataAccess.Exec("create table nationals(ref int,descx nvarchar(150))", AlDataName);
             DataAccess.Exec("create table company(ref int,descx nvarchar(150))", AlDataName);
@@ -674,7 +674,7 @@ namespace QuaneNix
             DataAccess.Exec("create table voucher(id int,ref int,payee int,edate datetime,total float,discv float,staxv float,amount float,curr int,rate float,visa nvarchar(50),chkno nvarchar(50))", TransName);
             DataAccess.Exec("create table voucherd(id int,ref int,payee int,typed int,refx int,edate datetime,unit nvarchar(50),descx nvarchar(100),total float,curr int,rate float)", TransName);
             DataAccess.Exec("create table rrent(id int,ref int,edate datetime,unit nvarchar(50),descx nvarchar(150),amount float,curr int,rate float,chkin int,guest int,comments nvarchar(250),flag int,arr datetime,dep datetime,months int,stay float,breakfast float,lunch float,dinner float,adults int,childs int)", AlDataName);
-            DataAccess.Exec("create table msub(id int,ref int,edate datetime,unit nvarchar(50),descx nvarchar(150),amount float,curr int,rate float,chkin int,rentref int,guest int,comments nvarchar(250),flag int,arr datetime,dep datetime,nights int,breakfast float,lunch float,dinner float,rentref int,adults int,childs int)",AlDataName);
+            DataAccess.Exec("create table msub(id int,ref int,edate datetime,unit nvarchar(50),descx nvarchar(150),amount float,curr int,rate float,chkin int,rentref int,guest int,comments nvarchar(250),flag int,arr datetime,dep datetime,nights int,breakfast float,lunch float,dinner float,adults int,childs int)",AlDataName);
             DataAccess.Exec("create table prices(id int,ref int,rtype int,descx nvarchar(100),adults int,childs int,nights int,stay float,breakfast float,luunch float,dinner float)", AlDataName);
 
 
@@ -1124,8 +1124,8 @@ namespace QuaneNix
             // in this method.
             lCols=new List<Field>();
             lCols.Add(new Field("machine", "int"));
-            lCols.Add(new Field("ccount", "double"));
-            lCols.Add(new Field("fees", "double"));
+            lCols.Add(new Field("ccount", "float"));
+            lCols.Add(new Field("fees", "float"));
             lCols.Add(new Field("ftype", "int"));
             lCols.Add(new Field("debits", "int"));
             lCols.Add(new Field("cdebits", "int"));
@@ -1138,7 +1138,7 @@ namespace QuaneNix
             lCols=new List<Field>();
             lCols.Add(new Field("start", "int"));
             lCols.Add(new Field("fcount", "int"));
-            lCols.Add(new Field("fcount", "ocount"));
+            lCols.Add(new Field("ocount", "int"));
             lCols.Add(new Field("price", "float"));
             AlterTable("mcontractd", lCols, DataName);
             DataAccess.Exec("create table debitsd(id int,ref int,machine int,ocount int,ncount int)", TransName);
@@ -1273,7 +1273,7 @@ namespace QuaneNix
             DataAccess.Exec("create table mcontract(id int,ref int,payee int,item int,serial nvarchar(50),mtype int,sdate datetime,edate datetime,fcount int,price float,start int,person int,flag int)",DataName);
             DataAccess.Exec("create table gaurantee(id int,ref int,payee int,item int,serial nvarchar(50),sdate datetime,edate datetime)",DataName);
             DataAccess.Exec("create table calls(id int,ref int,payee int,item int,serial nvarchar(50),edate datetime,etype int,gaurantee int,mcontract int,status nvarchar(250),person int,flag int ,adate datetime)",TransName);
-            DataAccess.Exec("create table mexec(id int,ref int,cref int,cid int,payee int,item int,serial text(50),edate datetime,hours float,price float,gaurantee int,mcontract int,work nvarchar(250),person int,prev int,total float)",TransName);
+            DataAccess.Exec("create table mexec(id int,ref int,cref int,cid int,payee int,item int,serial nvarchar(50),edate datetime,hours float,price float,gaurantee int,mcontract int,work nvarchar(250),person int,prev int,total float)",TransName);
             DataAccess.Exec("create table mexecd(id int,ref int,cref int,cid int,payee int,item int,descx nvarchar(100),qty float,price float,total float)",TransName);
             DataAccess.Exec("create table counters(id int,ref int,cmonth int,counterd int)",TransName);
             // debits and credits are created in both TransName and DataName with identical
@@ -1324,10 +1324,10 @@ namespace QuaneNix
             lCols = new List<Field>();
             lCols.Add(new Field("sdate", "datetime"));
             lCols.Add(new Field("edate", "datetime"));
-            lCols.Add(new Field("discv", "double"));
+            lCols.Add(new Field("discv", "float"));
             lCols.Add(new Field("item", "int"));
-            lCols.Add(new Field("contract", "double"));
-            lCols.Add(new Field("oldcount", "double"));
+            lCols.Add(new Field("contract", "float"));
+            lCols.Add(new Field("oldcount", "float"));
             lCols.Add(new Field("newcount", "int"));
             lCols.Add(new Field("machine", "int"));
             lCols.Add(new Field("cdebits", "int"));
@@ -1481,7 +1481,7 @@ namespace QuaneNix
             DataAccess.Exec("create table reserve(patient int,serial int identity(1,1),edate datetime,doctor int,comment nvarchar(250),descx nvarchar(150),flag int,clinic int)", TransName);
             DataAccess.Exec("create table chkres(patient int,serial int identity(1,1),edate datetime,doctor int,comment nvarchar(250),descx nvarchar(150),flag int,mac int,chk int)", TransName);
             // chkrec and labrec share one layout. The voucher adds to these two tables further
-            // down go to AlDataName, not TransName.
+            // down go to TransName as well.
             DataAccess.Exec("create table chkrec(ref int,id int,mac int,chk int,patient int,descx nvarchar(150),payee int,edate datetime,doctor int,comment nvarchar(250),amount float,curr int,rate float,room nvarchar(10),chkin int)", TransName);
             DataAccess.Exec("create table labrec(ref int,id int,mac int,chk int,patient int,descx nvarchar(150),payee int,edate datetime,doctor int,comment nvarchar(250),amount float,curr int,rate float,room nvarchar(10),chkin int)", TransName);
             //chkcout
@@ -1553,10 +1553,10 @@ namespace QuaneNix
             // chkout and chkoutd record a checkout. chkoutd keeps debit and credit per line.
             DataAccess.Exec("create table chkout(ref int,id int,[date] datetime,guest int,descx nvarchar(100),payee int,doctor int,room nvarchar(50),total float,disc float,stax float,atax float,dtax float,amount float,curr int,rate float)", TransName);
             DataAccess.Exec("create table chkoutd(ref int,rf int,typed int,descx nvarchar(150),debit float,credit float,[date] datetime,room int)", TransName);
-            DataAccess.Exec("alter table chkrec add voucher int", AlDataName);
-            DataAccess.Exec("alter table labrec add voucher int", AlDataName);
+            DataAccess.Exec("alter table chkrec add voucher int", TransName);
+            DataAccess.Exec("alter table labrec add voucher int", TransName);
 
-            DataAccess.Exec("alter table gaurantee add conditions memo", DataName);
+            DataAccess.Exec("alter table gaurantee add conditions ntext", DataName);
             DataAccess.Exec("alter table workord add sales int", TransName);
 
 
