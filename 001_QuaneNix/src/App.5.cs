@@ -365,7 +365,7 @@ namespace QuaneNix
 
                     SqlCommand cmd1 = new SqlCommand(sql, con1);
 
-                    SqlParameter param1 = new SqlParameter("memo","'"+memo+"'");
+                    SqlParameter param1 = new SqlParameter("memo", memo);
                    
                     cmd1.Parameters.Add(param1);
                     cmd1.ExecuteNonQuery();
@@ -407,8 +407,9 @@ namespace QuaneNix
                         OleDbConnection con = new OleDbConnection();
                         con.ConnectionString = DataAccess.GetConnectionString(DbName, DataAccess.DbType);
                         con.Open();
-                        string qry = "select picture from " + Table + " where " + Field + "=" + term + Value + term;
+                        string qry = "select picture from " + Table + " where " + Field + "=?";
                         OleDbCommand cmd = new OleDbCommand(qry, con);
+                        cmd.Parameters.AddWithValue("@value", string.IsNullOrEmpty(term) ? (object)decimal.Parse(Value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture) : Value);
                         OleDbDataReader rs = cmd.ExecuteReader();
                         if (rs.Read())
                         {
@@ -442,8 +443,9 @@ namespace QuaneNix
                         SqlConnection con1 = new SqlConnection();
                         con1.ConnectionString = DataAccess.GetConnectionString(DbName, DataAccess.DbType);
                         con1.Open();
-                        string qry1 = "select picture from " + Table + " where " + Field + "=" + term + Value + term;
+                        string qry1 = "select picture from " + Table + " where " + Field + "=@value";
                         SqlCommand cmd1 = new SqlCommand(qry1, con1);
+                        cmd1.Parameters.AddWithValue("@value", string.IsNullOrEmpty(term) ? (object)decimal.Parse(Value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture) : Value);
                         SqlDataReader rs1 = cmd1.ExecuteReader();
                         if (rs1.Read())
                         {
