@@ -65,7 +65,7 @@ namespace QuaneNix
                                     // Calling GetBytes with a null buffer returns the field's
                                     // length without copying any data. The array is sized from
                                     // that length.
-                                    MyData = new byte[readerx.GetBytes(0, 0, MyData, 0, Int32.MaxValue)-1];
+                                    MyData = new byte[readerx.GetBytes(0, 0, MyData, 0, Int32.MaxValue)];
                                     readerx.GetBytes(0, 0, MyData, 0, MyData.Length);
                                     FileStream fs;
                                     fs = new FileStream(fileName, FileMode.Create, FileAccess.Write);
@@ -106,7 +106,7 @@ namespace QuaneNix
                                 {
                                     byte[] MyData;
                                     MyData = null;
-                                    MyData = new byte[reader.GetBytes(0, 0, MyData, 0, Int32.MaxValue)-1];
+                                    MyData = new byte[reader.GetBytes(0, 0, MyData, 0, Int32.MaxValue)];
                                     reader.GetBytes(0, 0, MyData, 0, MyData.Length);
                                     FileStream fs;
                                     fs = new FileStream(fileName, FileMode.Create, FileAccess.Write);
@@ -161,7 +161,7 @@ namespace QuaneNix
                                 {
                                     // MyData is still null at this point, so this first GetBytes
                                     // call only reports the field length.
-                                    MyData = new byte[readerx.GetBytes(0, 0, MyData, 0, Int32.MaxValue)-1];
+                                    MyData = new byte[readerx.GetBytes(0, 0, MyData, 0, Int32.MaxValue)];
                                     readerx.GetBytes(0, 0, MyData, 0, MyData.Length);
                                 }
                                 catch (Exception ex)
@@ -186,7 +186,7 @@ namespace QuaneNix
                             {
                                 try
                                 {
-                                    MyData = new byte[reader.GetBytes(0, 0, MyData, 0, Int32.MaxValue)-1];
+                                    MyData = new byte[reader.GetBytes(0, 0, MyData, 0, Int32.MaxValue)];
                                     reader.GetBytes(0, 0, MyData, 0, MyData.Length);
                                 }
                                 catch (Exception ex)
@@ -236,7 +236,7 @@ namespace QuaneNix
             }
             else
             {
-                while (ed.Year <= sd.Year & ed.Month <= sd.Month)
+                while (ed.Year <= sd.Year)
                 {
                     if (sd.Year == ed.Year & ed.Month > sd.Month)
                     {

@@ -490,7 +490,7 @@ namespace Simple12
                             try
                             {
                                 byte[] bb = null;
-                                bb = new byte[rd.GetBytes(0, 0, bb, 0, int.MaxValue) - 1];
+                                bb = new byte[rd.GetBytes(0, 0, bb, 0, int.MaxValue)];
                                 rd.GetBytes(0, 0, bb, 0, bb.Length);
                                 FileStream fs = new FileStream(flname, FileMode.Create, FileAccess.Write);
                                 fs.Write(bb, 0, bb.Length);
@@ -518,7 +518,7 @@ namespace Simple12
                             try
                             {
                                 byte[] bb = null;
-                                bb = new byte[rd2.GetBytes(0, 0, bb, 0, int.MaxValue) - 1];
+                                bb = new byte[rd2.GetBytes(0, 0, bb, 0, int.MaxValue)];
                                 rd2.GetBytes(0, 0, bb, 0, bb.Length);
                                 FileStream fs = new FileStream(flname, FileMode.Create, FileAccess.Write);
                                 fs.Write(bb, 0, bb.Length);
