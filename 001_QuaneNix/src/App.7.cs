@@ -286,11 +286,9 @@ namespace QuaneNix
           int m = System.DateTime.Now.Month;
           int year = int.Parse(QuaneNix.App.TransName);
           
-          // DateTime.Parse uses the thread culture. The day-first string "1/m/yyyy" is only read
-          // as intended under a day-first culture.
-          Sd.Value = System.DateTime.Parse("1/" + m.ToString() + "/" + year.ToString());
-          Ed.Value = System.DateTime.Parse(System.DateTime.DaysInMonth(year, m).ToString() + "/" + m.ToString() + "/" +
-              year.ToString());
+          // The dates are built from their parts, so the thread culture does not affect them.
+          Sd.Value = new System.DateTime(year, m, 1);
+          Ed.Value = new System.DateTime(year, m, System.DateTime.DaysInMonth(year, m));
 
       }
 
@@ -682,9 +680,9 @@ namespace QuaneNix
           if (e.KeyChar == (char)4)
           {
               DataGridView grd = (DataGridView)sender;
-              // Non-short-circuit &, so every operand is evaluated. CurrentCell must not be null
-              // here.
-              if (grd.CurrentCell.Value != null & App.AllUse == 1 & App.CurUser != null)
+              // Non-short-circuit & after the CurrentCell check, so every remaining operand is
+              // evaluated.
+              if (grd.CurrentCell != null && grd.CurrentCell.Value != null & App.AllUse == 1 & App.CurUser != null)
               {
               
                   // Single quotes are doubled before the value is placed in the SQL text.
