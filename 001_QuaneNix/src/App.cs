@@ -681,7 +681,7 @@ namespace QuaneNix
                     break;                
                 case 3:
 
-                        All = Fakat(ss[0]) + M + Fakat(ss[1]) + A + Fakat(ss[2]);
+                        All = Fakat(ss[0]) + M + (ss[1].Trim(char.Parse("0")) != "" ? Fakat(ss[1]) + A : "") + Fakat(ss[2]);
                     break; 
             }
             if (Lang==0)
@@ -694,7 +694,7 @@ namespace QuaneNix
             string f = "";
             int le = Num.Length;
             string And = " و ";
-            if (Lang == 1) And = "";
+            if (Lang == 1) And = " ";
             int c = 1;
             for (int i = le; i > 0; i--)
             {
@@ -706,7 +706,7 @@ namespace QuaneNix
                         {
                             string fg = Fakat(Num.Substring(i - 1, 1), c);
                             if (fg != "")
-                                f = f + And + fg; 
+                                f = Lang == 1 ? fg + " " + f : f + And + fg; 
                         }
                         else
                             f = Fakat(Num.Substring(i - 1, 1), c);

@@ -48,5 +48,14 @@ namespace Simple12.Tests
             }
         }
 
+        [Fact]
+        public void PaymentShowsMillionsInWordsInTheirOrder()
+        {
+            using (Form f = MenuUi.Open("0404022001"))
+            {
+                MenuUi.F<TextBox>(f, "Amount").Text = "5000321";
+                Assert.Equal("Only Five Million Three Hundred Twenty One", MenuUi.F<Label>(f, "label14").Text);
+            }
+        }
     }
 }
