@@ -96,6 +96,7 @@ namespace QuaneNix
         }
         void subjclick(object sender, TreeNodeMouseClickEventArgs e)
         {
+            Subjt.SelectedNode = e.Node;
             GetRec();
         }
         void depclick(object sender, TreeNodeMouseClickEventArgs e)
@@ -178,8 +179,8 @@ namespace QuaneNix
             if (Grid1.CurrentCell.ColumnIndex == 2)
             {
                 OpenFileDialog Ofg = new OpenFileDialog();
-                Ofg.ShowDialog();
-                Grid1.CurrentRow.Cells[2].Value = Ofg.FileName;
+                if (Ofg.ShowDialog() == DialogResult.OK)
+                    Grid1.CurrentRow.Cells[2].Value = Ofg.FileName;
             }
             if (Grid1.CurrentCell.ColumnIndex == 1 & Grid1.CurrentRow.Tag != null)
             {
@@ -276,6 +277,8 @@ namespace QuaneNix
                     // loaded rows.
                     DateTime Da = DateTime.Parse(Grid1.Rows[i].Cells[0].Value.ToString());
                     SaveFile(Grid1.Rows[i].Cells[2].Value.ToString(), SER, desc, Da);
+                    if (SER == "")
+                        Grid1.Rows[i].Tag = DataAccess.ExecVal("select max(serial) from archive", ArcDb);
                     
                 }
             }

@@ -448,5 +448,29 @@ namespace Simple12.Tests
                 Assert.Equal("13", F<Control>(f, "Total").Text);
             }
         }
+
+        [Fact]
+        public void ArchiveSavedTwiceKeepsOneRecord()
+        {
+            string dep = Item.SaveNew("0", "bt archive twice department", "27", "", "enterprise", App.DataName);
+            string subject = Item.SaveNew("0", "bt archive twice subject", "0", "", "enterprise", "pictures");
+            string file = Path.Combine(TestDb.Dir, "bt twice.txt");
+            File.WriteAllText(file, "twice");
+            using (ArcFrm f = new ArcFrm())
+            {
+                TreeView deps = F<TreeView>(f, "Dept"), subjects = F<TreeView>(f, "Subjt");
+                deps.SelectedNode = deps.Nodes[0].Nodes.Cast<TreeNode>().Single(n => ((DataItem)n.Tag).Serial == dep);
+                subjects.SelectedNode = subjects.Nodes[0].Nodes.Cast<TreeNode>().Single(n => ((DataItem)n.Tag).Serial == subject);
+                DataBase.SetComboSelection(F<ComboBox>(f, "Cperson"), New("13", "bt twice clerk"));
+                Call(f, "depclick", null, new TreeNodeMouseClickEventArgs(deps.SelectedNode, MouseButtons.Left, 1, 0, 0));
+                int i = f.Grid1.Rows.Add();
+                f.Grid1.Rows[i].Cells[0].Value = DateTime.Today.ToShortDateString();
+                f.Grid1.Rows[i].Cells[1].Value = "bt twice letter";
+                f.Grid1.Rows[i].Cells[2].Value = file;
+                Click(f, "Save");
+                Click(f, "Save");
+            }
+            Assert.Equal("1", DataAccess.ExecVal("select count(*) from archive where descx='bt twice letter'", "arc" + dep + ".mdb"));
+        }
     }
 }
