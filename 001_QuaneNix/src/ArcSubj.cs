@@ -159,8 +159,8 @@ namespace QuaneNix
                         DataItem created = DataItem.GetBySerial(serial, "pictures");
                         TreeNode node = new TreeNode(created.Description);
                         node.Tag = created;
-                        Tree1.SelectedNode.ExpandAll();
-                        Tree1.SelectedNode.Nodes.Add(node);
+                        LoadNodes(Tree1.SelectedNode);
+                        foreach (TreeNode child in Tree1.SelectedNode.Nodes) if (((DataItem)child.Tag).Serial == created.Serial) node = child;
                         Tree1.SelectedNode = node;
                     }
                 }

@@ -725,10 +725,8 @@ namespace QuaneNix
                         DataItem dt = DataItem.GetBySerial(Np);
                         TreeNode tr = new TreeNode(dt.Description);
                         tr.Tag = dt;
-                        // The parent is expanded before the add, so the expand handler's reload
-                        // does not wipe the new node.
-                        Tree1.SelectedNode.ExpandAll();
-                        Tree1.SelectedNode.Nodes.Add(tr);
+                        LoadNodes(Tree1.SelectedNode);
+                        foreach (TreeNode child in Tree1.SelectedNode.Nodes) if (((DataItem)child.Tag).Serial == dt.Serial) tr = child;
                         Tree1.SelectedNode = tr;
                     }
                 }
