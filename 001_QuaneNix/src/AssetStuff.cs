@@ -55,7 +55,7 @@ namespace QuaneNix
             Serial = serial;
             Adds = new List<AssetAdd>();
             List<List<string>> o = DataAccess.ExecQuary("select ref,code,descx from enterprise where serial=" + Num(Serial), App.DataName);
-            if (o.Count > 0)
+            if (o.Count > 1)
             {
                 Serial = serial;
                 Code = o[1][0];
@@ -63,7 +63,7 @@ namespace QuaneNix
                 Description = o[1][2];
             }
             o = DataAccess.ExecQuary("select date,price,dep,acc,supp,typed,comment,dtax from asset where serial=" + Num(Serial), App.DataName);
-            if (o.Count > 0)
+            if (o.Count > 1)
             {
                 Date = o[1][0];
                 Price = o[1][1];
@@ -96,7 +96,7 @@ namespace QuaneNix
             Serial = serial;
             Adds = new List<AssetAdd>();
             List<List<string>> o = DataAccess.ExecQuary("select ref,code,descx from enterprise where serial=" + Num(Serial), App.DataName);
-            if (o.Count > 0)
+            if (o.Count > 1)
             {
                 Serial = serial;
                 Code = o[1][0];
@@ -104,7 +104,7 @@ namespace QuaneNix
                 Description = o[1][2];
             }
             o = DataAccess.ExecQuary("select date,price,dep,acc from asset where serial=" + Num(Serial), App.DataName);
-            if (o.Count > 0)
+            if (o.Count > 1)
             {
                 Date = o[1][0];
                 Price = o[1][1];
