@@ -123,7 +123,7 @@ namespace QuaneNix
             else
                 Curr.Text = "L.E";
             // A second CellEndEdit handler on Grid1. On column 0 it replaces the row with the
-            // looked-up item and sets column 2, the price column, to "1".
+            // looked-up item, fills column 2 with its price and sets column 3, the quantity, to "1".
             Grid1.CellEndEdit += new DataGridViewCellEventHandler(gride);
         }
         void gride(object sender, DataGridViewCellEventArgs e)
@@ -136,7 +136,8 @@ namespace QuaneNix
                     Item x = Item.GetByRef(Grid1.CurrentCell.Value.ToString(), 0);
                     Grid1.CurrentRow.Tag = x.Serial;
                     Grid1.CurrentRow.Cells[1].Value = x.Descx;
-                    Grid1.CurrentRow.Cells[2].Value = "1";
+                    Grid1.CurrentRow.Cells[2].Value = Item.GetSPrice(x.Serial);
+                    Grid1.CurrentRow.Cells[3].Value = "1";
                 }
             }
         }
@@ -578,9 +579,9 @@ namespace QuaneNix
         public void PrintSheet(object sender, PrintPageEventArgs e)
         {
             int W = int.Parse(Wd.Text)*5;
-            // This w is the whole sheet width, not one label's width. PrintStick uses it to mirror
-            // the company and property fields when App.Lang is 0.
-            float w =W* (float)double.Parse(Cols.Text);
+            // This w is one label's width. PrintStick uses it to mirror the text fields within
+            // each label when App.Lang is 0.
+            float w = W;
             int L = int.Parse(Ln.Text)*5;
             float ox = 0;
             float oy = 0;
@@ -671,7 +672,10 @@ namespace QuaneNix
                 {
                     float X = ox+int.Parse(Grid2.Rows[1].Cells[1].Value.ToString());
                     float Y = oy+int.Parse(Grid2.Rows[1].Cells[2].Value.ToString());
-                    
+                    if (App.Lang == 0)
+                    {
+                        X = ox + w - (X - ox) - gr.MeasureString(CurItems[CurIndex].Descx, TFont).Width;
+                    }
                     gr.DrawString(CurItems[CurIndex].Descx, TFont, Brushes.Black, new PointF(X, Y));
                 }
                 catch (Exception ex1)
@@ -683,7 +687,10 @@ namespace QuaneNix
                 {
                     float X =ox+int.Parse(Grid2.Rows[2].Cells[1].Value.ToString());
                     float Y =oy+int.Parse(Grid2.Rows[2].Cells[2].Value.ToString());
-                    
+                    if (App.Lang == 0)
+                    {
+                        X = ox + w - (X - ox) - gr.MeasureString(cprice + CurItems[CurIndex].Price + " " + Curr.Text, TFont).Width;
+                    }
                     gr.DrawString(cprice + CurItems[CurIndex].Price +" "+Curr.Text, TFont, Brushes.Black, new PointF(X, Y));
                 }
                 catch (Exception ex1)
@@ -698,10 +705,9 @@ namespace QuaneNix
                     string z = Grid2.Rows[3].Cells[0].Value.ToString();
                     if (App.Lang == 0)
                     {
-                        // In Arabic mode the X offset is counted from the right edge of w, minus
-                        // the text width and a 10-unit margin. The label's own ox has already been
-                        // added to X before this subtraction.
-                        X = w - X - gr.MeasureString(z, TFont).Width - 10;
+                        // In Arabic mode the X offset is counted from the right edge of the label
+                        // (ox plus w), minus the text width and a 10-unit margin.
+                        X = ox + w - (X - ox) - gr.MeasureString(z, TFont).Width - 10;
                     }
                     gr.DrawString(z, TFont, Brushes.Black, new PointF(X, Y));
                 }
@@ -716,7 +722,7 @@ namespace QuaneNix
                     string z = CurItems[CurIndex].Disc1;
                     if (App.Lang == 0)
                     {
-                        X = w - X - gr.MeasureString(z, TFont).Width - 10;
+                        X = ox + w - (X - ox) - gr.MeasureString(z, TFont).Width - 10;
                     }
                     gr.DrawString(z, TFont, Brushes.Black, new PointF(X, Y));
                 }
