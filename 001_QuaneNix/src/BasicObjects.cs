@@ -93,7 +93,7 @@ namespace QuaneNix
             All.Add(new BasicObject("0002", "00020041", "931", Dictionary.GetProgLabel("toursinv"), "93"));
             All.Add(new BasicObject("0002", "00020042", "7941", Dictionary.GetProgLabel("monytrans"), "94"));
             All.Add(new BasicObject("0002", "00020043", "951", Dictionary.GetProgLabel("enproc"), "95"));
-            All.Add(new BasicObject("0002", "00020044", "891", Dictionary.GetProgLabell("workord"), "98"));
+            All.Add(new BasicObject("0002", "00020044", "981", Dictionary.GetProgLabell("workord"), "98"));
             // The single child under "00010001" is labelled "store" when App.CurApplication is 1
             // and "showroom" otherwise; its code, ref and type are the same either way.
             if (App.CurApplication == 1) All.Add(new BasicObject("00010001", "000100010001", "011", Dictionary.GetProgLabel("store"), "1"));
