@@ -322,7 +322,7 @@ namespace QuaneNix
             {
                 if (Info[z][3] == "1") sign = "-";
                 if (Info[z][3] == "2") sign = "+";
-                if (App.UseProp == 0) list.Add("update bal set bal=bal" + sign + Info[z][2] + " where store=" + Info[z][0] + " and serial=" + Info[z][1]);
+                if (App.UseProp == 0 & App.UseUnit == 0) list.Add("update bal set bal=bal" + sign + Info[z][2] + " where store=" + Info[z][0] + " and serial=" + Info[z][1]);
                 else list.Add("update bal set bal=bal" + sign + Info[z][2] + " where store=" + Info[z][0] + " and serial=" + Info[z][1]+
                     " and prop="+Info[z][4]+" and unit="+Info[z][5]);
             }
@@ -552,6 +552,9 @@ namespace QuaneNix
                 if (Info[1][1] != "") p = double.Parse(Info[1][1]);
                 m.Add(a);
                 m.Add(p);
+                m.Add(0);
+                m.Add(0);
+                List.Add(m);
             }
             for (int i = 1; i<13; i++)
             {
