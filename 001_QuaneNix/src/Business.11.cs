@@ -156,7 +156,7 @@ public static double GetTransCount(String item, String Table, DateTime Edate, St
     if (state != "") StrExtra = " and state=" + state;
 
     if (store != "") StrSt = " and store=" + store;
-    String result = DataAccess.ExecVal("select count(*) from " + Table + " where item=" + item + StrSt + " and " + App.PrepGdates(Edate, "<="), DbName);
+    String result = DataAccess.ExecVal("select count(*) from " + Table + " where item=" + item + StrSt + StrExtra + " and " + App.PrepGdates(Edate, "<"), DbName);
     if (result != "") Balance = double.Parse(result);
     return Balance;
 }
@@ -172,7 +172,7 @@ public static void ProcessCardCount(String item, String Table, DateTime Sdate, D
     if (store != "") StrSt = " and store=" + store;
 
 
-    x = DataAccess.ExecQuary("select ref,date from " + Table + " where item=" + item + StrSt + " and " + App.PrepGdates(Edate, "<="), DbName);
+    x = DataAccess.ExecQuary("select ref,date from " + Table + " where item=" + item + StrSt + StrExtra + " and " + App.PrepGdate(Sdate, Edate), DbName);
     
     for (int i = 1; i < x.Count; i++)
     {
@@ -195,7 +195,7 @@ public static void ProcessCard(String item, String Table, DateTime Sdate, DateTi
         case "trans":
             if (store != "") StrSt = " and tox=" + store;
      
-            x = DataAccess.ExecQuary("select qty,ref,date,id from " + Table + " where item=" + item + StrSt + " and " + App.PrepGdates(Edate, "<="),DbName);
+            x = DataAccess.ExecQuary("select qty,ref,date,id from " + Table + " where item=" + item + StrSt + " and " + App.PrepGdate(Sdate, Edate),DbName);
             for (i = 1; i < x.Count; i++)
             {
                 sql = "insert into card([add],ref,[date],comment,id) values(" + x[i][0] + "," + x[i][1] + ",'" + x[i][2] + "','" + tableDescription + "'," +x[i][3] + ")";
@@ -203,7 +203,7 @@ public static void ProcessCard(String item, String Table, DateTime Sdate, DateTi
             }
             if (store != "") StrSt = " and fromx=" + store;
 
-            x = DataAccess.ExecQuary("select qty,ref,date,id from " + Table + " where item=" + item + StrSt + " and " + App.PrepGdates(Edate, "<="), DbName);
+            x = DataAccess.ExecQuary("select qty,ref,date,id from " + Table + " where item=" + item + StrSt + " and " + App.PrepGdate(Sdate, Edate), DbName);
 
             for (i = 1; i < x.Count; i++)
             {
@@ -228,7 +228,7 @@ public static void ProcessCard(String item, String Table, DateTime Sdate, DateTi
            }
            else
            {
-             x = DataAccess.ExecQuary("select qty,ref,date,id from " + Table + " where item=" + item + StrSt + " and " + App.PrepGdate(Sdate, Edate), DbName);
+             x = DataAccess.ExecQuary("select qty,ref,date,id from " + Table + " where item=" + item + StrSt + (Table == "iteme" ? " and type=" + type : "") + " and " + App.PrepGdate(Sdate, Edate), DbName);
            
             for (i = 1; i < x.Count; i++)
             {
