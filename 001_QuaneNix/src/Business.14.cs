@@ -38,13 +38,13 @@ namespace QuaneNix
             // update project data
             dt = DataAccess.ExecQuary("select proj,projid,phase,sum(total),sum(qty) from " + Table + 
                 " where ref=" + Ref + " and id=" + Id + " group by proj,projid,phase", App.TransName);
-            if(dt.Count > 1)
+            for (int i = 1; i < dt.Count; i++)
             {
-                if (dt[1][0] != "0")
+                if (dt[i][0] != "0")
                 {
                     // update project
-                    DataAccess.Exec("update projdatad set qtyd=qtyd" + sign + dt[1][4] + ",totald=totald" +
-                        sign + dt[1][3] + " where ref=" + dt[1][0] + " and id=" + dt[1][1] + " and serx=" + dt[1][2],
+                    DataAccess.Exec("update projdatad set qtyd=qtyd" + sign + dt[i][4] + ",totald=totald" +
+                        sign + dt[i][3] + " where ref=" + dt[i][0] + " and id=" + dt[i][1] + " and serx=" + dt[i][2],
                         App.DataName);
                 }
             }
@@ -397,11 +397,11 @@ namespace QuaneNix
 
             if (Tmp != "") bal -= double.Parse(Tmp);
             //trnsfers
-            Tmp = DataAccess.ExecVal("select sum(amount*rate) from monyt where payeex=" + Id + " and date<" +
+            Tmp = Id == "" ? "" : DataAccess.ExecVal("select sum(amount*rate) from monyt where payeex=" + Id + " and date<" +
                 App.PrepDate(Sdate), App.TransName);
             if (Tmp != "") bal += double.Parse(Tmp);
 
-            Tmp = DataAccess.ExecVal("select sum(amount*rate) from monyt where payee=" + Id + " and date<" +
+            Tmp = Id == "" ? "" : DataAccess.ExecVal("select sum(amount*rate) from monyt where payee=" + Id + " and date<" +
                 App.PrepDate(Sdate), App.TransName);
             if (Tmp != "") bal -= double.Parse(Tmp);
             //transfers
@@ -457,7 +457,7 @@ namespace QuaneNix
                     Grid1.Rows[n].Cells[6].Value = dta[i][5];
                 }
                 // transfers
-                dta = DataAccess.ExecQuary("select id,ref,date,amount*rate,payee,comment from monyt where payeex=" + Id +
+                dta = Id == "" ? new List<List<string>>() : DataAccess.ExecQuary("select id,ref,date,amount*rate,payee,comment from monyt where payeex=" + Id +
                     " and date=" + dts, App.TransName);
                 for (int i = 1; i < dta.Count; i++)
                 {
@@ -523,7 +523,7 @@ namespace QuaneNix
                     Grid1.Rows[n].Cells[6].Value = dta[i][5];
                 }
                 // transfers
-                dta = DataAccess.ExecQuary("select id,ref,date,amount*rate,payeex,comment from monyt where payee=" + Id +
+                dta = Id == "" ? new List<List<string>>() : DataAccess.ExecQuary("select id,ref,date,amount*rate,payeex,comment from monyt where payee=" + Id +
                     " and date=" + dts, App.TransName);
                 for (int i = 1; i < dta.Count; i++)
                 {
