@@ -353,7 +353,7 @@ namespace QuaneNix
                             if (strArray[num6] != "")
                             {
                                 int length = strArray[num6].Length;
-                                if (length < str4.Length)
+                                if (length <= str4.Length)
                                 {
                                     str5 = str4.Substring(0, length);
                                     if (strArray[num6] == str5)
