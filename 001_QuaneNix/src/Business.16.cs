@@ -48,7 +48,7 @@ namespace QuaneNix
                             if (cnti == "" || cnti == "0")
                                 continue;
                         }
-                        if(App.CurUser.Serial !="99999"& App.Adminf==0 && private_item.Contains(quary[i][0]))
+                        if(App.CurUser.Serial !="99999"& App.Adminf==0 && (";" + private_item).Contains(";" + quary[i][0] + ";"))
                         {
                             continue;
                         }
@@ -132,7 +132,8 @@ namespace QuaneNix
                             {
                             }
                         }
-                        grid1.Rows[v].Cells[5].Value = q2;
+                        if (grid1.Columns.Count > 5)
+                            grid1.Rows[v].Cells[5].Value = q2;
                         Application.DoEvents();
                     }
                     break;
@@ -146,7 +147,7 @@ namespace QuaneNix
                             if (cnti == "" || cnti == "0")
                                 continue;
                         }
-                        if (App.CurUser.Serial != "99999" & App.Adminf == 0 && private_item.Contains(quary[i][0]))
+                        if (App.CurUser.Serial != "99999" & App.Adminf == 0 && (";" + private_item).Contains(";" + quary[i][0] + ";"))
                         {
                             continue;
                         }
@@ -188,7 +189,7 @@ namespace QuaneNix
                             if (cnti == "" || cnti == "0")
                                 continue;
                         }
-                        if (App.CurUser.Serial != "99999" & App.Adminf == 0 && private_item.Contains(quary[i][0]))
+                        if (App.CurUser.Serial != "99999" & App.Adminf == 0 && (";" + private_item).Contains(";" + quary[i][0] + ";"))
                         {
                             continue;
                         }
@@ -224,7 +225,7 @@ namespace QuaneNix
                     quary = DataAccess.ExecQuary("select serial,bal from bal where typed=6" + gg + b + " order by serial",App.TransName);
                     for (int i = 1; i < quary.Count; i++)
                     {
-                        if (App.CurUser.Serial != "99999" & App.Adminf == 0 && private_item.Contains(quary[i][0]))
+                        if (App.CurUser.Serial != "99999" & App.Adminf == 0 && (";" + private_item).Contains(";" + quary[i][0] + ";"))
                         {
                             continue;
                         }
@@ -250,7 +251,7 @@ namespace QuaneNix
                     quary = DataAccess.ExecQuary("select serial,bal from bal where typed=" + type + gg + b + " order by serial",App.TransName);
                     for (int i = 1; i < quary.Count; i++)
                     {
-                        if (App.CurUser.Serial != "99999" & App.Adminf == 0 && private_item.Contains(quary[i][0]))
+                        if (App.CurUser.Serial != "99999" & App.Adminf == 0 && (";" + private_item).Contains(";" + quary[i][0] + ";"))
                         {
                             continue;
                         }

@@ -472,5 +472,16 @@ namespace Simple12.Tests
             }
             Assert.Equal("1", DataAccess.ExecVal("select count(*) from archive where descx='bt twice letter'", "arc" + dep + ".mdb"));
         }
+
+        [Fact]
+        public void ItemBalancesAtStoredPricesListTheItemsWithoutASoldColumn()
+        {
+            string item = New("2", "bt priced balance");
+            DataAccess.Exec("insert into bal(serial,typed,store,start,bal,prop,unit) values(" + item + ",2,1,0,5,0,0)", T);
+            DataGridView grid = new DataGridView { Tag = "1" };
+            Business.GetBal(grid, 1, "", 0, "", 0, "3", "", "", "");
+            Assert.Equal(5, grid.Columns.Count);
+            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Tag == item);
+        }
     }
 }
