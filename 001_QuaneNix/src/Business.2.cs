@@ -187,7 +187,7 @@ namespace QuaneNix
 						// Count>1 means a row was found.
 						if (ar.Count>1)
 						{
-							taAmount=taAmount-double.Parse(ar[1][7]);
+							if (!string.IsNullOrEmpty(ar[1][7])) taAmount=taAmount-double.Parse(ar[1][7]);
 							string acc=DataAccess.ExecVal("select serial from acclink where descx='freightle'",App.DataName);
 							// A charge line is filled only when its value is nonzero and an
 							// acclink account is configured; otherwise that cost is not added to
@@ -966,8 +966,8 @@ namespace QuaneNix
 						}
 						if (rs[1][1]!="" && rs[1][1]!="0")
                         {
-							totcr.Credit=rs[1][1];
-							totcr.Serial=cuscr;
+							totdr.Debit=rs[1][1];
+							totdr.Serial=cuscr;
 						}
 						if (rs[1][2]!="" && rs[1][2]!="0")
                         {
@@ -1071,11 +1071,12 @@ namespace QuaneNix
 			j.Recs.Add(cr);
 			j.Recs.Add(dr);
 
-			// txdr is always posted in local currency at rate 1, unlike the other tax lines.
+			// txdr follows the main debit line: local currency at rate 1 for imports, otherwise
+			// the caller's currency and rate.
 			if (txdr.Debit!="0")
 			{
-				txdr.Curr="1";
-				txdr.Rate="1";
+				txdr.Curr=comm1=="1" ? "1" : curr;
+				txdr.Rate=comm1=="1" ? "1" : rate;
 				txdr.ttype=ttype.ToString();
 				txdr.tid=tid;
 				txdr.tref=tref;
@@ -1127,7 +1128,7 @@ namespace QuaneNix
 				j.Recs.Add(fcr);
 			}			
 			// Import-cost lines carry their own Curr "1" and no rate from the caller.
-			if (icr.Credit!="0")
+			if (icr.Credit!="0" || icr.Debit!="0")
 			{
 				icr.ttype=ttype.ToString();
 				icr.tid=tid;
@@ -1183,13 +1184,14 @@ namespace QuaneNix
 				mcr.tref=tref;
 				j.Recs.Add(mcr);
 			}
-			// Extra rent rows get no tref and no comment.
+			// Extra rent rows get no comment.
 			for (int i=0;i<extrow.Count;i++)
 			{
 				((Daily)extrow[i]).Curr=curr;
 				((Daily)extrow[i]).Rate=rate;
 				((Daily)extrow[i]).ttype=ttype.ToString();
 				((Daily)extrow[i]).tid=tid;
+				((Daily)extrow[i]).tref=tref;
 				j.Recs.Add(((Daily)extrow[i]));
 			}
 			j.Ref=refer;
