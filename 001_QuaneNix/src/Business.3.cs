@@ -81,7 +81,7 @@ namespace QuaneNix
                  }
                  sub.Add(sal.ToString(App.Format));
                  sub.Add(coll.ToString(App.Format));
-                 sub.Add((coll/sal).ToString(App.Format));
+                 sub.Add((sal == 0 ? 0 : coll/sal).ToString(App.Format));
                  main.Add(sub);
              }
              sub = new List<String>();
@@ -150,7 +150,7 @@ namespace QuaneNix
 
             sub.Add(sal1.ToString(App.Format));
             sub.Add(coll1.ToString(App.Format));
-            sub.Add((coll1/sal1).ToString(App.Format));
+            sub.Add((sal1 == 0 ? 0 : coll1/sal1).ToString(App.Format));
 
             return sub;
         }
