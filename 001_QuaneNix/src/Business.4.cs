@@ -94,7 +94,7 @@ namespace QuaneNix {
                         cz.Date = DateTime.Parse(S[i][2]);
                         cz.Ref = S[i][0];
                         cz.Id = S[i][1];
-                        cz.Price = S[i][7];
+                        if (S[i].Count > 7) cz.Price = S[i][7];
                         if (ls != "") cz.Desc = Desc; else cz.Desc = Desc;
                         try {
                             if (Debit == 1) cz.Debit = Double.Parse(S[i][3]); else cz.Credit = Double.Parse(S[i][3]);
@@ -301,7 +301,7 @@ namespace QuaneNix {
                         ssz.Date = DateTime.Parse(S[i][2]);
                         ssz.Ref = S[i][0];
                         ssz.Id = S[i][1];
-                        if (System.IO.File.Exists("concord.txt") & Ed == 0) S[i][6] = "";
+                        if (System.IO.File.Exists("concord.txt") & Ed == 0) S[i][S[i].Count - 1] = "";
                         if (ls != "") {
                             if (S[i][5] == "1") ssz.Desc = Desc + " " + S[i][6];
                         } else ssz.Desc = Desc + " " + S[i][5];
@@ -375,7 +375,7 @@ namespace QuaneNix {
                 case "rpinv":
                 case "sinv":
                 case "rsinv":
-                    S = DataAccess.ExecQuary("select ref,id,date,staxv,payee" + " from " + Table +
+                    S = DataAccess.ExecQuary("select ref,id,date,staxv,payee" + ls + " from " + Table +
                         " where staxv<>0 and date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + pa + Curr, DbName);
                     for (int i = 1; i < S.Count; i++) {
                         mon.label1.Text = "Processing " + i.ToString() + "/" + S.Count.ToString();
@@ -395,7 +395,7 @@ namespace QuaneNix {
                             if (Debit == 1) s.Debit = Double.Parse(S[i][3]); else s.Credit = Double.Parse(S[i][3]);
                         } catch (Exception) { }
                         if (ls != "") {
-                            s.Lc = S[i][8];
+                            s.Lc = S[i][5];
                             if (s.Lc == "1") s.Desc += forign;
                             if (Debit == 1) s.Debit = Double.Parse(S[i][3]); else s.Credit = Double.Parse(S[i][3]);
                         }
