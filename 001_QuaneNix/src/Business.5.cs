@@ -365,7 +365,7 @@ namespace QuaneNix
               st.Id = ss[i][1];
               st.Code = DataAccess.ExecVal("select code from " + Table + " where ref=" + st.Ref + " and id=" + st.Id, DbName);
               if (System.IO.File.Exists("concord.txt") && idcom == 0)
-                ss[i][5] = "";
+                ss[i][mcurr != "" ? 7 : 5] = "";
               if (mcurr != "")
               {
                 if (ss[i][5] == "1")
