@@ -54,7 +54,7 @@ namespace QuaneNix
                         }
                        for (int i = 1; i < t.Count; i++)
                           {
-                            if (gm.Contains(t[i][1].ToString()))
+                            if ((";" + gm).Contains(";" + t[i][1].ToString() + ";"))
                             {
                                 {
                                     mon.label1.Text = "Processing " + i.ToString() + "/" + t.Count.ToString();
@@ -114,6 +114,8 @@ namespace QuaneNix
                         }
                         for (int i = 1; i < t.Count; i++)
                         {
+                            if (!(";" + gm).Contains(";" + t[i][1].ToString() + ";"))
+                                continue;
                             mon.label1.Text = "Processing " + i.ToString() + "/" + t.Count.ToString();
                             mon.Refresh();
 
@@ -177,7 +179,7 @@ namespace QuaneNix
                         for (int i = 1; i < t.Count; i++)
                            
                         {
-                            if (gm.Contains(t[i][3].ToString()))
+                            if ((";" + gm).Contains(";" + t[i][3].ToString() + ";"))
                             {
                                 {
                                     mon.label1.Text = "Processing " + i.ToString() + "/" + t.Count.ToString();
@@ -259,7 +261,7 @@ namespace QuaneNix
 
                         for (int i = 1; i < t.Count; i++)
                         {
-                            if (gm.Contains(t[i][1].ToString()))
+                            if ((";" + gm).Contains(";" + t[i][1].ToString() + ";"))
                             {
                                 {
                                     mon.label1.Text = "Processing " + i.ToString() + "/" + t.Count.ToString();
@@ -637,7 +639,7 @@ namespace QuaneNix
           
 
           
-            List<List<string>> gb =DataAccess.ExecQuary("select serial,qty from bundel where item=" + Payee, App.DataName);
+            List<List<string>> gb = Payee == "" ? new List<List<string>>() : DataAccess.ExecQuary("select serial,qty from bundel where item=" + Payee, App.DataName);
             for (int i = 1; i < gb.Count; i++)
             {
                 GetCardssb(Sdate, Edate, DbName, gb[i][0], Store, Double.Parse(gb[i][1]), Cs, Payee);
