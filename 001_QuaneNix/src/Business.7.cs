@@ -479,6 +479,7 @@ public partial class Business
                         " and date<=" + App.PrepDate(Edate) + t + Store +" and prop=" + prop +" and unit=" + unit , DbName);
                     for (j = 1; j < x.Count; j++)
                     {
+                        if (x[j][3] == "") x[j][3] = "0";
                         x[j][3]=(double.Parse(x[j][3])*Qty).ToString ();
                         mon.label1.Text = "Processing " + j.ToString()+ "/"+x.Count .ToString();mon.Refresh();
                         s = new Stat();
