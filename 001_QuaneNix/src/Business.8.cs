@@ -17,6 +17,7 @@ namespace QuaneNix
             List<List<string>> Dups = DataAccess.ExecQuary("select serial,prop,unit,store,start,code,pid,sprice from bal where typed=2", App.TransName);
             for (int i = 1; i < Dups.Count; i++)
             {
+                if (Dups[i][2] == "") Dups[i][2] = "0";
                 string Val = DataAccess.ExecVal("select count(*) from bal where serial=" + Dups[i][0] + " and prop=" + Dups[i][1] + " and unit=" + Dups[i][2] + " and store=" + Dups[i][3] + " and start=" + Dups[i][4], App.TransName);
                 if (Val != "")
                 {
