@@ -72,7 +72,7 @@ namespace QuaneNix
                         double a = double.Parse(lst[1][0]);
                         if (lst[1][4] != "") a = a - double.Parse(lst[1][4]);
                         string str;
-                        str = "insert into ainv(id,ref,serial,serx,typed,[date],store,payee,pdesc,total,staxp,staxv,dtaxv,amount,comment,curr,rate,acc) values(" + Id + "," + Ref + "," + Serial + "," + Serx + "," + lst[1][3] + ",'" + DateTime.Parse(lst[1][1]).ToString(App.DateFormat) + "',0," + lst[1][2] + ",'" + (temp ?? "").Replace("'", "''") + "'," + lst[1][0] + ",0,0," + lst[1][4] + "," + a.ToString(App.Format) + ",'" + (lst[1][6] ?? "").Replace("'", "''") + "',1,1," + lst[1][5] + ")";
+                        str = "insert into ainv(id,ref,serial,serx,typed,[date],store,payee,pdesc,total,staxp,staxv,dtaxv,amount,comment,curr,rate,acc) values(" + Id + "," + Ref + "," + Serial + "," + Serx + "," + lst[1][3] + ",'" + DateTime.Parse(lst[1][1]).ToString(App.DateFormat) + "',0," + lst[1][2] + ",'" + (temp ?? "").Replace("'", "''") + "'," + lst[1][0] + ",0,0," + (lst[1][4] != "" ? lst[1][4] : "0") + "," + a.ToString(App.Format) + ",'" + (lst[1][6] ?? "").Replace("'", "''") + "',1,1," + lst[1][5] + ")";
                         DataAccess.Exec(str, App.TransName);
                     }
                 }
@@ -99,7 +99,7 @@ namespace QuaneNix
                         double a = double.Parse(lst[1][0]);
                         if (lst[1][4] != "") a = a - double.Parse(lst[1][4]);
                         string str;
-                        str = "insert into ainv(id,ref,serial,serx,typed,[date],store,payee,pdesc,total,staxp,staxv,dtaxv,amount,comment,curr,rate,acc) values(" + Id + "," + Ref + "," + Serial + "," + Serx + "," + lst[1][3] + ",'" + DateTime.Parse(lst[1][1]).ToString(App.DateFormat) + "',0," + lst[1][2] + ",'" + (temp ?? "").Replace("'", "''") + "'," + lst[1][0] + ",0,0," + lst[1][4] + "," + a.ToString(App.Format) + ",'" + (lst[1][6] ?? "").Replace("'", "''") + "',1,1," + lst[1][5] + ")";
+                        str = "insert into ainv(id,ref,serial,serx,typed,[date],store,payee,pdesc,total,staxp,staxv,dtaxv,amount,comment,curr,rate,acc) values(" + Id + "," + Ref + "," + Serial + "," + Serx + "," + lst[1][3] + ",'" + DateTime.Parse(lst[1][1]).ToString(App.DateFormat) + "',0," + lst[1][2] + ",'" + (temp ?? "").Replace("'", "''") + "'," + lst[1][0] + ",0,0," + (lst[1][4] != "" ? lst[1][4] : "0") + "," + a.ToString(App.Format) + ",'" + (lst[1][6] ?? "").Replace("'", "''") + "',1,1," + lst[1][5] + ")";
                         DataAccess.Exec(str, App.TransName);
                     }
                 }
