@@ -139,7 +139,7 @@ namespace QuaneNix
             }
             // This is the average label length in whole characters. Short labels on average get a
             // font twice as large.
-            count /= Data.Count;
+            if (Data.Count > 0) count /= Data.Count;
 
             if (count < 15) Numbersize *= 2.0f;  //for chart point desc font size
 
@@ -259,7 +259,7 @@ namespace QuaneNix
 
                 // The inner pie is scaled by Point2/Point1 times 0.8. For example, if Point2 is
                 // half of Point1 and the square is 200, the inner square is 80.
-                float perc = float.Parse((End2 / End1 * 0.8).ToString());
+                float perc = End1 == 0 ? 0 : float.Parse((End2 / End1 * 0.8).ToString());
                 int w = System.Convert.ToInt16(perc * Rect.Width);
                 int h = System.Convert.ToInt16(perc * Rect.Height);
                 // The inner square is offset by a sixth of its own size from the outer square's
@@ -267,7 +267,7 @@ namespace QuaneNix
                 Rectangle rect2 = new Rectangle(Rect.X + w / 6, Rect.Y + h / 6, w, h);
 
                 //create inner circle
-                grph.FillPie(pn2.Brush, rect2, Start + 1, End1 - 2);
+                if (w > 0 && h > 0) grph.FillPie(pn2.Brush, rect2, Start + 1, End1 - 2);
 
                 Point p = Chart.GetPoint(Start + End1 / 2, Rect);
                 Point p2 = Chart.GetPointo(Start + End1 / 2, Rect);
@@ -471,7 +471,7 @@ namespace QuaneNix
                     Pen pn = new Pen(colr);
 
                     // Bars reach at most 90% of the height, matching the top scale line.
-                    float height = (Data[i].Point / max) * Rect.Height * float.Parse(".9");
+                    float height = (Data[i].Point / max) * Rect.Height * 0.9f;
 
                     float newWidth = float.Parse((width * 0.9).ToString());
                     if (newWidth < 1.0f) newWidth = 1.0f;
