@@ -134,7 +134,7 @@ namespace QuaneNix
             List<List<string>> cs = DataAccess.ExecQuary("select chkno,payee,expense,amount,date from " + p + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + " order by date", App.TransName);
             for (int cc = 1; cc < cs.Count; cc++)
             {
-                List<List<string>> rs = DataAccess.ExecQuary("select [chkno],[bank],[payee],[place],[curr],[rate],[payed],[ret],[date],[amount] from " + t + " where chkno='" + (cs[cc][0] ?? "").Replace("'", "''") + "'" + payee, App.TransName);
+                List<List<string>> rs = DataAccess.ExecQuary("select [chkno],[bank],[payee],[place],[curr],[rate],[payed],[ret],[date],[amount] from " + t + " where chkno='" + (cs[cc][0] ?? "").Replace("'", "''") + "'" + payee + bank, App.TransName);
                 if (rs.Count > 1)
                 {
                     bool skip = b == "1" && rs[1][1] != "" & rs[1][1] != "0";
