@@ -118,7 +118,8 @@ namespace QuaneNix
                                 S = new List<String>();
                                 for (int i = 0; i < dbreader.FieldCount; i++)
                                 {
-                                    S.Add(dbreader[i].ToString());
+                                    if (dbreader[i].GetType().ToString() == "System.DateTime") S.Add(App.AdjustDate(dbreader[i].ToString()));
+                                    else S.Add(dbreader[i].ToString());
                                 }
                                 List.Add(S);
                             }
@@ -127,7 +128,7 @@ namespace QuaneNix
                                 S = new List<String>();
                                 for (int i = 0; i < dbreader.FieldCount; i++)
                                 {
-                                    if (dbreader[i].GetType().ToString() == "DateTime") S.Add(App.AdjustDate(dbreader[i].ToString()));
+                                    if (dbreader[i].GetType().ToString() == "System.DateTime") S.Add(App.AdjustDate(dbreader[i].ToString()));
                                     else S.Add(dbreader[i].ToString());
                                 }
                                 List.Add(S);
