@@ -88,9 +88,9 @@ namespace QuaneNix
 			if (mx == "")
 				mx = b.Tag.ToString();
 
-			// The string is built day first, so DateTime.Parse reads it correctly only under a
-			// day/month/year culture; the year is always the current one.
-			CurDate = DateTime.Parse("01/" + mx + "/" + DateTime.Now.Year.ToString());
+			// The date is built from the month number as the first day of that month; the year is
+			// always the current one.
+			CurDate = new DateTime(DateTime.Now.Year, int.Parse(mx), 1);
 			ShapCal();
 		}
 		private void LoadAll()
