@@ -98,7 +98,8 @@ namespace QuaneNix
             int typ = 0; // new
 
             string snx = DataAccess.ExecVal("select max(serial)+1 from enterprise", App.DataName);
-            if (this.Serial != "" && this.Serial != snx) typ = 1;
+            if (string.IsNullOrEmpty(this.Serial)) this.Serial = snx;
+            if (int.Parse(this.Serial) < int.Parse(snx)) typ = 1;
             if (int.Parse(snx) <= int.Parse(this.Serial))
             {
                 while (int.Parse(snx) < int.Parse(this.Serial))
@@ -121,6 +122,17 @@ namespace QuaneNix
                     }
                 }
 
+            }
+            else if (typ == 1)
+            {
+                DataAccess.Exec("update enterprise set descx='" + Esc(this.Description) + "',ref='" + Esc(this.Reference) + "' where serial=" + this.Serial, App.DataName);
+                if (this.Edate != null && this.Edate != "")
+                    DataAccess.Exec("update enterprise set edate='" + Esc(this.Edate) + "' where serial=" + this.Serial, App.DataName);
+                if (this.Dets != null && this.Dets.GetType() == typeof(ItemData))
+                {
+                    ItemData itt = (ItemData)this.Dets;
+                    itt.Save();
+                }
             }
 
         }
@@ -529,7 +541,7 @@ namespace QuaneNix
             List<System.Collections.Generic.List<string>> Rs = DataAccess.ExecQuary("select code,ref from enterprise where serial=" + this.Serial ,App.DataName);
             if (Rs.Count > 1)
             {
-                this.Description = Rs[1][0];
+                this.Code = Rs[1][0];
                 this.Reference = Rs[1][1];
             }
             DataAccess.Exec("delete from " + this.Table + " where serial=" + this.Serial,App.DataName);
@@ -596,6 +608,7 @@ namespace QuaneNix
 
         public ItemData(string Serial)
         {
+            this.Serial = Serial;
             List<System.Collections.Generic.List<string>> Rs = DataAccess.ExecQuary("select store,logistic,pprice,sprice,discp,discv,addp,addv,taxp,taxv,supp,type,itype,weight,nweight,points,limit,rorder,maxbal,length,width,height,way,uprice,basic,cprice from item where serial=" + Serial,App.DataName);
             if (Rs.Count > 1)
             {
