@@ -106,7 +106,7 @@ namespace QuaneNix
         public void Save()
         {
             string Menu = "1";
-            if (Ref != "") Menu = "2";
+            if (!string.IsNullOrEmpty(Ref)) Menu = "2";
 
             string[] Parts = Date.Split('/');
             if (App.DateFormat == "dd/MM/yyyy")
@@ -128,7 +128,7 @@ namespace QuaneNix
 
             List<string> sqls = new List<string>();
 
-            if (Ref == "")
+            if (string.IsNullOrEmpty(Ref))
             {
                 string val1 = DataAccess.ExecVal("select max(ref) from " + Table + " where id=" + Id, App.TransName);
                 if (val1 != "")
