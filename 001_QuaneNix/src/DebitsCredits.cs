@@ -178,7 +178,7 @@ namespace QuaneNix
                 }
             }
 
-            sqls.Add("delete from " + table + " where id=" + Id + " and ref=" + Ref);
+            sqls.Add("delete from " + table + " where id=" + Id + " and ref=" + Ref + " and typed=" + Typed);
 
             DataAccess.Exec(sqls, DbName);
 
@@ -208,7 +208,7 @@ namespace QuaneNix
             List<string> sqls = new List<string>();
             string ssql = "";
 
-            List<List<string>> qu = DataAccess.ExecQuary("select payee,amount*rate from " + table + " where ref=" + Ref + " and id=" + Id, DbName);
+            List<List<string>> qu = DataAccess.ExecQuary("select payee,amount*rate from " + table + " where ref=" + Ref + " and id=" + Id + " and typed=" + Typed, DbName);
             if (qu.Count > 1)
             {
                 string val2 = DataAccess.ExecVal("select count(*) from bal where serial=" + qu[1][0], DbName);

@@ -483,5 +483,19 @@ namespace Simple12.Tests
             Assert.Equal(5, grid.Columns.Count);
             Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Tag == item);
         }
+
+
+        [Fact]
+        public void SavingADebitNoteAgainKeepsTheOtherKindWithTheSameNumber()
+        {
+            string client = New("5", "bt two kinds");
+            DebitsCredits a = new DebitsCredits(3, "77", T) { Typed = "1", Date = Today, Month = "1", Comment = "a", Payee = client, Total = "10", Amount = "10" };
+            a.Save();
+            DebitsCredits b = new DebitsCredits(3, "77", T) { Typed = "2", Date = Today, Month = "1", Comment = "b", Payee = client, Total = "4", Amount = "4" };
+            b.Save();
+            Assert.Equal(a.Ref, b.Ref);
+            a.Save();
+            Assert.Equal("1", DataAccess.ExecVal("select count(*) from debits where id=77 and typed=2 and ref=" + b.Ref, T));
+        }
     }
 }
