@@ -13,7 +13,7 @@ namespace QuaneNix
         /// <summary>
         /// Returns the caption for an interface key in the language chosen by App.Lang: 0 gives
         /// Arabic and 1 gives English. Any key without its own case in the chosen branch goes to
-        /// GetProgNamex. If the final result still equals the key, the key is appended to Dic and
+        /// GetProgNamex. If no case matched and the result still equals the key, it is appended to Dic and
         /// all of Dic is copied to the clipboard, so developers can paste ready-made case lines
         /// into this switch. Matching is exact and case-sensitive, so "Go" and "go" are separate
         /// keys and each needs its own case.
@@ -21,9 +21,10 @@ namespace QuaneNix
         public static string GetProgLabelx(string namex)
         {
             // The untouched key is kept in namex so the code after the switch can tell whether any
-            // translation took place. That check compares name against namex, so name must be the
-            // only variable the switch writes to.
+            // translation took place. That check compares name against namex, together with
+            // listed, which the English default case clears when a key has no case of its own.
             string name = namex;
+            bool listed = App.Lang == 1;
             // Only 0 and 1 are handled. For any other App.Lang value, neither branch runs and
             // GetProgNamex is not called. name then stays equal to namex, so the key is returned
             // as it came in and is also added to the clipboard snippet.
@@ -398,7 +399,7 @@ namespace QuaneNix
                             case "bdate": name = "تاريخ الميلاد"; break;
                             case "evaluation": name = "تقييم"; break;
                             // This key is itself a full English instruction. In the English branch
-                            // it maps to the same text, which sends it to the clipboard path as
+                            // it maps to the same text, which is still accepted as a translation as
                             // explained at the return check.
                             case "To Import From Excel Select The First Cell Then Press Crtl+V": name = "لجلب البيانات أضغط Crtl+V"; break;
                             case "gender": name = "النوع"; break;
@@ -1165,7 +1166,7 @@ namespace QuaneNix
                         break;
                     }
                 // English captions. Many entries map a key to exactly the same text, for example
-                // "Go", "Browse" and "Print". Those return the correct caption but still trigger
+                // "Go", "Browse" and "Print". Those return the correct caption and do not trigger
                 // the clipboard path.
                 case 1:
                     {
@@ -1527,8 +1528,8 @@ namespace QuaneNix
                             case "age": name = "Age"; break;
                             case "bdate": name = "Birth Date"; break;
                             case "evaluation": name = "Evaluation"; break;
-                            // Here the key and the caption are the same, so the comparison after
-                            // the switch treats this lookup as untranslated.
+                            // Here the key and the caption are the same, but the case is listed, so
+                            // the check after the switch treats this lookup as translated.
                             case "To Import From Excel Select The First Cell Then Press Crtl+V": name = "To Import From Excel Select The First Cell Then Press Crtl+V"; break;
                             case "gender": name = "Gender"; break;
                             case "Lecture Table Will Be Ordered According To Subject List Order": name = "Lecture Table Will Be Ordered According To Subject List Order"; break;
@@ -1845,9 +1846,9 @@ namespace QuaneNix
                             case "show": name = "Show"; break;
                             case "showinstall": name = "Show Installs"; break;
                             case "page": name = "Page"; break;
-                            // The caption equals the key, so each English lookup of "Go" is
-                            // appended to the snippet, unless "Go" already appears inside Dic, and
-                            // the clipboard is overwritten.
+                            // The caption equals the key, but since the case is listed an English
+                            // lookup of "Go" is not appended to the snippet and the clipboard is
+                            // left alone.
                             case "Go": name = "Go"; break;
                             case "Browse": name = "Browse"; break;
                             case "Click The Required Location": name = "Click The Required Location"; break;
@@ -2279,7 +2280,7 @@ namespace QuaneNix
                             case "cvisits": name = "Visits"; break;
                             // English fallback, the same as in the Arabic branch. The fallback's
                             // result is what gets compared against the key afterwards.
-                            default: name = GetProgNamex(name); break;
+                            default: listed = false; name = GetProgNamex(name); break;
                         }
                         // This ends the English case. The result then goes to the untranslated
                         // check below.
@@ -2287,13 +2288,12 @@ namespace QuaneNix
                     }
                 }
 
-            // The only test for "not translated" is that the result equals the key. This also
-            // catches keys whose English caption is spelled exactly like the key, such as "Go",
-            // "Save", "Excel", "Click Any Row To Pay" and the long instruction sentences. Each
-            // lookup of one of those in English appends it to Dic and overwrites the clipboard,
-            // even though the caption shown is the one intended. A case that maps to an empty
+            // The test for "not translated" is that the result equals the key and no case of the
+            // English branch matched. Keys whose English caption is spelled exactly like the key,
+            // such as "Go", "Save", "Excel", "Click Any Row To Pay" and the long instruction
+            // sentences, are listed and so are not gathered. A case that maps to an empty
             // string returns "" and never reaches this block.
-            if (name == namex)
+            if (name == namex && !listed)
             {
                 // Duplicates are held back with a plain substring search over everything Dic
                 // already holds, not an exact key match. A short key that already appears anywhere
