@@ -50,22 +50,11 @@ namespace QuaneNix
             // item.
             List<List<string>> Lst = DataAccess.ExecQuary("select item,qty-sold,edate,store from expiry where qty>sold" + " and edate<=" + App.PrepDate(Edate.Value) + " order by edate,item", App.TransName);
 
-            // Row 0 of the result is skipped; lot rows start at index 1.
+            // Row 0 of the result is skipped; lot rows start at index 1. qty-sold is already net
+            // of the expired write-offs: saving one lowers the balance that UpdateExp spreads
+            // over the lots.
             for (int i = 1; i < Lst.Count; i++)
             {
-                double xQty = 0;
-                string Xstr = DataAccess.ExecVal("select sum(qty) from expired where item=" + Lst[i][0], App.TransName);
-
-                // An empty or "0" sum means no expired quantity is recorded, so the remaining
-                // quantity is used as is. Example: 10 left with 4 already expired gives 6.
-                if (Xstr != "0" & Xstr != "")
-                {
-                    xQty = double.Parse(Lst[i][1]) - double.Parse(Xstr);
-                }
-                else xQty = double.Parse(Lst[i][1]);
-                // A row is skipped only when the difference is exactly zero.
-                if (xQty == 0) continue;
-
                 Item It = Item.GetBySerial(Lst[i][0]);
                 int j = Grid1.Rows.Add();
                 // The item serial is kept in Tag because Notes_Click uses it to look up the

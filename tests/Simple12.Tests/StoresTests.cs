@@ -81,5 +81,26 @@ namespace Simple12.Tests
             }
             Assert.Equal(new[] { "5", "-10" }, new[] { Item.GetBal(product), Item.GetBal(wood) });
         }
+
+        // Expiry report: a lot's quantity left is already net of the write-offs (they lower the balance), so a lot
+        // whose stock left equals the quantity written off still shows, with that stock.
+        [Fact]
+        public void ExpiryReportListsTheStockLeftOfALotAfterAWriteOff()
+        {
+            string item = SalesPointTests.NewItem("PZ-V1", "pz expiring milk", "5");
+            Note("3809028001", "PZ-V1", "10", "5");
+            Note("3808028001", "PZ-V1", "2", null);
+            string store = DataAccess.ExecVal("select store from bal where serial=" + item, App.TransName);
+            DataAccess.Exec("insert into expiry(store,id,ref,typed,item,qty,edate) values(" + store + ",0,0,0," + item + ",10," + App.PrepDate(DateTime.Today.AddDays(-1)) + ")", App.TransName);
+            new Expire { Id = "9620", Ref = "", Date = DateTime.Today.ToString(App.DateFormat), Store = store, Comment = "t", Items = { new TransItemDets { Item = item, Descx = "", Qty = "4" } } }.Save();
+            Assert.Equal("4", Item.GetBal(item));
+            using (Form f = Base.GetForm("0117034003"))
+            {
+                ScreensTests.Click(f, "Go");
+                DataGridViewRow row = Find(f, "Grid1", 0, "PZ-V1");
+                Assert.NotNull(row);
+                Assert.Equal("4", Convert.ToString(row.Cells[2].Value));
+            }
+        }
     }
 }
