@@ -106,13 +106,16 @@ namespace QuaneNix
             Grid2.Columns[j].Width = 350;
             j = Grid2.Columns.Add("price", Dictionary.GetProgLabell("price"));
             Grid2.Columns[j].Width = 80;
-            // Uses index j from Grid2 but styles Grid1; both grids add their columns in the same
-            // order, so the index picks the same column in Grid1.
+            // Uses index j from Grid2 and styles the price column of both grids; both grids add
+            // their columns in the same order, so the index picks the same column in Grid1.
             if (App.CurUser.Serial != "99999")
             {
                 Grid1.Columns[j].DefaultCellStyle.BackColor = Color.Black;
                 Grid1.Columns[j].DefaultCellStyle.SelectionBackColor = Color.Black;
                 Grid1.Columns[j].DefaultCellStyle.SelectionForeColor = Color.Black;
+                Grid2.Columns[j].DefaultCellStyle.BackColor = Color.Black;
+                Grid2.Columns[j].DefaultCellStyle.SelectionBackColor = Color.Black;
+                Grid2.Columns[j].DefaultCellStyle.SelectionForeColor = Color.Black;
             }
             j = Grid2.Columns.Add("qty", Dictionary.GetProgLabell("qty"));
             Grid2.Columns[j].Width = 60;
@@ -120,9 +123,9 @@ namespace QuaneNix
             Grid2.Columns[j].Width = 80;
             if (App.CurUser.Serial != "99999")
             {
-                Grid1.Columns[j].DefaultCellStyle.BackColor = Color.Black;
-                Grid1.Columns[j].DefaultCellStyle.SelectionBackColor = Color.Black;
-                Grid1.Columns[j].DefaultCellStyle.SelectionForeColor = Color.Black;
+                Grid2.Columns[j].DefaultCellStyle.BackColor = Color.Black;
+                Grid2.Columns[j].DefaultCellStyle.SelectionBackColor = Color.Black;
+                Grid2.Columns[j].DefaultCellStyle.SelectionForeColor = Color.Black;
                 Amount.BackColor = Color.Black;
             }
         }
@@ -321,7 +324,9 @@ namespace QuaneNix
                 {
                     it = new TransItemDets();
                     // Every saved row needs a Tag, which only the code entry, the picker or GetRec
-                    // set; a row typed in by hand without these has no Tag.
+                    // set; a row typed in by hand without these has no Tag and is skipped.
+                    if (Grid1.Rows[i].Tag == null)
+                        continue;
                     it.Item = Grid1.Rows[i].Tag.ToString();
                     it.Descx = Grid1.Rows[i].Cells[1].Value.ToString();
                     it.Price = "0";
@@ -341,6 +346,8 @@ namespace QuaneNix
                 for (int i = 0; i < Grid2.Rows.Count - 1; i++)
                 {
                     it = new TransItemDets();
+                    if (Grid2.Rows[i].Tag == null)
+                        continue;
                     it.Item = Grid2.Rows[i].Tag.ToString();
                     it.Descx = Grid2.Rows[i].Cells[1].Value.ToString();
                     it.Price = "0";
@@ -429,9 +436,9 @@ namespace QuaneNix
                     Grid1.Rows[i].Cells["descx"].Value = it.Descx;
                     Grid1.Rows[i].Cells["price"].Value = exp.Items[i].Price;
                     Grid1.Rows[i].Cells["qty"].Value = exp.Items[i].Qty;
-                    // When App.UseProp is 1 the rows fill a "prop" column, which ShapGrid does not
-                    // add.
-                    if (App.UseProp == 1)
+                    // When App.UseProp is 1 the rows fill a "prop" column if the grid has one;
+                    // ShapGrid does not add it.
+                    if (App.UseProp == 1 && Grid1.Columns.Contains("prop"))
                     {
                         Grid1.Rows[i].Cells["prop"].Value = DataAccess.ExecVal("select descx from pdatad where ref=" + exp.Items[i].Prop, App.DataName);
                         Grid1.Rows[i].Cells["prop"].Tag = exp.Items[i].Prop;
@@ -447,7 +454,7 @@ namespace QuaneNix
                     Grid2.Rows[i].Cells["descx"].Value = it.Descx;
                     Grid2.Rows[i].Cells["price"].Value = exp.rItems[i].Price;
                     Grid2.Rows[i].Cells["qty"].Value = exp.rItems[i].Qty;
-                    if (App.UseProp == 1)
+                    if (App.UseProp == 1 && Grid2.Columns.Contains("prop"))
                     {
                         Grid2.Rows[i].Cells["prop"].Value = DataAccess.ExecVal("select descx from pdatad where ref=" + exp.rItems[i].Prop, App.DataName);
                         Grid2.Rows[i].Cells["prop"].Tag = exp.rItems[i].Prop;
