@@ -99,9 +99,10 @@ namespace QuaneNix
             string RES = DataAccess.ExecVal("select count(*) from expiry where id=" + Id + " and ref=" + Cref.Text + " and typed=" + typed, App.TransName);
             if (RES != "" & RES != "0")
             {
-                List<List<string>> DT = DataAccess.ExecQuary("select item,qty,edate from expiry where id=" + Id + " and ref=" + Cref.Text + " and typed=" + typed, App.TransName);
+                List<List<string>> DT = DataAccess.ExecQuary("select item,qty,edate,store from expiry where id=" + Id + " and ref=" + Cref.Text + " and typed=" + typed, App.TransName);
                 for (int i = 1; i < DT.Count; i++)
                 {
+                    this.Store = DT[i][3];
                     if(DT[i][2]=="" & Ctyped== "pinvd")
                      DT[i][2] = DataAccess.ExecVal("select expire from porderd where item=" + DT[i][0] + " and ref=" + Cref.Text, App.TransName);
                     int rr = Grid1.Rows.Add();
@@ -144,8 +145,8 @@ namespace QuaneNix
                     DateTime D = new DateTime();
                     if (DateTime.TryParse(Convert.ToString(Grid1.Rows[i].Cells[3].Value), out D))
                     {
-                        string qty = Grid1.Rows[i].Cells[2].Value.ToString();
-                        if (!IsNumber(qty)) continue;
+                        string qty = Convert.ToString(Grid1.Rows[i].Cells[2].Value);
+                        if (!IsNumber(qty) || Grid1.Rows[i].Tag == null) continue;
                         string S = "insert into expiry(store,id,ref,typed,item,qty,edate) values(" + Store + "," + Id + "," + Cref.Text + "," + typed + "," + Grid1.Rows[i].Tag.ToString() + ",";
                         S += qty + ",'" + D.ToString(App.DateFormat) + "')";
                         SQLData1.Add(S);
