@@ -166,7 +166,7 @@ namespace QuaneNix
                                 string h = "insert into expiry(store,id,ref,typed,item,qty,edate,batch) values(" + DataBase.GetComboSelection(Cstore) + ",0,0,0," + Itemd.Tag.ToString() + ",";
                                 // The quantity is written with the invariant culture, so a comma
                                 // decimal separator never reaches the SQL text.
-                                h += q.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + k + "','" + Grid1.Rows[i].Cells[2].Value.ToString().Replace("'", "''") + "')";
+                                h += q.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + App.PrepDate(k) + ",'" + Grid1.Rows[i].Cells[2].Value.ToString().Replace("'", "''") + "')";
                                 t.Add(h);
                             }
                         }
@@ -178,9 +178,9 @@ namespace QuaneNix
         }
 
         /// <summary>
-        /// Sums column 0 of every row except the new-entry row and compares the total with the
-        /// opening balance shown in Qty. For example, rows of 4 and 6 pass only when Qty shows 10.
-        /// A cell that fails to parse stops the summing at that point.
+        /// Sums column 0 of every row that has a date, except the new-entry row, and compares the
+        /// total with the opening balance shown in Qty. For example, rows of 4 and 6 pass only when
+        /// Qty shows 10. A cell that fails to parse makes the check fail.
         /// </summary>
         bool CheckData()
         {
@@ -190,10 +190,10 @@ namespace QuaneNix
             {
                 for (int i = 0; i < Grid1.Rows.Count - 1; i++)
                 {
-                    if (Grid1.Rows[i].Cells[0].Value != null) g += double.Parse(Grid1.Rows[i].Cells[0].Value.ToString());
+                    if (Grid1.Rows[i].Cells[0].Value != null && Grid1.Rows[i].Cells[1].Value != null && Grid1.Rows[i].Cells[1].Value.ToString() != "") g += double.Parse(Grid1.Rows[i].Cells[0].Value.ToString());
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { g = double.NaN; }
             // The comparison is exact equality of doubles. A message is shown in Arabic when
             // App.Lang is 0.
             if (g != double.Parse(Qty.Text))
