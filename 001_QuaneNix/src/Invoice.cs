@@ -157,9 +157,8 @@ namespace QuaneNix
 
             if(Pdesc.Length==0) Pdesc=" ";
 
-            if (Ref != "" && Ref != null)
-                Business.DeleteInvoice(Ref, Id, Type, 1, UseMonth);
-            else
+            bool Edit = Ref != "" && Ref != null;
+            if (!Edit)
             {
                 string Wd = ""; if (UseMonth != "0") Wd = " and month(date)=" + Num(UseMonth);
                 Ref = "1";
@@ -260,6 +259,9 @@ namespace QuaneNix
                 if (Items[index].Batch != "") Xs.Add("update " + Tabled + " set batch='" + Esc(Items[index].Batch) + "' where id=" + Num(Id) + " and ref=" + Num(Ref) + " and item=" + Num(Items[index].Item));
             }        
      
+            if (Edit)
+                Business.DeleteInvoice(Ref, Id, Type, 1, UseMonth);
+
             DataAccess.Exec(Xs, DbName);
 
             Business.UpdateInvoice(Ref, Id, Type, UseMonth, Curr, Rate);
@@ -307,10 +309,12 @@ namespace QuaneNix
                 c.Descx = Ids[index][3];
                 c.Iref = Ids[index][4];
                 c.Qty = Ids[index][5];
-                c.Price = double.Parse(Ids[index][6]).ToString(App.Format);
-                c.Total = double.Parse(Ids[index][7]).ToString(App.Format);
+                c.Price = Ids[index][6];
+                c.Total = Ids[index][7];
                 if (c.Price == "") c.Price = "0";
                 if (c.Total == "") c.Total = "0";
+                c.Price = double.Parse(c.Price).ToString(App.Format);
+                c.Total = double.Parse(c.Total).ToString(App.Format);
                 c.Store = Ids[index][8];
                 c.Bonus = Ids[index][9];
                 c.Expire = Ids[index][10];

@@ -484,7 +484,6 @@ namespace Simple12.Tests
             Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Tag == item);
         }
 
-
         [Fact]
         public void SavingADebitNoteAgainKeepsTheOtherKindWithTheSameNumber()
         {
@@ -496,6 +495,18 @@ namespace Simple12.Tests
             Assert.Equal(a.Ref, b.Ref);
             a.Save();
             Assert.Equal("1", DataAccess.ExecVal("select count(*) from debits where id=77 and typed=2 and ref=" + b.Ref, T));
+        }
+
+        // An invoice saved again with a value left blank is refused whole: the saved invoice and its stock stay.
+        [Fact]
+        public void ResavingAnInvoiceWithABlankValueKeepsTheSavedInvoice()
+        {
+            string supp = New("4", "bt resave supplier"), store = New("1", "bt resave store"), item = New("2", "bt resave item");
+            Invoice pinv = Invoice(1, "9612", supp, store, item, "3", "5");
+            pinv.Discp = "";
+            Assert.Throws<FormatException>(() => pinv.Save("", "9612"));
+            Assert.Equal("1", DataAccess.ExecVal("select count(*) from pinv where id=9612 and ref=" + pinv.Ref, T));
+            Assert.Equal("3", Item.GetBal(item, store));
         }
     }
 }
