@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -149,7 +150,7 @@ namespace QuaneNix {
             if (Expire == "") Expire = System.DateTime.Now.ToString(App.DateFormat);
 
             string vals
-                = Id + "," + Ref + "," + Item + ",'" + SqlText(Descx) + "','" + SqlText(Iref) + "'," + Qty + "," + Price
+                = Id + "," + Ref + "," + Item + ",'" + SqlText(Descx) + "','" + SqlText(Iref) + "'," + SqlNum(Qty) + "," + SqlNum(Price)
                 + "," + Fprice + "," + Netprice
                 + "," + Pricele + "," + Expense + "," + Discp + "," + Discv
                 + "," + Total + "," + Store + "," + Ord + "," + Ordref + "," + Bord + "," + Bonus + ",'" + SqlText(Expire) + "'," + Payee
@@ -164,6 +165,13 @@ namespace QuaneNix {
 
         private static string SqlText(string s) {
             return s == null ? s : s.Replace("'", "''");
+        }
+
+        private static string SqlNum(string s) {
+            double d;
+            if (!double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d) || double.IsNaN(d) || double.IsInfinity(d))
+                throw new FormatException();
+            return d.ToString("R", CultureInfo.InvariantCulture);
         }
 
     }
