@@ -464,8 +464,7 @@ namespace QuaneNix
             {
                 if (LiAccs[i][1].Length == len) Accs.Add(LiAccs[i]);
             }
-            // With exactly one matching account, nothing is displayed.
-            if (Accs.Count > 1)
+            if (Accs.Count > 0)
             {
                 DisplayBal(Accs, Sdate, Edate, Cur, centers, Grid, DbName);
             }
@@ -502,12 +501,12 @@ namespace QuaneNix
                     }
                     break;
             }
-            // Row 0 here is the header row taken from the query result, and it is removed before
-            // display. Type 0 keeps that header until this point, while types 1 and 2 collected
+            // For type 0, row 0 here is the header row taken from the query result, and it is removed
+            // before display. Type 0 keeps that header until this point, while types 1 and 2 collected
             // only data rows.
-            if (Accs.Count > 1)
+            if (Type == 0 && Accs.Count > 0) Accs.RemoveAt(0);
+            if (Accs.Count > 0)
             {
-                Accs.RemoveAt(0);
                 DisplayBal(Accs, Sdate, Edate, Cur, centers, Grid, DbName);
             }
         }
