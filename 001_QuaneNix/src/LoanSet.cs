@@ -129,7 +129,9 @@ namespace QuaneNix
                 Grid3.Rows[n].Cells[3].Value = mn.Recs[i].Date;
                 Grid3.Rows[n].Cells[4].Value = mn.Recs[i].Comment;
                 Grid3.Rows[n].Cells[5].Value = DataAccess.ExecVal("select descx from projects where ref=" + mn.Recs[i].Proj, App.DataName);
+                Grid3.Rows[n].Cells[5].Tag = mn.Recs[i].Proj;
                 Grid3.Rows[n].Cells[6].Value = DataAccess.ExecVal("select descx from phased where serial=" + mn.Recs[i].Phase, App.DataName);
+                Grid3.Rows[n].Cells[6].Tag = mn.Recs[i].Phase;
             }
             CalcSett();
         }
