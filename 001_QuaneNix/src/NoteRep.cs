@@ -117,6 +117,7 @@ namespace QuaneNix
 
         void shownote(object sender, EventArgs e)
         {
+            if (RepGrid.CurrentRow == null) return;
             Cursor = Cursors.WaitCursor;
             string sy = Type.Tag.ToString();
             // Types 5-8 are the item-line views of types 1-4, so the note form gets the header
