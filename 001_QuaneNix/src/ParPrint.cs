@@ -93,6 +93,7 @@ namespace QuaneNix
             this.Cls.TabStop = true;
             this.Cls.Text = "x";
             this.Cls.TextAlign = ContentAlignment.MiddleCenter;
+            this.Cls.LinkClicked += new LinkLabelLinkClickedEventHandler(this.Cls_LinkClicked);
             this.Head.BackColor = Color.Transparent;
             this.Head.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.Head.ForeColor = Color.White;
@@ -397,13 +398,23 @@ namespace QuaneNix
             this.Flag = 0;
             if ((this.Sref.Text != "") & (this.Eref.Text != ""))
             {
-                int num = int.Parse(this.Sref.Text);
-                for (int i = int.Parse(this.Eref.Text); num <= i; num++)
+                int num;
+                int i;
+                if (!int.TryParse(this.Sref.Text, out num) || !int.TryParse(this.Eref.Text, out i))
+                {
+                    return;
+                }
+                for (; num <= i; num++)
                 {
                     this.CurInv.GetTrans(num.ToString(), this.Id);
                     this.PrintCurrent();
                 }
             }
+        }
+
+        private void Cls_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            base.Close();
         }
 
         private void PrintCurrent()
