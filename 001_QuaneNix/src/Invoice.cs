@@ -128,7 +128,7 @@ namespace QuaneNix
 
         public override string ToString()
         {
-            return Pdesc + "  " + Date.Substring(0, 10) + " " + Amount;
+            return Pdesc + "  " + Date.Split(' ')[0] + " " + Amount;
         }
 
         private static string Esc(string s)
@@ -162,9 +162,9 @@ namespace QuaneNix
             {
                 string Wd = ""; if (UseMonth != "0") Wd = " and month(date)=" + Num(UseMonth);
                 Ref = "1";
-                string refr = DataAccess.ExecVal("select max(ref) from " + Table + " where id=" + Num(Id) + Wd, App.TransName);
+                string refr = DataAccess.ExecVal("select max(ref) from " + Table + " where id=" + Num(Id) + Wd, DbName);
                 if (refr != "") Ref = (int.Parse(refr) + 1).ToString();
-                refr = DataAccess.ExecVal("select count(*) from " + Table + " where ref=" + Ref + " and id=" + Num(Id) + Wd, App.TransName);
+                refr = DataAccess.ExecVal("select count(*) from " + Table + " where ref=" + Ref + " and id=" + Num(Id) + Wd, DbName);
                 if (refr != "" && refr != "0")
                 {
                     MessageBox.Show("Error In Communication");

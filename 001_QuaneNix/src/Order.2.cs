@@ -104,7 +104,7 @@ namespace QuaneNix
             else
             {
                 Ref = "1";
-                string s = DataAccess.ExecVal("select max(ref) from " + Table + " where id=" + Id, App.TransName);
+                string s = DataAccess.ExecVal("select max(ref) from " + Table + " where id=" + Id, DbName);
                 if (s != "")
                     Ref = (int.Parse(s) + 1).ToString();
             }

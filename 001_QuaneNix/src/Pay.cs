@@ -65,7 +65,7 @@ namespace QuaneNix
             else
             {
                 Ref = "1";
-                string tmp = DataAccess.ExecVal("select max(ref) from " + Table+" where id="+Id, App.TransName);
+                string tmp = DataAccess.ExecVal("select max(ref) from " + Table+" where id="+Id, DbName);
                 if (tmp != "") Ref = (int.Parse(tmp) + 1).ToString();
             }
            
@@ -110,7 +110,7 @@ namespace QuaneNix
         }
         public override string ToString()
         {
-            return(Ref + " " + Date.Substring(0, 10) + " " + Pdescx);
+            return(Ref + " " + Date.Split(' ')[0] + " " + Pdescx);
         }
         public void GetTrans(string rf,string id)
         {
