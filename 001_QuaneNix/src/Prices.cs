@@ -191,6 +191,7 @@ namespace QuaneNix
                         string y = DataAccess.ExecVal("select max(serial)+1 from priced", App.DataName);
                         if (y == "") y = "1";
                         DataAccess.Exec("insert into priced(serial,descx) values(" + y + ",'" + SqlText(Grid2.Rows[i].Cells[0].Value.ToString()) + "')", App.DataName);
+                        Grid2.Rows[i].Tag = y;
                     }
                 }
             }
@@ -211,7 +212,8 @@ namespace QuaneNix
         bool check()
         {
             bool good = true;
-            // Every category row needs a non-empty factor before preview or update can run. An
+            double v;
+            // Every category row needs a numeric factor before preview or update can run. An
             // empty Gridx passes the check.
             for (int i = 0; i < Gridx.Rows.Count; i++)
             {
@@ -220,7 +222,7 @@ namespace QuaneNix
                     good = false;
                     break;
                 }
-                if (Gridx.Rows[i].Cells[1].Value.ToString() == "")
+                if (Gridx.Rows[i].Cells[1].Value.ToString() == "" || !double.TryParse(Gridx.Rows[i].Cells[1].Value.ToString(), out v))
                 {
                     good = false;
                     break;
