@@ -69,6 +69,7 @@ namespace QuaneNix
 
         void NodeSelect(Object sender, EventArgs e)
         {
+            if (Tree1.SelectedNode == null) return;
             var tag = (DataItem) Tree1.SelectedNode.Tag;
             var I = new Item(tag.Serial, tag.Reference, tag.Description);
             if (Flag == 0) listBox1.Items.Add(I);
@@ -117,8 +118,8 @@ namespace QuaneNix
 
         public void NodeExpand(object sender, TreeViewEventArgs e)
         {
-            if (Tree1.SelectedNode != null)
-                LoadNodes(Tree1.SelectedNode);
+            if (e.Node != null)
+                LoadNodes(e.Node);
         }
 
         private void Go_Click(object sender, EventArgs e)
@@ -126,6 +127,7 @@ namespace QuaneNix
             App.Choices = new List<Item>();
             if (Flag == 1)
             {
+                if (Tree1.SelectedNode == null) return;
                 var tag = (DataItem) Tree1.SelectedNode.Tag;
                 var I = new Item(tag.Serial, tag.Reference, tag.Description);
                 App.Choices.Add(I);
