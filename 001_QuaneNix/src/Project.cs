@@ -77,7 +77,7 @@ namespace QuaneNix
             // delete projects
             DataAccess.Exec("delete from projects where ref=" + rf + " and id=" + id, App.DataName);
             // delete phased
-            DataAccess.Exec("delete from phased where proj=" + rf + " and id=" + id, App.DataName);
+            DataAccess.Exec("delete from phased where ref=" + rf + " and id=" + id, App.DataName);
         }
 
         public static List<Item> GetProjPhases(string rf, string id,string DbName)
@@ -218,7 +218,7 @@ namespace QuaneNix
         {
             string strSql = Id + "," + Ref + ",'" + SqlText.Escape(Code) + "','" + SqlText.Escape(Descx) + "'," + Person + ",'" + Esdate + "','" + Eedate + "','" + Sdate + "','" + Edate + "'," + Cpen + "," + Cpentotal + ",";
             strSql = strSql + Ecqty + "," + Ecprice + "," + Ectotal + "," + Cqty + "," + Cprice + "," + Ctotal + "," + Cont + "," + Ppen + "," + Ppentotal + ",";
-            strSql = strSql + Epqty + "," + Epprice + "," + Eptotal + "," + Pqty + "," + Pprice + "," + Ptotal + "," + Percent + "," + Memo;
+            strSql = strSql + Epqty + "," + Epprice + "," + Eptotal + "," + Pqty + "," + Pprice + "," + Ptotal + "," + Percent + ",'" + SqlText.Escape(Memo) + "'";
             return strSql;
         }
 
