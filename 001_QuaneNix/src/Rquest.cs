@@ -477,6 +477,7 @@ namespace QuaneNix
 
         private System.ComponentModel.IContainer components = null;
         public string Id = "0";
+        private bool canApprove;
         public Rquest()
         {
             InitializeComponent();
@@ -503,6 +504,7 @@ namespace QuaneNix
                 
             }
             if (App.CurUser.Serial == "99999" || App.Adminf == 1) approve.Enabled = true;
+            canApprove = approve.Enabled;
             LoadAll();
         }
 
@@ -541,7 +543,7 @@ namespace QuaneNix
         {
             listBox1.Items.Clear();
             List<List<string>> res = new List<List<string>>();
-            if (approve.Enabled)
+            if (canApprove)
                 res = DataAccess.ExecQuary("select ref,person from itemreq where id=" + Id + " order by ref desc", App.TransName);
             else
                 res = DataAccess.ExecQuary("select ref,person from itemreq where person=" + App.CurUser.Serial + " and id=" + Id + " order by ref desc", App.TransName);
@@ -572,7 +574,7 @@ namespace QuaneNix
 
         private void Clear()
         {
-            approve.Enabled = false;
+            approve.Enabled = canApprove;
             Check1.Checked = false;
             Reference.Text = "";
             Edate.Value = DateTime.Now;
