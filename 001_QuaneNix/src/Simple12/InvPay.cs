@@ -135,8 +135,9 @@ namespace Simple12
                 
                 GetAll();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
