@@ -48,6 +48,12 @@ namespace Simple12
             // A null Label means the edit was cancelled, so nothing is written.
             if (e.Label == null)
                 return;
+            // The root node stands for the unit itself, not an activity row, so it is not renamed.
+            if (e.Node.Parent == null)
+            {
+                e.CancelEdit = true;
+                return;
+            }
             Item item = (Item)e.Node.Tag;
             DataAccess.Exec("update actlist set descx='" + e.Label.Replace("'", "''") + "' where serial='" + item.Serial.Replace("'", "''") + "'",App.UserName );
         }
