@@ -126,5 +126,25 @@ namespace Simple12.Tests
             o.Close();
             Assert.Equal(item, Item.GetByRef("SYP-PROMO3", 0).Serial);
         }
+
+        // The kitchen's Down moves to the next line, and Done then finishes that line, not the one above.
+        [Fact]
+        public void KitchenDoneAfterDownFinishesTheLineMovedTo()
+        {
+            string a = MenuUi.Item("SYK-D1", "kitchen first dish", null), b = MenuUi.Item("SYK-D2", "kitchen second dish", null);
+            string ord = App.CurOrdId, day = "'" + DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00'";
+            DataAccess.Exec("insert into sorderd(ref,id,item,descx,qty,done,date) values(9501," + ord + "," + a + ",'kitchen first dish',1,0," + day + ")", App.TransName);
+            DataAccess.Exec("insert into sorderd(ref,id,item,descx,qty,done,date) values(9501," + ord + "," + b + ",'kitchen second dish',1,0," + day + ")", App.TransName);
+            Form k = MenuUi.Open("1105024002");
+            DataGridView kg = MenuUi.F<DataGridView>(k, "Grid1");
+            DataGridViewRow first = kg.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Tag == a);
+            Assert.Equal(b, (string)kg.Rows[first.Index + 1].Tag);
+            kg.CurrentCell = first.Cells[0];
+            first.Selected = true;
+            MenuUi.Click(k, "Down");
+            MenuUi.Click(k, "Done");
+            k.Close();
+            Assert.Equal("0|1", DataAccess.ExecVal("select done from sorderd where ref=9501 and item=" + a, App.TransName) + "|" + DataAccess.ExecVal("select done from sorderd where ref=9501 and item=" + b, App.TransName));
+        }
     }
 }

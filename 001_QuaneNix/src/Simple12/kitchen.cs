@@ -120,7 +120,9 @@ namespace Simple12
 			// Index 0 has no row above it, so the move is skipped at the top.
 			if (Grid1.SelectedRows.Count > 0 && Grid1.SelectedRows[0].Index > 0)
 			{
-				Grid1.Rows[Grid1.SelectedRows[0].Index - 1].Selected=true;
+				int idx=Grid1.SelectedRows[0].Index - 1;
+				Grid1.CurrentCell=Grid1.Rows[idx].Cells[0];
+				Grid1.Rows[idx].Selected=true;
 			}
 		}
 
@@ -128,7 +130,9 @@ namespace Simple12
 		{
 			if (Grid1.SelectedRows.Count > 0 && Grid1.SelectedRows[0].Index < Grid1.Rows.Count - 1)
 			{
-				Grid1.Rows[Grid1.SelectedRows[0].Index + 1].Selected=true;
+				int idx=Grid1.SelectedRows[0].Index + 1;
+				Grid1.CurrentCell=Grid1.Rows[idx].Cells[0];
+				Grid1.Rows[idx].Selected=true;
 			}
 		}
 
