@@ -37,7 +37,7 @@ namespace QuaneNix
             Serial = serial;
             Logistics = new List<Logistic>();
             List<List<string>> o = DataAccess.ExecQuary("select ref,code,descx from enterprise where serial=" + Num(Serial), App.DataName);
-            if (o.Count > 0)
+            if (o.Count > 1)
             {
                 Serial = serial;
                 // In enterprise the ref column goes into Code and the code column into Reference.
@@ -46,7 +46,7 @@ namespace QuaneNix
                 Description = o[1][2];
             }
             o = DataAccess.ExecQuary("select address,type,area from store where serial=" + Num(Serial), App.DataName);
-            if (o.Count > 0)
+            if (o.Count > 1)
             {
                 Address = o[1][0];
                 Type = o[1][1];
