@@ -273,6 +273,7 @@ namespace QuaneNix
 
         void Save_Click(object sender, EventArgs e)
         {
+            if (Ctype.SelectedItem == null) return;
             Cursor = Cursors.WaitCursor;
             Item t = (Item)Ctype.SelectedItem;
             List<string> s = new List<string>();
@@ -311,7 +312,7 @@ namespace QuaneNix
                     if (r[i][3] != "0" & r[i][3] != "")
                     {
                         Grid1.Rows[row].Cells[2].Tag = r[i][3];
-                        Grid1.Rows[row].Cells[2].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + r[i][3], App.DataName);
+                        Grid1.Rows[row].Cells[2].Value = DataAccess.ExecVal("select descx from person where serial=" + r[i][3], App.UserName);
                     }
                 }
             }
