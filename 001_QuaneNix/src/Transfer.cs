@@ -6,7 +6,7 @@ namespace QuaneNix
 {
     public class Transfere
     {
-        public string Id = "0", Ref, Date, Fromx, Tox, Comment, Day, Month, Std;
+        public string Id = "0", Ref = "", Date, Fromx, Tox, Comment, Day, Month, Std;
         public List<TransItemDets> Items;
 
         public Transfere() { Items = new List<TransItemDets>(); }
