@@ -46,7 +46,7 @@ namespace QuaneNix
             var r = (Item)e.Node.Tag;
             if (e.Label != null)
             {
-                DataAccess.Exec("update " + Table + " set descx='" + e.Label.Replace("'", "''") + "' where code='" + r.Serial + "'", App.AlDataName);
+                DataAccess.Exec("update " + Table + " set descx='" + e.Label.Replace("'", "''") + "' where code='" + r.Serial + "' and id=" + Id, App.AlDataName);
                 r.Descx = e.Label;
                 e.Node.Text = e.Label;
             }
@@ -181,7 +181,7 @@ namespace QuaneNix
                 string d =
                     DataAccess.ExecVal(
                         "select count(*) from " + Table + " where id=" + Id + " and pid='" + r.Code + "'",
-                        App.DataName);
+                        DbName);
                 if (d != "" && d != "0")
                 {
                     i = 1;

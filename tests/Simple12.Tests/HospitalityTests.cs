@@ -180,5 +180,21 @@ namespace Simple12.Tests
                 }
             }
         }
+
+        // The guest profile's market segments tree keeps a segment that has segments under it.
+        [Fact]
+        public void ASegmentWithSegmentsUnderItIsNotDeleted()
+        {
+            DataAccess.Exec("insert into groupd(id,code,pid,descx,ref) values(99,'9901','0','ht parent segment','99')", A);
+            DataAccess.Exec("insert into groupd(id,code,pid,descx,ref) values(99,'99010001','9901','ht child segment','9901')", A);
+            using (Tree t = new Tree("segments") { Id = "99", TreeCaption = "segments" })
+            {
+                t.Show();
+                Application.DoEvents();
+                t.treeView1.SelectedNode = t.treeView1.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "ht parent segment");
+                MenuUi.Answer("OK", () => MenuUi.Call(t, "Delete_Click", null, EventArgs.Empty));
+            }
+            Assert.Equal("1", DataAccess.ExecVal("select count(*) from groupd where id=99 and code='9901'", A));
+        }
     }
 }
