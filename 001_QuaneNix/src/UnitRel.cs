@@ -201,6 +201,7 @@ namespace QuaneNix
                 int rw = Grid1.CurrentRow.Index;
                 for (int i = 0; i < App.Choices.Count; i++)
                 {
+                    if (rw >= Grid1.Rows.Count) break;
                     Grid1.Rows[rw].Cells[1].Tag = App.Choices[i].Serial;
                     Grid1.Rows[rw].Cells[1].Value = App.Choices[i].Descx;
                     rw = rw + 1;
