@@ -135,7 +135,7 @@ namespace QuaneNix
 
         public void GetTrans(string rf, string id)
         {
-            List<List<string>> rs1 = DataAccess.ExecQuary("select date,payee,branch,proj,phase,work,sdate,edate,labour,equipment,expense,material,total,follow,staxv,dtaxv,amount,curr,rate,executed,sales from workord where ref=" + rf + " and id=" + Id + " and type=" + Type, App.TransName);
+            List<List<string>> rs1 = DataAccess.ExecQuary("select date,payee,branch,proj,phase,work,sdate,edate,labour,equipment,expense,material,total,follow,staxv,dtaxv,amount,curr,rate,executed,sales from workord where ref=" + rf + " and id=" + id + " and type=" + Type, App.TransName);
             if (rs1.Count > 1)
             {
                 Ref = rf;
