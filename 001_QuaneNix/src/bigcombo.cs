@@ -128,9 +128,9 @@ namespace QuaneNix
                     App.Choices.Add((Item)(Combo.Items[grid1.SelectedRows[i].Index]));
                 }
             }
-            if (But!=null) {
+            if (But!=null && (grid1.CurrentRow!=null || Cchoose.SelectedItem!=null)) {
                 // The current row is the default, but a drop-down pick wins over it.
-                Item it=All[grid1.CurrentRow.Index];
+                Item it=grid1.CurrentRow!=null ? All[grid1.CurrentRow.Index] : null;
                 if (Cchoose.SelectedItem!=null) {
                     it = (Item)Cchoose.SelectedItem;
                 }
