@@ -172,6 +172,7 @@ namespace QuaneNix
         private void Itemd_TextChanged(object sender, EventArgs e)
         {
             Description.Text = "";
+            Itemd.Tag = null;
             if (Itemd.Text != "")
             {
                 Item ob = Item.GetByRef(Itemd.Text, 0);
@@ -269,7 +270,9 @@ namespace QuaneNix
                                 }
                             }
                             Grid1.Rows[i].Cells["Price"].Value = p.ToString(App.Format);
-                            p *= Double.Parse(Grid1.Rows[i].Cells["Qty"].Value.ToString());
+                            double q;
+                            Double.TryParse(Convert.ToString(Grid1.Rows[i].Cells["Qty"].Value), out q);
+                            p *= q;
                             Grid1.Rows[i].Cells["Total"].Value = p.ToString(App.Format);
                             tota += p;
                         }
@@ -311,6 +314,7 @@ namespace QuaneNix
             
             this.Cursor = Cursors.WaitCursor;
 			List<string> Query = new List<string>();
+            if (Itemd.Tag == null) { this.Cursor = Cursors.Default; return; }
             string ItemSerial = Itemd.Tag.ToString();
             string FormulaId = "0";
             if (Formula.SelectedItem != null)
@@ -319,10 +323,10 @@ namespace QuaneNix
                 FormulaId = ul.Serial;
 
             } 
-            Query.Add("delete from irow where serial=" + ItemSerial +" and formula=" + FormulaId);
+            Query.Add("delete from irow where serial=" + ItemSerial +" and ref=" + FormulaId);
 			for(int i=0;i<Grid1.Rows.Count;i++){
-				if(Grid1.Rows[i].Cells[0].Value ==null){ break; }
-				if(Grid1.Rows[i].Cells[0].Value.ToString()==""){break;}
+				if(Grid1.Rows[i].Cells[0].Value ==null){ continue; }
+				if(Grid1.Rows[i].Cells[0].Value.ToString()==""){continue;}
 
                 if (F == 0 || F == 1)
                 {

@@ -46,8 +46,8 @@ App.Rtl(this);
                     Item u = (Item)Cphase.SelectedItem;
                     Grid1.Rows[y].Cells[1].Value = u.Descx;
                     Grid1.Rows[y].Cells[0].Value = u.Serial;
-                    // The row Tag holds the line serial that Save writes to the line column; rows
-                    // without a Tag end the save loop.
+                    // The row Tag holds the line serial that Save writes to the line column; Save
+                    // skips rows without a Tag.
                     Grid1.Rows[y].Tag = u.Ref;
                 }
             }
@@ -177,11 +177,11 @@ App.Rtl(this);
                 // for another line under the same formula are removed as well.
                 t.Add("delete from iphase where serial=" +  u + " and ref=" + o);
                 for (int i = 0; i < Grid1.Rows.Count; i++) {
-                    // The first row with no Tag or an empty code ends the list, including the
-                    // grid's blank new row; rows after a gap are dropped.
-                    if (Grid1.Rows[i].Tag == null) break;
-                    if (Grid1.Rows[i].Cells[0].Value == null) break;
-                    if (Grid1.Rows[i].Cells[0].Value.ToString() == "") break;
+                    // Rows with no Tag or an empty code are skipped, including the grid's blank
+                    // new row; the rows after them are still saved.
+                    if (Grid1.Rows[i].Tag == null) continue;
+                    if (Grid1.Rows[i].Cells[0].Value == null) continue;
+                    if (Grid1.Rows[i].Cells[0].Value.ToString() == "") continue;
                     // A blank time or cost is saved as 1.
                     if (Grid1.Rows[i].Cells[2].Value == null) Grid1.Rows[i].Cells[2].Value = "1";
                     if (Grid1.Rows[i].Cells[2].Value.ToString() == "") Grid1.Rows[i].Cells[2].Value = "1";
