@@ -85,6 +85,9 @@ App.Rtl(this);
 
 
 
+        // Line filter used by the last GetRec, so Save replaces only the steps that were shown.
+        string shownLine = "";
+
         void Clear() {
             Description.Text = "";
             Grid1.Rows.Clear(); Itemd.Tag = null;
@@ -146,6 +149,7 @@ App.Rtl(this);
                 Item g = (Item)Cprod.SelectedItem;
                 l = " and line=" + g.Serial;
             }
+            shownLine = l;
             List<List<string>> t = DataAccess.ExecQuary("select serx,descx,time,cost,line from iphase where serial="
     + Itemd.Tag.ToString() + n + l + " order by row",
                     App.DataName);
@@ -173,9 +177,9 @@ App.Rtl(this);
                 }
                 string p = "0";
                 bool valid = true;
-                // The delete covers the product and formula pair across all lines, so steps saved
-                // for another line under the same formula are removed as well.
-                t.Add("delete from iphase where serial=" +  u + " and ref=" + o);
+                // The delete covers the product and formula pair, limited to the line the grid was
+                // loaded for, so steps saved for other lines are kept.
+                t.Add("delete from iphase where serial=" +  u + " and ref=" + o + shownLine);
                 for (int i = 0; i < Grid1.Rows.Count; i++) {
                     // Rows with no Tag or an empty code are skipped, including the grid's blank
                     // new row; the rows after them are still saved.
@@ -289,9 +293,12 @@ App.Rtl(this);
             Clear();
             if (listBox1.SelectedItem != null) {
                 Item b = (Item)listBox1.SelectedItem;
-                Itemd.Text = b.Ref;
+                if (Itemd.Text == b.Ref) Itemd_TextChanged(Itemd, System.EventArgs.Empty);
+                else Itemd.Text = b.Ref;
+                if (Itemd.Tag != null) {
         loadformula();
         GetRec();
+                }
             }
         }
 	} }
