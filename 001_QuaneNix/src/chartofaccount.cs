@@ -590,8 +590,8 @@ namespace QuaneNix
             if (serial == "" || serial == "0")
             {
                 string str = "insert into acc(serial,code,descx,[year],atype,[type],curr,ref) values(" + Grid1.CurrentRow.Tag.ToString() + ",'"
-                    + Grid1.CurrentRow.Cells[0].Value.ToString().Replace("'", "''") + "','"
-                    + Esc(Grid1.CurrentRow.Cells[1].Value.ToString()) + "',0,0,0,0,'')";
+                    + Esc(DataAccess.ExecVal("select code from enterprise where serial=" + Grid1.CurrentRow.Tag.ToString(), App.DataName)) + "','"
+                    + Esc(Grid1.CurrentRow.Cells[0].Value.ToString()) + "',0,0,0,0,'')";
                 DataAccess.Exec(str, App.DataName);
             }
             // The decision compares the cell text, not the database, so the cell and acc.year must
@@ -936,6 +936,8 @@ namespace QuaneNix
         /// </summary>
         private void btrans_Click(object sender, EventArgs e)
         {
+            int yr;
+            if (!int.TryParse(Cyear.Text, out yr)) return;
             this.Cursor = Cursors.WaitCursor;
             Monitor m = new Monitor();
             m.Show();
