@@ -69,7 +69,7 @@ namespace QuaneNix
         private void gride(object sender, DataGridViewCellEventArgs e)
         {
             if (DataBase.AfterNewRow(Grid1, e, gride)) return;
-            if (e.ColumnIndex == 6)
+            if (Type == 2 && e.ColumnIndex == 3)
             {
 
                 if (Grid1.CurrentCell.Value != null)
@@ -247,6 +247,9 @@ namespace QuaneNix
             string Serial = "";
             for (int i = 0; i < Grid1.Rows.Count - 1; i++)
             {
+                Grid1.Rows[i].DefaultCellStyle.BackColor = Color.Empty;
+                Grid1.Rows[i].Cells[0].Style.BackColor = Color.Empty;
+                Grid1.Rows[i].Cells[1].Style.BackColor = Color.Empty;
                 if (Grid1.Rows[i].Cells[1].Value != null)
                 {
                     Grid1.Rows[i].Cells[1].Value = Grid1.Rows[i].Cells[1].Value.ToString().Replace("'", "^");
@@ -300,6 +303,9 @@ namespace QuaneNix
             if (Cgroup.SelectedItem == null)
             {
                 MessageBox.Show("Choose Group");
+                M.Close();
+                Cursor = Cursors.Default;
+                return;
             }
             if (CheckData())
             {
