@@ -175,7 +175,7 @@ namespace QuaneNix
                     exc.Add("delete from salaryd where serial=" + this.Serial);
                     for (int i = 0; i < Grid1.Rows.Count - 1; i++)
                     {
-                        if (Grid1.Rows[i].Cells[1].Value != null)
+                        if (Grid1.Rows[i].Cells[1].Value != null && Grid1.Rows[i].Tag != null)
                         {
                             if (Grid1.Rows[i].Cells[2].Value == null) Grid1.Rows[i].Cells[2].Value = DateTime.Now.ToShortDateString();
                             if (Grid1.Rows[i].Cells[3].Value == null) Grid1.Rows[i].Cells[3].Value = "0";
@@ -184,7 +184,7 @@ namespace QuaneNix
                             if (edate == "")
                                 Query = "insert into salaryd(serial,allow,amount,sdate,[month]) values(" + this.Serial + "," + Grid1.Rows[i].Tag.ToString() + "," + SqlNumber(Grid1.Rows[i].Cells[1].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[2].Value.ToString()).ToString(App.DateFormat) + "'," + SqlNumber(Grid1.Rows[i].Cells[3].Value.ToString()) + ")";
                             else
-                                Query = "insert into salaryd(serial,allow,amount,sdate,[month],edate) values(" + this.Serial + "," + Grid1.Rows[i].Tag.ToString() + "," + SqlNumber(Grid1.Rows[i].Cells[1].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[2].Value.ToString()).ToString(App.DateFormat) + "'," + SqlNumber(Grid1.Rows[i].Cells[3].Value.ToString()) + ",'" + SqlText(Grid1.Rows[i].Cells[4].Value.ToString()) + "')";
+                                Query = "insert into salaryd(serial,allow,amount,sdate,[month],edate) values(" + this.Serial + "," + Grid1.Rows[i].Tag.ToString() + "," + SqlNumber(Grid1.Rows[i].Cells[1].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[2].Value.ToString()).ToString(App.DateFormat) + "'," + SqlNumber(Grid1.Rows[i].Cells[3].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[4].Value.ToString()).ToString(App.DateFormat) + "')";
                             exc.Add(Query);
                         }
                     }
@@ -193,7 +193,7 @@ namespace QuaneNix
                     exc.Add("delete from salarydd where serial=" + this.Serial);
                     for (int i = 0; i < Grid1.Rows.Count - 1; i++)
                     {
-                        if (Grid1.Rows[i].Cells[1].Value != null)
+                        if (Grid1.Rows[i].Cells[1].Value != null && Grid1.Rows[i].Tag != null)
                         {
                             if (Grid1.Rows[i].Cells[2].Value == null) Grid1.Rows[i].Cells[2].Value = DateTime.Now.ToShortDateString();
                             if (Grid1.Rows[i].Cells[3].Value == null) Grid1.Rows[i].Cells[3].Value = "0";
@@ -202,7 +202,7 @@ namespace QuaneNix
                             if (edate == "")
                                 Query = "insert into salarydd(serial,allow,amount,sdate,[month]) values(" + this.Serial + "," + Grid1.Rows[i].Tag.ToString() + "," + SqlNumber(Grid1.Rows[i].Cells[1].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[2].Value.ToString()).ToString(App.DateFormat) + "'," + SqlNumber(Grid1.Rows[i].Cells[3].Value.ToString()) + ")";
                             else
-                                Query = "insert into salarydd(serial,allow,amount,sdate,[month],edate) values(" + this.Serial + "," + Grid1.Rows[i].Tag.ToString() + "," + SqlNumber(Grid1.Rows[i].Cells[1].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[2].Value.ToString()).ToString(App.DateFormat) + "'," + SqlNumber(Grid1.Rows[i].Cells[3].Value.ToString()) + ",'" + SqlText(Grid1.Rows[i].Cells[4].Value.ToString()) + "')";
+                                Query = "insert into salarydd(serial,allow,amount,sdate,[month],edate) values(" + this.Serial + "," + Grid1.Rows[i].Tag.ToString() + "," + SqlNumber(Grid1.Rows[i].Cells[1].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[2].Value.ToString()).ToString(App.DateFormat) + "'," + SqlNumber(Grid1.Rows[i].Cells[3].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[4].Value.ToString()).ToString(App.DateFormat) + "')";
                             exc.Add(Query);
                         }
                     }
@@ -211,7 +211,7 @@ namespace QuaneNix
                     exc.Add("delete from addd where serial=" + this.Serial);
                     for (int i = 0; i < Grid1.Rows.Count - 1; i++)
                     {
-                        if (Grid1.Rows[i].Cells[1].Value != null)
+                        if (Grid1.Rows[i].Cells[1].Value != null && Grid1.Rows[i].Tag != null)
                         {
                             if (Grid1.Rows[i].Cells[2].Value == null) Grid1.Rows[i].Cells[2].Value = DateTime.Now.ToShortDateString();
                             if (Grid1.Rows[i].Cells[3].Value == null) Grid1.Rows[i].Cells[3].Value = "0";
@@ -220,7 +220,7 @@ namespace QuaneNix
                             if (edate == "")
                                 Query = "insert into addd(serial,serx,descx,amount,sdate,[month]) values(" + this.Serial + "," + Grid1.Rows[i].Tag.ToString() + ",'" + SqlText(Grid1.Rows[i].Cells[0].Value.ToString()) + "'," + SqlNumber(Grid1.Rows[i].Cells[1].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[2].Value.ToString()).ToString(App.DateFormat) + "'," + SqlNumber(Grid1.Rows[i].Cells[3].Value.ToString()) + ")";
                             else
-                                Query = "insert into addd(serial,serx,descx,amount,sdate,[month],edate) values(" + this.Serial + "," + Grid1.Rows[i].Tag.ToString() + ",'" + SqlText(Grid1.Rows[i].Cells[0].Value.ToString()) + "'," + SqlNumber(Grid1.Rows[i].Cells[1].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[2].Value.ToString()).ToString(App.DateFormat) + "'," + SqlNumber(Grid1.Rows[i].Cells[3].Value.ToString()) + ",'" + SqlText(Grid1.Rows[i].Cells[4].Value.ToString()) + "')";
+                                Query = "insert into addd(serial,serx,descx,amount,sdate,[month],edate) values(" + this.Serial + "," + Grid1.Rows[i].Tag.ToString() + ",'" + SqlText(Grid1.Rows[i].Cells[0].Value.ToString()) + "'," + SqlNumber(Grid1.Rows[i].Cells[1].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[2].Value.ToString()).ToString(App.DateFormat) + "'," + SqlNumber(Grid1.Rows[i].Cells[3].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[4].Value.ToString()).ToString(App.DateFormat) + "')";
                             exc.Add(Query);
                         }
                     }
@@ -229,7 +229,7 @@ namespace QuaneNix
                     exc.Add("delete from moved where serial=" + this.Serial);
                     for (int i = 0; i < Grid1.Rows.Count - 1; i++)
                     {
-                        if (Grid1.Rows[i].Cells[0].Value != null)
+                        if (Grid1.Rows[i].Cells[0].Value != null && Grid1.Rows[i].Tag != null)
                         {
                             if (Grid1.Rows[i].Cells[1].Value == null) Grid1.Rows[i].Cells[1].Value = DateTime.Now.ToShortDateString();
                             if (Grid1.Rows[i].Cells[2].Value == null) Grid1.Rows[i].Cells[2].Value = "0";
@@ -238,7 +238,7 @@ namespace QuaneNix
                             if (edate == "")
                                 Query = "insert into moved(serial,dep,sdate,[month]) values(" + this.Serial + "," + Grid1.Rows[i].Tag.ToString() + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[1].Value.ToString()).ToString(App.DateFormat) + "'," + SqlNumber(Grid1.Rows[i].Cells[2].Value.ToString()) + ")";
                             else
-                                Query = "insert into moved(serial,dep,sdate,[month],edate) values(" + this.Serial + "," + Grid1.Rows[i].Tag.ToString() + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[1].Value.ToString()).ToString(App.DateFormat) + "'," + SqlNumber(Grid1.Rows[i].Cells[2].Value.ToString()) + ",'" + SqlText(Grid1.Rows[i].Cells[3].Value.ToString()) + "')";
+                                Query = "insert into moved(serial,dep,sdate,[month],edate) values(" + this.Serial + "," + Grid1.Rows[i].Tag.ToString() + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[1].Value.ToString()).ToString(App.DateFormat) + "'," + SqlNumber(Grid1.Rows[i].Cells[2].Value.ToString()) + ",'" + DateTime.Parse(Grid1.Rows[i].Cells[3].Value.ToString()).ToString(App.DateFormat) + "')";
                             exc.Add(Query);
                         }
                     }
