@@ -573,14 +573,14 @@ namespace QuaneNix
                     Grid1.Rows[j].Cells[4].Value = (v - c).ToString();
                 }
 
-                // Month columns start at cell 5, after the five fixed columns; these sums are not
-                // limited to the chosen dates or year, so days from every year fall into the same
-                // month.
+                // Month columns start at cell 5, after the five fixed columns; when a year is
+                // chosen, only days from that year are counted in each month.
+                string yf = Cyear.SelectedIndex >= 0 ? " and year(date)=" + Cyear.SelectedItem.ToString() : "";
                 for (int m = 1; m <= 12; m++)
                 {
                     // Each month needs its own query, so a list of n people makes 12n of these
                     // calls on top of the two per person above.
-                    Grid1.Rows[j].Cells[m + 4].Value = DataAccess.ExecVal("select sum(days) from vac where person=" + s[i][0] + " and month(date)=" + m.ToString(), App.UserName);
+                    Grid1.Rows[j].Cells[m + 4].Value = DataAccess.ExecVal("select sum(days) from vac where person=" + s[i][0] + " and month(date)=" + m.ToString() + yf, App.UserName);
                 }
             }
         }
