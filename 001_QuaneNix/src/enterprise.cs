@@ -72,7 +72,7 @@ namespace QuaneNix
 
         public void NodeExpand(object sender, TreeViewEventArgs e)
         {
-            if (Tree1.SelectedNode != null) LoadNodes(Tree1.SelectedNode);
+            if (e.Node != null) LoadNodes(e.Node);
         }
 
         public void NodeClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -156,10 +156,14 @@ namespace QuaneNix
                         DataItem dtx = DataItem.GetBySerial(sere);
                         TreeNode nd = new TreeNode(dtx.Description);
                         nd.Tag = dtx;
-                        // Children are loaded before the new node is appended, so the later reload
-                        // does not wipe it.
-                        Tree1.SelectedNode.ExpandAll();
-                        Tree1.SelectedNode.Nodes.Add(nd);
+                        // Children are reloaded from the database, which already holds the new row,
+                        // so the new node is appended only if the reload did not bring it.
+                        TreeNode prnt = Tree1.SelectedNode;
+                        LoadNodes(prnt);
+                        TreeNode found = null;
+                        foreach (TreeNode child in prnt.Nodes)
+                            if (((DataItem)child.Tag).Serial == dtx.Serial) found = child;
+                        if (found == null) prnt.Nodes.Add(nd); else nd = found;
                         Tree1.SelectedNode = nd;
                     }
                 }
