@@ -122,9 +122,8 @@ namespace QuaneNix
 
             if (Ref != "")
             {
-                // On an edit, the old rows are deleted first so the inserts below replace them
-                // instead of duplicating them.
-                Business.DeleteExpired(SqlNum(Ref), SqlNum(Id), 1);
+                // On an edit, the old rows are deleted once all inserts below are built, so the
+                // inserts replace them instead of duplicating them.
             }
             else
             {
@@ -153,6 +152,8 @@ namespace QuaneNix
                      SqlNum(rItems[r].Price) + "," + SqlNum(rItems[r].Total) + ",'" + SqlText(Comment) + "'," + SqlNum(rItems[r].Prop) + "," + SqlNum(rItems[r].Unit) + ")";
                 Str.Add(CmdStrIJ);
             }
+
+            if (vRef == "2") Business.DeleteExpired(SqlNum(Ref), SqlNum(Id), 1);
 
             // Every insert for both lists is sent in one call.
             DataAccess.Exec(Str, App.TransName);
