@@ -75,9 +75,9 @@ namespace QuaneNix
         public Int32 HiddenSectors;
         public Int32 PartitionNumber;
         public Byte PartitionType;
-        public Boolean BootIndicator;
-        public Boolean RecognizedPartition;
-        public Boolean RewritePartition;
+        [MarshalAs(UnmanagedType.U1)] public Boolean BootIndicator;
+        [MarshalAs(UnmanagedType.U1)] public Boolean RecognizedPartition;
+        [MarshalAs(UnmanagedType.U1)] public Boolean RewritePartition;
     }
     /// <summary>
     /// Managed arrays in a sequential struct have no MarshalAs size, so this struct does not match
