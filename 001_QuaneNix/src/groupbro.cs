@@ -454,6 +454,8 @@ namespace QuaneNix
                 Data = DataAccess.ExecQuary("select ref,code,descx from itemtypes where code like '" + g + "%' order by descx", App.UserName);
                 // Row 0 of the result is skipped in every loop, so a count of 1 means no data
                 // rows.
+                List<Item> prev = CurGroups;
+                CurGroups = new List<Item>();
                 if (Data.Count > 1)
                 {
                     CurGroups = new List<Item>();
@@ -477,7 +479,7 @@ namespace QuaneNix
                 }
                 // When the opened group has nothing to show, the level is stepped back and the
                 // previous page stays drawn, so the click only updates the chosen entry.
-                if (CurGroups.Count == 0 & level > 0) level--;
+                if (CurGroups.Count == 0 & level > 0) { level--; CurGroups = prev; }
                 else DrawGroups();
             }
             else
