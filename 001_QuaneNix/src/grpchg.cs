@@ -72,9 +72,9 @@ namespace QuaneNix
                 default:
                     {
 
-                        // In this constructor Serial has not been assigned yet, so the where
-                        // clause has no value after ref=.
-                        TmpData = DataAccess.ExecQuary("select descx,code from itemtypes where ref=" + this.Serial, App.DataName);
+                        // In this constructor Serial has not been assigned yet, so there is no
+                        // record to look up.
+                        TmpData = this.Serial == null ? null : DataAccess.ExecQuary("select descx,code from itemtypes where ref=" + this.Serial, App.DataName);
                         DataBase.SetComboSelection(Cacc, this.Serial);
                         Grp.Tag = "0";
                         // This is the Arabic label, used unless App.Lang is 1, in which case the
@@ -88,7 +88,7 @@ namespace QuaneNix
                         // parent is the code minus its last 4. For example, "00020003" gives
                         // parent "0002". A code of 4 characters or fewer keeps the top-level label
                         // with Tag "0".
-                        if (TmpData[1][1].Length > 4)
+                        if (TmpData != null && TmpData[1][1].Length > 4)
                         {
                             string pid = TmpData[1][1].Substring(0, TmpData[1][1].Length - 4);
                             Grp.Text = DataAccess.ExecVal("select descx from itemtypes where code='" + SqlText(pid) + "'", App.DataName);
@@ -121,7 +121,6 @@ namespace QuaneNix
             Type = type;
             // This reads row 1 without checking it, so a serial with no matching row throws here.
             List<List<string>> TmpData = DataAccess.ExecQuary("select descx,pid from enterprise where serial=" + this.Serial, App.DataName);
-            DataBase.SetComboSelection(Cacc, this.Serial);
             Grp.Text = DataAccess.ExecVal("select descx from enterprise where code='" + SqlText(TmpData[1][1]) + "'", App.DataName);
             Grp.Tag = TmpData[1][1];
             switch (type)
@@ -142,11 +141,13 @@ namespace QuaneNix
                     {
                         // Here every row whose code starts with the given prefix fills both lists,
                         // so a record can be chosen as its own target group.
-                        TmpData = DataAccess.ExecQuary("select code,descx from enterprise where code like '00010009%' order by ref", App.DataName);
+                        TmpData = DataAccess.ExecQuary("select code,descx,pid,serial from enterprise where code like '00010009%' order by ref", App.DataName);
                         for (int ix = 1; ix < TmpData.Count; ix++)
                         {
                             DataItem item = new DataItem();
                             item.Code = TmpData[ix][0];
+                            item.Pid = TmpData[ix][2];
+                            item.Serial = TmpData[ix][3];
                             item.Description = TmpData[ix][1];
                             Cgroup.Items.Add(item);
                             Cacc.Items.Add(item);
@@ -193,6 +194,7 @@ namespace QuaneNix
                         break;
                     }
             }
+            DataBase.SetComboSelection(Cacc, this.Serial);
         }
 
         /// <summary>
