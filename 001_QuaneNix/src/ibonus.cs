@@ -111,6 +111,8 @@ namespace QuaneNix
 
         private void Save_Click(object sender, EventArgs e)
         {
+            if (Itemd.Tag == null)
+                return;
             Cursor = Cursors.WaitCursor;
             List<string> sql = new List<string>();
             // Saving replaces the item's tiers wholesale: the delete goes first in the same batch,
