@@ -60,7 +60,7 @@ namespace QuaneNix
 
         {
 
-            if (Grid1.CurrentRow.Tag != null)
+            if (Grid1.CurrentRow != null && Grid1.CurrentRow.Tag != null)
             {
                 Ibal.Text = Item.GetBal(Grid1.CurrentRow.Tag.ToString(),DataBase.GetComboSelection(Store));
                 Balp.Visible = true;
@@ -298,7 +298,7 @@ namespace QuaneNix
                 det.Item = Grid1.Rows[i].Tag.ToString();
                 det.Descx = Grid1.Rows[i].Cells[1].Value.ToString();
                 det.Qty = Grid1.Rows[i].Cells[2].Value.ToString();
-                if(App.UseProp==1)
+                if(App.UseProp==1 && Grid1.Rows[i].Cells[3].Tag != null)
                    det.Prop = Grid1.Rows[i].Cells[3].Tag.ToString();
                 
                 trans.Items.Add(det);
