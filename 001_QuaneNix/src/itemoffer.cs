@@ -126,6 +126,7 @@ namespace QuaneNix
             this.Cursor = Cursors.WaitCursor;
             List<string> ls = new List<string>();
 
+            if (Itemd.Tag == null) { this.Cursor = Cursors.Default; return; }
             string sr = Itemd.Tag.ToString();
             // The item's existing lines are deleted first and the whole grid is inserted again, so
             // the stored set always mirrors the grid. Both go to Exec as one list.
