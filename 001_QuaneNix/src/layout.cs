@@ -341,6 +341,13 @@ namespace QuaneNix
         {
             // The area is fully rebuilt on every call, including each timer tick and after table
             // management closes. Shapes that have not been saved are discarded.
+            while (All.Controls.Count > 0)
+            {
+                Control c = All.Controls[0];
+                Image img = c.BackgroundImage;
+                c.Dispose();
+                if (img != null) img.Dispose();
+            }
             All.Controls.Clear();
             List<List<string>> QView = DataAccess.ExecQuary("select xcor,ycor,width,height,typed,ref,flag,packs from layout where secd=" + Secd + " and id=" + Id, App.DataName);
             // Row 0 is skipped because ExecQuary's result starts with a header row. The column
