@@ -204,11 +204,12 @@ namespace QuaneNix
                 Grid1.Rows[i].Cells[0].Value = r[g][1]; Grid1.Rows[i].Cells[1].Value = r[g][2]; Grid1.Rows[i].Cells[2].Value = r[g][3];
                 for (int h = 3; h < Grid1.ColumnCount; h++)
                 {
-                    List<List<string>> r0 = DataAccess.ExecQuary("select price,done from offersuppd where id=" + t.Serial + " and ref=" + t.Descx + " and item=" + r[g][0] + " and supp=" + Grid1.Columns[h].Tag.ToString(), App.TransName);
+                    List<List<string>> r0 = DataAccess.ExecQuary("select price,done,ordref from offersuppd where id=" + t.Serial + " and ref=" + t.Descx + " and item=" + r[g][0] + " and supp=" + Grid1.Columns[h].Tag.ToString(), App.TransName);
                     if (r0.Count > 1)
                     {
                         Grid1.Rows[i].Cells[h].Value = r0[1][0];
                         if (r0[1][1] == "1") Grid1.Rows[i].Cells[h].Style.BackColor = Color.LightGreen;
+                        if (r0[1][2] != "") Grid1.Rows[i].Cells[h].Tag = r0[1][2];
                     }
                 }
             }
@@ -219,6 +220,7 @@ namespace QuaneNix
         {
             Cursor = Cursors.WaitCursor;
             Item t = (Item)Cref.SelectedItem;
+            if (t == null) { Cursor = Cursors.Default; return; }
             List<string> r = new List<string>();
             r.Add("delete from offersuppd where id=" + t.Serial + " and ref=" + t.Descx);
             for (int i = 0; i < Grid1.Rows.Count; i++)
@@ -233,7 +235,7 @@ namespace QuaneNix
                     if (Grid1.Rows[i].Cells[2].Value == null || !decimal.TryParse(Grid1.Rows[i].Cells[2].Value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out qty)) qty = 0;
                     string s = "insert into offersuppd(id,ref,item,supp,price,qty,done,ordref) values(" + t.Serial + "," + t.Descx + "," +
                         Grid1.Rows[i].Tag.ToString() + "," + Grid1.Columns[j].Tag.ToString() + "," + price.ToString(CultureInfo.InvariantCulture)
-                        + "," + qty.ToString(CultureInfo.InvariantCulture) + ",0,0)";
+                        + "," + qty.ToString(CultureInfo.InvariantCulture) + "," + (Grid1.Rows[i].Cells[j].Style.BackColor == Color.LightGreen ? "1" : "0") + "," + (Grid1.Rows[i].Cells[j].Tag ?? "0") + ")";
                     r.Add(s);
                 }
             }
@@ -243,7 +245,7 @@ namespace QuaneNix
 
         void gridclick(object sender, System.EventArgs e)
         {
-            if (Grid1.CurrentCell.ColumnIndex > 2 & Cref.SelectedIndex != -1)
+            if (Grid1.CurrentCell != null && Grid1.CurrentCell.ColumnIndex > 2 & Cref.SelectedIndex != -1)
             {
                 if (Grid1.CurrentCell.Value != null)
                 {

@@ -132,5 +132,25 @@ namespace Simple12.Tests
             Assert.Equal("6", MenuUi.F<DataGridView>(order, "Grid1").Rows[0].Cells["qty"].Value.ToString());
             order.Close();
         }
+
+        [Fact]
+        public void SavingTheFilledOffersAgainKeepsTheChosenAndOrderedPrices()
+        {
+            string supp = MenuUi.Record("4", "OSF-S", "fill again supplier");
+            string item = MenuUi.Item("OSF-I1", "fill again item", null);
+            DataAccess.Exec("insert into offerreq(id,ref,edate,person,comment) values(0,9431,'" + DateTime.Today.ToString(App.DateFormat) + "',0,'')", T);
+            DataAccess.Exec("insert into offerreqs(id,ref,supp,descx) values(0,9431," + supp + ",'fill again supplier')", T);
+            DataAccess.Exec("insert into offerreqd(id,ref,rid,rref,item,iref,descx,qty) values(0,9431,0,0," + item + ",'OSF-I1','fill again item',2)", T);
+            // the price was chosen (done) and a purchase order was made from it (ordref)
+            DataAccess.Exec("insert into offersuppd(id,ref,item,supp,price,qty,done,ordref) values(0,9431," + item + "," + supp + ",7,2,1,55)", T);
+
+            Form fill = MenuUi.Open("0221026003");
+            ComboBox refs = MenuUi.F<ComboBox>(fill, "Cref");
+            refs.SelectedItem = refs.Items.Cast<Item>().Single(r => r.Descx == "9431");
+            MenuUi.Click(fill, "Save");
+            fill.Close();
+            Assert.Equal("1", DataAccess.ExecVal("select done from offersuppd where ref=9431 and supp=" + supp, T));
+            Assert.Equal("55", DataAccess.ExecVal("select ordref from offersuppd where ref=9431 and supp=" + supp, T));
+        }
     }
 }
