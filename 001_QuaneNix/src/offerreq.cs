@@ -507,6 +507,7 @@ namespace QuaneNix
             Reference.Text = "";
             Cperson.SelectedIndex = -1;
             Cperson.Text = "";
+            if (!Cperson.Enabled) DataBase.SetComboSelection(Cperson, App.CurUser.Serial);
             Edate.Value = DateTime.Now;
             Comment.Text = "";
             Grid1.Rows.Clear();
@@ -564,7 +565,7 @@ namespace QuaneNix
             {
                 string ss = "insert into offerreqd(id,ref,rid,rref,item,iref,descx,qty) values(" +
                     Id + "," + Reference.Text + "," + Grid1.Rows[i].Tag.ToString() + "," + Grid1.Rows[i].Cells[0].Value.ToString() +
-                    "," + Grid1.Rows[i].Cells[1].Tag.ToString() + ",'" + Quote(Grid1.Rows[i].Cells[1].Value.ToString()) + "','" + Quote(Grid1.Rows[i].Cells[2].Value.ToString()) +
+                    "," + Grid1.Rows[i].Cells[1].Tag.ToString() + ",'" + Quote(Convert.ToString(Grid1.Rows[i].Cells[1].Value)) + "','" + Quote(Convert.ToString(Grid1.Rows[i].Cells[2].Value)) +
                      "'," + Grid1.Rows[i].Cells[3].Value.ToString() + ")";
                 strs.Add(ss);
                 ss = "update itemreqd set dref="+Reference.Text+" where item="+ Grid1.Rows[i].Cells[1].Tag.ToString() + " and ref="
