@@ -65,13 +65,13 @@ namespace QuaneNix
 			this.InitializeComponent();
 			App.Rtl(this);
 			this.ShapGrid();
-			// Preloaded items get quantity 1, and cell 0 holds Items[i].Qty, while GridEdit treats
-			// column 0 as an item reference.
+			// Preloaded items get quantity 1, and cell 0 holds Items[i].Ref, which GridEdit treats
+			// as an item reference.
 			for (int i = 0; i < Items.Count; i++)
 			{
 				int row = this.Grid1.Rows.Add();
 				this.Grid1.Rows[row].Tag = Items[i].Serial;
-				this.Grid1.Rows[row].Cells[0].Value = Items[i].Qty;
+				this.Grid1.Rows[row].Cells[0].Value = Items[i].Ref;
 				this.Grid1.Rows[row].Cells[1].Value = Items[i].Descx;
 				this.Grid1.Rows[row].Cells[2].Value = Item.GetPrice(Items[i], type);
 				this.Grid1.Rows[row].Cells[3].Value = "1";
@@ -442,12 +442,16 @@ namespace QuaneNix
 			// and no recalculation happens.
 			if (this.Disc.Text != "" && this.Stotal.Text != "")
 			{
-				double discount = double.Parse(this.Disc.Text);
-				// A value below 1 is read as a fraction of the subtotal and replaced by the
+				double discount;
+				if (!double.TryParse(this.Disc.Text, out discount))
+				{
+					return;
+				}
+				// A value above 0 and below 1 is read as a fraction of the subtotal and replaced by the
 				// amount. With subtotal 200 and entry 0.1, the box becomes 20. Setting Text fires
 				// this handler again; the new value is 1 or more unless the subtotal is tiny, so
 				// the recursion usually stops after one pass.
-				if (discount < 1.0)
+				if (discount > 0.0 && discount < 1.0)
 				{
 					this.Disc.Text = (discount * double.Parse(this.Stotal.Text)).ToString(App.Format);
 				}
@@ -459,11 +463,15 @@ namespace QuaneNix
 		{
 			if (this.Stax.Text != "" && this.Stotal.Text != "")
 			{
-				double tax = double.Parse(this.Stax.Text);
-				// A value below 1 is a rate on the subtotal after discount. With subtotal 200,
+				double tax;
+				if (!double.TryParse(this.Stax.Text, out tax))
+				{
+					return;
+				}
+				// A value above 0 and below 1 is a rate on the subtotal after discount. With subtotal 200,
 				// discount 20 and entry 0.05, the tax becomes 9. Disc must already hold an amount,
 				// not a fraction.
-				if (tax < 1.0)
+				if (tax > 0.0 && tax < 1.0)
 				{
 					double discount = 0.0;
 					if (this.Disc.Text != "")
