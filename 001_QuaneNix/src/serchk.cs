@@ -112,6 +112,7 @@ namespace QuaneNix {
         }
 
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e) {
+            if (listBox1.SelectedIndex < 0) return;
             Serial.Text = listBox1.Text;
             DoChk();
         }
