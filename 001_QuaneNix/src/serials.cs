@@ -590,7 +590,7 @@ namespace QuaneNix
                                 }
                                 else
                                 {
-                                        if (CheckSerials())
+                                        if (Edate.Text != "" && CheckSerials())
                                         {
                                                 
                                                 string rf = Invoices.Text;
