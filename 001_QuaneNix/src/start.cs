@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 
 namespace QuaneNix
 {
@@ -59,7 +60,7 @@ namespace QuaneNix
                 i.ShowDialog();
                 for (int loop = 0; loop < grid1.Rows.Count; loop++)
                 {
-                    if (grid1.Rows[loop].Cells[0].Value.ToString() == a.Text)
+                    if (grid1.Rows[loop].Cells[0].Value != null && grid1.Rows[loop].Cells[0].Value.ToString() == a.Text)
                     {
                         grid1.FirstDisplayedScrollingRowIndex = loop;
                         break;
@@ -75,7 +76,7 @@ namespace QuaneNix
         void gridclick(object sender, EventArgs e)
         {
 
-            if (grid1.CurrentRow.Tag != null)
+            if (grid1.CurrentRow != null && grid1.CurrentRow.Tag != null)
             {
                 if (Ctype.SelectedItem != null)
                 {
@@ -603,13 +604,12 @@ namespace QuaneNix
             List<string> E = new List<string>();
             this.Cursor = Cursors.WaitCursor;
             DataItem Itm = (DataItem) Ctype.SelectedItem;
-            if (LoadFlag == 1)
-                DataAccess.Exec("delete from bal where typed=" + int.Parse(Itm.Type),
-                                App.TransName);
-
-
             string Store="0";
             if (Cstore.SelectedIndex != -1) Store = DataBase.GetComboSelection(Cstore);
+            if (LoadFlag == 1)
+                DataAccess.Exec("delete from bal where typed=" + int.Parse(Itm.Type) + (Itm.Type == "02" ? " and store=" + Store : ""),
+                                App.TransName);
+
 
             for (int loop = 0; loop < grid1.Rows.Count; loop++)
             {
@@ -635,10 +635,12 @@ namespace QuaneNix
                         }
                         double Num;
                         if (!double.TryParse(Qty, out Num)) Qty = "0";
+                        else Qty = Num.ToString(CultureInfo.InvariantCulture);
                         if (!double.TryParse(Pri, out Num)) Pri = "0";
+                        else Pri = Num.ToString(CultureInfo.InvariantCulture);
                         try
                         {
-                            Bal = (double.Parse(Qty)*double.Parse(Pri)).ToString(App.Format);
+                            Bal = (double.Parse(Qty, CultureInfo.InvariantCulture)*double.Parse(Pri, CultureInfo.InvariantCulture)).ToString(App.Format, CultureInfo.InvariantCulture);
                             if (Bal == "") Bal = "0";
 
                         }
@@ -708,6 +710,7 @@ namespace QuaneNix
                         }
                         double Num;
                         if (!double.TryParse(Bal, out Num)) Bal = "0";
+                        else Bal = Num.ToString(CultureInfo.InvariantCulture);
 
                         if (grid1.Rows[loop].Cells[2].Tag != null)
                         {
@@ -979,7 +982,7 @@ namespace QuaneNix
                         }
                         double x = Sum/Qty;
 
-                        DataAccess.Exec(
+                        if (Qty != 0) DataAccess.Exec(
                             "update bal set sprice=" + x.ToString(App.Format) + " where serial=" + MyRs[loop][0], App.TransName);
                         Mnt.label1.Text = loop + "/" + MyRs.Count;
                         Application.DoEvents();

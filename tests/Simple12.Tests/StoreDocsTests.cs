@@ -149,6 +149,27 @@ namespace Simple12.Tests
             back.GetTrans(sale.Ref, sale.Id);
             Assert.Equal(new[] { "30", "2" }, new[] { back.Amount, back.Items[0].Qty });
         }
+
+        [Fact]
+        public void SavingLoadedOpeningBalancesOfOneStoreKeepsTheOtherStores()
+        {
+            string group = MenuUi.Group("2", "store docs two stores items");
+            string a = MenuUi.Record("1", "SDL-A", "opening store a"), b = MenuUi.Record("1", "SDL-B", "opening store b");
+            string item = MenuUi.Item("SDL-I1", "opening two stores item", group);
+            foreach (string store in new[] { b, a })
+            {
+                Form f = MenuUi.Open("0104022001");
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cstore"), store);
+                ComboBox groups = MenuUi.F<ComboBox>(f, "Cgroup");
+                groups.SelectedItem = groups.Items.Cast<Item>().First(g => g.Ref == group);
+                // the balances were loaded from last year (button1), so the save replaces them
+                if (store == a) f.GetType().GetField("LoadFlag", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, 1);
+                MenuUi.F<DataGridView>(f, "grid1").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Tag == item).Cells[2].Value = store == b ? "4" : "6";
+                MenuUi.Click(f, "Save");
+                f.Close();
+            }
+            Assert.Equal(new[] { "6", "4" }, new[] { Item.GetBal(item, a), Item.GetBal(item, b) });
+        }
     }
 
     // Drives the screens as the program opens and uses them.
