@@ -480,7 +480,7 @@ namespace QuaneNix
         {
             // Clearing is allowed only when the grid built at open listed no orders for this
             // table.
-            if (Grid1.Rows.Count == 0)
+            if (Grid1.Rows.Count == 0 || Grid1.Rows[0].IsNewRow)
             {
                 DataAccess.Exec("update layout set flag=0,packs=0 where ref='" + Quote(Pic.Controls[0].Text) + "'", App.DataName);
                 this.Close();
@@ -530,10 +530,10 @@ namespace QuaneNix
 
         private void button2_Click(object sender, EventArgs e)
         {
-            // The merge runs only when Wind.Assert() returns true. Unlike a move, it does not
+            // The merge runs only when a target table is given and Wind.Assert() returns true. Unlike a move, it does not
             // check whether the target already has orders, so both tables' orders end up under
             // Table.Text.
-            if (Wind.Assert())
+            if (Table.Text != "" && Wind.Assert())
             {
                 if (Reference.Text == "")
                     Reference.Text = "1";
