@@ -54,7 +54,7 @@ namespace QuaneNix
             {
                 n = Grid1.Rows.Add();
                 Grid1.Rows[n].Tag =Items[i].Serial ;
-                Grid1.Rows[n].Cells[0].Value = Items[i].Qty;
+                Grid1.Rows[n].Cells[0].Value = Items[i].Ref;
                 Grid1.Rows[n].Cells["descx"].Value = Items[i].Descx;
                 Grid1.Rows[n].Cells["qty"].Value = "1";
             }
@@ -126,10 +126,11 @@ namespace QuaneNix
                 if (Grid1.CurrentCell.Value != null)
                 {
                     string code = Grid1.CurrentCell.Value.ToString();
-                    if (App.UseProp == 1 & code.Length > 5)
+                    int pv;
+                    if (App.UseProp == 1 & code.Length > 5 && int.TryParse(code.Substring(0, 3), out pv))
                     {
                         string p = code.Substring(0, 3);
-                        p = int.Parse(p).ToString();
+                        p = pv.ToString();
                         code = code.Substring(3);
                         DataBase.SetComboSelection(Cprop, p);
                         Item pitem = (Item)Cprop.SelectedItem;
@@ -331,7 +332,7 @@ namespace QuaneNix
         }
         private void Last_Click(object sender, EventArgs e)
         {
-            Cref.SelectedIndex = 0;
+            if (Cref.Items.Count > 0) Cref.SelectedIndex = 0;
         }
         private void Next_Click(object sender, EventArgs e)
         {
