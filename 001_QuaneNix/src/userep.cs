@@ -7,6 +7,8 @@ namespace QuaneNix
 {
     public partial class userep : Form
     {
+        private int goRun = 0;
+
         public userep()
         {
             InitializeComponent();
@@ -79,6 +81,7 @@ namespace QuaneNix
         private void Go_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
+            int run = ++goRun;
             // Cleared before querying so a failed or empty query leaves no rows from the previous
             // run.
             Grid1.Rows.Clear();
@@ -111,9 +114,9 @@ namespace QuaneNix
                 if (Coper.SelectedIndex != -1 && (Coper.SelectedIndex + 1).ToString() != li[i][2])
                 {
                     // Keeps the window responsive during long loops. Clicks can be handled
-                    // mid-loop, including another Go that clears the grid while rows are being
-                    // added.
+                    // mid-loop; another Go clears and refills the grid, and this run then stops.
                     System.Windows.Forms.Application.DoEvents();
+                    if (run != goRun) return;
                     continue;
                 }
                 int row = Grid1.Rows.Add();
@@ -185,6 +188,7 @@ namespace QuaneNix
                 Grid1.Rows[row].Cells[5].Value = str;
                 Grid1.Rows[row].Cells[6].Value = li[i][8];
                 System.Windows.Forms.Application.DoEvents();
+                if (run != goRun) return;
             }
             this.Cursor = Cursors.Default;
         }
