@@ -85,9 +85,9 @@ namespace QuaneNix
             if (Data.Count > 1) ShowDrc();
             // Invoices fall due on date plus credit, so an invoice dated on the first of a month
             // with credit 30 falls due thirty days later, not on its own date.
-            Data = DataAccess.ExecQuary("select ref,amount,payee,date from sinv where date+credit=" + App.PrepDate(Date), App.TransName);
+            Data = DataAccess.ExecQuary("select ref,amount,payee,date from sinv where credit>0 and date+credit=" + App.PrepDate(Date), App.TransName);
             if (Data.Count > 1) ShowDsi();
-            Data = DataAccess.ExecQuary("select ref,amount,payee,date from pinv where date+credit=" + App.PrepDate(Date), App.TransName);
+            Data = DataAccess.ExecQuary("select ref,amount,payee,date from pinv where credit>0 and date+credit=" + App.PrepDate(Date), App.TransName);
             if (Data.Count > 1) ShowDpi();
         }
 
