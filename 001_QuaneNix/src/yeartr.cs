@@ -353,6 +353,10 @@ namespace QuaneNix
 						// An empty expense becomes 0 so the numeric column gets a value.
 						list[i][10] = "0";
 					}
+					if (list[i][11] == "")
+					{
+						list[i][11] = "0";
+					}
 					string item = "insert into papin(ref,id,chkno,amount,[date],bank,bdesc,comment,payee,edate,curr,rate,expense,place,ret,payed,paid,[day],[month],std,serial) values(";
 					string text = DateTime.Parse(list[i][2]).ToString(App.DateFormat);
 					string text2 = DateTime.Parse(list[i][7]).ToString(App.DateFormat);
@@ -382,7 +386,7 @@ namespace QuaneNix
 						",",
 						list[i][10],
 						",",
-						list[i][1],
+						list[i][11],
 						",",
 						list[i][12],
 						",",
@@ -411,6 +415,10 @@ namespace QuaneNix
 					if (list[i][10] == "")
 					{
 						list[i][10] = "0";
+					}
+					if (list[i][11] == "")
+					{
+						list[i][11] = "0";
 					}
 					string item = "insert into papout(ref,id,chkno,amount,[date],bank,bdesc,comment,payee,edate,curr,rate,expense,place,ret,payed,paid,[day],[month],std,serial) values(";
 					string text = DateTime.Parse(list[i][2]).ToString(App.DateFormat);
@@ -441,7 +449,7 @@ namespace QuaneNix
 						",",
 						list[i][10],
 						",",
-						list[i][1],
+						list[i][11],
 						",",
 						list[i][12],
 						",",
@@ -595,7 +603,7 @@ namespace QuaneNix
 				// rows, again newest first.
 				if (num != 0.0)
 				{
-					list3 = DataAccess.ExecQuary("select batch,serial,qty,expire,store,price from batch where item=" + list2[i][0] + " order by date desc", this.Yearf.Text);
+					list3 = DataAccess.ExecQuary("select batch,serial,qty,expire,store,price from batch where item=" + list2[i][0] + " order by serial desc", this.Yearf.Text);
 					for (int j = 1; j < list3.Count; j++)
 					{
 						double num2 = double.Parse(list3[j][2]);

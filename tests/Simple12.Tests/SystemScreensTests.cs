@@ -146,5 +146,29 @@ namespace Simple12.Tests
             k.Close();
             Assert.Equal("0|1", DataAccess.ExecVal("select done from sorderd where ref=9501 and item=" + a, App.TransName) + "|" + DataAccess.ExecVal("select done from sorderd where ref=9501 and item=" + b, App.TransName));
         }
+
+        [Fact]
+        public void YearEndCarriesPendingChequesWithTheirDepositPlace()
+        {
+            string bank = MenuUi.Record("3", "SYC-B", "cheque bank"), place = MenuUi.Record("3", "SYC-P", "cheque place");
+            string client = MenuUi.Record("5", "SYC-C", "cheque client");
+            string year = App.TransName, next = (int.Parse(year) + 1).ToString();
+            DataAccess.Exec("insert into papin(id,ref,payee,amount,rate,date,edate,ret,chkno,curr,bank,place,expense,payed,paid,day,month,std) values(0,9441," + client + ",800,1,'2026-04-01 00:00:00','2026-04-01 00:00:00',0,'SYC-CHQ',1," + bank + "," + place + ",0,0,0,1,4,'2026')", year);
+            File.Copy(App.Path + "year.mdb", App.Path + next + ".mdb", true);
+            App.TransName = next;
+            try
+            {
+                App.AlterDbase();
+                Form f = MenuUi.Open("99010250");
+                MenuUi.F<Control>(f, "Yearf").Text = year;
+                MenuUi.Click(f, "Cheques");
+                f.Close();
+                Assert.Equal(place, DataAccess.ExecVal("select place from papin where chkno='SYC-CHQ'", next));
+            }
+            finally
+            {
+                App.TransName = year;
+            }
+        }
     }
 }
