@@ -69,9 +69,9 @@ namespace Simple12
             Grid1.Columns[n].Width = 70;
             n = Grid1.Columns.Add("", Dictionary.GetProgLabell("paid"));
             Grid1.Columns[n].Width = 70;
-            n = Grid1.Columns.Add("", Dictionary.GetProgLabell("age"));
-            Grid1.Columns[n].Width = 70;
             n = Grid1.Columns.Add("", Dictionary.GetProgLabell("stand"));
+            Grid1.Columns[n].Width = 70;
+            n = Grid1.Columns.Add("", Dictionary.GetProgLabell("age"));
             Grid1.Columns[n].Width = 60;
             n = Grid1.Columns.Add("", Dictionary.GetProgLabell("average"));
             Grid1.Columns[n].Width = 50;
