@@ -459,11 +459,12 @@ namespace Simple12
 			Description.Text = y.Description;
 			Serial.Text = y.Serial;
             string ss = "";
-            List<List<string>> qq = DataAccess.ExecQuary("select pid,edate,profile from enterprise where serial=" + y.Serial, App.DataName);
+            List<List<string>> qq = DataAccess.ExecQuary("select pid,edate,profile,status from enterprise where serial=" + y.Serial, App.DataName);
             if (qq.Count > 1)
             {
                 ss = qq[1][0];
             }
+            checkBox1.Checked = qq.Count > 1 && qq[1][3] == "1";
 			for (int i=0;i<Cgroup.Items.Count;i++)
 			{
 				DataItem j=(DataItem)Cgroup.Items[i];
@@ -492,10 +493,11 @@ namespace Simple12
 		private void Save_Click(object sender, System.EventArgs e)
 		{
 			this.Cursor=Cursors.WaitCursor;
-			if (Cgroup.SelectedIndex==-1) Cgroup.SelectedIndex=0;
+			if (Cgroup.SelectedIndex==-1 && Cgroup.Items.Count>0) Cgroup.SelectedIndex=0;
 			DataItem g=(DataItem)Cgroup.SelectedItem;
 			if (Serial.Text=="")
 			{
+                if (g == null) { this.Cursor = Cursors.Default; return; }
                 Serial.Text = Item.SaveNew(g.Code, Description.Text, Type, Reference.Text, "enterprise", App.DataName);
                 Reference.Text = DataAccess.ExecVal("select ref from enterprise where serial=" + Serial.Text, App.DataName);
             }
@@ -516,7 +518,7 @@ namespace Simple12
             ff.Add("delete from agentd where serial=" + Serial.Text);
             for (int i = 0; i < grid1.Rows.Count - 1; i++ )
             {
-                if (grid1.Rows[i].Cells[0].Value != null)
+                if (grid1.Rows[i].Cells[0].Value != null && grid1.Rows[i].Cells[0].Tag != null && grid1.Rows[i].Cells[1].Tag != null)
                 {
                     string ser = grid1.Rows[i].Cells[0].Tag.ToString();
                     string id = grid1.Rows[i].Cells[1].Tag.ToString();
@@ -527,6 +529,7 @@ namespace Simple12
                     string sprice;
                     if (!TryFormatPrice(grid1.Rows[i].Cells[2].Value, out pprice) || !TryFormatPrice(grid1.Rows[i].Cells[3].Value, out sprice))
                     {
+                        MessageBox.Show("Invalid price in row " + (i + 1));
                         return;
                     }
                     string insstr = "insert into agentd(serial,service,id,descx,pprice,sprice) values(" + Serial.Text + "," + ser + "," + id + ",'"
