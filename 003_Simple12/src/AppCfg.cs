@@ -209,10 +209,11 @@ namespace Simple12
                 }
                 Tree2.Nodes.Add(m);
             }
-            // Recalculating from the first child of each top node fills in every parent label and
-            // the grand totals. This assumes every app and back-office module has at least one
-            // child.
-            for (int i = 0; i < Tree1.Nodes.Count; i++) CalcNode(Tree1.Nodes[i].Nodes[0]);
+            // Recalculating from every module of each app and from the first child of each
+            // back-office module fills in every parent label and the grand totals. This assumes
+            // every back-office module has at least one child.
+            for (int i = 0; i < Tree1.Nodes.Count; i++)
+                for (int j = 0; j < Tree1.Nodes[i].Nodes.Count; j++) CalcNode(Tree1.Nodes[i].Nodes[j]);
             for (int i = 0; i < Tree2.Nodes.Count; i++) CalcNode(Tree2.Nodes[i].Nodes[0]);
         }
 
