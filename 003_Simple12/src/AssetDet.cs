@@ -114,14 +114,16 @@ namespace Simple12
                     Dtax.Text = "0";
                 if (Pcode.Tag != null)
                     sp = Pcode.Tag.ToString();
+                string amount = decimal.Parse(Price.Text, NumberStyles.Number, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+                string dtax = decimal.Parse(Dtax.Text, NumberStyles.Number, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
 
                 if (Serx.Text == "")
                 {
                     // Supplier falls back to 0 when the code typed in Pcode matched no enterprise
                     // row, because Pcode_TextChanged leaves Tag null then.
                     DataAccess.Exec("insert into assetd(serial,typed,[date],amount,[desc],supp,acc,dtax) values(" + Serial
-                            + ",0,'" + Edate.Value.ToString(App.DateFormat) + "'," + Price.Text + ",'" + Quote(Description.Text) + "'," + sp
-                            + "," + DataBase.GetComboSelection(Cacc) + "," + Dtax.Text + ")", App.DataName);
+                            + ",0,'" + Edate.Value.ToString(App.DateFormat) + "'," + amount + ",'" + Quote(Description.Text) + "'," + sp
+                            + "," + DataBase.GetComboSelection(Cacc) + "," + dtax + ")", App.DataName);
                     // The new row's key is taken as the largest serx in the table, so it assumes
                     // no other insert lands between these two statements.
                     Serx.Text = DataAccess.ExecVal("select max(serx) from assetd", App.DataName);
@@ -129,8 +131,8 @@ namespace Simple12
                 else
                 {
 
-                    DataAccess.Exec("update assetd set typed=0,[date]='" + Edate.Value.ToString(App.DateFormat) + "',amount=" + Price.Text + ",[desc]='" + Quote(Description.Text) + "',supp=" + sp
-                    + ",acc=" + DataBase.GetComboSelection(Cacc) + ",dtax=" + Dtax.Text + " where serx=" + Serx.Text, App.DataName);
+                    DataAccess.Exec("update assetd set typed=0,[date]='" + Edate.Value.ToString(App.DateFormat) + "',amount=" + amount + ",[desc]='" + Quote(Description.Text) + "',supp=" + sp
+                    + ",acc=" + DataBase.GetComboSelection(Cacc) + ",dtax=" + dtax + " where serx=" + Serx.Text, App.DataName);
                 }
 
                 //update trans also
