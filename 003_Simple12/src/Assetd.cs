@@ -805,6 +805,7 @@ namespace Simple12
             asgrid.Rows.Clear();
             Cacc.SelectedIndex = -1;
             Cacc.Text = "";
+            checkBox1.Checked = false;
         }
 
         private void Save_Click(object sender, EventArgs e)
@@ -861,10 +862,11 @@ namespace Simple12
             Code.Text = il.Code;
 
             string cd = "";
-            List<List<string>> trans = QuaneNix.DataAccess.ExecQuary("select pid,edate,profile from enterprise where serial=" + il.Serial, QuaneNix.App.DataName);
+            List<List<string>> trans = QuaneNix.DataAccess.ExecQuary("select pid,edate,profile,status from enterprise where serial=" + il.Serial, QuaneNix.App.DataName);
             if (trans.Count > 1)
             {
                 cd = trans[1][0];
+                checkBox1.Checked = trans[1][3].Trim() == "1";
 
             }
             for (int i = 0; i < Cgroup.Items.Count; i++)
@@ -923,8 +925,8 @@ namespace Simple12
                     QuaneNix.DataAccess.Exec("delete from asset where serial=" + Serial.Text, QuaneNix.App.DataName);
                     if (Edate.Value.Year.ToString() == QuaneNix.App.TransName) QuaneNix.Business.ProcessPurInv(Id, Serial.Text, "0");
 
+                    Clear();
                 }
-                Clear();
                 listBox1.Items.Clear();
                 QuaneNix.DataBase.FillType(listBox1, "24");
             }
