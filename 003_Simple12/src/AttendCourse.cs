@@ -352,11 +352,20 @@ namespace Simple12
         }
         void button2_Click(object sender, EventArgs e)
         {
-            Att.Items.Clear();
             for (int i = 0; i < Abs.Items.Count; i++)
             {
                 Item sub = (Item)Abs.Items[i];
-                Att.Items.Add(sub);
+                bool found = false;
+                for (int j = 0; j < Att.Items.Count; j++)
+                {
+                    if (((Item)Att.Items[j]).Ref == sub.Ref)
+                    {
+                        found = true;
+                        break;
+                    }
+                }
+                if (!found)
+                    Att.Items.Add(sub);
             }
         }
         void button3_Click(object sender, EventArgs e)
