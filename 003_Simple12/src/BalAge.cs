@@ -239,7 +239,7 @@ namespace Simple12
         {
             // Only customer rows carry a serial in Tag, and that serial is passed to the statement
             // view.
-            if (grid1.CurrentRow.Tag != null)
+            if (grid1.CurrentRow != null && grid1.CurrentRow.Tag != null)
             {
                 var f = new ShowStat(grid1.CurrentRow.Tag.ToString());
                 f.ShowDialog();
