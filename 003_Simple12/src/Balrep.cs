@@ -356,6 +356,9 @@ namespace Simple12
                         case 2:
                             type += 2;
                             break;
+                        case 4:
+                            type += 2;
+                            break;
 
 
 
@@ -1018,7 +1021,7 @@ namespace Simple12
                     this.RepGrid.Rows[ind].Cells[0].Value = item.Ref;
                     this.RepGrid.Rows[ind].Cells[1].Value = item.Descx;
 
-                    if (dt[i][1] != "0" & dt[i][1] != "0")
+                    if (dt[i][1] != "" & dt[i][1] != "0")
                     {
                         dt[i][1] = (double.Parse(dt[i][1])).ToString(App.Format);
                     }
@@ -1103,10 +1106,10 @@ namespace Simple12
                     {
                         case 2:
                             stk = DataAccess.ExecQuary("select start,code,pid,typed,bal from bal where serial=" + dt[i][0] + " and store=" + dt[i][1] + " order by start desc", App.TransName);
-                            if (stk.Count > 2)
+                            if (stk.Count > 2 && stk[1][0] != "" && stk[1][3] != "" && stk[1][4] != "")
                             {
                                 DataAccess.Exec("delete from bal where serial=" + dt[i][0] + " and store=" + dt[i][1], App.TransName);
-                                DataAccess.Exec("insert into bal(serial,code,pid,typed,start,bal,store) values(" + dt[i][0] + ",'" + stk[1][1] + "','" + stk[1][2] + "'," + stk[1][3] + "," + stk[1][0] + "," + stk[1][4] + "," + dt[i][1] + ")", App.TransName);
+                                DataAccess.Exec("insert into bal(serial,code,pid,typed,start,bal,store) values(" + dt[i][0] + ",'" + stk[1][1].Replace("'", "''") + "','" + stk[1][2].Replace("'", "''") + "'," + stk[1][3] + "," + stk[1][0] + "," + stk[1][4] + "," + dt[i][1] + ")", App.TransName);
 
                             }
                             break;
@@ -1114,10 +1117,10 @@ namespace Simple12
                             stk = DataAccess.ExecQuary("select start,code,pid,typed,bal from bal where serial=" + dt[i][0] + " order by start desc", App.TransName);
                             if (stk.Count > 2)
                             {
-                                if (stk[1][0] != "" & stk[1][0] != "0")
+                                if (stk[1][0] != "" & stk[1][0] != "0" & stk[1][3] != "" & stk[1][4] != "")
                                 {
                                     DataAccess.Exec("delete from bal where serial=" + dt[i][0], App.TransName);
-                                    DataAccess.Exec("insert into bal(serial,code,pid,typed,start,bal,store) values(" + dt[i][0] + ",'" + stk[1][1] + "','" + stk[1][2] + "'," + stk[1][3] + "," + stk[1][0] + "," + stk[1][4] + ",0)", App.TransName);
+                                    DataAccess.Exec("insert into bal(serial,code,pid,typed,start,bal,store) values(" + dt[i][0] + ",'" + stk[1][1].Replace("'", "''") + "','" + stk[1][2].Replace("'", "''") + "'," + stk[1][3] + "," + stk[1][0] + "," + stk[1][4] + ",0)", App.TransName);
                                 }
                             }
                             break;
