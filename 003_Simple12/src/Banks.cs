@@ -389,6 +389,7 @@ namespace Simple12
                     if (Grid1.Rows[i].Tag == null)
                     {
                         DataAccess.Exec("insert into bankb(bank,ref,descx) values(" + Code.Text + "," + Ymax3.ToString() + ",'" + Grid1.Rows[i].Cells[0].Value.ToString().Replace("'", "''") + "')", App.DataName);
+                        Grid1.Rows[i].Tag = Ymax3.ToString();
                         Ymax3++;
                     }
                 }
@@ -462,6 +463,7 @@ namespace Simple12
                     // pointing at a deleted ref.
                     DataAccess.Exec("delete from bankb where bank=" + Code.Text, App.DataName);
                     Clear();
+                    LoadAll();
                 }
 
 

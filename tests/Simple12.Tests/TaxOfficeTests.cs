@@ -44,5 +44,19 @@ namespace Simple12.Tests
                 Assert.Equal(new object[] { "tax station north", "F-77", "tax activity trade" }, new[] { row.Cells[2].Value, row.Cells[3].Value, row.Cells[5].Value });
             }
         }
+
+        [Fact]
+        public void SavingABankTwiceKeepsItsNewBranchOnce()
+        {
+            using (Form f = MenuUi.Open("3303014001"))
+            {
+                MenuUi.F<TextBox>(f, "Descx").Text = "twice saved bank";
+                DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
+                g.Rows[g.Rows.Add()].Cells[0].Value = "twice saved branch";
+                MenuUi.Click(f, "Save");
+                MenuUi.Click(f, "Save");
+                Assert.Equal("1", DataAccess.ExecVal("select count(*) from bankb where descx='twice saved branch'", App.DataName));
+            }
+        }
     }
 }
