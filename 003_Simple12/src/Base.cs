@@ -1829,7 +1829,7 @@ namespace Simple12
                     if (App.Simple == 0)
                         frm = new invd(4,0,"");
                     else
-                        frm = new Trans(3, "", "");
+                        frm = new Trans(4, "", "");
                     break;
                 case "06":
                     frm = new pos("", 3);
