@@ -272,13 +272,14 @@ namespace Simple12
 			if (Type==""||Type=="5")
 			{
 			 if(Pcode.Tag!=null) sc=" where payee="+Pcode.Tag.ToString();
+			 string sp=(Pcode.Tag!=null)?" and payee="+Pcode.Tag.ToString():"";
 			 R0=DataAccess.ExecQuary("select item,sum(qty) from snoted "+sc+" group by item",App.TransName);
 			 for(int j=1;j<R0.Count;j++)
 			 {
 			  // The first query always returns a header row, so j starts at 1. sum(qty) comes back
 			  // as text and is parsed here.
 			  x=double.Parse(R0[j][1]);
-			  y=DataAccess.ExecVal("select sum(qty) from rsnoted where item="+R0[j][0],App.TransName);
+			  y=DataAccess.ExecVal("select sum(qty) from rsnoted where item="+R0[j][0]+sp,App.TransName);
 			  if (y!="") x=x-double.Parse(y);
 			  R1=DataAccess.ExecQuary("select ref,descx from enterprise where serial="+R0[j][0],App.DataName);
 			  if (R1.Count>1)
@@ -287,8 +288,8 @@ namespace Simple12
 				Grid1.Rows[i].Cells[0].Value=R1[1][0];
 				Grid1.Rows[i].Cells[1].Value=R1[1][1];
 				Grid1.Rows[i].Cells[2].Value=x.ToString(App.Format);
-				r0=DataAccess.ExecVal("select sum(qty) from sinvd where store=0 and item="+R0[j][0],App.TransName);
-				r1=DataAccess.ExecVal("select sum(qty) from rsinvd where store=0 and item="+R0[j][0],App.TransName);
+				r0=DataAccess.ExecVal("select sum(qty) from sinvd where store=0 and item="+R0[j][0]+sp,App.TransName);
+				r1=DataAccess.ExecVal("select sum(qty) from rsinvd where store=0 and item="+R0[j][0]+sp,App.TransName);
 				if (r0=="") r0="0";
 				if (r1=="") r1="0";
 				Grid1.Rows[i].Cells[3].Value=(double.Parse(r0)-double.Parse(r1)).ToString(App.Format);
@@ -307,7 +308,7 @@ namespace Simple12
 			  for(int j=1;j<R0.Count;j++)
 			  {
 			  	x=double.Parse(R0[j][1]);
-			  	y=DataAccess.ExecVal("select sum(qty) from rsnoted where payee="+R0[j][0],App.TransName);
+			  	y=DataAccess.ExecVal("select sum(qty) from rsnoted where payee="+R0[j][0]+" and item="+Pcode.Tag.ToString(),App.TransName);
 			  	if (y!="") x=x-double.Parse(y);
 			    R1=DataAccess.ExecQuary("select ref,descx from enterprise where serial="+R0[j][0],App.DataName);
 			    if (R1.Count>1)

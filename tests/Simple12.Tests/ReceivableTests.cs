@@ -39,5 +39,21 @@ namespace Simple12.Tests
                 });
             }
         }
+
+        [Fact]
+        public void HonestyReportOfAClientCountsOnlyThatClientsReturns()
+        {
+            string client = MenuUi.Record("5", "HON-C1", "honest client"), other = MenuUi.Record("5", "HON-C2", "other client"), item = MenuUi.Record("2", "HON-I", "consigned item");
+            DataAccess.Exec("insert into snoted(ref,id,payee,item,qty,store) values(1,0," + client + "," + item + ",10,0)", App.TransName);
+            DataAccess.Exec("insert into rsnoted(ref,id,payee,item,qty,store) values(1,0," + other + "," + item + ",3,0)", App.TransName);
+            using (Form f = MenuUi.Open("0332036002"))
+            {
+                MenuUi.F<TextBox>(f, "Pcode").Text = "HON-C1";
+                MenuUi.Click(f, "Go");
+                DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
+                Assert.Equal(10, double.Parse(g.Rows[0].Cells[2].Value.ToString()));
+                Assert.Equal(10, double.Parse(g.Rows[0].Cells[4].Value.ToString()));
+            }
+        }
     }
 }
