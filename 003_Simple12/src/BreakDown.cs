@@ -940,7 +940,7 @@ public class BreakDown : Form
     }
     private void Delete_Click(object sender, EventArgs e)
     {
-        if (Reference.Text != "" & Wind.Assert())
+        if (Reference.Text != "" & Ccar.SelectedItem != null && Wind.Assert())
         {
             Item I = (Item)(Ccar.SelectedItem);
             string Rf = Num(Reference.Text);
