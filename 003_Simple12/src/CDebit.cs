@@ -863,7 +863,7 @@ public class Cdebit : Form
             {
                 double Discount = 0;
                 if (disc.Text != "") Discount = double.Parse(disc.Text);
-                double TotOrder = double.Parse(Total.Text) - Discount;
+                double TotOrder = double.Parse(Total.Text);
                 stax.Text = (Tax * TotOrder).ToString(App.Format);
             }
         }
@@ -1348,6 +1348,7 @@ public class Cdebit : Form
         }
         Business.Drecord(10, Reference.Text, Id,
             DataBase.GetComboSelection(Curr), Rate.Text);
+        Save.Enabled = false;
     }
     public void GetRec(string rf)
     {
@@ -1446,7 +1447,8 @@ public class Cdebit : Form
         string str = "-";
         if (Reference.Text != "" && IsNumber(Reference.Text))
         {
-            if (Wind.Assert())
+            if (Save.Enabled) GetRec(Reference.Text);
+            if (!Save.Enabled && Delete.Enabled && Wind.Assert())
             {
                 Business.DelRecord(10, Reference.Text, Id);
                 DataAccess.Exec("delete from debits where ref = " + Reference.Text + " and id=" + Id
