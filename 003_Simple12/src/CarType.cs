@@ -186,7 +186,7 @@ public partial class CarType : Form
           DataAccess.Exec("insert into brandcardets(brand,car,cardesc,spgroup,item,pno,descx,qty,price,specs) values(" +
                                cg+","+Serial.Text+",'"+Quote(Descx.Text)+"',"+Grid1.Rows[i].Cells[1].Tag.ToString()+","+Spec+",'"+Quote(pno)+"','"+Quote(Grid1.Rows[i].Cells[1].Value.ToString())+"',"+qty+","+price+",'"+Quote(Grid1.Rows[i].Cells[4].Value.ToString())+"')",App.AlDataName);
          }
-        else {DataAccess.Exec("update brandcardets set pno='"+Quote(pno)+"',descx='"+Quote(Grid1.Rows[i].Cells[1].Value.ToString())+"',qty="+qty+",price="+price+",specs='"+Quote(Grid1.Rows[i].Cells[4].Value.ToString())+"' where car="+Serial.Text+" and item="+Spec,App.AlDataName);
+        else {DataAccess.Exec("update brandcardets set brand="+cg+",cardesc='"+Quote(Descx.Text)+"',pno='"+Quote(pno)+"',descx='"+Quote(Grid1.Rows[i].Cells[1].Value.ToString())+"',qty="+qty+",price="+price+",specs='"+Quote(Grid1.Rows[i].Cells[4].Value.ToString())+"' where car="+Serial.Text+" and item="+Spec,App.AlDataName);
         }
        }
      }
