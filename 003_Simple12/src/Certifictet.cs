@@ -25,8 +25,8 @@ namespace Simple12
                 Cclient.Items.Add(r);
             }
             ShapGrid();
-            Sdate.Value = DateTime.Parse("01/01/" + DateTime.Now.Year.ToString());
-            Edate.Value = DateTime.Parse("31/12/" + DateTime.Now.Year.ToString());
+            Sdate.Value = new DateTime(DateTime.Now.Year, 1, 1);
+            Edate.Value = new DateTime(DateTime.Now.Year, 12, 31);
         }
         void ShapGrid()
         {
