@@ -122,7 +122,14 @@ namespace Simple12
             {
                 string str1 = "";
                 str1 = DataAccess.ExecVal("select chkno from checks where chkno='" + Esc(Chkno.Text) + "' and company=" + App.CurComp, App.DataName);
-                string year = int.Parse(Year.Text, NumberStyles.Integer, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+                int yearValue;
+                if (!int.TryParse(Year.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out yearValue))
+                {
+                    MessageBox.Show("Year Should Be Defined");
+                    Cursor = Cursors.Default;
+                    return;
+                }
+                string year = yearValue.ToString(CultureInfo.InvariantCulture);
                 if (str1 == "")
                 {
                     str1 = "insert into checks(chkno,bank,bankb,edate,taxs,curr,amount,ddate,tt,[year],company) values(" +
@@ -585,6 +592,8 @@ namespace Simple12
                 if (str1[i][4] == "")
                     str1[i][4] = "0";
                 string bank = DataAccess.ExecVal("select ref from banks where descx='" + Esc(str1[i][1]) + "'", App.DataName);
+                if (bank == "")
+                    continue;
                 string bankb = DataAccess.ExecVal("select ref from bankb where descx='" + Esc(str1[i][2]) + "'", App.DataName);
                 if (bankb == "")
                     bankb = "34";
@@ -609,6 +618,8 @@ namespace Simple12
             for (int i = 1; i < str1.Count; i++)
             {
                 string bank = DataAccess.ExecVal("select ref from banks where descx='" + Esc(str1[i][10]) + "'", App.DataName);
+                if (bank == "")
+                    continue;
                 string bankb = DataAccess.ExecVal("select ref from bankb where descx='" + Esc(str1[i][1]) + "'", App.DataName);
                 if (bankb == "")
                     bankb = "34";
