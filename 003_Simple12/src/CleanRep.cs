@@ -926,6 +926,7 @@ namespace Simple12
 			Status.TabIndex = 502;
 			Status.Tag = "";
 			Status.UseVisualStyleBackColor = false;
+			Status.Click += new EventHandler (Status_Click);
 
 			label12.ForeColor = Color.Navy;
 			label12.Location = new Point (7, 43);
@@ -948,6 +949,7 @@ namespace Simple12
 			Itemd.TabIndex = 500;
 			Itemd.Tag = "";
 			Itemd.UseVisualStyleBackColor = false;
+			Itemd.Click += new EventHandler (Itemd_Click);
 
 			label3.ForeColor = Color.Navy;
 			label3.Location = new Point (569, 12);
@@ -970,6 +972,7 @@ namespace Simple12
 			Service.TabIndex = 499;
 			Service.Tag = "";
 			Service.UseVisualStyleBackColor = false;
+			Service.Click += new EventHandler (Service_Click);
 
 			label6.ForeColor = Color.Navy;
 			label6.Location = new Point (292, 10);
@@ -992,6 +995,7 @@ namespace Simple12
 			User.TabIndex = 491;
 			User.Tag = "";
 			User.UseVisualStyleBackColor = false;
+			User.Click += new EventHandler (User_Click);
 
 			label2.ForeColor = Color.Navy;
 			label2.Location = new Point (7, 10);
@@ -1014,6 +1018,7 @@ namespace Simple12
 			Payee.TabIndex = 475;
 			Payee.Tag = "";
 			Payee.UseVisualStyleBackColor = false;
+			Payee.Click += new EventHandler (Payee_Click);
 
 			AutoScaleDimensions = new SizeF (6f, 13f);
 			AutoScaleMode = AutoScaleMode.Font;
