@@ -482,9 +482,8 @@ namespace Simple12
             // user with serial "99999" only, a price. Quantity resets to "1".
             if (e.ColumnIndex == 0)
             {
-                // Clearing the ref cell leaves Value null, so this ToString throws before Calc
-                // runs.
-                string rf = Grid1.CurrentCell.Value.ToString();
+                // Clearing the ref cell leaves Value null, which is read as an empty ref.
+                string rf = Convert.ToString(Grid1.CurrentCell.Value);
                 Item enter = Item.GetByRef(rf, 0);
                 Grid1.CurrentRow.Tag = enter.Serial;
                 Grid1.CurrentRow.Cells[1].Value = enter.Descx;
@@ -589,9 +588,10 @@ namespace Simple12
                 // DeleteNote so all three act on the same kind of record.
                 ItemNote wo = new ItemNote(Id,"3");
                 // Same trailing-row skip as Calc. Row Tag holds the item serial set on entry or
-                // load; a row typed without a ref edit has no Tag and throws here.
+                // load; a row typed without a ref edit has no Tag and is skipped here.
                 for (int i = 0; i < Grid1.Rows.Count - 1; i++)
                 {
+                    if (Grid1.Rows[i].Tag == null) continue;
                     TransItemDets transitemdets = new TransItemDets();
                     transitemdets.Item = Grid1.Rows[i].Tag.ToString();
                     transitemdets.Descx = Grid1.Rows[i].Cells[1].Value.ToString();
