@@ -182,7 +182,7 @@ namespace Simple12
         public EnterObj(string rf,string type)
         {
             Type = type;
-            List<List<string>> Rs = DataAccess.ExecQuary("select serial,descx from enterprise where ref='"+SqlText.Esc(rf)+"'", App.AlDataName);
+            List<List<string>> Rs = DataAccess.ExecQuary("select serial,descx from enterprise where ref='"+SqlText.Esc(rf)+"'", App.DataName);
             if (Rs.Count > 1)
             {
                 Ref = rf;
@@ -267,6 +267,7 @@ namespace Simple12
             List<List<string>> Rs = DataAccess.ExecQuary("select ref,descx,nationality,title,address,speciality,authority,phone,mobile,id,email,netser from visitors where serial=" + SqlText.Num(serial), App.AlDataName);
             if (Rs.Count > 1)
             {
+                Serial = serial;
                 Ref = Rs[1][0];
                 Descx = Rs[1][1];
                 Nationality = Rs[1][2];
