@@ -97,6 +97,7 @@ namespace Simple12
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             var xx = (Item)listBox1.SelectedItem;
+            if (xx == null) return;
             GetRec(xx.Ref);
         }
 
