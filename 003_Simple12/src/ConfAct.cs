@@ -249,7 +249,7 @@ namespace Simple12
                             // Text fires CodeChange, which refills Tag and the name box.
                             Fmoderator.Text = DataAccess.ExecVal("select ref from enterprise where serial="+lst[1][5], App.DataName);
 
-                            lst = DataAccess.ExecQuary("select duration,title,speakers from confactlect where typed=2 and serial=" + item.Serial+ " and conf=" + Conf
+                            lst = DataAccess.ExecQuary("select duration,title,speakers,visitor from confactlect where typed=2 and serial=" + item.Serial+ " and conf=" + Conf
                                 , App.AlDataName);
                             Fgrid.Rows.Clear();
 
@@ -259,6 +259,7 @@ namespace Simple12
                                 Fgrid.Rows[j].Cells[0].Value = lst[i][0];
                                 Fgrid.Rows[j].Cells[1].Value = lst[i][1];
                                 Fgrid.Rows[j].Cells[2].Value = lst[i][2];
+                                Fgrid.Rows[j].Tag = lst[i][3];
                             }
 
                         }
