@@ -73,7 +73,7 @@ namespace Simple12
                 // 1250.5.
                 string priceText = price.ToString(CultureInfo.InvariantCulture);
 
-                if (this.Descx.Tag != null) QuaneNix.DataAccess.Exec("update confitems set descx='" + descx + "',price=" + priceText + " where serial=" + Descx.Tag.ToString(), QuaneNix.App.AlDataName);
+                if (this.Descx.Tag != null) QuaneNix.DataAccess.Exec("update confitems set descx='" + descx + "',price=" + priceText + " where serx=" + Descx.Tag.ToString(), QuaneNix.App.AlDataName);
                 else QuaneNix.DataAccess.Exec("insert into confitems(descx,price) values('" + descx + "'," + priceText + ")", QuaneNix.App.AlDataName);
 
 
