@@ -106,10 +106,12 @@ namespace Simple12
         {
             Grid2.Rows.Clear(); Grid3.Rows.Clear();
             Mgrid.Rows.Clear(); Sgrid.Rows.Clear(); Ogrid.Rows.Clear();
+            Grid2.Columns.Clear(); Grid3.Columns.Clear(); Mgrid.Columns.Clear(); Sgrid.Columns.Clear(); Ogrid.Columns.Clear();
             DataBase.FillType(Ccompany, "37");
             ShowVisitor();
             Descx.KeyPress += desckey;
             List<List<string>> Serx = DataAccess.ExecQuary("select serx from confsub where conf=" + CurConf + " order by serx", App.AlDataName);
+            Cser.Items.Clear();
             for (int i = 1; i < Serx.Count; i++) Cser.Items.Add(Serx[i][0]);
             Cser.KeyPress += serkey;
             Cho1.BackgroundImage = null; Cho2.BackgroundImage = null; Cho3.BackgroundImage = null;
@@ -262,7 +264,7 @@ namespace Simple12
                 }
                 catch (Exception)
                 { }
-                Visitor = DataAccess.ExecQuary("select ctype,title from confcom where visitor=" + v, App.AlDataName);
+                Visitor = DataAccess.ExecQuary("select ctype,title from confcom where visitor=" + v + " and serial=" + CurConf, App.AlDataName);
                 if (Visitor.Count > 1)
                 {
                     if (Visitor[1][0] == "1") Comm.Text = Dictionary.GetProgLabel("managerial");
@@ -309,7 +311,7 @@ namespace Simple12
         void serkey(object sender, KeyPressEventArgs e)
         {
             long num;
-            if (Cser.Text != "" && long.TryParse(Cser.Text, out num)) { Serial = Cser.Text; ShowVisitor(); }
+            if (e.KeyChar == 13 && Cser.Text != "" && long.TryParse(Cser.Text, out num)) { Serial = Cser.Text; ShowVisitor(); }
         }
 
         private void Cser_SelectedIndexChanged(object sender, EventArgs e)
@@ -320,7 +322,7 @@ namespace Simple12
 
         private void Save_Click(object sender, EventArgs e)
         {
-            if (Camount.Text != "")
+            if (Camount.Text != "" && BarCode.Tag != null)
             {  
                 string curr = "1";if (Total.Text != Amount.Text) curr = "2";
                 SavePay(CurConf, BarCode.Tag.ToString(), DateTime.Now, Camount.Text, curr);
@@ -357,7 +359,7 @@ namespace Simple12
         void Prep(PrintReport pr)
         {
             pr.SetVal("RepHeader", "Title", Title.Text);
-            pr.SetVal("RepHeader", "Visitor", Descx.Text);
+            pr.SetVal("RepHeader", "Visitor", Head.Text);
             pr.SetVal("RepHeader", "BarCode", BarCode.Text);
             pr.SetVal("RepHeader", "Room", Room.Text);
         }
@@ -386,7 +388,8 @@ namespace Simple12
 
         private void Camount_TextChanged(object sender, EventArgs e)
         {
-            if (Camount.Text != "") Ccamount.Text = (Double.Parse(Camount.Text) * Double.Parse(CurRate)).ToString(App.Format);
+            double ca;
+            if (Camount.Text != "" && Double.TryParse(Camount.Text, out ca)) Ccamount.Text = (ca * Double.Parse(CurRate)).ToString(App.Format);
         }
 
         #region Windows Form Designer generated code
