@@ -185,6 +185,9 @@ namespace Simple12
         }
         void ShowHotels()
         {
+            Cacc.Items.Clear();
+            Creg.Items.Clear();
+            Workshops.Items.Clear();
 
             // The stay defaults to the full conference span taken from the read-only Sdate/Edate
             // pickers.
@@ -441,8 +444,8 @@ namespace Simple12
                 if (Egyptian.Checked == false)
                     Curr = " and curr=2";
 
-                // Unlike ShowHotels, this rebuilds the lists without Way and stores both fees
-                // joined with ":" in Price, a value Double.Parse in Calc cannot read.
+                // Unlike ShowHotels, this rebuilds the lists without Way; ShowHotels then reloads
+                // them for the chosen currency.
                 List<List<String>> Data = DataAccess.ExecQuary("select serx,descx,sroom,droom from confacc where serial=" + Conference+Curr, App.AlDataName);
                 Item itm;
                 for (int i = 1; i < Data.Count; i++)
@@ -461,9 +464,10 @@ namespace Simple12
                 for (int i = 1; i < Data.Count; i++)
                 {
                     itm = new Item(Data[i][0], Data[i][0], Data[i][1]);
-                    itm.Price = Data[i][2]+":"+Data[i][3];
+                    itm.Price = Egyptian.Checked ? Data[i][2] : Data[i][3];
                     Workshops.Items.Add(itm);
                 }
+                ShowHotels();
 
             }
         }
@@ -488,17 +492,19 @@ namespace Simple12
             if (!Int64.TryParse(ser, out Num))
                 return;
             // Set before any control is changed, so that the change events raised below skip
-            // reloading Slist and re-entering GetRec. It is cleared at the end; if an exception is
-            // thrown in between, the flag stays set.
+            // reloading Slist and re-entering GetRec. It is cleared at the end, also when an
+            // exception is thrown in between.
             ChkFlag = 1;
+            try
+            {
             List<List<String>> Data = DataAccess.ExecQuary("select edate,serial,descx,conf,reg,acc,atype,company,cover,arrival,departure,nights from confsub where serx=" + ser, App.AlDataName);
             if (Data.Count > 1)
             {
                 Serial.Text = ser;
                 Rdate.Value = DateTime.Parse(Data[1][0]);
-                // The visitor code is read from enterprise in App.DataName, while ShowPayee
-                // searches visitors in App.AlDataName.
-                Ref.Text = DataAccess.ExecVal("select ref from enterprise where serial=" + Data[1][1],App.DataName);
+                // The visitor code is read from visitors in App.AlDataName, the same table
+                // ShowPayee searches.
+                Ref.Text = DataAccess.ExecVal("select ref from visitors where serial=" + Data[1][1],App.AlDataName);
                 ShowPayee();
                 // The accommodation selection is cleared first so that, when no saved entry
                 // matches, the form shows no room and not the previous one.
@@ -540,7 +546,11 @@ namespace Simple12
                     }
                 }
             }
-            ChkFlag = 0;
+            }
+            finally
+            {
+                ChkFlag = 0;
+            }
         }
 
         private void Creg_SelectedIndexChanged(object sender, EventArgs e)
