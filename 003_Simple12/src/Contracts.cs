@@ -960,7 +960,7 @@ namespace Simple12
                 Qurs.Add("insert into contractDue(id,ref,descx,payee,pdesc,amount,edate,ptype,curr,rate,flag) values(" + Id+ "," + refNo + ",'" + Description.Text.Replace("'", "''") + "'," +
                          Payee.Tag.ToString() +
                        ",'" + Pdescription.Text.Replace("'", "''") + "'," + Num(Convert.ToString(Grid2.Rows[J].Cells[1].Value)) +
-                       ",'" + DateTime.Parse(Grid2.Rows[J].Cells[0].Value.ToString()).ToString(App.DateFormat) + "'," +
+                       ",'" + DateTime.Parse(Convert.ToString(Grid2.Rows[J].Cells[0].Value)).ToString(App.DateFormat) + "'," +
                         Num(Convert.ToString(Grid2.Rows[J].Cells[2].Value))+","+Num(c)+","+Num(Rt)+",0)");
             }
             for (int J = 0; J < Grid1.Rows.Count - 1; J++)
@@ -969,9 +969,9 @@ namespace Simple12
                 if (Grid1.Rows[J].Cells[1].Value != null)
                 if (Grid1.Rows[J].Cells[1].Value.ToString() != "")
                 {
-                    // A line that throws while being built is skipped silently and the rest of the
-                    // contract still saves. A Num failure here does not reach the FormatException
-                    // handler in Save_Click.
+                    // A Num failure here reaches the FormatException handler in Save_Click before
+                    // anything is deleted. A line that throws any other exception while being built
+                    // is skipped silently and the rest of the contract still saves.
                     try
                     {
                         string serial = "0";
@@ -998,6 +998,10 @@ namespace Simple12
                              Id+","+ refNo + ",'" + Date.Value.ToString(App.DateFormat) + "'," +
                            Payee.Tag.ToString() + "," + curr + "," + rate + "," +
                          Num(serial) + ",'" + x.Replace("'", "''") + "','" + y.Replace("'", "''") + "'," + Num(u) + "," + Num(v) + "," + Num(w) + "," + Num(z) + "," + Num(xe) + ")");
+                    }
+                    catch (FormatException)
+                    {
+                        throw;
                     }
                     catch (Exception)
                     {
@@ -1113,7 +1117,7 @@ namespace Simple12
                     
                     int ro = Grid1.Rows.Add();
                     if (rline[I][0] != "")
-                        Grid1.Rows[ro].Cells[0].Value = rline[I][0];
+                        Grid1.Rows[ro].Tag = rline[I][0];
 
                     Grid1.Rows[ro].Cells[0].Value = rline[I][1];
                     Grid1.Rows[ro].Cells[1].Value = rline[I][2];
