@@ -466,6 +466,8 @@ private void Save_Click(object sender, EventArgs e)
 
 {
 
+if (Grid1.Rows.Count - 1 <= 0) return;
+
 this.Cursor = Cursors.WaitCursor;
 
 // Month number is the list index plus one, so index 0 is month 1; with nothing selected this gives
