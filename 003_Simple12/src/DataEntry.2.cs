@@ -560,9 +560,9 @@ namespace Simple12
                             if (AssetGrid.Rows[i].Cells[0].Value.ToString() != "")
                             {
                                 string date = AssetGrid.Rows[i].Cells[0].Value.ToString();
-                                string amount = AssetGrid.Rows[i].Cells[1].Value.ToString();
-                                string desc = AssetGrid.Rows[i].Cells[2].Value.ToString();
-                                Qry = "insert into assetd(serial,[date],amount,desc) values(" +
+                                string amount = Convert.ToString(AssetGrid.Rows[i].Cells[1].Value);
+                                string desc = Convert.ToString(AssetGrid.Rows[i].Cells[2].Value);
+                                Qry = "insert into assetd(serial,[date],amount,[desc]) values(" +
                                     Serial.Text + ",'" + SqlText(date) + "'," + SqlNumber(amount) + ",'" + SqlText(desc) + "')";
                                 Sqlx.Add(Qry);
                             }
@@ -598,7 +598,7 @@ namespace Simple12
                         if (StoreGrid.Rows[i].Cells[0].Value.ToString() != "")
                         {
                             string lcode = StoreGrid.Rows[i].Cells[0].Value.ToString();
-                            string ldesc = StoreGrid.Rows[i].Cells[1].Value.ToString();
+                            string ldesc = Convert.ToString(StoreGrid.Rows[i].Cells[1].Value);
                             Qry = "insert into logistic(store,code,descx) values(" +
                                 Serial.Text + ",'" + SqlText(lcode) + "','" + SqlText(ldesc) + "')";
                             Sqlx.Add(Qry);
