@@ -170,7 +170,7 @@ namespace Simple12
                     {
                         byte[] imgx = null;
                         imgx = new byte[dr.GetBytes(0, 0, imgx, 0,
-                            Int32.MaxValue) - 1];
+                            Int32.MaxValue)];
                         dr.GetBytes(0, 0, imgx, 0, imgx.Length);
 
                         //update enterprise
