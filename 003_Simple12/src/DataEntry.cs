@@ -286,7 +286,8 @@ namespace Simple12
 				Item it = new Item(Ls[i][0],Ls[i][0],Ls[i][1]);
 				Prices.Items.Add(it);
 			}
-			// A second refkey handler is added here, so each key press in Ref runs refkey twice.
+			// The earlier refkey handler is removed before it is added again, so each key press in Ref runs refkey once.
+			Ref.KeyPress -= new KeyPressEventHandler(refkey);
 			Ref.KeyPress += new KeyPressEventHandler(refkey);
 			Tree1.Height = Groups.Height - Tree1.Top - 10;
 			treeView1.Height = Classes.Height - treeView1.Top - 10;
@@ -543,9 +544,9 @@ namespace Simple12
 							if (tp != "") Itype.SelectedIndex = int.Parse(tp);
 						}
 						string manuf = Ls1[1][App.GetIndex("manuf",Ls1[0])];
-	                    // manuf is concatenated directly into the SQL, so an empty value gives an
-	                    // invalid query.
-	                    List<List<string>> Ls2 = DataAccess.ExecQuary("select ref,descx from enterprise where serial=" + manuf, App.DataName);
+	                    // manuf is concatenated directly into the SQL, so an empty value skips the
+	                    // query.
+	                    List<List<string>> Ls2 = manuf == "" ? new List<List<string>>() : DataAccess.ExecQuary("select ref,descx from enterprise where serial=" + manuf, App.DataName);
 	                    if (Ls2.Count > 1)
 	                    {
 	                        Manuf.Tag = manuf;
