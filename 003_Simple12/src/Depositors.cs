@@ -408,7 +408,8 @@ namespace Simple12
                 if (App.Lang == 0)
                     str = "يجب تحديد المجموعة";
                 MessageBox.Show(str);
-                Cgroup.SelectedIndex = 0;
+                if (Cgroup.Items.Count > 0)
+                    Cgroup.SelectedIndex = 0;
                 ret = false;
             }
             else
@@ -424,10 +425,10 @@ namespace Simple12
                 else
                 {
                     string dup;
-                    if (Serial.Text == "")
+                    if (Serial.Text == "" | Ref.Text == "")
                     {
                         dup = ExecVal("select serial from enterprise where descx='" + Q(Descx.Text) + "'",  App.DataName);
-                        if (dup != "")
+                        if (dup != "" & dup != Serial.Text)
                         {
                             str = "Name Alrady Exist";
                             if (App.Lang == 0)
