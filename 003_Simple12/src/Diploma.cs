@@ -384,10 +384,9 @@ namespace Simple12
         private static string Num(string s)
         {
             double d;
-            // Num lets through only text that parses as a number in the current culture, trimmed;
-            // anything else, including null or empty, becomes "0". In a culture whose decimal mark
-            // is a comma, "12,5" passes and is written unchanged into the SQL text.
-            if (s != null && double.TryParse(s, NumberStyles.Float, CultureInfo.CurrentCulture, out d)) return s.Trim();
+            // Num lets through only text that parses as a number in the current culture, written
+            // back with a period as decimal mark; anything else, including null or empty, becomes "0".
+            if (s != null && double.TryParse(s, NumberStyles.Float, CultureInfo.CurrentCulture, out d)) return d.ToString("R", CultureInfo.InvariantCulture);
             return "0";
         }
         private void gride(object sender, DataGridViewCellEventArgs e)
@@ -587,6 +586,8 @@ namespace Simple12
                 {
                     DataAccess.Exec("delete from " + Table + " where ref=" + Num(Reference.Text), App.DataName);
                     DataAccess.Exec("delete from " + Tabled + " where ref=" + Num(Reference.Text), App.DataName);
+                    Clear();
+                    FillDiplomas();
                 }
             }
         }
