@@ -421,9 +421,10 @@ namespace  Simple12
         }
         void gridclick(object sender, EventArgs e)
         {
+        	string tag=(Grid1.CurrentRow!=null && Grid1.CurrentRow.Tag!=null)?Grid1.CurrentRow.Tag.ToString():null;
         	Clear();
-        	if(Grid1.CurrentRow!=null && Grid1.CurrentRow.Tag!=null)
-        		GetRec(Grid1.CurrentRow.Tag.ToString());
+        	if(tag!=null)
+        		GetRec(tag);
         }
         void Browse_Click(object sender, EventArgs e)
         {
