@@ -269,6 +269,7 @@ namespace Simple12
 			Refy.Text = "";
 			Edate.Text = System.DateTime.Now.ToShortDateString();
 			Description.Text = "";
+			Material.Checked = false;
 			Ctype.SelectedIndex = -1;
 			Qty.Text = "";
 			Price.Text = "";
@@ -422,7 +423,7 @@ namespace Simple12
 		{
 			double val;
 			if (double.TryParse(txt, out val))
-				return txt;
+				return val.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return "0";
 		}
 		// CheckData
