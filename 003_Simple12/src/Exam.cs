@@ -24,7 +24,7 @@ namespace Simple12
 			Min = double.Parse(min);
 			Serial = serial;
 			if(per != "") Per = double.Parse(per)/Max;
-			else Per = Max;
+			else Per = 1;
 		}
 	}
 }
