@@ -16,9 +16,10 @@ namespace Simple12 {
             for (int k = 1; k < rows.Count; k++) {
                 try {
                     double ratio = 1;
-                    if (int.Parse(rows[k][2]) > int.Parse(rows[k][3])) ratio = int.Parse(rows[k][2]) / Contain.Height;
+                    if (int.Parse(rows[k][2]) > int.Parse(rows[k][3])) ratio = double.Parse(rows[k][2]) / Contain.Height;
                     else ratio = double.Parse(rows[k][3]) / side;
                     scale = Convert.ToInt16(Math.Abs(ratio));
+                    if (scale < 1) scale = 1;
                     int x = 0;
                     int y = 0;
                     int height = Convert.ToInt16(int.Parse(rows[k][2]) / scale);
