@@ -89,7 +89,7 @@ namespace Simple12
       {
 
         var chk = QuaneNix.DataAccess.ExecVal("select chkin from voucherd where chkin=" + Reference+" and unit='"+SqlText(this.Room) + "' and edate=" + App.PrepDate(st) + " and typed=1", tname);
-        if ((chk == "") & (st.Day != DateTime.Now.Day))
+        if ((chk == "") & (st.Date != DateTime.Now.Date))
         {
           f = new FolioDet
           {
@@ -332,7 +332,7 @@ namespace Simple12
           {
 
             var chk = QuaneNix.DataAccess.ExecVal("select chkin from voucherd where chkin=" + Reference + " and unit='" + ds[i][6] + "' and edate=" + App.PrepDate(st) + " and typed=1", tname);
-            if ((chk == "") & (st.Day != DateTime.Now.Day))
+            if ((chk == "") & (st.Date != DateTime.Now.Date))
             {
               f = new FolioDet
               {
