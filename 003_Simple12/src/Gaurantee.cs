@@ -331,10 +331,10 @@ namespace Simple12
             }
             MessageBox.Show(text3);
          }
-         flag2 = this.Serial.Text != "" || this.Serial.Text != null;
+         flag2 = this.Serial.Text != "" && this.Serial.Text != null;
          if (flag2)
          {
-            List<List<string>> col = DataAccess.ExecQuary("select serial from gaurantee", App.DataName);
+            List<List<string>> col = DataAccess.ExecQuary("select serial,id,ref from gaurantee", App.DataName);
             checked
             {
                for (int i = 1; i < col.Count; i++)
@@ -342,7 +342,7 @@ namespace Simple12
                   flag = col[i][0] != "";
                   if (flag)
                   {
-                     flag = col[i][0] == this.Serial.Text;
+                     flag = col[i][0] == this.Serial.Text && !(Num(col[i][1]) == Num(this.Id) && Num(col[i][2]) == Num(this.Reference.Text));
                      if (flag)
                      {
                         result = false;
@@ -397,7 +397,7 @@ namespace Simple12
             Item item = (Item)this.comboBox1.SelectedItem;
             // Each item gets the contract ref, so selecting it in listBox1 can load that contract
             // through GetRec.
-            List<List<string>> col = DataAccess.ExecQuary("select ref,item from gaurantee where payee=" + item.Serial, App.DataName);
+            List<List<string>> col = DataAccess.ExecQuary("select ref,item from gaurantee where payee=" + item.Serial + " and id=" + Num(this.Id), App.DataName);
             checked
             {
                for (int i = 1; i < col.Count; i++)
@@ -497,9 +497,9 @@ namespace Simple12
          {
             if (flag)
             {
-               // Only the ref is read here. GetRec then filters on this form's Id too, so a serial
-               // stored under another Id ends in "Record not found.".
-               string text = DataAccess.ExecVal("select ref from gaurantee where serial='" + Quote(this.Serial.Text) + "'", App.DataName);
+               // Only the ref is read here, under this form's Id, so a serial stored under another
+               // Id falls through to the serhist lookup.
+               string text = DataAccess.ExecVal("select ref from gaurantee where serial='" + Quote(this.Serial.Text) + "' and id=" + Num(this.Id), App.DataName);
                bool flag2 = text != "";
                if (flag2)
                {

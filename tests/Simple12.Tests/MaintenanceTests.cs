@@ -36,5 +36,24 @@ namespace Simple12.Tests
                 Assert.Contains(MenuUi.F<ListBox>(f, "listBox2").Items.Cast<Item>(), i => i.Ref == rf);
             }
         }
+
+        // A guarantee saved and then changed keeps its serial: the second save replaces the first.
+        [Fact]
+        public void GuaranteeChangedAndSavedAgainIsStored()
+        {
+            MenuUi.Record("5", "R7G-C", "r7 guarantee client");
+            MenuUi.Record("2", "R7G-I", "r7 guarantee item");
+            using (Form f = MenuUi.Open("1302024001"))
+            {
+                MenuUi.F<TextBox>(f, "Pcode").Text = "R7G-C";
+                MenuUi.F<TextBox>(f, "Icode").Text = "R7G-I";
+                MenuUi.F<TextBox>(f, "Serial").Text = "R7G-SN1";
+                MenuUi.F<TextBox>(f, "Conditions").Text = "one year";
+                MenuUi.Click(f, "Save");
+                MenuUi.F<TextBox>(f, "Conditions").Text = "two years";
+                MenuUi.Answer("OK", () => MenuUi.Click(f, "Save"));
+            }
+            Assert.Equal("two years", DataAccess.ExecVal("select conditions from gaurantee where serial='R7G-SN1'", App.DataName));
+        }
     }
 }
