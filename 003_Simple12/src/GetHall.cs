@@ -65,11 +65,11 @@ public partial class GetHall : Form
 
     private void Go_Click(object sender, EventArgs e)
     {
-        if (Shour.Text != "" & Ehour.Text != "")
+        if (Shour.Text != "" & Ehour.Text != "" & Croom.SelectedItem != null)
         {
             int sb = 0;
-            double vs = double.Parse(Shour.Text);
-            double ve = double.Parse(Ehour.Text);
+            double vs, ve;
+            if (!double.TryParse(Shour.Text, out vs) | !double.TryParse(Ehour.Text, out ve)) return;
             for (int x = 0; x < grid1.Rows.Count; x++)
             {
                 // Skips the new-row placeholder and rows missing either hour, since both are
@@ -77,9 +77,9 @@ public partial class GetHall : Form
                 if (grid1.Rows[x].IsNewRow || grid1.Rows[x].Cells[0].Value == null || grid1.Rows[x].Cells[1].Value == null) continue;
                 double xs = double.Parse(grid1.Rows[x].Cells[0].Value.ToString());
                 double xe = double.Parse(grid1.Rows[x].Cells[1].Value.ToString());
-                // Only the new start hour is tested: a start in [existing start, existing end) is
+                // A new slot overlapping [existing start, existing end) is
                 // rejected. With a booking 9 to 11, a start of 11 passes and a start of 10 fails.
-                if (vs >= xs & vs < xe)
+                if (vs < xe & ve > xs)
                 {
                     sb = 1; string mssg = "خطأ بالوقت";
                     if (App.Lang == 1) mssg = "Invalid Time";

@@ -312,5 +312,33 @@ namespace Simple12.Tests
                     Assert.Equal(t.Count, F<Control>(f, "Count").Text);
                 }
         }
+
+        // A booking that starts before a hall's booking and ends inside it is refused like one that starts inside it.
+        [Fact]
+        public void HallSlotOverlappingABookingFromBeforeIsRefused()
+        {
+            using (Form f = Base.GetForm("2303014001"))
+            {
+                Text(f, "Description", "r7 overlap hall");
+                Text(f, "Seats", "10");
+                Text(f, "Price", "5");
+                ScreensTests.Click(f, "Save");
+            }
+            using (DataGridView slots = new DataGridView())
+            {
+                for (int i = 0; i < 4; i++) slots.Columns.Add("", "");
+                using (GetHall h = new GetHall(slots))
+                {
+                    Pick(F<ComboBox>(h, "Croom"), "r7 overlap hall");
+                    Text(h, "Shour", "9");
+                    Text(h, "Ehour", "11");
+                    ScreensTests.Click(h, "Go");
+                    Text(h, "Shour", "8");
+                    Text(h, "Ehour", "10");
+                    MenuUi.Answer("OK", () => ScreensTests.Click(h, "Go"));
+                }
+                Assert.Equal(new[] { "9" }, slots.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => Convert.ToString(x.Cells[2].Value)));
+            }
+        }
     }
 }
