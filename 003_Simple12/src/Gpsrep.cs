@@ -74,13 +74,13 @@ namespace Simple12 {
 
         float s1 = 0f, s2 = 0f, e1 = 0f, e2 = 0f;
         if (data[i][5] != "") {
-          // getGps cuts each part to four characters, so "30.0123:31.0145" parses back as 30.0 and
-          // 31.0, and the range check sees only this shortened value.
-          string[] gps = getGps(data[i][5]).Split(char.Parse(":"));
+          // The raw "lat:lon" text is parsed here, since getGps cuts each part to four characters
+          // for display only.
+          string[] gps = data[i][5].Split(char.Parse(":"));
           s1 = float.Parse(gps[0]); s2 = float.Parse(gps[1]);
         } 
         if (data[i][7] != "") {
-          string[] gps = getGps(data[i][7]).Split(char.Parse(":"));
+          string[] gps = data[i][7].Split(char.Parse(":"));
           e1 = float.Parse(gps[0]); e2 = float.Parse(gps[1]);
         } 
         // The cell Tag keeps the raw "lat:lon" text that gridclick later reads, while Value shows
