@@ -22,7 +22,7 @@ namespace Simple12
             grid1.DoubleClick += new EventHandler(gridclick);
         }
         void gridclick(object sender, EventArgs e){
-            if (grid1.CurrentRow == null)
+            if (grid1.CurrentRow == null || grid1.CurrentRow.Tag == null)
                 return;
             // A blank price is written back as "0" before it is read.
             if (grid1.CurrentRow.Cells[4].Value == null)
@@ -139,6 +139,8 @@ namespace Simple12
             for (int i = 0; i < grid1.Rows.Count; i++)
             {
                 string q = "";
+                if (grid1.Rows[i].Tag == null)
+                    continue;
                 string serial = grid1.Rows[i].Tag.ToString();
                 // An empty result means the store has no row for this item yet, so the insert
                 // branch runs.
