@@ -250,7 +250,7 @@ namespace Simple12
             label1.Text = desc;
             label1.Tag = desc;
 
-            List<List<String>> reader = DataAccess.ExecQuary("select weight,code from goldd where id=" + Id + " and ref=" + Ref + " and store=" + Store + " and serial=" + Serial, App.TransName);
+            List<List<String>> reader = DataAccess.ExecQuary("select weight,code from goldd where id=" + Id + " and ref=" + Ref + " and store=" + Store + " and serial=" + Serial + " and typed=" + Typed, App.TransName);
 
             for (int i = 1; i < reader.Count; i++)
             {
@@ -284,12 +284,12 @@ namespace Simple12
         }
         void Calc()
         {
-            double tot = 0;
+            decimal tot = 0;
             for (int i = 0; i < grid1.Rows.Count - 1; i++)
             {
                 try
                 {
-                    tot += double.Parse(grid1.Rows[i].Cells[0].Value.ToString());
+                    tot += decimal.Parse(grid1.Rows[i].Cells[0].Value.ToString());
                 }
                 catch (Exception ex) { }
             }
@@ -309,7 +309,8 @@ namespace Simple12
         }
         private void Save_Click(object sender, EventArgs e)
         {
-            if (Weight.Text != Tot.Text)
+            decimal wt, tt;
+            if (!decimal.TryParse(Weight.Text, out wt) || !decimal.TryParse(Tot.Text, out tt) || wt != tt)
             {
                 string s = "Invalid Weight";
                 if (App.Lang == 0) s = "خطأ بالوزن";
