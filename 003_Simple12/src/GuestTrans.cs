@@ -68,10 +68,9 @@ namespace Simple12
         /// </summary>
         public void Save()
         {
-            string fname = "reservations";
-            // An empty Ref takes max(ref) for this id. If the table already has rows, that value
-            // is reused as is rather than incremented, so the delete below clears those existing
-            // rows. It falls back to "1" only when the query returns an empty string.
+            string fname = Type == 1 ? "chkin" : "reservations";
+            // An empty Ref takes max(ref) + 1 for this id, so the delete below leaves existing
+            // rows alone. It falls back to "1" only when the query returns an empty string.
             if (Ref == "")
             {
                 Ref= "1";
@@ -79,7 +78,7 @@ namespace Simple12
                 ro = DataAccess.ExecVal("select max(ref) from " + fname+" where id=" + Num(Id),
                     App.AlDataName);
                 // int.Parse throws if max(ref) comes back as a decimal or a non-numeric string.
-                if (ro != "") Ref = int.Parse(ro).ToString();
+                if (ro != "") Ref = (int.Parse(ro) + 1).ToString();
 
             }
             List<string> squaries = new List<string>();
@@ -110,7 +109,7 @@ namespace Simple12
                         + Num(Guests[i].Total) + ","
                         + Num(ResType) + ","
                         + Num(Guests[i].Package) + ","
-                        + Num(Amount) + ",'"
+                        + (string.IsNullOrEmpty(Amount) ? "null" : Num(Amount)) + ",'"
                         + Esc(Guests[i].Room) + "',"
                         + Num(Filled) + ",'"
                         + Esc(Gcode) + "'," + Num(Curr) + "," + Num(Rate) + ","
@@ -152,7 +151,7 @@ namespace Simple12
                         + Num(Guests[i].Total) + ","
                         + Num(ResType) + ","
                         + Num(Guests[i].Package) + ","
-                        + Num(Amount) + ",'"
+                        + (string.IsNullOrEmpty(Amount) ? "null" : Num(Amount)) + ",'"
                         + Esc(Guests[i].Room) + "',"
                         + Num(Guests[i].ResSer) + ",0,'"
                         + Esc(Gcode) + "'," + Num(Curr) + "," + Num(Rate)+",'"
@@ -294,6 +293,7 @@ namespace Simple12
                         t.Total = l[i][20];
                         t.Package = l[i][22];
                         t.Room = l[i][24];
+                        t.ResSer = l[i][25];
                         t.Breakfast = l[i][30];
                         t.Lunch = l[i][31];
                         t.Dinner = l[i][32];
