@@ -47,7 +47,7 @@ namespace Simple12
          {
              // A blank ref means a new room. It gets max(ref)+1, for example 41 when the highest
              // is 40, or 1 when the table is empty.
-             if (Ref == "")
+             if (string.IsNullOrEmpty(Ref))
              {
                  Ref = "1";
                  string m = DataAccess.ExecVal("select max(ref) from rooms", App.AlDataName);
