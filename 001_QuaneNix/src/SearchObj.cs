@@ -279,6 +279,11 @@ public class SearchObj : System.Windows.Forms.Form
 
         public void ShowSearchd()
         {
+            ShowSearchd("descx like '%" + Word.Text.Replace("'", "''") + "%'");
+        }
+
+        private void ShowSearchd(string Cond)
+        {
 
             grid1.Columns.Clear();
             int col = grid1.Columns.Add("", Dictionary.GetProgLabell("code"));
@@ -289,7 +294,7 @@ public class SearchObj : System.Windows.Forms.Form
             grid1.Columns[col].Width = 250;
             
             
-                List<List<string>> lst = DataAccess.ExecQuary("select ref,descx from "+Table+" where descx like '%" + Word.Text.Replace("'", "''") + "%'", DbName);
+                List<List<string>> lst = DataAccess.ExecQuary("select ref,descx from "+Table+" where " + Cond, DbName);
                 for (int i = 1; i < lst.Count; i++)
                 {
                     if (i > 1000) { break; }
@@ -440,25 +445,7 @@ public class SearchObj : System.Windows.Forms.Form
         {
             if (DbName == "")
                 ShowSearchc();
-            else ShowSearchdc();
-        }
-
-        private void ShowSearchdc()
-        {
-            grid1.Columns.Clear();
-            int col = grid1.Columns.Add("", Dictionary.GetProgLabell("code"));
-            grid1.Columns[col].Width = 90;
-            col = grid1.Columns.Add("", Dictionary.GetProgLabell("desc"));
-            grid1.Columns[col].Width = 250;
-            List<List<string>> lst = DataAccess.ExecQuary("select ref,descx from " + Table + " where ref like '" + Word.Text.Replace("'", "''") + "%'", DbName);
-            for (int i = 1; i < lst.Count; i++)
-            {
-                if (i > 1000) { break; }
-                int row = grid1.Rows.Add();
-                grid1.Rows[row].Tag = lst[i][0];
-                grid1.Rows[row].Cells[0].Value = lst[i][0];
-                grid1.Rows[row].Cells[1].Value = lst[i][1];
-            }
+            else ShowSearchd("ref like '" + Word.Text.Replace("'", "''") + "%'");
         }
 
         private void Cstore_SelectedIndexChanged(object sender, EventArgs e)
