@@ -138,6 +138,8 @@ namespace Simple12
         }
         private void ShowHotels()
         {
+            if (Grid1.CurrentRow == null || Grid1.CurrentRow.Cells[1].Tag == null)
+                return;
             string ffield = Grid1.CurrentRow.Cells[1].Tag.ToString();
             QuaneNix.Item fitem;
             string conf = DataBase.GetComboSelection(Conf);
