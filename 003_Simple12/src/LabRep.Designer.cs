@@ -80,8 +80,8 @@ namespace Simple12
             {
                 int i = Cmonth.SelectedIndex + 1;
                 int iy = Sdate.Value.Year;
-                Sdate.Value = DateTime.Parse("1/" + i.ToString() + "/" + iy.ToString());
-                Edate.Value = DateTime.Parse(DateTime.DaysInMonth(iy, i).ToString() + "/" + i.ToString() + "/" + iy.ToString());
+                Sdate.Value = new DateTime(iy, i, 1);
+                Edate.Value = new DateTime(iy, i, DateTime.DaysInMonth(iy, i));
             }
             catch (Exception)
             {
@@ -190,7 +190,7 @@ namespace Simple12
                         int k = grid1.Rows.Add();
                         grid1.Rows[k].Cells[0].Value = list[i][0];
                         grid1.Rows[k].Cells[1].Value = QuaneNix.DataAccess.ExecVal("select descx from tests where ref=" + list[i][0], QuaneNix.App.AlDataName);
-                        grid1.Rows[k].Cells[2].Value = QuaneNix.DataAccess.ExecVal("select count(*) from requestd where test=" + list[i][0], QuaneNix.App.TransName);
+                        grid1.Rows[k].Cells[2].Value = QuaneNix.DataAccess.ExecVal("select count(*) from requestd" + filter + " and test=" + list[i][0], QuaneNix.App.TransName);
                         grid1.Rows[k].Cells[3].Value = list[i][1];
                         totam += double.Parse(list[i][1]);
                     }
