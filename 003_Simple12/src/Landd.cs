@@ -57,6 +57,9 @@ namespace Simple12
             Tree.Click += new EventHandler(DoObj);
             Others.Click += new EventHandler(DoObj);
 
+            Back.Click += new EventHandler(Back_Click);
+
+            Level = 1;
             DrawPartsDets();
         }
         /// <summary>
@@ -175,6 +178,7 @@ namespace Simple12
             Back.Visible = true;
             if (Scaled == 0) Scaled = 5;
             Contain.Controls.Clear();
+            Contain.Controls.Add(Back);
             List<List<string>> prts = DataAccess.ExecQuary("select xcor,ycor,length,width,ref from parts where serial=" + SqlNum(sp), App.DataName);
             for (int i = 1; i < prts.Count; i++)
             {
@@ -217,6 +221,7 @@ namespace Simple12
             Back.Visible = true;
             if (Scaled == 0) Scaled = 5;
             Contain.Controls.Clear();
+            Contain.Controls.Add(Back);
             List<List<string>> prts = DataAccess.ExecQuary("select xcor,ycor,length,width,ref from parts where serial=" + SqlNum(part) + " and ref=" + SqlNum(parts), App.DataName);
             for (int i = 1; i < prts.Count; i++)
             {
@@ -258,10 +263,10 @@ namespace Simple12
                 Bitmap bm = new Bitmap(p.Width, p.Height);
                 Graphics g = Graphics.FromImage(bm);
                 g.Clear(Color.White);
-                int xw = int.Parse((double.Parse(p.Width.ToString()) / Scaled).ToString());
-                int yh = int.Parse((double.Parse(p.Height.ToString()) / Scaled).ToString());
+                int xw = (int)(p.Width / Scaled);
+                int yh = (int)(p.Height / Scaled);
 
-                int dist = int.Parse((SPACING / Scaled).ToString());
+                double dist = SPACING / Scaled;
 
                 // The label font grows as Scaled shrinks but never goes above 6. At Scaled 2 it is
                 // 2, and at Scaled 0.5 it is 8, capped to 6.
@@ -270,14 +275,14 @@ namespace Simple12
 
                 for (int i = 1; i <= xw; i++)
                 {
-                    int a = dist * i;
+                    int a = (int)(dist * i);
                     g.DrawLine(Pens.Gainsboro, new Point(a, 0), new Point(a, p.Height));
                     g.DrawString((i * 10).ToString(), new Font("Tahoma", prop,FontStyle.Bold ), Brushes.SlateBlue, new Point(a + 1, 0));
                 }
 
                 for (int i = 1; i <= yh; i++)
                 {
-                    int a = dist * i;
+                    int a = (int)(dist * i);
                     g.DrawLine(Pens.Gainsboro, new Point(0, a), new Point(p.Width, a));
                     g.DrawString((i * 10).ToString(), new Font("Tahoma", prop), Brushes.Blue, new Point(0, a + 1));
                 }
@@ -319,13 +324,14 @@ namespace Simple12
             // Each type 3 or 4 object supplies an image and a color. Every segment in objspath
             // that carries the object's ref is drawn with them.
             prts = DataAccess.ExecQuary("select ref,color,serx from partobjs where flag=0 and typed>2 and typed<5 and serial=" + SqlNum(part) + " and serx=" + SqlNum(parts), App.DataName);
+            Color objColor = TempColor;
             for (int i = 1; i < prts.Count; i++)
             {
                 PictureBox pb = new PictureBox();
                 App.ReadImage("pictures", "students", "reference", prts[i][0], pb, "");
-                // This overwrites the shared TempColor that Pin and Pout also use. An empty color
-                // keeps the previous object's color.
-                if (prts[i][1] != "") TempColor = Color.FromArgb(int.Parse(prts[i][1]));
+                // A local color is used, so the shared TempColor that Pin and Pout also use is
+                // kept. An empty color keeps the previous object's color.
+                if (prts[i][1] != "") objColor = Color.FromArgb(int.Parse(prts[i][1]));
 
                 List<List<string>> pw = DataAccess.ExecQuary("select xcor,ycor,length,width,refx from objspath where serial=" + SqlNum(part) + " and serx=" + SqlNum(parts) + " and ref=" + SqlNum(prts[i][0]), App.DataName);
                 for (int w = 1; w < pw.Count; w++)
@@ -339,7 +345,7 @@ namespace Simple12
 
                     Panel pr = new Panel();
                     pr.Name = pw[w][4] + w;
-                    pr.BackColor = TempColor;
+                    pr.BackColor = objColor;
                     pr.BackgroundImageLayout = ImageLayout.Stretch;
                     pr.BackgroundImage = pb.Image;
                     pr.Size = new Size(W, H);
@@ -387,10 +393,10 @@ namespace Simple12
             for (int m = 1; m < part.Count; m++)
             {
                 PictureBox pp = new PictureBox();
-                // Convert.ToInt16 throws once 300/ScaleP exceeds 32767. This loop has no catch
-                // around it.
-                pp.Width = (int)Convert.ToInt16(300 / ScaleP);
-                pp.Height = (int)Convert.ToInt16(200 / ScaleP);
+                // Sizes are capped at Int16.MaxValue, since repeated zooming in can make 300 /
+                // ScaleP exceed 32767.
+                pp.Width = (int)Convert.ToInt16(Math.Min(300 / ScaleP, Int16.MaxValue));
+                pp.Height = (int)Convert.ToInt16(Math.Min(200 / ScaleP, Int16.MaxValue));
                 pp.BackColor = Color.DimGray;
                 pp.Left = xx;
                 pp.Top = yy;
