@@ -711,6 +711,8 @@ namespace Simple12
 
         private void Slist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (Slist.SelectedItem == null) return;
+
             LoadAll();
 
             Item I = (Item)Slist.SelectedItem;
