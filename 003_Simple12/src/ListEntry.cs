@@ -168,7 +168,8 @@ namespace Simple12
                         string desc = Grid1.Rows[i].Cells[1].Value.ToString();
                         string price = Grid1.Rows[i].Cells[2].Value.ToString();
                         string bq = "1"; if (Grid1.Rows[i].Cells[3].Value != null) bq = Grid1.Rows[i].Cells[3].Value.ToString();
-                        string pq = "1"; if (bq == "") bq = "1";
+                        string pq = "1"; if (Grid1.Rows[i].Cells[4].Value != null) pq = Grid1.Rows[i].Cells[4].Value.ToString();
+                        if (bq == "") bq = "1";
                         if (pq == "") pq = "1";
  
                         DataAccess.Exec("update enterprise set profile='" + C1 + "',pid='" + G + "' where serial=" + p, App.DataName);

@@ -42,5 +42,25 @@ namespace Simple12.Tests
                 Assert.DoesNotContain(MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[0].Value == "9181");
             }
         }
+
+        // Items pasted into the list entry: an item already on file takes both pasted quantities.
+        [Fact]
+        public void ListEntryStoresBothQuantitiesOfAnItemAlreadyOnFile()
+        {
+            string item = MenuUi.Item("R4-LE1", "r4 listed item", null);
+            string group = MenuUi.Group("2", "r4 listed group");
+            DataAccess.Exec("insert into itemtypes(ref,code,descx,pid,[type]) values(9471,'R4C','r4 brand','',2)", App.DataName);
+            using (Form f = MenuUi.Open("2503024001"))
+            {
+                ComboBox groups = MenuUi.F<ComboBox>(f, "Cgroup");
+                groups.SelectedItem = groups.Items.Cast<Item>().First(g => g.Ref == group);
+                ComboBox classes = MenuUi.F<ComboBox>(f, "Cclass");
+                classes.SelectedItem = classes.Items.Cast<DataItem>().First(c => c.Reference == "9471");
+                MenuUi.F<ComboBox>(f, "Curr").SelectedIndex = 0;
+                MenuUi.F<DataGridView>(f, "Grid1").Rows.Add("R4-LE1", "r4 listed item", "12", "6", "24");
+                MenuUi.Answer("OK", () => MenuUi.Click(f, "Save"));
+            }
+            Assert.Equal("6|24", DataAccess.ExecVal("select qb from item where serial=" + item, App.DataName) + "|" + DataAccess.ExecVal("select qp from item where serial=" + item, App.DataName));
+        }
     }
 }
