@@ -347,18 +347,22 @@ namespace Simple12
           if (month != 1)
           {          
             var it = DataAccess.ExecVal("select counterd from counters where ref=" + dt[i][0] + " and id=" + dt[i][6] +" and cmonth=" + (month-1), App.TransName);
-            if (it != "") counter = int.Parse(it);
+            if (it != "")
+            {
+              counter = int.Parse(it);
+              if (dt[i][4] != "") sc = int.Parse(dt[i][4]);
+            }
           }
 
           //قراءة العداد
           int new_counter = 0;
           var new_ctr = DataAccess.ExecVal("select counterd from counters where ref=" + dt[i][0] + " and id=" + dt[i][6] + " and cmonth=" + month, App.TransName);
-          // With no reading stored for this month the new reading stays 0, so d comes out
-          // negative.
+          // With no reading stored for this month the new reading stays 0; d is kept from going
+          // below zero.
           if (new_ctr != "") new_counter = int.Parse(new_ctr);
 
           //حساب الفرق
-          int d = new_counter - counter - sc;
+          int d = Math.Max(0, new_counter - counter - sc);
           Grid1.Rows[row].Cells[3].Value = d.ToString();
           Grid1.Rows[row].Cells[4].Value = dt[i][5];
 
@@ -455,10 +459,10 @@ namespace Simple12
         var l = new List<string>();
         l.Add(Grid1.Rows[i].Cells[0].Value.ToString());
         l.Add(Grid1.Rows[i].Cells[1].Value.ToString());
-        l.Add(Grid1.Rows[i].Cells["price"].Value.ToString());
-        l.Add(Grid1.Rows[i].Cells["qty"].Value.ToString());
+        l.Add(Grid1.Rows[i].Cells[4].Value.ToString());
+        l.Add(Grid1.Rows[i].Cells[3].Value.ToString());
 
-        l.Add(Grid1.Rows[i].Cells["total"].Value.ToString());
+        l.Add(Grid1.Rows[i].Cells[6].Value.ToString());
         pr.Dvalues.Add(l);
       }
       pr.SetVal("Sumery", "Month", Cmonth.Text);
