@@ -87,7 +87,7 @@ namespace Simple12
                 Edate.Value = DateTime.Parse(x[1][3]);
                 Period.Text = x[1][4];
                 Ctype.SelectedIndex = int.Parse(x[1][5]);
-                if (x[1][6] =="1") checkBox1.Checked = true;
+                checkBox1.Checked = (x[1][6] == "1");
                 Serx.Text = x[1][7];
                 Ref = x[1][8];
                 Id = x[1][9];
@@ -196,7 +196,7 @@ namespace Simple12
                     s = s + ds.ToString() + ",0,1,"+Edate.Value.Year.ToString()+")";
                 }
                 QuaneNix.DataAccess.Exec(s,App.DataName);
-                Serx.Text = DataAccess.ExecVal("select max(serx) from mentwarn where payee="+Pcode.Tag.ToString()+" and item="+Icode.Tag.ToString(),App.DataName);                
+                if (Serx.Text == "") Serx.Text = DataAccess.ExecVal("select max(serx) from mentwarn where payee="+Pcode.Tag.ToString()+" and item="+Icode.Tag.ToString(),App.DataName);                
             }
         }
         private bool CheckData()
