@@ -214,7 +214,7 @@ namespace Simple12
 		void GridEdit(object sender,DataGridViewCellEventArgs e)
 		{
 			if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
-			if(e.ColumnIndex == 0)
+			if(e.ColumnIndex == 0 && Grid1.CurrentCell.Value != null)
 			{
 				string str1 = Grid1.CurrentCell.Value.ToString();
 				Item rec1 = Item.GetByRef(str1,0);
@@ -317,7 +317,7 @@ namespace Simple12
 			Machine.Text = "";
 			Radio1.Checked = true;
 			this.Grid1.Rows.Clear();
-			Cperson.SelectedIndex = -1;
+			if(Cperson.Enabled) Cperson.SelectedIndex = -1;
 			this.Payee.Text = "";
 			this.Payee.Tag = null;
 			Counter.Text = "";
@@ -390,6 +390,12 @@ namespace Simple12
 			}
 			else
 			{
+				List<List<string>> old = DataAccess.ExecQuary("select item,store,qty,payee,total from mexecd where prev=1 and ref=" + Reference.Text + " and id=" + Id,App.TransName);
+				for(int i = 1; i < old.Count; i++)
+				{
+					DataAccess.Exec(Item.GetUpdateBal(old[i][0],old[i][1],old[i][2],"+"),App.TransName);
+					DataAccess.Exec(Item.GetUpdateBal(old[i][3],old[i][4],"-"),App.TransName);
+				}
 				DataAccess.Exec("delete from mexec where ref = " + Reference.Text + " and id=" + Id,App.TransName);
 				DataAccess.Exec("delete from mexecd where ref = " + Reference.Text + " and id=" + Id,App.TransName);
 			}
@@ -398,6 +404,7 @@ namespace Simple12
 			if(Price.Text == "") Price.Text = "0";
 			if(Gr.Text == "") Gr.Text = "0";
 			if(Ct.Text == "") Ct.Text = "0";
+			if(Ct.Tag == null || Ct.Tag.ToString() == "") Ct.Tag = Id;
 			if(Call.Text == "") Call.Text = "0";
 			if(Visit.Text == "") Visit.Text = "0";
 			if(Rate.Text == "") Rate.Text = "1";
@@ -442,7 +449,7 @@ namespace Simple12
 					}
 				}
 			}
-			comms.Add("update calls set flag=1 where ref=" + Num(Call.Text) + " and id=" + Id);	
+			comms.Add("update calls set flag=1 where ref=" + Num(Call.Text) + " and id=" + Ct.Tag.ToString());	
 			DataAccess.Exec(comms,App.TransName);		
 		}
 		

@@ -190,6 +190,26 @@ namespace Simple12.Tests
             f.Close();
         }
 
+        // An execution saved a second time takes its parts from the store and bills the client once.
+        [Fact]
+        public void MaintenanceExecutionSavedAgainMovesStockAndClientOnce()
+        {
+            App.AlterDbase();
+            string store = Record("00010001", "1", "R4-XS"), item = Goods("R4-XI", "10", "15"), cust = Payee("00010004", "5", "R4-XC");
+            DataAccess.Exec(Item.GetUpdateBal(item, store, "5", "+"), App.TransName);
+            DataAccess.Exec("insert into calls(id,ref,payee,item,serial,person,flag,gaurantee,mcontract,machine) values(0,9441," + cust + "," + item + ",'SN',0,0,0,0,0)", App.TransName);
+            Mexec f = (Mexec)Open("1305024001");
+            DataBase.SetComboSelection(f.Cstore, store);
+            F<TextBox>(f, "Call").Text = "9441";
+            F<TextBox>(f, "Work").Text = "repair";
+            F<RadioButton>(f, "Radio2").Checked = true;
+            Enter(f.Grid1, 0, 0, "R4-XI");
+            Click(f, "Save");
+            Click(f, "Save");
+            Assert.Equal(new[] { "4", "15" }, new[] { Item.GetBal(item, store), Item.GetBal(cust) });
+            f.Close();
+        }
+
         [Fact]
         public void LedgerOfTheSupplierAccountTakesTheInvoiceCreditAndEndsOnItsNet()
         {
