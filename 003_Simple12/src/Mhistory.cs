@@ -338,29 +338,29 @@ namespace Simple12
             App.Rtl(this);
             int I = Grid1.Columns.Add("",Dictionary.GetProgLabell("product"));
             Grid1.Columns[I].Width = 80;
-            Grid1.Columns.Add("", Dictionary.GetProgLabell("desc"));
+            I = Grid1.Columns.Add("", Dictionary.GetProgLabell("desc"));
             Grid1.Columns[I].Width = 250;
             Grid1.Columns[I].ReadOnly = true;
-            Grid1.Columns.Add("",Dictionary.GetProgLabell("serial"));
+            I = Grid1.Columns.Add("",Dictionary.GetProgLabell("serial"));
             Grid1.Columns[I].Width = 90;
-            Grid1.Columns.Add("", Dictionary.GetProgLabell("date"));
+            I = Grid1.Columns.Add("", Dictionary.GetProgLabell("date"));
             Grid1.Columns[I].Width = 90;
             Grid1.Columns[I].ReadOnly = true;
-            Grid1.Columns.Add("", Dictionary.GetProgLabell("ref"));
+            I = Grid1.Columns.Add("", Dictionary.GetProgLabell("ref"));
             Grid1.Columns[I].Width = 80;
-            Grid1.Columns.Add("",Dictionary.GetProgLabell("client"));
+            I = Grid1.Columns.Add("",Dictionary.GetProgLabell("client"));
             Grid1.Columns[I].Width = 80;
-            Grid1.Columns.Add("", Dictionary.GetProgLabell("desc"));
+            I = Grid1.Columns.Add("", Dictionary.GetProgLabell("desc"));
             Grid1.Columns[I].Width = 250;
             Grid1.Columns[I].ReadOnly = true;
-            Grid1.Columns.Add("", Dictionary.GetProgLabell("date"));
+            I = Grid1.Columns.Add("", Dictionary.GetProgLabell("date"));
             Grid1.Columns[I].Width = 80;
             Grid1.Columns[I].ReadOnly = true;
-            Grid1.Columns.Add("", Dictionary.GetProgLabell("ref"));
+            I = Grid1.Columns.Add("", Dictionary.GetProgLabell("ref"));
             Grid1.Columns[I].Width = 80;
-            Grid1.Columns.Add("", Dictionary.GetProgLabell("from"));
+            I = Grid1.Columns.Add("", Dictionary.GetProgLabell("from"));
             Grid1.Columns[I].Width = 90;
-            Grid1.Columns.Add("", Dictionary.GetProgLabell("to"));
+            I = Grid1.Columns.Add("", Dictionary.GetProgLabell("to"));
             Grid1.Columns[I].Width = 90;
             Item.FillClasses(Cclass, "2");
             List<List<string>> l = DataAccess.ExecQuary("select code,descx from enterprise where type=0 and code like '00010002%' order by code", App.DataName);
@@ -401,7 +401,7 @@ namespace Simple12
                             if (Grid1.CurrentRow == null)
                                 rowi = Grid1.Rows.Add();
                             else
-                                rowi = Grid1.CurrentRow.Index;
+                                rowi = i == 0 ? Grid1.CurrentRow.Index : Grid1.Rows.Add();
                             Grid1.Rows[rowi].Cells[0].Value = App.Choices[i].Ref;
                             Grid1.Rows[rowi].Cells[1].Value = App.Choices[i].Descx;
                         }
@@ -527,7 +527,7 @@ namespace Simple12
             bool x = true;
             for (int i = 0; i < Grid1.Rows.Count - 1; i++)
             {
-                string ser = DataAccess.ExecVal("select serial from enterprise where ref='" + SqlText(Grid1.Rows[i].Cells[0].Value.ToString()) + "'", App.DataName);
+                string ser = DataAccess.ExecVal("select serial from enterprise where ref='" + SqlText(Convert.ToString(Grid1.Rows[i].Cells[0].Value)) + "'", App.DataName);
                 if (ser != "")
                     Grid1.Rows[i].Cells[0].Tag = ser;
                 else
@@ -552,9 +552,12 @@ namespace Simple12
                 if (ser != "" & Grid1.Rows[i].Tag != null )
                 {
                     if (Grid1.Rows[i].Tag.ToString()!= ser)
+                    {
+                        x = false;
                         Grid1.Rows[i].Cells[2].Style.BackColor = Color.Pink;
+                    }
                 }
-                ser = DataAccess.ExecVal("select serial from enterprise where ref='" + SqlText(Grid1.Rows[i].Cells[5].Value.ToString()) + "'", App.DataName);
+                ser = DataAccess.ExecVal("select serial from enterprise where ref='" + SqlText(Convert.ToString(Grid1.Rows[i].Cells[5].Value)) + "'", App.DataName);
                 if (ser != "")
                     Grid1.Rows[i].Cells[5].Tag = ser;
                 else
@@ -568,7 +571,7 @@ namespace Simple12
                     if (DateTime.TryParse(Grid1.Rows[i].Cells[3].Value.ToString(), out d))
                     { }
                     else
-                        Grid1.Rows[i].Cells[3].Value = d.ToShortDateString();
+                        Grid1.Rows[i].Cells[3].Value = DateTime.Now.AddDays(-365).ToShortDateString();
                 }
                 else
                     Grid1.Rows[i].Cells[3].Value = d.ToShortDateString();
@@ -578,7 +581,7 @@ namespace Simple12
                     if (DateTime.TryParse(Grid1.Rows[i].Cells[7].Value.ToString(), out d))
                     { }
                     else
-                        Grid1.Rows[i].Cells[7].Value = d.ToShortDateString();
+                        Grid1.Rows[i].Cells[7].Value = DateTime.Now.ToShortDateString();
                 }
                 else
                     Grid1.Rows[i].Cells[7].Value = d.ToShortDateString();
