@@ -563,6 +563,9 @@ namespace Simple12
                 case 6:
                     ShowInv();
                     break;
+                case 7:
+                    ShowNote();
+                    break;
                   
             }
             this.Cursor = Cursors.Default;
