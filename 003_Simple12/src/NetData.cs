@@ -155,7 +155,7 @@ namespace Simple12
                 // Each row is sent as fields joined by "!" and rows joined by "~", so "~" inside
                 // the description is replaced with a space to keep one row from splitting into
                 // two. With rows (1,A,x~y,5) and (2,B,z,7) the text is "1!A!x y!5~2!B!z!7".
-                Accounts = Accounts + data[i][0] + "!" + data[i][1] + "!" + data[i][2].Replace("~", " ") + "!" + data[i][3];
+                Accounts = Accounts + data[i][0] + "!" + data[i][1] + "!" + data[i][2].Replace("~", " ").Replace("!", " ").Replace("@", " ") + "!" + data[i][3];
                 // No "~" follows the last row; an empty table gives an empty payload.
                 if (i < data.Count - 1) Accounts = Accounts + "~";
             }
@@ -175,7 +175,7 @@ namespace Simple12
             {
                 S.label1.Text = i.ToString() + "/" + data.Count.ToString();
                 Application.DoEvents();
-                Accounts = Accounts + data[i][0] + "!" + data[i][1] + "!" + data[i][2].Replace("~", " ") + "!" + data[i][3];
+                Accounts = Accounts + data[i][0] + "!" + data[i][1] + "!" + data[i][2].Replace("~", " ").Replace("!", " ").Replace("@", " ") + "!" + data[i][3];
                 if (i < data.Count - 1) Accounts = Accounts + "~";
             }
             S.Close();
@@ -196,7 +196,7 @@ namespace Simple12
             {
                 S.label1.Text = i.ToString() + "/" + data.Count.ToString();
                 Application.DoEvents();
-                Accounts = Accounts + data[i][0] + "!" + data[i][1] + "!" + data[i][2] + "!" + data[i][3] + "!" + data[i][4].Replace("~", " ");
+                Accounts = Accounts + data[i][0] + "!" + data[i][1] + "!" + data[i][2] + "!" + data[i][3] + "!" + data[i][4].Replace("~", " ").Replace("!", " ").Replace("@", " ");
                 if (i < data.Count - 1) Accounts = Accounts + "~";
             }
             S.Close();
