@@ -65,13 +65,13 @@ namespace Simple12
 							string detail = items[y];
 							dtl = detail.Split('!');
 							string query = "insert into orders(flag,typed,cnt,rcnt,edate,etime,address,name,phone,grpname,icode,item,price,qty,total)";
-							query	= query+"values(0,1,"+Number(orderdtls[2])+","+Number(orderdtls[3])+",'"+System.DateTime.Parse(orderdtls[0]).ToString(App.DateFormat)+"','"+Quote(orderdtls[4])+"','"+Quote(orderdtls[5])+"','"+Quote(orderdtls[6])+"','"+Quote(orderdtls[7])+"','"+Quote(dtl[0])+"','"+Quote(dtl[1])+"','"+Quote(dtl[2])+"',"+Amount(dtl[3])+","+Amount(dtl[4])+","+(double.Parse(dtl[3]) * double.Parse(dtl[4])).ToString(App.Format)+")";
+							query	= query+"values(0,1,"+Number(orderdtls[2])+","+Number(orderdtls[3])+",'"+System.DateTime.Parse(orderdtls[0]).ToString(App.DateFormat)+"','"+Quote(orderdtls[4])+"','"+Quote(orderdtls[5])+"','"+Quote(orderdtls[6])+"','"+Quote(orderdtls[7])+"','"+Quote(dtl[0])+"','"+Quote(dtl[1])+"','"+Quote(dtl[2])+"',"+Amount(dtl[3])+","+Amount(dtl[4])+","+(double.Parse(dtl[3], NumberStyles.Float, CultureInfo.InvariantCulture) * double.Parse(dtl[4], NumberStyles.Float, CultureInfo.InvariantCulture)).ToString(App.Format, CultureInfo.InvariantCulture)+")";
 							DataAccess.Exec(query,App.TransName);
 						}
 					}	
 					// The commission uses the order's own total field, not the sum of its item
 					// lines.
-					total = total + double.Parse(orderdtls[8]);
+					total = total + double.Parse(orderdtls[8], NumberStyles.Float, CultureInfo.InvariantCulture);
 				}			
 			}
 			Grid1.DoubleClick += new EventHandler(gridclick);
