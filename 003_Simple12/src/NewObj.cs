@@ -342,7 +342,14 @@ namespace Simple12
                 return;
             if (f.FileName != "*.jpg")
             {
-                pb.Image = Image.FromFile(f.FileName);
+                try
+                {
+                    pb.Image = Image.FromFile(f.FileName);
+                }
+                catch (OutOfMemoryException)
+                {
+                    return;
+                }
                 pb.Tag = f.FileName;
             }
             if (pb.Image != null)

@@ -650,7 +650,14 @@ namespace Simple12
             {
                 if (f.FileName != "*.jpg")
                 {
-                    pic.Image = Image.FromFile(f.FileName);
+                    try
+                    {
+                        pic.Image = Image.FromFile(f.FileName);
+                    }
+                    catch (OutOfMemoryException)
+                    {
+                        return;
+                    }
                     pic.Tag = f.FileName;
                 }
             }
