@@ -80,10 +80,10 @@ namespace Simple12
 
 
             }
-            // DateTime.Parse reads these strings with the current culture, so the day-first order
-            // above relies on that culture reading day before month.
-            d1 = App.PrepDate(DateTime.Parse(d1));
-            d2 = App.PrepDate(DateTime.Parse(d2));
+            // These strings are read with an explicit day-first pattern, independent of the
+            // current culture.
+            d1 = App.PrepDate(DateTime.ParseExact(d1, "dd/MM/yyyy", CultureInfo.InvariantCulture));
+            d2 = App.PrepDate(DateTime.ParseExact(d2, "dd/MM/yyyy", CultureInfo.InvariantCulture));
             App.RaiseError = 1;
             List<List<string>> readyT = DataAccess.ExecQuary("select [ref],[date],[payee],[maname],[amount],[disc],[disctype],[taxp],[taxv],[taxable],[cur],[net],[tt],[invoice],[xxx],[company] from transactions where [date]>=" + d1 + " and [date]<=" + d2, "tax");
             // Column positions follow the select list: 3 maname, 5 disc, 10 cur, 12 tt, 13
@@ -162,8 +162,8 @@ namespace Simple12
 
 
             }
-            d1 = App.PrepDate(DateTime.Parse(d1));
-            d2 = App.PrepDate(DateTime.Parse(d2));
+            d1 = App.PrepDate(DateTime.ParseExact(d1, "dd/MM/yyyy", CultureInfo.InvariantCulture));
+            d2 = App.PrepDate(DateTime.ParseExact(d2, "dd/MM/yyyy", CultureInfo.InvariantCulture));
             Recs.Text = DataAccess.ExecVal("select count(*) from transactions where [date]>=" + d1 + " and [date]<=" + d2, "tax");
         }
 
