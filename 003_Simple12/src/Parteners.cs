@@ -115,7 +115,7 @@ namespace Simple12
                 // ':' and reads index 0 as the date and index 2 as the total. A ':' inside the
                 // name would shift that index. The first 10 characters of edate are assumed to be
                 // the date part.
-                Item I = new Item(L[J][0], L[J][0], L[J][1].Substring(0,10)+":"+L[J][2]+":"+L[J][3]);
+                Item I = new Item(L[J][1], L[J][0], L[J][1].Substring(0,10)+":"+L[J][2]+":"+L[J][3]);
                 Cref.Items.Add(I);
             }
         }
@@ -124,7 +124,7 @@ namespace Simple12
         {
             SearchObj S = new SearchObj(2);
             S.ShowDialog();
-            if (App.Choices.Count > 0)
+            if (App.Choices.Count > 0 && Grid1.CurrentRow != null && Grid1.CurrentRow.Cells[0].Value != null)
             {
                 // Deleting before inserting keeps at most one itemkeys link per supplier key and
                 // item code.
@@ -342,8 +342,8 @@ namespace Simple12
                 {
                     string s = "insert into orders(flag,typed,edate,etime,address,name,phone,grpname,icode,item,price,qty,total)";
                     s = s + "values(0,2,'" + Sq(DateTime.Now.ToString(App.DateFormat)) + "','" + Sq(DateTime.Now.ToShortTimeString());
-                    s = s + "','" + Sq(ph) + "','" +  Sq(Csupp.Text)+ "','" + Sq(Dkey.Text) + "','" + Sq(Grid1.Rows[i].Tag.ToString()) + "','";
-                    s = s + Sq(Grid1.Rows[i].Cells[0].Value.ToString())+ "','" + Sq(Grid1.Rows[i].Cells[1].Value.ToString()) + "',";
+                    s = s + "','" + Sq(ph) + "','" +  Sq(Csupp.Text)+ "','" + Sq(Dkey.Text) + "','" + Sq(Convert.ToString(Grid1.Rows[i].Tag)) + "','";
+                    s = s + Sq(Grid1.Rows[i].Cells[0].Value.ToString())+ "','" + Sq(Convert.ToString(Grid1.Rows[i].Cells[1].Value)) + "',";
                     string pr = Num(Grid1.Rows[i].Cells[2].Value);
                     string qt = Num(Grid1.Rows[i].Cells[3].Value);
                     string tt = Num(Grid1.Rows[i].Cells[4].Value);
@@ -354,10 +354,10 @@ namespace Simple12
                     if (pr != null && qt != null && tt != null)
                         DataAccess.Exec(s, App.TransName);
                     dt = dt + Grid1.Rows[i].Cells[0].Value.ToString() + "!";
-                    dt = dt + Grid1.Rows[i].Cells[1].Value.ToString() + "!";
-                    dt = dt + Grid1.Rows[i].Cells[2].Value.ToString() + "!";
-                    dt = dt + Grid1.Rows[i].Cells[3].Value.ToString() + "!";
-                    dt = dt + Grid1.Rows[i].Cells[4].Value.ToString() + "#";                                        
+                    dt = dt + Convert.ToString(Grid1.Rows[i].Cells[1].Value) + "!";
+                    dt = dt + Convert.ToString(Grid1.Rows[i].Cells[2].Value) + "!";
+                    dt = dt + Convert.ToString(Grid1.Rows[i].Cells[3].Value) + "!";
+                    dt = dt + Convert.ToString(Grid1.Rows[i].Cells[4].Value) + "#";                                        
                 }
             }
             // The remote message uses '@' and '>' as field separators and dt uses '!' and '#', so
@@ -383,6 +383,7 @@ namespace Simple12
         void LoadSupp()
         {
             Clear();
+            Tree1.Nodes.Clear();
             if (Dkey.Text != "")
             {
                 // The phone is everything in the key from index 14 on, and CurId is the four
@@ -406,9 +407,9 @@ namespace Simple12
             {
                 if (Cref.Tag != null)
                 {
-                    // An order is identified only by its etime (short time string), so this
-                    // deletes every saved order sharing that time.
-                    DataAccess.Exec("delete from orders where etime='" + Sq(Cref.Tag.ToString()) + "'", App.TransName);
+                    // An order is identified by its etime (short time string) and edate, so this
+                    // deletes every saved order sharing that time and date.
+                    DataAccess.Exec("delete from orders where etime='" + Sq(Cref.Tag.ToString()) + "' and edate=" + App.PrepDate(DateTime.Parse(Edate.Tag.ToString())), App.TransName);
                     Clear();
                     LoadAll();
                 }
@@ -422,21 +423,22 @@ namespace Simple12
             {
                 Item I = (Item)Cref.SelectedItem;
                 Cref.Tag = I.Ref;
+                Edate.Tag = I.Serial;
                 string[] L=I.Descx.Split(char.Parse(":"));
                 Edate.Text = L[0];
                 Total.Text = L[2];
-                var K = DataAccess.ExecQuary("select icode,item,price,qty,total from orders where etime='"+Sq(I.Ref)+"'", App.TransName);
+                var K = DataAccess.ExecQuary("select grpname,icode,item,price,qty,total from orders where etime='"+Sq(I.Ref)+"' and edate="+App.PrepDate(DateTime.Parse(I.Serial)), App.TransName);
                 for (int J = 1; J < K.Count; J++)
                 {
                     int H = Grid1.Rows.Add();
-                    // The row Tag gets icode here, whereas new rows hold the group name. The cells
-                    // are filled from item, price, qty and total, which places them one column to
-                    // the right of the layout used when adding rows.
+                    // The row Tag gets the saved group name, as new rows do. The cells are filled
+                    // from icode, item, price, qty and total, matching the layout used when adding rows.
                     Grid1.Rows[H].Tag = K[J][0];
                     Grid1.Rows[H].Cells[0].Value = K[J][1];
                     Grid1.Rows[H].Cells[1].Value = K[J][2];
                     Grid1.Rows[H].Cells[2].Value = K[J][3];
                     Grid1.Rows[H].Cells[3].Value = K[J][4];
+                    Grid1.Rows[H].Cells[4].Value = K[J][5];
                 }
             }
         }

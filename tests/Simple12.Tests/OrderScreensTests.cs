@@ -152,5 +152,22 @@ namespace Simple12.Tests
             Assert.Equal("1", DataAccess.ExecVal("select done from offersuppd where ref=9431 and supp=" + supp, T));
             Assert.Equal("55", DataAccess.ExecVal("select ordref from offersuppd where ref=9431 and supp=" + supp, T));
         }
+
+        [Fact]
+        public void PartnerOrderOpensWithOnlyItsOwnLinesUnderTheirColumns()
+        {
+            // two orders of one partner saved on different days at the same minute
+            DataAccess.Exec("insert into orders(flag,typed,edate,etime,name,grpname,icode,item,price,qty,total) values(0,2,'2026-03-01','09:17','OSP-A','food','OSP-F1','bread',5,2,10)", T);
+            DataAccess.Exec("insert into orders(flag,typed,edate,etime,name,grpname,icode,item,price,qty,total) values(0,2,'2026-03-02','09:17','OSP-A','food','OSP-F2','milk',4,1,4)", T);
+            using (Parteners f = new Parteners())
+            {
+                ComboBox refs = MenuUi.F<ComboBox>(f, "Cref");
+                refs.SelectedItem = refs.Items.Cast<Item>().Single(r => r.Descx.EndsWith(":OSP-A:10"));
+                DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
+                Assert.Equal(2, g.Rows.Count);
+                Assert.Equal(new object[] { "food", "OSP-F1", "bread", "5", "2", "10" },
+                    new[] { g.Rows[0].Tag }.Concat(g.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
+            }
+        }
     }
 }
