@@ -128,11 +128,11 @@ namespace Simple12
             }
             if (Reference.Text != "" & Serial.Text == "")
             {
-                string Exist = QuaneNix.DataAccess.ExecVal("select serial from enterprise where descx='" + Sql(Description.Text) + "'", QuaneNix.App.DataName);
+                string Exist = QuaneNix.DataAccess.ExecVal("select serial from enterprise where ref='" + Sql(Reference.Text) + "'", QuaneNix.App.DataName);
                 if (Exist != Serial.Text)
                 {
-                    Msg = "Name Alrady Exist";
-                    if (QuaneNix.App.Lang == 0) Msg = "الإسم موجود من قبل";
+                    Msg = "Reference Alrady Exist";
+                    if (QuaneNix.App.Lang == 0) Msg = "الكود موجود من قبل";
                     MessageBox.Show(Msg);
                     OK = false;
                 }
