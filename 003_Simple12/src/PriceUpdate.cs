@@ -212,9 +212,9 @@ namespace Simple12
             Grid1.Columns[x].Width = 90;
             double Percent = 0;
             // Inc is read again on every group change, so changing it takes effect only when a
-            // group is picked anew; a non-number throws here.
+            // group is picked anew; a non-number is read as 0.
             if (Inc.Text != "")
-                Percent = double.Parse(Inc.Text);
+                double.TryParse(Inc.Text, out Percent);
             if (Cgroup.SelectedIndex != -1)
             {
                 DataItem Item = (DataItem)Cgroup.SelectedItem;
@@ -234,15 +234,14 @@ namespace Simple12
                     else
                         Grid1.Rows[x].Cells[2].Value = DataAccess.ExecVal("select pprice from item where serial=" + list[k][0], App.DataName);
                     // A value below 1 is read as a fraction, so 0.1 on an old price of 50 gives 50
-                    // + 5 = 55; the result goes through Convert.ToInt16, which rounds to a whole
-                    // number and throws beyond 32767, leaving the new cell empty. An empty field
+                    // + 5 = 55, with no rounding to an integer. An empty field
                     // gives 0 here, so new equals old.
                     if (Percent < 1)
                     {
                         try
                         {
                             double old = double.Parse(Grid1.Rows[x].Cells[2].Value.ToString());
-                            Grid1.Rows[x].Cells[3].Value = Convert.ToInt16(old + old * Percent).ToString(App.Format);
+                            Grid1.Rows[x].Cells[3].Value = (old + old * Percent).ToString(App.Format);
                         }
                         catch (Exception)
                         {
