@@ -82,7 +82,7 @@ namespace QuaneNix
                 Contract = rs1[1][14];
             }
 
-            rs1 = DataAccess.ExecQuary("select serial,descx,comment,tqty,percent,qty,totqty,price,stotal,discp,discv,total,workd from " + Tabled + " where id=" + Id + " and ref=" + rf, App.TransName);
+            rs1 = DataAccess.ExecQuary("select serial,descx,comment,tqty,[percent],qty,totqty,price,stotal,discp,discv,total,workd from " + Tabled + " where id=" + Id + " and ref=" + rf, App.TransName);
             for (int i = 1; i < rs1.Count; i++)
             {
                 DCdets Dc = new DCdets();

@@ -36,7 +36,7 @@ namespace Simple12
             Grid2.CellEndEdit += Gride;
             Grid2.DoubleClick += gridclick;
 
-            List<List<string>> RS = DataAccess.ExecQuary("select serial,ref,descx,percent from runexp", App.DataName);
+            List<List<string>> RS = DataAccess.ExecQuary("select serial,ref,descx,[percent] from runexp", App.DataName);
 
             for (int J = 1; J < RS.Count; J++)
             {
@@ -159,7 +159,7 @@ namespace Simple12
             double exp = 0;
             string res;
 
-            List<List<string>> RSU = DataAccess.ExecQuary("select serial,percent from runexp", App.DataName);
+            List<List<string>> RSU = DataAccess.ExecQuary("select serial,[percent] from runexp", App.DataName);
 
             if (RSU.Count > 1)
              {
