@@ -760,6 +760,7 @@ namespace Simple12
                 Id = "99",
                 TreeCaption = Dictionary.GetProgLabel("marketsegments")
             };
+            App.Choices = new List<Item>();
             tree.ShowDialog();
             // Tree reports a pick only through App.Choices, so an empty list means the dialog was
             // closed without a choice and the current segment stays.
