@@ -75,6 +75,12 @@ namespace Simple12
                 return s.Trim();
             return "NULL";
         }
+        private static string Mul(string a, string b)
+        {
+            double x, y;
+            if (double.TryParse(a, out x) && double.TryParse(b, out y)) return (x * y).ToString();
+            return "";
+        }
         /// <summary>
         /// Reloads the children of a clicked node that is already expanded, so the subtree is
         /// re-read from the database.
@@ -117,6 +123,7 @@ namespace Simple12
                 // A row is only totalled when both qty and price cells hold a value.
                 if ((grid2.Rows[i].Cells[1].Value != null) & (grid2.Rows[i].Cells[2].Value != null))
                 {
+                    ln = 0;
                     try
                     {
                         ln = double.Parse(grid2.Rows[i].Cells[1].Value.ToString()) *        
@@ -140,8 +147,8 @@ namespace Simple12
             {
                 if (grid1.Rows[i].Cells[1].Value != null)
                 {
-                    double ln = double.Parse(grid1.Rows[i].Cells[1].Value.ToString());
-                    Tot += ln;
+                    double ln;
+                    if (double.TryParse(grid1.Rows[i].Cells[1].Value.ToString(), out ln)) Tot += ln;
                 }
             }
             PlanTotal.Text = Tot.ToString(QuaneNix.App.Format);
@@ -260,7 +267,7 @@ namespace Simple12
         }
         public void NodeExpand(object sender, TreeViewEventArgs e)
         {
-            if (Tree1.SelectedNode != null) LoadNodes(Tree1.SelectedNode);
+            if (e.Node != null) LoadNodes(e.Node);
         }
         /// <summary>
         /// The loop after Rows.Clear has nothing left to visit.
@@ -552,19 +559,19 @@ namespace Simple12
                     // The totals are recalculated here and not taken from the boxes.
                     if (this.ecqty.Text == "") this.ecqty.Text = "1";
                     if (this.ecprice.Text == "") this.ecprice.Text = "1";
-                    this.ectotal.Text = (double.Parse(ecqty.Text) * double.Parse(ecprice.Text)).ToString();
+                    this.ectotal.Text = Mul(ecqty.Text, ecprice.Text);
                     if (this.cqty.Text == "") this.cqty.Text = "1";
                     if (this.cprice.Text == "") this.cprice.Text = "1";
-                    this.ctotal.Text = (double.Parse(cqty.Text) * double.Parse(cprice.Text)).ToString();
+                    this.ctotal.Text = Mul(cqty.Text, cprice.Text);
 
                     // Subcontract qty and price default to 0 instead, so a blank entry gives a
                     // total of 0.
                     if (this.epqty.Text == "") this.epqty.Text = "0";
                     if (this.epprice.Text == "") this.epprice.Text = "0";
-                    this.eptotal.Text = (double.Parse(epqty.Text) * double.Parse(epprice.Text)).ToString();
+                    this.eptotal.Text = Mul(epqty.Text, epprice.Text);
                     if (this.pqty.Text == "") this.pqty.Text = "0";
                     if (this.pprice.Text == "") this.pprice.Text = "0";
-                    this.ptotal.Text = (double.Parse(pqty.Text) * double.Parse(pprice.Text)).ToString();
+                    this.ptotal.Text = Mul(pqty.Text, pprice.Text);
                   
                     
                     
@@ -618,7 +625,8 @@ namespace Simple12
         }
         /// <summary>
         /// Rewrites the selected phase's direct children from grid2. All projects and phased rows
-        /// with this pid are deleted, then each row is re-created with a new serial. Serials of
+        /// of this project with this pid, other than the phase's own phased row, are deleted,
+        /// then each row is re-created with a new serial. Serials of
         /// child phases therefore change on every save.
         /// </summary>
         private void SavePlan_Click(object sender, EventArgs e)
@@ -629,8 +637,8 @@ namespace Simple12
                 DataItem DT = (DataItem)Tree1.SelectedNode.Tag;
                 List<string> strs = new List<string>();
 
-                QuaneNix.DataAccess.Exec("delete from projects where pid='" + DT.Code + "'", App.DataName);
-                QuaneNix.DataAccess.Exec("delete from phased where pid='" + DT.Code + "'", App.DataName);
+                QuaneNix.DataAccess.Exec("delete from projects where ref=" + N(this.Reference.Text) + " and id=" + this.Id + " and pid='" + DT.Code + "'", App.DataName);
+                QuaneNix.DataAccess.Exec("delete from phased where ref=" + N(this.Reference.Text) + " and id=" + this.Id + " and pid='" + DT.Code + "' and serial<>" + DT.Serial, App.DataName);
 
                 for (int i = 0; i < grid2.Rows.Count - 1; i++)
                 {
@@ -856,7 +864,7 @@ namespace Simple12
             Calcx();
         }
         /// <summary>
-        /// Empty text, or a change made while chkflag is set, clears the contractor selection.
+        /// Empty text clears the contractor selection. A change made while chkflag is set is ignored.
         /// Otherwise the serial whose ref matches the text is selected, if any.
         /// </summary>
         private void Cont_TextChanged(object sender, EventArgs e)
@@ -868,7 +876,7 @@ namespace Simple12
                 if (s != "") QuaneNix.DataBase.SetComboSelection(Ccont,s);
                 chkflag = 0;
             }
-            else Ccont.SelectedIndex = -1;
+            else if (chkflag == 0) Ccont.SelectedIndex = -1;
         }
         /// <summary>
         /// chkflag keeps the Cont text update from re-entering Cont_TextChanged.

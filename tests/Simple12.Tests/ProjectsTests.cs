@@ -46,5 +46,24 @@ namespace Simple12.Tests
                 Assert.Equal(new[] { 600.0, 1500 }, new[] { actual.Cells[2].Value, actual.Cells[4].Value }.Select(v => double.Parse(v.ToString())));
             }
         }
+
+        // The phases screen: saving the top-level phases of one project leaves another project's phases alone.
+        [Fact]
+        public void SavingOneProjectsTopPhasesKeepsTheOtherProjectsPhases()
+        {
+            using (Form f = MenuUi.Open("0803024001"))
+            {
+                foreach (string[] p in new[] { new[] { "912", "phase of project b" }, new[] { "911", "phase of project a" } })
+                {
+                    MenuUi.F<TextBox>(f, "Reference").Text = p[0];
+                    TreeView t = MenuUi.F<TreeView>(f, "Tree1");
+                    t.SelectedNode = t.Nodes[0];
+                    DataGridView g = MenuUi.F<DataGridView>(f, "grid2");
+                    g.Rows[g.Rows.Add()].Cells[0].Value = p[1];
+                    MenuUi.Click(f, "SavePlan");
+                }
+            }
+            Assert.Equal("1", DataAccess.ExecVal("select count(*) from projects where ref=912 and descx='phase of project b'", App.DataName));
+        }
     }
 }
