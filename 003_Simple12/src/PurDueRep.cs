@@ -298,10 +298,15 @@ namespace Simple12
         private void GoDue()
         {
             ShapDue();
-            // The date is built as "1/month/year" and parsed with the current culture, so whether
-            // the month lands in the day or month slot depends on the machine's date format.
-            DateTime df = DateTime.Parse("1/" + (Mfrom.SelectedIndex + 1) + "/" + Yearf.Text);
-            DateTime dt = DateTime.Parse("1/" + (Mto.SelectedIndex + 1) + "/" + Yeart.Text);
+            // The date is built from the year box and the month index directly, so the machine's
+            // date format plays no part; a year that is not a valid number leaves the grid empty.
+            int yf, yt;
+            if (!int.TryParse(Yearf.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out yf) ||
+                !int.TryParse(Yeart.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out yt) ||
+                yf < 1 || yf > 9999 || yt < 1 || yt > 9999)
+                return;
+            DateTime df = new DateTime(yf, Mfrom.SelectedIndex + 1, 1);
+            DateTime dt = new DateTime(yt, Mto.SelectedIndex + 1, 1);
             // Walks day by day to the first day of the next month, then steps back one, so dt ends
             // on the last day of the "to" month. For February 2024 this stops at March 1 and
             // yields February 29.
