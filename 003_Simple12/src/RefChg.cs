@@ -42,12 +42,14 @@ namespace Simple12
                 // selected unit.
                 if(ref0 == "" || ref0 == "0")
                 {
-                    DataAccess.Exec("update "+Table+" set ref="+Nref.Text+" where ref="+Cref.Text,
+                    DataAccess.Exec("update "+Table+" set ref="+Nref.Text+" where ref="+Cref.Text+
+                    " and id="+DataBase.GetComboSelection(Cunit),
                     App.TransName);
                     // The cash types have no detail table, so only the header rows are renumbered.
                     if (Tabled != "")
                     {
-                        DataAccess.Exec("update "+Tabled+" set ref="+Nref.Text+" where ref="+Cref.Text,
+                        DataAccess.Exec("update "+Tabled+" set ref="+Nref.Text+" where ref="+Cref.Text+
+                        " and id="+DataBase.GetComboSelection(Cunit),
                         App.TransName);
                     }
                     // Reloading clears both the old and new number boxes after a change.

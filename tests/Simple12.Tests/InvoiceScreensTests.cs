@@ -143,6 +143,23 @@ namespace Simple12.Tests
             forms.ForEach(x => x.Close());
         }
 
+        // The number change of the invoices screen renumbers the invoice of the chosen unit only.
+        [Fact]
+        public void RenumberingAnInvoiceLeavesTheSameNumberOfAnotherUnit()
+        {
+            string a = Record("00020003", "53", "V12-UA"), b = Record("00020003", "53", "V12-UB");
+            DataAccess.Exec(new List<string> { "insert into sinv(id,ref) values(" + a + ",7001)", "insert into sinv(id,ref) values(" + b + ",7001)" }, App.TransName);
+            using (RefChg f = new RefChg())
+            {
+                f.Show();
+                DataBase.SetComboSelection(f.Cunit, a);
+                f.Cref.Text = "7001";
+                F<TextBox>(f, "Nref").Text = "7002";
+                Click(f, "Psearch");
+            }
+            Assert.Equal(new[] { "7002", "7001" }, new[] { a, b }.Select(u => DataAccess.ExecVal("select ref from sinv where id=" + u, App.TransName)));
+        }
+
         [Fact]
         public void MaintenanceInvoiceBillsLabourAndPartsAndIsDeletedBack()
         {
