@@ -10,6 +10,7 @@ namespace Simple12
 {
     public partial class Rep : Form
   {
+		bool busy;
 		public Rep(){
 			//
 			// The InitializeComponent() call is required for Windows Forms designer support.
@@ -53,6 +54,9 @@ namespace Simple12
 			if(Curr.SelectedIndex==-1&Curr.Items.Count>0)Curr.SelectedIndex=0;
 			// The index order must match the four items added to Ctype in the constructor:
 			// transactions, cheques, clients, stations.
+			if(busy)return;
+			busy=true;
+			try{
 			switch(Ctype.SelectedIndex){
 				case 0:
 					GetTrans();
@@ -67,6 +71,7 @@ namespace Simple12
 					GetStations();
 					break;
 			}
+			}finally{busy=false;}
 		}
 		void GetStations(){
 			Grid1.Columns.Clear();
@@ -158,9 +163,10 @@ namespace Simple12
 				Grid1.Rows[cl].Cells[6].Value="% "+data[c][5];
 				Grid1.Rows[cl].Cells[7].Value=(double.Parse(data[c][6])).ToString("#,###,###.##");
 				// Each transaction is matched to a cheque by its quarter and year. For example, a
-				// transaction dated 15/05/2023 looks up checksh where tt=2 and year=2023.
+				// transaction dated 15/05/2023 looks up the cheque table of the same company where tt=2 and year=2023.
 				string tmpr=getPeriod(DateTime.Parse(data[c][1]));
-				Grid1.Rows[cl].Cells[8].Value=DataAccess.ExecVal("select chkno from checksh where tt="+tmpr+" and year="+DateTime.Parse(data[c][1]).Year.ToString(),App.DataName);
+				string chktbl=checkBox1.Checked?"checksh":"checks";
+				Grid1.Rows[cl].Cells[8].Value=DataAccess.ExecVal("select chkno from "+chktbl+" where tt="+tmpr+" and year="+DateTime.Parse(data[c][1]).Year.ToString()+" and company="+App.CurComp,App.DataName);
 				// Totals are summed from the raw parsed values, not from the formatted cell text.
 				tt+=double.Parse(data[c][4]);
 				ttx+=double.Parse(data[c][6]);
