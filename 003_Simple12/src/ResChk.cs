@@ -548,13 +548,15 @@ namespace Simple12
         }
 
         /// <summary>
-        /// Plain numbers and empty or null values go in unquoted. Anything else is quoted and
+        /// Plain numbers go in unquoted, and empty or null values become NULL. Anything else is quoted and
         /// escaped as a string. For example, "12.5" gives 12.5 and "A1" gives 'A1'.
         /// </summary>
         private string Num(string s)
         {
             decimal d;
-            if (string.IsNullOrEmpty(s) || decimal.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d))
+            if (string.IsNullOrEmpty(s))
+                return "NULL";
+            if (decimal.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                 return s;
             return "'" + Esc(s) + "'";
         }
@@ -643,7 +645,7 @@ namespace Simple12
             if(CheckIn=="0")
                 Adate.Value=DateTime.Now.AddDays(1);
             else
-                Adate.Value=DateTime.Now;
+                Adate.Value=Adate.Enabled ? DateTime.Now : CurNight;
             Ddate.Value=Adate.Value.AddDays(1);
             Reference.Text="";
             Gcode.Text="";
@@ -842,9 +844,9 @@ namespace Simple12
                             + Adate.Value.ToString(App.DateFormat) + "',dep='" + Ddate.Value.ToString(App.DateFormat) + "' where ref=" + Num(g.Room), App.AlDataName);
                         }
 
-                        // ResSer "0" means no source booking row. A null ResSer, for a row added
-                        // by hand, fails this check and runs the update.
-                        if (g.ResSer != "0")
+                        // ResSer "0" means no source booking row. A null or empty ResSer, for a row
+                        // added by hand, also has no source booking row.
+                        if (g.ResSer != "0" && !string.IsNullOrEmpty(g.ResSer))
                             DataAccess.Exec("update reservations set filled=1 where serial=" + Num(g.ResSer), App.AlDataName);
 
                     }
