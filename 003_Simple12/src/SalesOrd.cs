@@ -931,6 +931,7 @@ namespace Simple12
             InitializeComponent();
             App.Rtl(this);
             DataBase.FillType(Pybank, "6");
+            LoadAll();
         }
 
         /// <summary>
@@ -964,6 +965,7 @@ namespace Simple12
             Pcode.Text = "";
             Pdescription.Text = "";
             Amount.Text = "";
+            Descx.Text = "";
 
             Pydate.Value = DateTime.Now;
             Pyamount.Text = "";
@@ -973,16 +975,17 @@ namespace Simple12
 
             Prdate.Value = DateTime.Now;
             Prcode.Text = "";
+            Pramount.Text = "";
             Supp.Text = "";
             Supp.Tag = null;
             Sdesc.Text = "";
 
             Cdate.Value = DateTime.Now;
             Ccode.Text = "";
+            Camount.Text = "";
             Company.Text = "";
-            // Company.Tag is set to "" here rather than null, so SaveRec's null check does not
-            // replace it with "0".
-            Company.Tag = "";
+            // Company.Tag is set to null here, so SaveRec's null check replaces it with "0".
+            Company.Tag = null;
             Cdesc.Text = "";
         }
 
@@ -1066,8 +1069,8 @@ namespace Simple12
             }
             else
             {
-                // The update leaves address and country untouched; only the insert writes them.
-                SQL = "update salesord set edate='" + Edate.Value.ToString(App.DateFormat) + "',payee=" + Pcode.Tag.ToString() + ",phone='" + Sql(Pcode.Text) + "',pdesc='" + Sql(Pdescription.Text) + "',descx='" + Sql(Descx.Text) + "',amount=" + Num(Amount.Text) + " where id=" + Id + " and ref=" + Reference.Text;
+                // The update rewrites the header fields, address and country included.
+                SQL = "update salesord set edate='" + Edate.Value.ToString(App.DateFormat) + "',payee=" + Pcode.Tag.ToString() + ",phone='" + Sql(Pcode.Text) + "',pdesc='" + Sql(Pdescription.Text) + "',descx='" + Sql(Descx.Text) + "',amount=" + Num(Amount.Text) + ",address='" + Sql(Address.Text) + "',country='" + Sql(Country.Text) + "' where id=" + Id + " and ref=" + Reference.Text;
             }
             DataAccess.Exec(SQL, App.TransName);
 
@@ -1099,6 +1102,7 @@ namespace Simple12
             // Non-short-circuit & is harmless here because every operand is a plain comparison.
             if (Pyamount.Text != "" & Pramount.Text != "" & Camount.Text != "")
                 DataAccess.Exec("update salesord set flag=1 where id=" + Id + " and ref=" + Reference.Text, App.TransName);
+            LoadAll();
         }
 
         private void Pcode_TextChanged(object sender, System.EventArgs e)

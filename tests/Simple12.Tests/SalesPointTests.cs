@@ -160,5 +160,27 @@ namespace Simple12.Tests
             Assert.Equal(supp, DataAccess.ExecVal("select supp from salesord where pdesc='pz order client'", T));
             f.Dispose(); rep.Dispose();
         }
+
+        [Fact]
+        public void ANewSalesOrderTakesNoPurchaseOrFreightFromTheOrderBefore()
+        {
+            NewClient("PZ-C3", "pz first order client");
+            NewClient("PZ-C4", "pz next order client");
+            Item.SaveNew(DataItem.GetTypeCode("4"), "pz order supplier 3", "4", "PZ-S3", "enterprise", App.DataName);
+            Form f = Base.GetForm("0334029002");
+            ScreensTests.Field<TextBox>(f, "Pcode").Text = "PZ-C3";
+            ScreensTests.Field<TextBox>(f, "Amount").Text = "100";
+            ScreensTests.Field<TextBox>(f, "Pramount").Text = "60";
+            ScreensTests.Field<TextBox>(f, "Supp").Text = "PZ-S3";
+            ScreensTests.Field<TextBox>(f, "Camount").Text = "15";
+            ScreensTests.Field<TextBox>(f, "Company").Text = "PZ-S3";
+            ScreensTests.Click(f, "Save");
+            ScreensTests.Click(f, "NewOffer");
+            ScreensTests.Field<TextBox>(f, "Pcode").Text = "PZ-C4";
+            ScreensTests.Field<TextBox>(f, "Amount").Text = "50";
+            ScreensTests.Click(f, "Save");
+            Assert.Equal(new[] { "", "" }, DataAccess.ExecQuary("select pramount,camount from salesord where pdesc='pz next order client'", T)[1]);
+            f.Dispose();
+        }
     }
 }
