@@ -628,7 +628,7 @@ namespace Simple12
 			string flt = "";
 			if (Payee != "")
 				flt += " and payee=" + Payee;
-			string statem = "select id,ref,date,payee,discv,total,raxv,amount*rate,paid,type,staxv,area from " + tbl + " where " + App.PrepGdate(Sdate, Edate) + flt + " order by date,ref";
+			string statem = "select id,ref,date,payee,discv,total,staxv,amount*rate,paid,type,staxv,area from " + tbl + " where " + App.PrepGdate(Sdate, Edate) + flt + " order by date,ref";
 			var data = DataAccess.ExecQuary(statem, DbName);
 			int j;
 			for (j = 1; j < data.Count; j++)
@@ -640,6 +640,8 @@ namespace Simple12
 				Grid.Rows[i].Cells[2].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + data[j][3], App.DataName);
 				Grid.Rows[i].Cells[3].Value = data[j][4];
 				Grid.Rows[i].Cells[4].Value = data[j][5];
+				Grid.Rows[i].Cells[5].Value = data[j][6];
+				Grid.Rows[i].Cells[6].Value = data[j][7];
 			}
 		}
 
