@@ -411,7 +411,15 @@ namespace Simple12
                 {
                     if (Pcode.Text == "")
                     {
-                        Pcode.Text = DataAccess.ExecVal("select ref from enterprise where serial=" + lst[1][4], App.DataName);
+                        Products.SelectedIndexChanged -= new EventHandler(this.Products_SelectedIndexChanged);
+                        try
+                        {
+                            Pcode.Text = DataAccess.ExecVal("select ref from enterprise where serial=" + lst[1][4], App.DataName);
+                        }
+                        finally
+                        {
+                            Products.SelectedIndexChanged += new EventHandler(this.Products_SelectedIndexChanged);
+                        }
                     }
                     if(lst[1][0]!="0") Supplier.Text = DataAccess.ExecVal("select descx from itemtypes where ref=" + lst[1][0], App.DataName);
                     if (lst[1][1] != "0") Supplier.Text = DataAccess.ExecVal("select descx from enterprise where serial=" + lst[1][1], App.DataName);
