@@ -393,6 +393,7 @@ namespace Simple12
         private void Save_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
+            if (Cgroup.Items.Count == 0) { this.Cursor = Cursors.Default; return; }
             if (Cgroup.SelectedIndex == -1) Cgroup.SelectedIndex = 0;
             DataItem gr = (DataItem)Cgroup.SelectedItem;
             if (Serial.Text == "")
@@ -420,6 +421,7 @@ namespace Simple12
             Serial.Text = "";
             Reference.Text = "";
             Description.Text = "";
+            checkBox1.Checked = false;
             asgrid.Rows.Clear();
         }
         public void GetRec(string rf)
@@ -431,10 +433,11 @@ namespace Simple12
             Description.Text = dt.Description;
             Serial.Text  = dt.Serial ;
             String gid = "";
-            var dd = DataAccess.ExecQuary("select pid,edate,profile from enterprise where serial=" + dt.Serial, App.DataName);
+            var dd = DataAccess.ExecQuary("select pid,edate,profile,status from enterprise where serial=" + dt.Serial, App.DataName);
             if (dd.Count > 1)
             {
                 gid = dd[1][0];
+                checkBox1.Checked = dd[1][3] == "1";
             }
             for (int i = 0; i < Cgroup.Items.Count; i++)
             {
