@@ -156,7 +156,15 @@ namespace Simple12
         }
         private void Go_Click(object sender, EventArgs e)
         {
-            GetItems();            
+            Go.Enabled = false;
+            try
+            {
+                GetItems();
+            }
+            finally
+            {
+                Go.Enabled = true;
+            }
         }
         protected override void Dispose(bool disposing)
         {
