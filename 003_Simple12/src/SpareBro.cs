@@ -173,6 +173,8 @@ namespace Simple12
             for (int i = 1; i < cars1.Count; i++)
             {
                 List<List<string>> cars2 = DataAccess.ExecQuary("select descx,model from pcarinvd where serial=" + cars1[i][0], App.AlDataName);
+                if (cars2.Count < 2)
+                    continue;
                 Item it = new Item(cars1[i][0], cars1[i][1],cars2[1][0]+" : "+cars2[1][1]);
                 it.Code = cars2[1][1];
                 listBox1.Items.Add(it);
