@@ -739,7 +739,7 @@ namespace Simple12
         }
         private void Save_Click(object sender, EventArgs e)
         {
-            if (Ccompany.SelectedIndex != -1 || Amount.Text=="")
+            if (Ccompany.SelectedIndex != -1 && Amount.Text!="")
             {
             Invoice Tr = new Invoice(3, App.TransName, "");
             Tr.Store = "0";
