@@ -231,7 +231,7 @@ namespace Simple12
 
 			      		string stype="";
 			      	  	if(Type=="2")
-			      	  	  stype=RepGrid.CurrentRow.Cells[4+Shift].Value.ToString();
+			      	  	  stype=RepGrid.CurrentRow.Cells[5+Shift].Value.ToString();
 			      		else
 			      		  {
 			      	  	     if(RepGrid.CurrentRow.Cells[6+Shift].Value!=null)
@@ -460,13 +460,13 @@ namespace Simple12
 		      	List<List<string>> Vv=new List<List<string>>();
 
 		      	//sales
-		      	if(Type=="2")
+		      	if(Type=="2" && Payee.Tag!=null)
 		      	  Vv=QuaneNix.DataAccess.ExecQuary("select payee,sum(total) from sinvd where item="+Payee.Tag.ToString()+" group by payee order by sum(total) desc",QuaneNix.App.TransName);
 		      	//purches
-		      	if(Type=="4")
+		      	if(Type=="4" && Payee.Tag!=null)
 		      	  Vv=QuaneNix.DataAccess.ExecQuary("select item,sum(total) from pinvd where payee="+Payee.Tag.ToString()+" group by item order by sum(total) desc",QuaneNix.App.TransName);
 		      	//Customer
-		      	  if(Type=="5")
+		      	  if(Type=="5" && Payee.Tag!=null)
 		      	  Vv=QuaneNix.DataAccess.ExecQuary("select item,sum(total) from sinvd where payee="+Payee.Tag.ToString()+" group by item order by sum(total) desc",QuaneNix.App.TransName);
 		      	  int i=1;
 		      	for(;i<Vv.Count;i++)
