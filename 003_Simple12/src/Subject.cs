@@ -132,7 +132,7 @@ namespace Simple12
 			   Degree += val; 
 			}
 			
-			Degree = (Degree * Max)/ExMax;
+			Degree = ExMax != 0 ? (Degree * Max)/ExMax : 0;
 		}
 	}
 }
