@@ -526,12 +526,12 @@ namespace  Simple12
 					// The year comes from the current start date, so picking a month keeps the
 					// year already shown in Sdate.
 					int y=dt.Year;
-                    // The date string is built day first. For index 1 and a 2024 start date this
-                    // gives "1/2/2024".
-                    Sdate.Value = Convert.ToDateTime("1/" + m.ToString() + "/" + y.ToString());
+                    // The start date is the first day of the month. For index 1 and a 2024 start
+                    // date this gives 1 February 2024.
+                    Sdate.Value = new DateTime(y, m, 1);
                     // The end date is the last day of that month. For February 2024, DaysInMonth
-                    // gives 29, so the string is "29/2/2024".
-                    Edate.Value = Convert.ToDateTime(DateTime.DaysInMonth(y, m).ToString() + "/" + m.ToString() + "/" + y.ToString());
+                    // gives 29, so the end date is 29 February 2024.
+                    Edate.Value = new DateTime(y, m, DateTime.DaysInMonth(y, m));
 				}
 				catch (Exception)
 				{
@@ -542,6 +542,10 @@ namespace  Simple12
         private void ShowSuppSales()
         {
             ShapInv();
+            Total.Text = "";
+            Qty.Text = "";
+            Discount1.Text = "";
+            Discount2.Text = "";
             string sp="";
             if (Csupp.SelectedIndex != -1) sp = QuaneNix.DataBase.GetComboSelection(Csupp);
             // Query results keep a header row at index 0, so every loop over them starts at 1 and
@@ -844,6 +848,7 @@ namespace  Simple12
             if (Csupp.SelectedIndex != -1) sp = QuaneNix.DataBase.GetComboSelection(Csupp);
             List<List<string>> sls = QuaneNix.DataAccess.ExecQuary("select item,total+tax,qty,disc1,disc2,ref,payee from sinvd where sales=" + QuaneNix.DataBase.GetComboSelection(Csales) + " and " + QuaneNix.App.PrepGdate(Sdate.Value, Edate.Value) +
                 " order by ref", QuaneNix.App.TransName);
+            HashSet<string> retd = new HashSet<string>();
             for (int i = 1; i < sls.Count; i++)
             {
                 if (sp != "")
@@ -851,11 +856,11 @@ namespace  Simple12
                     string tsp = QuaneNix.DataAccess.ExecVal("select supp from item where serial=" + sls[i][0], QuaneNix.App.DataName);
                     if (tsp != sp) continue;
                 }
-                // Returns are matched by salesperson and item only. Only the first returned line,
-                // sale[1], is subtracted from each sales line of that item.
-                List<List<string>> sale = QuaneNix.DataAccess.ExecQuary("select item,total+tax,qty,disc1,disc2,ref,payee from rsinvd where sales=" + QuaneNix.DataBase.GetComboSelection(Csales) + " and item=" + sls[i][0] + " and " + QuaneNix.App.PrepGdate(Sdate.Value, Edate.Value) +
-                " order by ref", QuaneNix.App.TransName);
-                if (sale.Count > 1)
+                // Returns are matched by salesperson and item only. The item's summed returns,
+                // sale[1], are subtracted once, from its first sales line in the listing.
+                List<List<string>> sale = QuaneNix.DataAccess.ExecQuary("select item,sum(total)+sum(tax),sum(qty),sum(disc1),sum(disc2) from rsinvd where sales=" + QuaneNix.DataBase.GetComboSelection(Csales) + " and item=" + sls[i][0] + " and " + QuaneNix.App.PrepGdate(Sdate.Value, Edate.Value) +
+                " group by item", QuaneNix.App.TransName);
+                if (sale.Count > 1 && retd.Add(sls[i][0]))
                 {
                     try
                     {
