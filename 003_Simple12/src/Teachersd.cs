@@ -431,10 +431,11 @@ namespace Simple12
         private void Save_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            if (Cgroup.SelectedIndex == -1) Cgroup.SelectedIndex = 0;
+            if (Cgroup.SelectedIndex == -1 && Cgroup.Items.Count > 0) Cgroup.SelectedIndex = 0;
             DataItem gr = (DataItem)Cgroup.SelectedItem;
             if (Serial.Text == "")
             {
+                if (gr == null) { Cursor = Cursors.Default; return; }
                 Serial.Text = QuaneNix.Item.SaveNew(gr.Code, Description.Text, Type, Reference.Text, "enterprise", QuaneNix.App.DataName);
                 Reference.Text = QuaneNix.DataAccess.ExecVal("select ref from enterprise where serial=" + Serial.Text,QuaneNix.App.DataName);
             }
@@ -462,6 +463,7 @@ namespace Simple12
             Serial.Text = "";
             Reference.Text = "";
             Description.Text = "";
+            checkBox1.Checked = false;
             grid1.Rows.Clear();
         }
         public void GetRec(string rf)
@@ -472,10 +474,11 @@ namespace Simple12
             Description.Text = di.Description;
             Serial.Text = di.Serial;
             string g = "";
-            List<List<string>> l = QuaneNix.DataAccess.ExecQuary("select pid,edate,profile from enterprise where serial=" + di.Serial,QuaneNix.App.DataName);
+            List<List<string>> l = QuaneNix.DataAccess.ExecQuary("select pid,edate,profile,status from enterprise where serial=" + di.Serial,QuaneNix.App.DataName);
             if (l.Count > 1)
             { 
                 g = l[1][0];
+                checkBox1.Checked = l[1][3] == "1";
                
             }
 
