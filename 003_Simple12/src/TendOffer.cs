@@ -959,7 +959,7 @@ namespace Simple12
             }
             if (e.ColumnIndex == 6)
             {
-                if (Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex] != null)
+                if (Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null && Grid1.Rows[e.RowIndex].Tag != null)
                 {
                     int cpoint = 1;
                     if (Grid1.CurrentRow.Cells[5].Tag != null)
