@@ -77,7 +77,7 @@ namespace Simple12
                 Grid1.Rows[rw].Cells[1].Value = double.Parse(vals[I][1]).ToString("#,###,###.##");
                 Grid1.Rows[rw].Cells[2].Value = "% " + TaxP;
                 Grid1.Rows[rw].Cells[3].Value = double.Parse(vals[I][2]).ToString("#,###,###.##");
-                List<List<string>> vals2 = DataAccess.ExecQuary("select chkno,ddate,bank,bankb from checksh where tt=" + period + " and year=" +Sdate.Value.Year.ToString() + " and curr=" + DataBase.GetComboSelection(Curr), App.DataName);
+                List<List<string>> vals2 = DataAccess.ExecQuary("select chkno,ddate,bank,bankb from checksh where tt=" + period + " and year=" +Sdate.Value.Year.ToString() + " and curr=" + DataBase.GetComboSelection(Curr) + " and company=" + App.CurComp, App.DataName);
                 if (vals2.Count > 1)
                 {
                     Grid1.Rows[rw].Cells[4].Value =vals2[1][0];
@@ -108,7 +108,7 @@ namespace Simple12
 
                 List<List<string>> vals2 = DataAccess.ExecQuary("select chkno,ddate,bank,bankb from checksh where tt=" + period + 
                     " and year=" +Sdate.Value.Year.ToString() + " and curr=" +
-                     DataBase.GetComboSelection(Curr), App.DataName);
+                     DataBase.GetComboSelection(Curr) + " and company=" + App.CurComp, App.DataName);
                 if (vals2.Count > 1)
                 {
                     Grid1.Rows[rw].Cells[4].Value =vals2[1][0];
@@ -137,7 +137,7 @@ namespace Simple12
                 Grid1.Rows[rw].Cells[3].Value =vals[I][2];
                 List<List<string>> vals2 = DataAccess.ExecQuary("select chkno,ddate,bank,bankb from checksh where tt=" + 
                     period + " and year=" +Sdate.Value.Year.ToString() +
-                     " and curr=" +  DataBase.GetComboSelection(Curr), App.DataName);
+                     " and curr=" +  DataBase.GetComboSelection(Curr) + " and company=" + App.CurComp, App.DataName);
                 if (vals2.Count > 1)
                 {
                     Grid1.Rows[rw].Cells[4].Value =vals2[1][0];
@@ -166,7 +166,7 @@ namespace Simple12
                 Grid1.Rows[rw].Cells[3].Value =vals[I][2];
 
 
-                List<List<string>> vals2 = DataAccess.ExecQuary("select chkno,ddate,bank,bankb from checksh where tt=" + period + " and year=" + Sdate.Value.Year.ToString() + " and curr=" + DataBase.GetComboSelection(Curr), App.DataName);
+                List<List<string>> vals2 = DataAccess.ExecQuary("select chkno,ddate,bank,bankb from checksh where tt=" + period + " and year=" + Sdate.Value.Year.ToString() + " and curr=" + DataBase.GetComboSelection(Curr) + " and company=" + App.CurComp, App.DataName);
                 if (vals2.Count > 1)
                 {
                     Grid1.Rows[rw].Cells[4].Value=vals2[1][0];
@@ -202,7 +202,7 @@ namespace Simple12
                 DateTime dt = DateTime.Parse(vals[I][1]);
                 string pr= getPeriod  (dt);
              
-                List<List<string>> vals2 = DataAccess.ExecQuary("select chkno,ddate,bank,bankb from checksh where tt=" + pr  + " and year=" +dt.Year.ToString() + " and curr=" + DataBase.GetComboSelection(Curr), App.DataName);
+                List<List<string>> vals2 = DataAccess.ExecQuary("select chkno,ddate,bank,bankb from checksh where tt=" + pr  + " and year=" +dt.Year.ToString() + " and curr=" + DataBase.GetComboSelection(Curr) + " and company=" + App.CurComp, App.DataName);
                 if (vals2.Count > 1)
                 {
                     Grid1.Rows[rw].Cells[4].Value = vals2[1][0];

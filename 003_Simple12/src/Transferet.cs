@@ -147,7 +147,7 @@ namespace Simple12
                 string TType = (Period.SelectedIndex + 1).ToString();
                
                 // Only the first matching check is shown.
-                Res = DataAccess.ExecQuary("select chkno,amount from checks where tt="+TType+" and year="+YearNo+" and curr="+DataBase.GetComboSelection(Curr),App.DataName);
+                Res = DataAccess.ExecQuary("select chkno,amount from checks where tt="+TType+" and year="+YearNo+" and curr="+DataBase.GetComboSelection(Curr)+" and company="+App.CurComp,App.DataName);
                 
                 if (Res.Count > 1)
                 {
@@ -219,13 +219,13 @@ namespace Simple12
                     DataAccess.Exec("delete from transactions where edate>=" + App.PrepDate(DateTime.Parse(FDate)) + " and edate<=" + App.PrepDate(DateTime.Parse(TDate)) + " and curr=" + DataBase.GetComboSelection(Curr) + " and company=" + App.CurComp, App.DataName);
                     
                     List<List<string>> Res = DataAccess.ExecQuary("select chkno,bank,bankb,edate,taxs,curr,amount,ddate,tt,[year] from checks where tt="+TType+" and year="+YearNo+" and curr="+DataBase.GetComboSelection(Curr)+" and company="+App.CurComp, App.DataName);
-                    if (Res.Count > 1)
+                    for (int i = 1; i < Res.Count; i++)
                     {
-                        // Only the first matching check row is copied, while the delete below
-                        // removes every row that matches.
+                        // Every matching check row is copied before the delete below removes
+                        // them.
                         string S = "insert into checksh(chkno,bank,bankb,edate,taxs,curr,amount,ddate,tt,[year],company) values(" +
-                        "'" + Res[1][0].Replace("'", "''") + "'," + Res[1][1] + "," + Res[1][2] + ",'" + DateTime.Parse(Res[1][3]).ToString(App.DateFormat) + "'," + Res[1][4] + "," +
-                        Res[1][5] + "," + Res[1][6] + ",'" + DateTime.Parse(Res[1][7]).ToString(App.DateFormat) + "'," + Res[1][8] + "," + Res[1][9]+ "," + App.CurComp + ")";
+                        "'" + Res[i][0].Replace("'", "''") + "'," + Res[i][1] + "," + Res[i][2] + ",'" + DateTime.Parse(Res[i][3]).ToString(App.DateFormat) + "'," + Res[i][4] + "," +
+                        Res[i][5] + "," + Res[i][6] + ",'" + DateTime.Parse(Res[i][7]).ToString(App.DateFormat) + "'," + Res[i][8] + "," + Res[i][9]+ "," + App.CurComp + ")";
                         DataAccess.Exec(S, App.DataName);
                     }
                     DataAccess.Exec("delete from checks where tt=" + TType + " and year=" + YearNo + " and curr=" + DataBase.GetComboSelection(Curr)+ " and company=" + App.CurComp, App.DataName);

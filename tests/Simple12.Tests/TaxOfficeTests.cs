@@ -58,5 +58,23 @@ namespace Simple12.Tests
                 Assert.Equal("1", DataAccess.ExecVal("select count(*) from bankb where descx='twice saved branch'", App.DataName));
             }
         }
+
+        [Fact]
+        public void PeriodTransferArchivesEveryCheckOfTheQuarter()
+        {
+            using (Form f = MenuUi.Open("3308014001"))
+            {
+                ComboBox curr = MenuUi.F<ComboBox>(f, "Curr");
+                curr.SelectedIndex = 0;
+                string cur = DataBase.GetComboSelection(curr), day = "'" + new System.DateTime(2031, 5, 15).ToString(App.DateFormat) + "'";
+                DataAccess.Exec("insert into transactions(ref,edate,client,stat,total,disc,disct,taxp,taxv,amount,curr,net,ttype,invoice,company) values(1," + day + ",1,0,100,0,'',10,10,110," + cur + ",110,1,0," + App.CurComp + ")", App.DataName);
+                foreach (string chk in new[] { "'TP-1',10", "'TP-2',3" })
+                    DataAccess.Exec("insert into checks(chkno,amount,bank,bankb,edate,taxs,curr,ddate,tt,[year],company) values(" + chk + ",1,1," + day + ",0," + cur + "," + day + ",2,2031," + App.CurComp + ")", App.DataName);
+                MenuUi.F<ComboBox>(f, "Period").SelectedIndex = 1;
+                MenuUi.F<TextBox>(f, "Year").Text = "2031";
+                MenuUi.Answer("OK", () => MenuUi.Click(f, "RepPrint"));
+            }
+            Assert.Equal(new[] { "TP-1", "TP-2" }, DataAccess.ExecQuary("select chkno from checksh where tt=2 and [year]=2031 order by chkno", App.DataName).Skip(1).Select(r => r[0]).ToArray());
+        }
     }
 }
