@@ -374,7 +374,7 @@ namespace Simple12
                 if (taxr == "")
                 {
                     taxr = QuaneNix.DataAccess.ExecVal("select max(ref) from taxs", App.DataName);
-                    taxr = (int.Parse(taxr) + 1).ToString();
+                    taxr = (int.Parse(taxr == "" ? "0" : taxr) + 1).ToString();
                     QuaneNix.DataAccess.Exec("insert into taxs(ref,descx) values(" + taxr + ",'" + output[i][3] + "')", App.DataName);                   
                 }
                 string cc = QuaneNix.DataAccess.ExecVal("select code from curr where descx='"+output[i][10]+"'", App.DataName);
@@ -401,7 +401,7 @@ namespace Simple12
                 if (taxr == "")
                 {
                     taxr = QuaneNix.DataAccess.ExecVal("select max(ref) from taxs", App.DataName);
-                    taxr = (int.Parse(taxr) + 1).ToString();
+                    taxr = (int.Parse(taxr == "" ? "0" : taxr) + 1).ToString();
                     QuaneNix.DataAccess.Exec("insert into taxs(ref,descx) values(" + taxr + ",'" + output[i][3] + "')", App.DataName);
                 }
                 string cc = QuaneNix.DataAccess.ExecVal("select code from curr where descx='" + output[i][10] + "'", App.DataName);
@@ -459,6 +459,7 @@ namespace Simple12
                 }
                 QuaneNix.DataBase.SetComboSelection(this.Client, output[1][1]);
                 QuaneNix.DataBase.SetComboSelection(this.Cstate, output[1][2]);
+                QuaneNix.DataBase.SetComboSelection(Cact, output[1][11]);
                 Total.Text = output[1][3];
                 Discp.Text = output[1][4];
                 DiscType.Text = output[1][5];
@@ -467,7 +468,6 @@ namespace Simple12
                 Amount.Text = output[1][8];
                 QuaneNix.DataBase.SetComboSelection(this.Curr, output[1][9]);
                 Net.Text = output[1][10];
-                QuaneNix.DataBase.SetComboSelection(Cact, output[1][11]);
                 Rec.Text = output[1][12];
             }
         }
