@@ -186,8 +186,8 @@ namespace Simple12
                 // and the button is disabled, so the report cannot be widened to other units.
                 if (App.CurUser.Serial != "99999" & App.Adminf == 0)
                 {
-                    Unit.Tag = DataAccess.ExecVal("select id from usertypes where type=54 and serial=" + App.CurUser.Serial, App.UserName);
-                    Unit.Text = DataAccess.ExecVal("select descx from usertypes where type=54 and serial=" + App.CurUser.Serial, App.UserName);
+                    Unit.Tag = DataAccess.ExecVal("select id from usetypes where type=54 and serial=" + App.CurUser.Serial, App.UserName);
+                    Unit.Text = DataAccess.ExecVal("select descx from usetypes where type=54 and serial=" + App.CurUser.Serial, App.UserName);
                     Unit.Enabled = false;
                 }
 

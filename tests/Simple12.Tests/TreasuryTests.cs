@@ -37,6 +37,28 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void TreasuryReportsOfAUserWithoutAdminRightsShowHisOwnUnit()
+        {
+            string emp = MenuUi.Record("13", "TRS-U", "treasury report user");
+            DataAccess.Exec("insert into usetypes(serial,id,descx,[type]) values(" + emp + ",77,'treasury user unit',54)", App.UserName);
+            Item admin = App.CurUser;
+            int adminf = App.Adminf;
+            App.CurUser = new Item(emp, "TRS-U", "treasury report user");
+            App.Adminf = 0;
+            try
+            {
+                foreach (string code in new[] { "0413032001", "0415032003" })
+                    using (Form f = Base.GetForm(code))
+                        Assert.Equal("treasury user unit", MenuUi.F<Button>(f, "Unit").Text);
+            }
+            finally
+            {
+                App.CurUser = admin;
+                App.Adminf = adminf;
+            }
+        }
+
+        [Fact]
         public void PaymentShowsTenAndEightHundredInWords()
         {
             using (Form f = MenuUi.Open("0404022001"))
