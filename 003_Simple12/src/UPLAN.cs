@@ -52,10 +52,12 @@ namespace Simple12
         /// </summary>
         private void mouseclick(Object sender, EventArgs e)
         {
-            float per = float.Parse(perd.Text);
+            float per;
+            if (!float.TryParse(perd.Text, out per))
+                return;
             float real_x = Ox / per;
             float real_y = Oy / per;
-            this.listBox1.Items.Add( real_x.ToString("####") + "_" + real_y.ToString("####"));
+            this.listBox1.Items.Add( real_x.ToString("0") + "_" + real_y.ToString("0"));
         }
 
         /// <summary>
@@ -125,7 +127,9 @@ namespace Simple12
 
             // Stored points are unzoomed, so they are multiplied back by per to land on the
             // current zoomed picture.
-            float per = float.Parse(perd.Text);
+            float per;
+            if (!float.TryParse(perd.Text, out per))
+                return;
 
             for (int i = 0; i < listBox1.Items.Count; i++)
             {
@@ -136,10 +140,10 @@ namespace Simple12
 
 
                     
-                 int X1 = int.Parse((int.Parse(splt1[0]) * per).ToString("####"));
-                 int Y1 = int.Parse((int.Parse(splt1[1]) * per).ToString("####"));
-                 int X2 = int.Parse((int.Parse(splt2[0]) * per).ToString("####"));
-                 int Y2 = int.Parse((int.Parse(splt2[1]) * per).ToString("####"));
+                 int X1 = int.Parse((int.Parse(splt1[0]) * per).ToString("0"));
+                 int Y1 = int.Parse((int.Parse(splt1[1]) * per).ToString("0"));
+                 int X2 = int.Parse((int.Parse(splt2[0]) * per).ToString("0"));
+                 int Y2 = int.Parse((int.Parse(splt2[1]) * per).ToString("0"));
 
                     Point pt1 = new Point(X1, Y1);
                     Point pt2 = new Point(X2, Y2);
@@ -155,10 +159,10 @@ namespace Simple12
                 string[] splt2 = listBox1.Items[0].ToString().Split(char.Parse("_"));
 
 
-                int X1 = int.Parse((int.Parse(splt1[0]) * per).ToString("####"));
-                int Y1 = int.Parse((int.Parse(splt1[1]) * per).ToString("####"));
-                int X2 = int.Parse((int.Parse(splt2[0]) * per).ToString("####"));
-                int Y2 = int.Parse((int.Parse(splt2[1]) * per).ToString("####"));
+                int X1 = int.Parse((int.Parse(splt1[0]) * per).ToString("0"));
+                int Y1 = int.Parse((int.Parse(splt1[1]) * per).ToString("0"));
+                int X2 = int.Parse((int.Parse(splt2[0]) * per).ToString("0"));
+                int Y2 = int.Parse((int.Parse(splt2[1]) * per).ToString("0"));
 
                     Point pt1 = new Point(X1, Y1);
                     Point pt2 = new Point(X2, Y2);
@@ -202,8 +206,8 @@ namespace Simple12
         private void Rsize()
         {
             float per = float.Parse(perd.Text);
-            Pic.Width = int.Parse((ow * per).ToString());
-            Pic.Height = int.Parse((oh *per).ToString());
+            Pic.Width = (int)Math.Round(ow * per);
+            Pic.Height = (int)Math.Round(oh * per);
             drawShap();
         
         }
@@ -267,7 +271,9 @@ namespace Simple12
 
             // The picture is resized before the points are loaded, so the later draw uses the
             // current zoom.
-            Rsize();
+            float per;
+            if (float.TryParse(perd.Text, out per))
+                Rsize();
 
            string points= DataAccess.ExecVal("select points from points where ref='" + (Doc.Serial ?? "").Replace("'", "''") + "'", App.DataName);
            // An empty result leaves the list empty, and the draw then shows only the plan.
