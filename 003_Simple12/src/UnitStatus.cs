@@ -622,9 +622,9 @@ namespace Simple12
 			string Svr=DataAccess.ExecVal("select count(*) from unitr where ref='"+Sql(Ref.Text)+"'",App.DataName);
 			if (Svr=="0")
 			{//new
-				Qur="insert into unitr(ref,sdate,actd,renter,descx,amount,rentser) values('"+Sql(Ref.Text)+"','"+
+				Qur="insert into unitr(ref,sdate,actd,renter,descx,amount,rentser,bname) values('"+Sql(Ref.Text)+"','"+
 					Sdate.Value.ToString(App.DateFormat)+"','"+Sql(Cact.Text)+"',"+DataBase.GetComboSelection(Renter)
-					+",'"+Sql(Renter.Text)+"',"+Amount.Text+",0)";
+					+",'"+Sql(Renter.Text)+"',"+Amount.Text+",0,'"+Sql(Bname.Text)+"')";
 			}
 			else
 			{//modification
@@ -642,7 +642,7 @@ namespace Simple12
 				}
 				Qur="update unitr set sdate='"+Sdate.Value.ToString(App.DateFormat)+"',actd='"+Sql(Cact.Text)+"',renter="
 					+DataBase.GetComboSelection(Renter)+",descx='"+Sql(Renter.Text)+"',amount="+Amount.Text+
-					",rentser=0 where ref='"+Sql(Ref.Text)+"'";
+					",rentser=0,bname='"+Sql(Bname.Text)+"' where ref='"+Sql(Ref.Text)+"'";
 			}
 			DataAccess.Exec(Qur,App.DataName);
 		}

@@ -186,5 +186,23 @@ namespace Simple12.Tests
             using (Form f = Base.GetForm("4210038001"))
                 Assert.Equal(new[] { "t16 engineer", "t16 fixit", "T16-U" }, Row(f, 7, "t16 tools").Skip(2).Take(3).ToArray());
         }
+
+        [Fact]
+        public void UnitRentKeepsItsBrandName()
+        {
+            using (Form f = Base.GetForm("4109029002"))
+            {
+                Text(f, "Ref", "T16-R1");
+                Text(f, "Cact", "t16 shop");
+                Text(f, "Renter", "t16 renter");
+                Text(f, "Amount", "900");
+                Text(f, "Bname", "t16 brand");
+                ScreensTests.Click(f, "Save");
+                Assert.Equal("t16 brand", DataAccess.ExecVal("select bname from unitr where ref='T16-R1'", App.DataName));
+                Text(f, "Bname", "t16 new brand");
+                ScreensTests.Click(f, "Save");
+                Assert.Equal("t16 new brand", DataAccess.ExecVal("select bname from unitr where ref='T16-R1'", App.DataName));
+            }
+        }
     }
 }
