@@ -52,7 +52,7 @@ public class VisList : Form
       // Character 22 is Ctrl+V, which pastes the clipboard into the grid. Character 18 is Ctrl+R,
       // which removes the current row.
       if(e.KeyChar==22)GetClipboardData(Grid1);
-      if(e.KeyChar==18 & Grid1.CurrentRow!=null)Grid1.Rows.Remove(Grid1.CurrentRow);
+      if(e.KeyChar==18 && Grid1.CurrentRow!=null && !Grid1.CurrentRow.IsNewRow)Grid1.Rows.Remove(Grid1.CurrentRow);
     }
     /// <summary>
     /// Appends one grid row for each non-empty clipboard line, splitting fields on tabs. Rows
@@ -154,7 +154,7 @@ public class VisList : Form
             string ser="0";
             if(Grid1.Rows[i].Cells[3].Value!=null)
             {
-              if(Grid1.Rows[i].Cells[3].Value.ToString()!=null)
+              if(Grid1.Rows[i].Cells[3].Value.ToString()!="")
               {
                 // The workplace is looked up by name in App.DataName, not App.AlDataName. If it is
                 // not found, a new Authority is saved and its returned serial is used.
