@@ -480,7 +480,6 @@ namespace Simple12
 					break;
 				case "Delete":
 					DelRec();
-					Reference.Text = "";
 					break;
 				case "Search":
 					{
