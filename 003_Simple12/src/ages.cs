@@ -597,7 +597,7 @@ namespace Simple12
         }
         private void ShowInv(Object sender, EventArgs e)
         {
-            if (Grid1.CurrentRow != null)
+            if (Grid1.CurrentRow != null && Grid1.CurrentRow.Cells[0].Tag != null)
             {
                 invd ivd = new invd(3, 0, Grid1.CurrentRow.Cells[0].Tag.ToString());
                 ivd.GetRec(Grid1.CurrentRow.Cells[0].Value.ToString());
@@ -606,7 +606,7 @@ namespace Simple12
         }
         private void ShowStat(Object sender, EventArgs e)
         {
-            if (Grid1.CurrentRow != null)
+            if (Grid1.CurrentRow != null && Grid1.CurrentRow.Cells[9].Tag != null)
             {
                 // The statement is opened only for the "99999" user or when Adminf is 1.
                 if ((App.CurUser.Serial == "99999" | App.Adminf == 1))
@@ -763,7 +763,7 @@ namespace Simple12
                         {
                             if (ct.Invs[j].Amount - ct.Invs[j].Paid <= 0) continue;
                             if (stand < f) continue;
-                            if (stand > t) continue;
+                            if (Tx.Text != "" && stand > t) continue;
                         }
                         int r = Grid1.Rows.Add();
                         // Other handlers read values stored on the row by position. The row Tag
@@ -826,7 +826,7 @@ namespace Simple12
                         {
                             if (ct.Invs[j].Amount - ct.Invs[j].Paid <= 0) continue;
                             if (stand < f) continue;
-                            if (stand > t) continue;
+                            if (Tx.Text != "" && stand > t) continue;
                         }
 
                         int r = Grid1.Rows.Add();
