@@ -1598,7 +1598,7 @@ namespace Simple12
                 Ctype.Items.Add(X);
                 X = new QuaneNix.Item("2", "2", QuaneNix.Dictionary.GetProgLabel("sal/sales"));
                 Ctype.Items.Add(X);
-                X = new QuaneNix.Item("3", "3", QuaneNix.Dictionary.GetProgLabel("sal/area"));
+                X = new QuaneNix.Item("5", "5", QuaneNix.Dictionary.GetProgLabel("sal/area"));
                 Ctype.Items.Add(X);
             }
             if (sys == "" || sys == "4")
@@ -1803,7 +1803,7 @@ namespace Simple12
                 Grid1.Columns[i].Width = 90;
                 i = Grid1.Columns.Add("", QuaneNix.Dictionary.GetProgLabell("value"));
                 Grid1.Columns[i].Width = 90;
-                if (QuaneNix.App.CurUser.Serial == "99999" & Sys == "5")
+                if (QuaneNix.App.CurUser.Serial == "99999")
                 {
                     i = Grid1.Columns.Add("", QuaneNix.Dictionary.GetProgLabell("cost"));
                     Grid1.Columns[i].Width = 90;
@@ -2008,7 +2008,7 @@ namespace Simple12
                 if (r[i][2] != "") xpr += double.Parse(r[i][2]);
                 // Cost and profit cells are filled only for user serial 99999 and only when no
                 // concord.txt exists in the working directory. ShapGrid adds those two columns
-                // only for that user when Sys is "5".
+                // only for that user.
                 if (QuaneNix.App.CurUser.Serial == "99999" & !File.Exists("concord.txt"))
                 {
                     if (r[i][3] != "")
@@ -2259,9 +2259,9 @@ namespace Simple12
                             if (r[i][3] != "")
                             {
                                 Groups[j].Price = (double.Parse(Groups[j].Price) - double.Parse(r[i][3])).ToString("######.##");
-                                // Returns subtract value and also subtract cost from the profit
+                                // Returns subtract their profit, value minus cost, from the profit
                                 // accumulator.
-                                Groups[j].Serial = (double.Parse(Groups[j].Serial) - double.Parse(r[i][2]) - double.Parse(r[i][3])).ToString("######.##");
+                                Groups[j].Serial = (double.Parse(Groups[j].Serial) - (double.Parse(r[i][2]) - double.Parse(r[i][3]))).ToString("######.##");
                             }
                         }
                     }
@@ -2287,9 +2287,10 @@ namespace Simple12
                     }
                     xqty += double.Parse(Groups[i].Qty);
                     if (Groups[i].Total != "") xpr += double.Parse(Groups[i].Total);
-                    // The cost total reads Groups[i].Sprice, while the per-group cost was
-                    // accumulated in Price.
-                    if (Groups[i].Sprice != "") xco += double.Parse(Groups[i].Sprice);
+                    // The cost total reads Price and the profit total reads Serial, where the
+                    // per-group figures were accumulated.
+                    if (Groups[i].Price != "") xco += double.Parse(Groups[i].Price);
+                    if (Groups[i].Serial != "") xpf += double.Parse(Groups[i].Serial);
                 }
             }
             Qty.Text = xqty.ToString("######.##");
@@ -2354,8 +2355,7 @@ namespace Simple12
                     }
                 }
                 // The query is ordered by key then month, and a new grid row is only started when
-                // the key changes. Later months for the same key fall through without being
-                // written to the grid or added to the totals.
+                // the key changes. Later months for the same key are written into that same row.
                 if (x != r[i][0])
                 {
                     x = r[i][0];
@@ -2364,15 +2364,15 @@ namespace Simple12
                     QuaneNix.Item It = QuaneNix.Item.GetBySerial(r[i][0]);
                     Grid1.Rows[j].Cells[0].Value = It.Ref;
                     Grid1.Rows[j].Cells[1].Value = It.Descx;
-                    // Month number becomes the quantity column index: month 5 gives k=10, value in
-                    // k+1=11. This relies on ShapGrid having built the monthly layout (Cstatus
-                    // index 2).
-                    int k = int.Parse(r[i][1]) * 2;
-                    Grid1.Rows[j].Cells[k].Value = r[i][2];
-                    Grid1.Rows[j].Cells[k + 1].Value = r[i][3];
-                    if (r[i][2] != "") xqty += double.Parse(r[i][2]);
-                    if (r[i][3] != "") xpr += double.Parse(r[i][3]);
                 }
+                // Month number becomes the quantity column index: month 5 gives k=10, value in
+                // k+1=11. This relies on ShapGrid having built the monthly layout (Cstatus
+                // index 2).
+                int k = int.Parse(r[i][1]) * 2;
+                Grid1.Rows[j].Cells[k].Value = r[i][2];
+                Grid1.Rows[j].Cells[k + 1].Value = r[i][3];
+                if (r[i][2] != "") xqty += double.Parse(r[i][2]);
+                if (r[i][3] != "") xpr += double.Parse(r[i][3]);
                 Application.DoEvents();
             }
 
@@ -2415,9 +2415,8 @@ namespace Simple12
                     int k = 0;
                     for (int j1 = 0; j1 < Grid1.Rows.Count; j1++)
                     {
-                        // Every row is assumed to carry a Tag here; rows added in the first pass
-                        // always set one.
-                        if (Grid1.Rows[j1].Tag.ToString() == r[i][0])
+                        // Rows without a Tag, such as the new-row placeholder, are skipped.
+                        if (Grid1.Rows[j1].Tag != null && Grid1.Rows[j1].Tag.ToString() == r[i][0])
                         {
                             k = j1;
                             break;
@@ -2629,6 +2628,10 @@ namespace Simple12
                     Grid1.Rows[j].Cells[1].Value = Groups[i].Descx;
                     Grid1.Rows[j].Cells[2].Value = Groups[i].Qty;
                     Grid1.Rows[j].Cells[3].Value = Groups[i].Total;
+                    xqty += double.Parse(Groups[i].Qty);
+                    if (Groups[i].Total != "") xpr += double.Parse(Groups[i].Total);
+                    if (Groups[i].Price != "") xco += double.Parse(Groups[i].Price);
+                    if (Groups[i].Serial != "") xpf += double.Parse(Groups[i].Serial);
                 }
             }
 
@@ -2716,9 +2719,7 @@ namespace Simple12
                 Cursor = Cursors.Default;
                 return;
             }
-            // The switch is on the serial of the chosen Ctype entry. The purchase entries reuse
-            // serials 3 and 4, so with the full list "3" means items purchases, not area, and case
-            // 5 is never reached from these entries.
+            // The switch is on the serial of the chosen Ctype entry.
             switch (int.Parse(itx.Serial))
             {
                 case 0:
@@ -3192,10 +3193,11 @@ namespace Simple12
         }
         private void Costprice_TextChanged(object sender, EventArgs e)
         {
-            if (Costprice.Text != "")
+            double cp;
+            if (Costprice.Text != "" && double.TryParse(Costprice.Text, out cp))
             {
                 // Typing a cost price recomputes each line cost as price times quantity. For
-                // example, 2.5 × 40 = 100. Non-numeric input throws here.
+                // example, 2.5 × 40 = 100. Non-numeric input is ignored.
                 int i = 0;
                 for (; i < Grid3.Rows.Count; i++)
                 {
