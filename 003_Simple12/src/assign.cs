@@ -127,7 +127,7 @@ namespace Simple12
             // grid only. The database changes when Save runs.
             if ((Int32)e.KeyChar == 4)
             {
-                grid1.Rows.Remove(grid1.CurrentRow);
+                if (grid1.CurrentRow != null && !grid1.CurrentRow.IsNewRow) grid1.Rows.Remove(grid1.CurrentRow);
             }
         }
 
@@ -238,7 +238,7 @@ namespace Simple12
                     string reference;
                     // One row with a non-numeric student number stops the whole save before
                     // anything is written.
-                    if (!TryNumber(grid1.Rows[i].Cells[0].Value.ToString(), out reference))
+                    if (!TryNumber(Convert.ToString(grid1.Rows[i].Cells[0].Value), out reference))
                     {
                         Cursor = Cursors.Default;
                         MessageBox.Show("Student Number Should Be Defined");
@@ -247,8 +247,8 @@ namespace Simple12
                     string gender = "0";
                     // Gender is read back from the shown label. Only the localized "male" text
                     // stores 1, and any other value, empty included, stores 0.
-                    if (grid1.Rows[i].Cells[2].Value.ToString()== Dictionary.GetProgLabel("male")) gender = "1";
-                    SQLc.Add("insert into assign(certificate,semister,room,reference,description,mtype) values("+cert+","+sem+","+room+"," + reference + ",'" + grid1.Rows[i].Cells[1].Value.ToString().Replace("'", "''") + "'," + gender + ")");
+                    if (Convert.ToString(grid1.Rows[i].Cells[2].Value)== Dictionary.GetProgLabel("male")) gender = "1";
+                    SQLc.Add("insert into assign(certificate,semister,room,reference,description,mtype) values("+cert+","+sem+","+room+"," + reference + ",'" + Convert.ToString(grid1.Rows[i].Cells[1].Value).Replace("'", "''") + "'," + gender + ")");
                 }
                 DataAccess.Exec(SQLc, DbName);
                 Cursor = Cursors.Default;
