@@ -72,13 +72,13 @@ namespace Simple12
             // The list is expected to hold the months in calendar order, so index 0 is January.
             int myMonth = Cmonth.SelectedIndex + 1;
             int myYear = Sdate.Value.Year;
-            // The date is built as "1/<month>/<year>" and parsed with the current culture, so the
-            // result depends on its day/month order. Only the month comes from the combo; the year
+            // The date is built from its year, month and day parts, so it does not depend on the
+            // current culture. Only the month comes from the combo; the year
             // is kept from Sdate.
-            Sdate.Value = DateTime.Parse("1/" + myMonth.ToString() + "/" + myYear.ToString());
+            Sdate.Value = new DateTime(myYear, myMonth, 1);
             // The end date is the last day of that month, e.g. month 2 of 2024 gives 29, so the
             // range runs from the 1st to the 29th.
-            Edate.Value = DateTime.Parse(DateTime.DaysInMonth(myYear, myMonth).ToString() + "/" + myMonth.ToString() + "/" + myYear.ToString());
+            Edate.Value = new DateTime(myYear, myMonth, DateTime.DaysInMonth(myYear, myMonth));
         }
         private void Go_Click(object sender, EventArgs e)
         {
