@@ -1403,8 +1403,7 @@ namespace Simple12
                 {
                     Application.DoEvents();
                     // Every row reaching this point must carry the account code in its row Tag.
-                    // All the fill paths set it, but rows added by button2_Click do not, so Go
-                    // after that list throws here.
+                    // All the fill paths set it, including button2_Click.
                     string code = Grid1.Rows[i].Tag.ToString();
                     double bc = 0, br = 0, bt = 0, ct = 0, da1 = 0, ca1 = 0, bal = 0;
                     string bs;
@@ -1496,19 +1495,18 @@ namespace Simple12
                 // earlier debits.
                 string ss = DataAccess.ExecVal("select sum(start) from bal where typed=15 and start>0", App.TransName);
                 if (ss != "") db = db + Double.Parse(ss);
-                // These totals sum raw debit and credit without the rate multiplier that the
-                // per-row queries apply.
-                ss = DataAccess.ExecVal("select sum(debit) from daily where date<" + App.PrepDate(Sdate.Value), App.TransName);
+                // These totals apply the same rate multiplier as the per-row queries.
+                ss = DataAccess.ExecVal("select sum(debit*rate) from daily where date<" + App.PrepDate(Sdate.Value), App.TransName);
                 if (ss != "") db = db + Double.Parse(ss);
                 ss = DataAccess.ExecVal("select sum(start) from bal where typed=15 and start<0", App.TransName);
                 // Negative starts are flipped to a positive credit amount. For example, a sum of
                 // -500 adds 500 to cr.
                 if (ss != "") cr = cr + -1 * Double.Parse(ss);
-                ss = DataAccess.ExecVal("select sum(credit) from daily where date<" + App.PrepDate(Sdate.Value), App.TransName);
+                ss = DataAccess.ExecVal("select sum(credit*rate) from daily where date<" + App.PrepDate(Sdate.Value), App.TransName);
                 if (ss != "") cr = cr + Double.Parse(ss);
-                ss = DataAccess.ExecVal("select sum(debit) from daily where date>=" + App.PrepDate(Sdate.Value) + " and date<=" + App.PrepDate(Edate.Value), App.TransName);
+                ss = DataAccess.ExecVal("select sum(debit*rate) from daily where date>=" + App.PrepDate(Sdate.Value) + " and date<=" + App.PrepDate(Edate.Value), App.TransName);
                 if (ss != "") di = Double.Parse(ss);
-                ss = DataAccess.ExecVal("select sum(credit) from daily where date>=" + App.PrepDate(Sdate.Value) + " and date<=" + App.PrepDate(Edate.Value), App.TransName);
+                ss = DataAccess.ExecVal("select sum(credit*rate) from daily where date>=" + App.PrepDate(Sdate.Value) + " and date<=" + App.PrepDate(Edate.Value), App.TransName);
                 if (ss != "") ci = Double.Parse(ss);
                 da = db + di;
                 ca = cr + ci;
@@ -1594,10 +1592,9 @@ namespace Simple12
                             break;
                     }
 
-                    // Starts at 1 because row 0 of an ExecQuary result is skipped throughout. In
-                    // cases 1 and 2 this also drops the first matched account, since ws holds only
-                    // data rows.
-                    for (int i = 1; i < ws.Count; i++)
+                    // Case 0 starts at 1 because row 0 of an ExecQuary result is skipped
+                    // throughout. In cases 1 and 2 ws holds only data rows, so they start at 0.
+                    for (int i = Ctype.SelectedIndex == 0 ? 1 : 0; i < ws.Count; i++)
                     {
                         int m = Grid1.Rows.Add();
                         Grid1.Rows[m].Tag = ws[i][1];
@@ -1684,10 +1681,10 @@ namespace Simple12
                     // Sets the range to the whole selected month in the start date's year. For
                     // example, index 1 in 2024 gives 1/2 to 29/2.
                     int m = Cmonth.SelectedIndex + 1; int y = Sdate.Value.Year;
-                    // The strings are built day-first and parsed with the current culture. If
-                    // parsing fails, the catch leaves both dates unchanged.
-                    Sdate.Value = DateTime.Parse("1/" + m + "/" + y);
-                    Edate.Value = DateTime.Parse(DateTime.DaysInMonth(y, m) + "/" + m + "/" + y);
+                    // The dates are built from year, month and day, independent of the current
+                    // culture.
+                    Sdate.Value = new DateTime(y, m, 1);
+                    Edate.Value = new DateTime(y, m, DateTime.DaysInMonth(y, m));
                 }
                 catch (Exception)
                 {
@@ -1825,6 +1822,7 @@ namespace Simple12
                 {
                     double db = 0, cr = 0, di = 0, ci = 0;
                     int m = Grid1.Rows.Add();
+                    Grid1.Rows[m].Tag = vs[i][2];
                     Grid1.Rows[m].Cells[0].Value = vs[i][0];
                     Grid1.Rows[m].Cells[1].Value = vs[i][1];
                     // All start values under the prefix are split by sign: positive values go to
