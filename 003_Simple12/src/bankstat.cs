@@ -529,7 +529,7 @@ public class bankstat : Form {
         Grid1.Rows[i].Cells[6].Value = Dictionary.GetProgLabel("startbal");
 
 
-        rows = DataAccess.ExecQuary("select type,amount,ref,date,descx from chkpay where bank=" + bank + " and date>=" + sd + " and date<" + ed, App.DataName);
+        rows = DataAccess.ExecQuary("select type,amount,ref,date,descx from chkpay where bank=" + bank + " and date>=" + sd + " and date<=" + ed, App.DataName);
         for(row = 1; row < rows.Count; row++) {
             i = Grid1.Rows.Add();
             if(rows[row][0] == "2"){
@@ -556,7 +556,7 @@ public class bankstat : Form {
             if(rows[row][5] == "1") Grid2.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.Pink;
             else Grid2.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.SkyBlue;
             string ent = "";
-            if(rows[row][2] != "0") ent = DataAccess.ExecVal("select descx from enterprise where serial=" + rows[row][1], App.DataName);
+            if(rows[row][2] != "0") ent = DataAccess.ExecVal("select descx from enterprise where serial=" + rows[row][2], App.DataName);
             if(rows[row][1]  != "0") ent = DataAccess.ExecVal("select descx from enterprise where serial=" + rows[row][1], App.DataName);
             Grid2.Rows[i].Tag = rows[row][5];
             Grid2.Rows[i].Cells[0].Value = ent;
