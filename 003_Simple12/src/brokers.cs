@@ -45,14 +45,14 @@ namespace Simple12
                     DataAccess.Exec("update enterprise set ref='" + Esc(Ref.Text) + "',descx='" + Esc(Descx.Text) + "' where serial=" + Serial.Text, App.DataName);
 
                 Ref.Text = DataAccess.ExecVal("select ref from enterprise where serial=" + Serial.Text, App.DataName);
-                string count = DataAccess.ExecVal("select count(*) from cust where serial=" + Serial.Text, App.DataName);
+                string count = DataAccess.ExecVal("select count(*) from custb where serial=" + Serial.Text, App.DataName);
                 if (count == "0")
                 {
                     DataAccess.Exec("insert into custb(serial,descx,email,phone1,zip) values(" + Serial.Text + ",'" + Esc(Descx.Text) + "','" + Esc(Email.Text) + "','" + Esc(Ref.Text) + "','" + Esc(Pass.Text) + "')", App.DataName);
                 }
                 else
                 {
-                    DataAccess.Exec("update cust set descx='" + Esc(Descx.Text) + "',phone1='" + Esc(Ref.Text) + "',zip='" + Esc(Pass.Text) + "',email='" + Esc(Email.Text) + "' where serial=" + Serial.Text, App.DataName);
+                    DataAccess.Exec("update custb set descx='" + Esc(Descx.Text) + "',phone1='" + Esc(Ref.Text) + "',zip='" + Esc(Pass.Text) + "',email='" + Esc(Email.Text) + "' where serial=" + Serial.Text, App.DataName);
                 }
                 listBox1.Items.Clear();
                 DataBase.FillType(listBox1, Type);
@@ -65,7 +65,7 @@ namespace Simple12
         {
             bool ok = true;
             string found, msg;
-            if (Serial.Text == "")
+            if (Serial.Text == "" && Descx.Text != "")
             {
                 if (Descx.Text != "")
                 {
