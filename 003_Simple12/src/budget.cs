@@ -102,7 +102,7 @@ namespace Simple12
             }
             // Selecting index 0 raises Ctype_SelectedIndexChanged. This loads the group tree and
             // the payee list for the first type before the form is shown.
-            Ctype.SelectedIndex = 0;
+            if (Ctype.Items.Count > 0) Ctype.SelectedIndex = 0;
             tb1.Click += new System.EventHandler(tbclick);
             tb2.Click += new System.EventHandler(tbclick);
             Tree1.DoubleClick += new EventHandler(Group_Click);
@@ -202,7 +202,9 @@ namespace Simple12
                     Item pb = (Item)Cbranch.SelectedItem;
                     pstring += " and branch=" + pb.Serial;
                 }
+                else pstring += " and branch=0";
             }
+            else pstring = " and payee=0 and branch=0";
             string query = "select serial,ref,descx from enterprise where type=" + y.Serial + gstring;
             string typestring = "";
             // Kinds 3 to 6 narrow the plan to one stype/vtype pair. The other kinds add no
@@ -268,6 +270,7 @@ namespace Simple12
             for (int x = 0; x < Grid1.Rows.Count - 1; x++)
             {                
                 string lo = "";
+                if (Grid1.Rows[x].Tag == null) continue;
                 string ser = Grid1.Rows[x].Tag.ToString();
                 string  srr = DataAccess.ExecVal(
                     "select serial from forecost where serial="+ser + 
@@ -447,7 +450,9 @@ namespace Simple12
                     Item pb = (Item)Cbranch.SelectedItem;
                     pstring += " and branch=" + pb.Serial;
                 }
+                else pstring += " and branch=0";
             }
+            else pstring = " and payee=0 and branch=0";
             string query = "select serial,ref,descx from enterprise where type=" + y.Serial + gstring;
             List<List<string>> laba = DataAccess.ExecQuary(query, App.DataName);
             for (int x = 1; x < laba.Count; x++)
@@ -594,12 +599,12 @@ namespace Simple12
         private void Obj_Click(object sender, EventArgs e)
         {
             int x;
-            // Same collapsed-at-1 rule for panel4. It opens to 96 and closes down from 95.
-            if (panel4.Height == 1)
+            // Same collapsed-at-1 rule for panel3. It opens to 96 and closes down from 95.
+            if (panel3.Height == 1)
             {
                 for (x = 1; x < 97; x ++)
                 {
-                    panel4.Height = x;
+                    panel3.Height = x;
                     Application.DoEvents();
                 }
             }
@@ -607,10 +612,10 @@ namespace Simple12
             {
                 for (x = 95; x > 1; x --)
                 {
-                    panel4.Height = x;
+                    panel3.Height = x;
                     Application.DoEvents();
                 }
-                panel4.Height = 1;
+                panel3.Height = 1;
             }
         }
         private void Go_Click(object sender, EventArgs e)
@@ -1003,6 +1008,7 @@ namespace Simple12
             this.Cpayee.Name = "Cpayee";
             this.Cpayee.Size = new System.Drawing.Size(158, 24);
             this.Cpayee.TabIndex = 468;
+            this.Cpayee.SelectedIndexChanged += new System.EventHandler(this.Cpayee_SelectedIndexChanged);
             // 
             // budget
             // 
