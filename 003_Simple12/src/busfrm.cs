@@ -77,7 +77,7 @@ namespace Simple12
                 bool flag = false;
                 for (int i = 0; i < this.grid1.Rows.Count; i++)
                 {
-                    if (this.grid1.Rows[i].Cells[0].Value == (object) item.Ref)
+                    if (Convert.ToString(this.grid1.Rows[i].Cells[0].Value) == item.Ref)
                     {
                         flag = true;
                         break;
