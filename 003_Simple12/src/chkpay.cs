@@ -121,8 +121,8 @@ namespace Simple12
 
         void Clear()
         {
-            checkBox1.Checked = false;
             Chkno.Text = "";
+            checkBox1.Checked = false;
             Amount.Text = "";
             Ddate.Text = "";
             Payee.Tag = null;
@@ -200,7 +200,19 @@ namespace Simple12
         private void DelChk()
         {
             // This removes every payment row for the cheque, the ledger rows of the current
-            // direction, and resets the payed total to 0.
+            // direction, and resets the payed total to 0. The balance change of each earlier
+            // payment is reversed before its row is removed.
+            List<List<string>> rows = DataAccess.ExecQuary("select payee,amount,expense from " + Table + " where chkno='" + Quote(Chkno.Text) + "'", App.TransName);
+            string back = "-";
+            if (radioButton2.Checked)
+                back = "+";
+            for (int i = 1; i < rows.Count; i++)
+            {
+                double amt = double.Parse(rows[i][1]);
+                if (rows[i][2] != "")
+                    amt -= double.Parse(rows[i][2]);
+                DataAccess.Exec("update bal set bal=bal" + back + amt.ToString(CultureInfo.InvariantCulture) + " where serial=" + rows[i][0], App.TransName);
+            }
             string[] sql = { "delete from ",Table," where chkno='" + Quote(Chkno.Text) + "'" };
             DataAccess.Exec(string.Concat( sql), App.TransName);
 
@@ -221,10 +233,6 @@ namespace Simple12
             Cursor = Cursors.WaitCursor;
             if (Chkno.Text != "")
             {
-                // Any earlier payment for this cheque is removed first, so saving again replaces
-                // it instead of adding a second payment. The delete runs even when validation
-                // below fails, so a rejected save still leaves the cheque with no payment.
-                DelChk();
                 string message;
                 if (Paid.Text == "" || Paid.Text == "0")
                 {
@@ -243,6 +251,9 @@ namespace Simple12
                     }
                     else
                     {
+                        // Any earlier payment for this cheque is removed first, so saving again
+                        // replaces it instead of adding a second payment.
+                        DelChk();
                         if (Expense.Text == "")
                             Expense.Text = "0";
 
@@ -284,12 +295,11 @@ namespace Simple12
                         sql1 = "update " +Tabled + " set payed=payed+" + Number(Paid.Text) + " where chkno='" + Quote(Chkno.Text) + "'";
                         sql.Add(sql1);
 
-                        // These parse with the current culture, while Number checks with the
-                        // invariant culture. Text that is not a number throws here after the SQL
-                        // above has already run.
-                        double Trans = double.Parse(Paid.Text);
+                        // These parse with the invariant culture, as Number checks. Text that is
+                        // not a number throws here after the SQL above has already run.
+                        double Trans = double.Parse(Paid.Text, CultureInfo.InvariantCulture);
                         if (Expense.Text != "" & Expense.Text !="0")
-                            Trans -= double.Parse(Expense.Text);
+                            Trans -= double.Parse(Expense.Text, CultureInfo.InvariantCulture);
                         string sign = "+";
                         if(radioButton2.Checked)
                             sign="-";
@@ -297,7 +307,7 @@ namespace Simple12
                         // Trans is the paid amount less fees, e.g. Paid 1000 and Expense 25 move
                         // the balance by 975. Receiving adds to the bank or till balance and
                         // paying subtracts from it.
-                        sql1 = "update bal set bal=bal" + sign + Trans.ToString() + " where serial=" + temp;
+                        sql1 = "update bal set bal=bal" + sign + Trans.ToString(CultureInfo.InvariantCulture) + " where serial=" + temp;
                         sql.Add(sql1);
                         // The payment insert, the running total on the cheque and the balance
                         // change go out together in one Exec call.
