@@ -110,6 +110,7 @@ namespace Simple12
             this.grid1.Name = "grid1";
             this.grid1.ReadOnly = true;
             this.grid1.RowHeadersVisible = false;
+            this.grid1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grid1.RowTemplate.DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
             this.grid1.Size = new System.Drawing.Size(504, 379);
             this.grid1.TabIndex = 478;
