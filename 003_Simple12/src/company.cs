@@ -212,11 +212,10 @@ namespace Simple12
 				{
 					Lab.Text = QuaneNix.Dictionary.GetProgLabel("new");
 				}
-				else
+				else if(Res.Contains("!"))
 				{
 					Lab.Text="";
-					// A reply other than "no" is read as "name!address". A reply without '!'
-					// throws here.
+					// A reply other than "no" that contains '!' is read as "name!address".
 					Address.Text = Res.Split(char.Parse("!"))[1];
 					Sname.Text = Res.Split(char.Parse("!"))[0];
 				}
@@ -253,10 +252,10 @@ namespace Simple12
 				ch = false;
 				MessageBox.Show ("Complete Data");
 			}
-			int x=0;
-			// The phone must parse as an int, so a number longer than ten digits or one that
-			// starts with '+' is rejected.
-			bool tst = int.TryParse(Phone.Text,out x);
+			long x=0;
+			// The phone must parse as a long integer, so a value with non-digit characters
+			// is rejected.
+			bool tst = long.TryParse(Phone.Text,out x);
 			if(!tst)
 			{
 				ch = false;
@@ -298,7 +297,7 @@ namespace Simple12
 			"@" +
 			Sname.Text + 
 			"@" +
-			Bin.Text +
+			Bin.Text.Replace("@","#") +
 			"@" +
 			s5 + 
 			"@"+p +
@@ -417,8 +416,8 @@ namespace Simple12
 
 
 			Tree1.ExpandAll();
-			// This throws if the tree is empty, for example when the mspecs reply is blank.
-			Tree1.TopNode = Tree1.Nodes[0];
+			// No top node is set if the tree is empty, for example when the mspecs reply is blank.
+			if(Tree1.Nodes.Count > 0)Tree1.TopNode = Tree1.Nodes[0];
 
 		}
 
