@@ -53,6 +53,8 @@ namespace Simple12
             B.BackgroundImageLayout = ImageLayout.Stretch;
             B.BackColor = Grid1.BackColor;
             B.ForeColor = Color.Black;
+            Status.Tag = null;
+            Status.Text = "";
             FillTypes();
         }
 
