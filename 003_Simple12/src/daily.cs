@@ -1649,7 +1649,7 @@ namespace Simple12
       // Mono: the edit of the new row is handled once the row is added.
       if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
       panel3.Visible = false;
-      if (e.ColumnIndex == 0)
+      if (e.ColumnIndex == 0 && Grid1.CurrentCell.Value != null)
       {
           // Typing an account code in column 0 resolves the row's account serial and name from
           // that code.
@@ -1907,15 +1907,17 @@ namespace Simple12
          MessageBox.Show("No Record Entered");
          result = false;
      }
-     // A line with neither a debit nor a credit marks the data invalid; the message text is built
-     // but not shown.
+     // A line with neither a debit nor a credit, or with no account, marks the data invalid and
+     // the message is shown.
      for (int r = 0; r < Grid1.Rows.Count - 1; r++)
      {
-         if (Grid1.Rows[r].Cells[2].Value == null & Grid1.Rows[r].Cells[3].Value == null)
+         if ((Grid1.Rows[r].Cells[2].Value == null & Grid1.Rows[r].Cells[3].Value == null) | Grid1.Rows[r].Tag == null)
          {
              string msg = "Invalid Data";
              if (App.Lang == 0) msg = "خطأ بالبيانات";
+             MessageBox.Show(msg);
              result = false;
+             break;
          }
      }
      return result;
@@ -2085,7 +2087,7 @@ namespace Simple12
          {
              // An account already in the grid is not added twice; Cd and Db are still cleared
              // below.
-             if (Grid1.Rows[r].Tag.ToString() == CurItem.Serial)
+             if (Grid1.Rows[r].Tag != null && Grid1.Rows[r].Tag.ToString() == CurItem.Serial)
              {
                  found = 1;
                  break;
@@ -2189,7 +2191,7 @@ namespace Simple12
          int found=0;
          for (int y = 0; y < Grid1.Rows.Count-1; y++)
          {
-             if (Grid1.Rows[y].Tag.ToString() == App.Choices[r].Serial)
+             if (Grid1.Rows[y].Tag != null && Grid1.Rows[y].Tag.ToString() == App.Choices[r].Serial)
              {
                  found = 1;
                  break;
