@@ -247,6 +247,7 @@ void Save_Click(object sender, EventArgs e)
   }
  }
  if(valid) DataAccess.Exec(arr,DbName);
+ else MessageBox.Show("A numeric column contains a value that is not a number. Nothing was saved.");
  Cursor=Cursors.Default;
 }
 
