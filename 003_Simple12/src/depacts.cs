@@ -45,6 +45,11 @@ namespace Simple12
         { 
             if (e.Label == null)
                 return;
+            if (e.Node.Parent == null)
+            {
+                e.CancelEdit = true;
+                return;
+            }
             // The edited node's own Item supplies the serial; returning on a null label skips the
             // update when editing is cancelled.
             Item Papa = (Item)e.Node.Tag;
