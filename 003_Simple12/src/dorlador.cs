@@ -318,7 +318,7 @@ namespace Simple12
 			js_inv.Save("",DataBase.GetComboSelection(Ccash));
 
 			string stat="update "+table.Substring(1)+" set proj=999999,phase="+Num(js.getValue("ref"))+" where id="+DataBase.GetComboSelection(Cinv)+" and ref="+js_inv.Ref;
-			DataAccess.Exec(stat,App.DataName);
+			DataAccess.Exec(stat,App.TransName);
 		}
 		private void saveCash(string all)
 		{
