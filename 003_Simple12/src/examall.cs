@@ -182,7 +182,7 @@ namespace Simple12
                             {
                                 Item E = (Item)grid1.Columns[x].Tag;
                                 grid1.Rows[k].Cells[x].Value = DataAccess.ExecVal("select degree from degrees where student=" + Tab[j][0] + " and exam=" + E.Serial + " and serial=" + E.Ref + " and term=" + t.Ref + " and certificate=" + t.Type + " and semister=" + t.Serial + " and subject=" + DataBase.GetComboSelection(Subject)+" and secd="+Secs[y][0], App.TransName);
-                                if(y==1)  x++;
+                                if (y < Secs.Count - 1) x++;
                             }
                               
                         }
@@ -245,6 +245,7 @@ namespace Simple12
         {
             this.Cursor = Cursors.WaitCursor;
             Item t = (Item)Term.SelectedItem;
+            if (t == null) { this.Cursor = Cursors.Default; return; }
             String Subjct = DataBase.GetComboSelection(Subject);
             string Day = "0";
             String room = int.Parse(Rooms.Text).ToString(CultureInfo.InvariantCulture);
@@ -260,7 +261,9 @@ namespace Simple12
                     if (grid1.Rows[j].Cells[x].Value == null) grid1.Rows[j].Cells[x].Value = "0";
                     if (grid1.Rows[j].Cells[x].Value.ToString() == "") grid1.Rows[j].Cells[x].Value = "0";
                     string degree = double.Parse(grid1.Rows[j].Cells[x].Value.ToString(), CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture);
-                    Exq.Add("insert into degrees(edate,term,typed,certificate,semister,room,exam,serial,subject,student,degree,secd) values('" + qdall + "'," + t.Ref + "," + t.Price + "," + t.Type + "," + t.Serial + "," + room + "," + E.Serial + "," + E.Ref + "," + Subjct + "," + grid1.Rows[j].Cells[0].Value.ToString() + "," + degree + ",0)");
+                    string secd = "0";
+                    if (checkBox1.Checked & Secs.Count > 1) secd = Secs[(x - 2) % (Secs.Count - 1) + 1][0];
+                    Exq.Add("insert into degrees(edate,term,typed,certificate,semister,room,exam,serial,subject,student,degree,secd) values('" + qdall + "'," + t.Ref + "," + t.Price + "," + t.Type + "," + t.Serial + "," + room + "," + E.Serial + "," + E.Ref + "," + Subjct + "," + grid1.Rows[j].Cells[0].Value.ToString() + "," + degree + "," + secd + ")");
                 }
             }
 
@@ -285,6 +288,7 @@ namespace Simple12
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
+            if (Term.SelectedItem == null) return;
             ShapGrid();
             GetRec();
         }
