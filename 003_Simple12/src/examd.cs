@@ -376,7 +376,9 @@ namespace Simple12
               if (grid1.CurrentCell.Value.ToString() != "")
               {
                 double MaxDeg = double.Parse(label6.Tag.ToString());
-                double MyDeg = double.Parse(grid1.CurrentCell.Value.ToString());
+                double MyDeg;
+                if (!double.TryParse(grid1.CurrentCell.Value.ToString(), out MyDeg))
+                  return;
                 if (MyDeg > MaxDeg)
                 {
                   string s = "Bigger Than Maximum Score";
@@ -640,7 +642,7 @@ namespace Simple12
                         DataGridViewCell c = grid1.Rows[nRow].Cells[2];
                         c.Value = QuaneNix.DataAccess.ExecVal("select degree from degrees where student=" + l[i][0] + " and exam=" + itm.Serial
                             + " and serial=" + itm.Ref + " and term=" + itmTerm.Ref +
-                            " and certificate=" + itmTerm.Type + " and semister=" + itmTerm.Serial + " and subject=" +
+                            " and certificate=" + itmTerm.Price + " and semister=" + itmTerm.Serial + " and subject=" +
                                 QuaneNix.DataBase.GetComboSelection(Subject), QuaneNix.App.TransName);
  
 
@@ -662,11 +664,14 @@ namespace Simple12
 
         private void Save_Click(object sender, EventArgs e)
         {
+            if (Term.SelectedItem == null || Exam.SelectedItem == null)
+                return;
             this.Cursor = Cursors.WaitCursor;
             QuaneNix.Item itmTerm = (QuaneNix.Item)Term.SelectedItem;
             QuaneNix.Item itm = (QuaneNix.Item)Exam.SelectedItem;
             string dat = QuaneNix.DataAccess.ExecVal("select exdate from termexams where reference="
-              + itmTerm.Ref + " and typed=" + itmTerm.Price + " and exam=" + itm.Ref, QuaneNix.App.TransName);
+              + itmTerm.Ref + " and certificate=" + itmTerm.Price + " and semister=" + itmTerm.Serial
+              + " and exam=" + itm.Serial + " and serial=" + itm.Ref + " and subject=" + QuaneNix.DataBase.GetComboSelection(Subject), QuaneNix.App.TransName);
             if (dat == "")
                 dat = DateTime.Now.ToString(QuaneNix.App.DateFormat);
 
@@ -679,7 +684,7 @@ namespace Simple12
             List<string> lst = new List<string>();
             lst.Add("delete from Degrees where certificate=" + itmTerm.Price + " and semister=" + itmTerm.Serial +
               " and term=" + itmTerm.Ref + " and room=" + rom + " and exam=" + itm.Serial +
-              " and serial=" + itm.Ref + " and subject=" + subj +" and secd=" +sections);
+              " and serial=" + itm.Ref + " and subject=" + subj + (grid1.Columns.Count == 3 ? " and secd=" + sections : ""));
 
             for (int i = 0; i < grid1.Rows.Count; i++)
             {

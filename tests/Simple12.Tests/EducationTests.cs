@@ -191,6 +191,32 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void DegreeOfAnAddedSubjectTermIsReadBackAfterSaving()
+        {
+            DataAccess.Exec("insert into semisters(reference,description,certificate,rooms) values(1,'t61 grade',61,1)", App.SchoolName);
+            DataAccess.Exec("insert into subjects(reference,description) values(6102,'t61 maths')", App.SchoolName);
+            DataAccess.Exec("insert into exams(reference,description) values(6103,'t61 final')", App.SchoolName);
+            DataAccess.Exec("insert into student(reference,description) values(6104,'t61 Omar')", App.SchoolName);
+            DataAccess.Exec("insert into terms(reference,description,certificate,semister,serial,weeks,typed) values(6101,'t61 term',61,1,1,12,1)", App.TransName);
+            DataAccess.Exec("insert into termsd(reference,subject,typed) values(6101,6102,1)", App.TransName);
+            DataAccess.Exec("insert into termexams(reference,typed,certificate,semister,subject,exam,serial,secd,maxd,mind,comment) values(6101,1,61,1,6102,6103,1,0,100,50,'')", App.TransName);
+            DataAccess.Exec("insert into subjadd(term,student,subject) values(6101,6104,6102)", App.TransName);
+            using (Form f = Base.GetForm("1903026001"))
+            {
+                Pick(F<ComboBox>(f, "Term"), "t61 term");
+                Pick(F<ComboBox>(f, "Subject"), "t61 maths");
+                F<ComboBox>(f, "Rooms").SelectedIndex = 0;
+                DataGridView g = F<DataGridView>(f, "grid1");
+                Assert.Equal("6104", Convert.ToString(g.Rows[0].Cells[0].Value));
+                g.Rows[0].Cells[2].Value = "80";
+                ScreensTests.Click(f, "Save");
+                F<ComboBox>(f, "Rooms").SelectedIndex = -1;
+                F<ComboBox>(f, "Rooms").SelectedIndex = 0;
+                Assert.Equal("80", Convert.ToString(g.Rows[0].Cells[2].Value));
+            }
+        }
+
+        [Fact]
         public void ApplicantEvaluationShowsInTheApplicantsReport()
         {
             Student("t16 eval cert", "t16 eval student");
