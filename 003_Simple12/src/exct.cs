@@ -47,7 +47,7 @@ namespace Simple12
     	    double x= double.Parse(Qtyx);if(Done!="0")x= x-double.Parse(Done);
     	    Qty.Text=x.ToString();
     	    if(Done=="0"){Qty.Text=Qtyx;Radio2.Enabled=false;}
-    	    if(int.Parse(Done)==int.Parse(Qtyx)){Qty.Text=Qtyx;Radio2.Checked=true;Radio1.Enabled=false;}
+    	    if(double.Parse(Done)==double.Parse(Qtyx)){Qty.Text=Qtyx;Radio2.Checked=true;Radio1.Enabled=false;}
 	    }
 	     
 	    void Radio(object sender, EventArgs e)
@@ -106,7 +106,7 @@ namespace Simple12
 	    {try{
 			Total.Text=(double.Parse(Qty.Text)*double.Parse(Price.Text)).ToString(App.Format);	
 	     	}
-	    catch(Exception){}}
+	    catch(Exception){Total.Text="";}}
 	    void Price_TextChanged(object sender, EventArgs e)
 	    {Calc();}
 	}
