@@ -107,8 +107,11 @@ namespace Simple12
             ChkNo.Text = "";
             ChkVal.Text = "";
             Amount.Text = "";
-            // The bounds are built as day/month/year text and later read by DateTime.Parse under
-            // the current culture; e.g. quarter 1 of 2024 gives 01/04/2024 to 30/06/2024.
+            Ddate = "";
+            Bank = "";
+            Bankb = "";
+            // The bounds are built as day/month/year text and later read in that exact format
+            // whatever the current culture; e.g. quarter 1 of 2024 gives 01/04/2024 to 30/06/2024.
             switch (Period.SelectedIndex)
             {
                 case 0:
@@ -149,7 +152,7 @@ namespace Simple12
                 // string.
                 ChkVal.Text = double.Parse(dr[1][1]).ToString("#,###,###.##");
                 // Ddate, Bank and Bankb are kept in fields because the print callback reads them;
-                // they keep the values of an earlier run when no cheque is found.
+                // they are cleared at the start of each run, so they stay empty when no cheque is found.
                 Ddate = App.AdjustDate(dr[1][2]);
                 Bank = DataAccess.ExecVal("select descx from banks where ref=" + dr[1][3], App.DataName);
                 Bankb = DataAccess.ExecVal("select descx from bankb where bank=" + dr[1][3] + " and ref=" + dr[1][4], App.DataName);
@@ -160,9 +163,9 @@ namespace Simple12
             double tot = 0;
             Grid1.Rows.Clear();
             if (checkBox1.Checked)
-                dr = DataAccess.ExecQuary("select client,stat,edate,ttype,total,disct,disc,amount,taxp,taxv from transh where edate>=" + App.PrepDate(DateTime.Parse(edat)) + " and edate<=" + App.PrepDate(DateTime.Parse(fdat)) + " and curr=" + DataBase.GetComboSelection(Curr) + " and company=" + App.CurComp, App.DataName);
+                dr = DataAccess.ExecQuary("select client,stat,edate,ttype,total,disct,disc,amount,taxp,taxv from transh where edate>=" + App.PrepDate(DateTime.ParseExact(edat, "dd/MM/yyyy", CultureInfo.InvariantCulture)) + " and edate<=" + App.PrepDate(DateTime.ParseExact(fdat, "dd/MM/yyyy", CultureInfo.InvariantCulture)) + " and curr=" + DataBase.GetComboSelection(Curr) + " and company=" + App.CurComp, App.DataName);
             else
-                dr = DataAccess.ExecQuary("select client,stat,edate,ttype,total,disct,disc,amount,taxp,taxv from transactions where edate>=" + App.PrepDate(DateTime.Parse(edat)) + " and edate<=" + App.PrepDate(DateTime.Parse(fdat)) + " and curr=" + DataBase.GetComboSelection(Curr) + " and company=" + App.CurComp, App.DataName);
+                dr = DataAccess.ExecQuary("select client,stat,edate,ttype,total,disct,disc,amount,taxp,taxv from transactions where edate>=" + App.PrepDate(DateTime.ParseExact(edat, "dd/MM/yyyy", CultureInfo.InvariantCulture)) + " and edate<=" + App.PrepDate(DateTime.ParseExact(fdat, "dd/MM/yyyy", CultureInfo.InvariantCulture)) + " and curr=" + DataBase.GetComboSelection(Curr) + " and company=" + App.CurComp, App.DataName);
             // One row per transaction, with a client lookup per row; if the client is missing, the
             // first four cells stay empty.
             for (int i = 1; i < dr.Count; i++)
