@@ -105,7 +105,7 @@ namespace Simple12
 		
 		/// <summary>
 		/// Rebuilds the grid from the sheet table. typed=1 fills column 1 and typed=2 fills column
-		/// 3, for rowd 0 to 49.
+		/// 3, for rowd 0 to 50.
 		/// </summary>
 		public void LoadMenu()
 		{ 
@@ -116,7 +116,7 @@ namespace Simple12
 		   }
 		   Item x=(Item) Cmenu.SelectedItem;
 		   if (x==null) return;
-		    for(int i=0;i<50;i++)
+		    for(int i=0;i<51;i++)
 		    {
 				Grid1.Rows[i].Cells[1].Value=DataAccess.ExecVal("select descx from sheet where rowd="+i.ToString()+" and typed=1 and serial="+x.Serial,App.DataName);
 				Grid1.Rows[i].Cells[3].Value=DataAccess.ExecVal("select descx from sheet where rowd="+i.ToString()+" and typed=2 and serial="+x.Serial,App.DataName);
@@ -215,8 +215,9 @@ namespace Simple12
 			  if (net<0) net=-net;
 			  Net.Text=net.ToString(App.Format);
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		 Cursor=Cursors.Default;  
 		}
@@ -326,7 +327,7 @@ namespace Simple12
 		 // cons 1 matches the exact code only. Any other value matches every code starting with
 		 // it, so sub-accounts are included.
 		 if (cons==1) std=DataAccess.ExecVal("select start from bal where code ='"+code+"'",App.TransName);
-		 else    std=DataAccess.ExecVal("select start from bal where code like '"+code+"%'",App.TransName);
+		 else    std=DataAccess.ExecVal("select sum(start) from bal where code like '"+code+"%'",App.TransName);
 		 if (std!="" & std!="0")
 		 {
 		  double val=double.Parse(std);

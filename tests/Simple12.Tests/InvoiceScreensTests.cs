@@ -253,6 +253,25 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void StatementLineTakesTheOpeningBalancesOfAllSubAccounts()
+        {
+            string st = Record("0001", "23", "IST-statement");
+            string acc = Record("0001", "1", "IST-parent");
+            string code = DataAccess.ExecVal("select code from enterprise where serial=" + acc, App.DataName);
+            DataAccess.Exec("insert into sheet(serial,descx,typed,rowd,calc,bal) values(" + st + ",'IST line',1,0,0,0)", App.DataName);
+            DataAccess.Exec("insert into sheetd(serial,acc,typed,rowd,calc,cons) values(" + st + "," + acc + ",1,0,0,0)", App.DataName);
+            DataAccess.Exec("insert into bal(serial,typed,code,start,bal) values(97001,0,'" + code + "01',100,100)", App.TransName);
+            DataAccess.Exec("insert into bal(serial,typed,code,start,bal) values(97002,0,'" + code + "02',200,200)", App.TransName);
+            using (Form f = Open("0511038003"))
+            {
+                ComboBox menu = F<ComboBox>(f, "Cmenu");
+                menu.SelectedItem = menu.Items.Cast<Item>().First(i => i.Serial == st);
+                Click(f, "Go");
+                Assert.Equal(300, double.Parse(F<DataGridView>(f, "Grid1").Rows[0].Cells[0].Value.ToString()));
+            }
+        }
+
+        [Fact]
         public void GoldOpeningBalanceSavedAgainReplacesTheFirst()
         {
             string store = Record("00010001", "1", "V12-GS");
