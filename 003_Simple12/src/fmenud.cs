@@ -57,6 +57,7 @@ namespace Simple12
                 Description.Text = g1[1][0];
                 Description.Text = Description.Text.Trim(); 
                 if (g1[1][1] == "-1") DataBase.SetComboSelection(Cmenu, g1[1][2]);
+                else checkBox1.Checked = g1[1][2].Trim() == "1";
             }
             g1 = DataAccess.ExecQuary("select acc,calc,cons from sheetd where serial=" + Serial + " and typed=" + Type + " and rowd=" + Row, App.DataName);
             for (int li = 1; li < g1.Count; li++)
@@ -112,7 +113,7 @@ namespace Simple12
                     int ff = 0;
                     for (int li = 0; li < Options.Count; li++)
                     {
-                        if (Grid1.CurrentCell.Value.ToString() == Options[li])
+                        if (Convert.ToString(Grid1.CurrentCell.Value) == Options[li])
                         {
                             if (li == Options.Count - 1) Grid1.CurrentCell.Value = Options[0];
                             else Grid1.CurrentCell.Value = Options[li + 1];
@@ -123,7 +124,7 @@ namespace Simple12
                     break;
 
                 case 3:
-                    if (Grid1.CurrentCell.Value.ToString() == Cons[0])
+                    if (Convert.ToString(Grid1.CurrentCell.Value) == Cons[0])
                         Grid1.CurrentCell.Value = Cons[1];
                     else 
                         Grid1.CurrentCell.Value = Cons[0];
