@@ -454,7 +454,7 @@ namespace Simple12
                             {
                                 // A nozzle is linked to the first tank whose description matches.
                                 // With no match r stays empty and SqlNum writes null.
-                                if (Grid1.Rows[ii].Cells[1].Value.ToString() == des)
+                                if (Grid1.Rows[ii].Cells[1].Value != null && Grid1.Rows[ii].Cells[1].Value.ToString() == des)
                                 {
                                     r = Grid1.Rows[ii].Cells[0].Value.ToString();
                                     break;
