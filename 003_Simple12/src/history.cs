@@ -227,6 +227,7 @@ this.Search.TabIndex = 596;
 this.Search.Tag = "بحث";
 this.Search.Text = "search";
 this.Search.UseVisualStyleBackColor = false;
+this.Search.Click += new System.EventHandler(this.Browse_Click);
 // 
 // history
 // 
@@ -370,10 +371,10 @@ void Semister_SelectedIndexChanged(object sender, System.EventArgs e)
 void Save_Click(object sender, EventArgs e)
 {
  Cursor=Cursors.WaitCursor;
- if(IsNumber(Student.Text) & Certificate.SelectedIndex!=-1)
+ if(IsNumber(Student.Text) & Certificate.SelectedIndex!=-1 & (Semister.SelectedIndex!=-1 | Semister.Items.Count==0))
  {
  string semi="";
- semi=" and semister="+DataBase.GetComboSelection(Semister);
+ if(Semister.SelectedIndex!=-1) semi=" and semister="+DataBase.GetComboSelection(Semister);
  List<String> arr=new List<String>();
  bool valid=true;
  for(int i=0;i<grid1.Rows.Count;i++)
@@ -391,8 +392,10 @@ void Save_Click(object sender, EventArgs e)
   "insert into historyd(student,certificate,semister,subject,sdesc,hours,degree,maxd,mind,yeard,comment,result) values(";
   ins+=Student.Text+",";
   ins+=DataBase.GetComboSelection(Certificate)+",";
-  ins+=DataBase.GetComboSelection(Semister)+",";
-  ins+=DataAccess.ExecVal("select reference from subjects where description='"+grid1.Rows[i].Cells[0].Value.ToString().Replace("'","''")+"'",DbName)+",'";
+  ins+=(Semister.SelectedIndex!=-1?DataBase.GetComboSelection(Semister):"null")+",";
+  string sref=Convert.ToString(DataAccess.ExecVal("select reference from subjects where description='"+grid1.Rows[i].Cells[0].Value.ToString().Replace("'","''")+"'",DbName));
+  if(string.IsNullOrEmpty(sref)) valid=false;
+  ins+=sref+",'";
   ins+=grid1.Rows[i].Cells[0].Value.ToString().Replace("'","''")+"',";
   ins+=grid1.Rows[i].Cells[1].Value.ToString()+",";
   ins+=grid1.Rows[i].Cells[2].Value.ToString()+",";
