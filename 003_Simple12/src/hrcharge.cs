@@ -463,6 +463,8 @@ namespace Simple12
             Croom.Tag = null;
             Croom.Text = "";
             Croom.SelectedIndex = -1;
+            Save.Enabled = true;
+            Delete.Enabled = true;
         }
 
 
@@ -608,6 +610,7 @@ namespace Simple12
             // keep the previous room's check-in and guest.
             Croom.Tag = null;
             Description.Tag = null;
+            Description.Text = "";
             {
             List<List<string>> q = DataAccess.ExecQuary("select descx,ref,patient from roomchkin where leave=0 and unit='" + Quote(DataBase.GetComboSelection(Croom)) + "'", App.AlDataName);
             if (q.Count > 1)
