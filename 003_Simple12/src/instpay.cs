@@ -50,7 +50,7 @@ namespace Simple12
         private void Save_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            if (Chkno.Text != "" & Chkno.SelectedItem != null)
+            if (Chkno.Text != "" & Chkno.SelectedItem != null && (string.IsNullOrEmpty(((Item)Chkno.SelectedItem).Stax) || ((Item)Chkno.SelectedItem).Stax == "0"))
             {
                 if (Cbank.SelectedIndex == -1)
                 {
@@ -144,6 +144,7 @@ namespace Simple12
             {
                 DelChk();
                 Clear();
+                loadChecks();
             }
         }
         private void Clear()
@@ -160,11 +161,19 @@ namespace Simple12
             Expense.Text = "";
         }
         /// <summary>
-        /// Removes the payment row and resets payid and payamt to 0, which also clears a returned
-        /// mark of -1.
+        /// Gives the bank back the amount the payment took from it, removes the payment row and
+        /// resets payid and payamt to 0, which also clears a returned mark of -1.
         /// </summary>
         private void DelChk()
         {
+            List<List<string>> rows = DataAccess.ExecQuary("select payee,amount,expense from " + Table + " where chkno='" + Esc(Chkno.Text) + "'", App.TransName);
+            for (int i = 1; i < rows.Count; i++)
+            {
+                double Amt = double.Parse(rows[i][1]);
+                if (rows[i][2] != "")
+                    Amt -= double.Parse(rows[i][2]);
+                DataAccess.Exec("update bal set bal=bal+" + Amt.ToString() + " where serial=" + rows[i][0], App.TransName);
+            }
             string ss = "delete from " + Table + " where chkno='" + Esc(Chkno.Text) + "'";
             DataAccess.Exec(ss, App.TransName);
             ss = "update apartchk set payid=0,payamt=0 where chkno='" + Esc(Chkno.Text) + "'";
