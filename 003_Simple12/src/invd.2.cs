@@ -298,7 +298,7 @@ namespace Simple12
                         catch (Exception exc)
                         {
                         }
-                    extra /= den;
+                    extra = den != 0 ? extra / den : 0;
                     for (int n = 0; n < Grid1.Rows.Count - 1; n++)
                     {
                         if (Grid1.Rows[n].Cells["netprice"].Value == null)
@@ -342,6 +342,7 @@ namespace Simple12
             Limitf = 0;
             UseNotes = 0;
             SalesRef.Items.Clear();
+            Cproj.Items.Clear();
             if (Pcode.Text != "")
             {
                 Item it = Item.GetByRef(Pcode.Text, 1);
