@@ -11,8 +11,11 @@ namespace Simple12
 {
   public partial class invd  : System.Windows.Forms.Form
   {
+    private bool saveRecDone;
+
     private void SaveRec()
     {
+      saveRecDone = false;
       CalcTot();
       if (CheckData())
       {
@@ -149,6 +152,7 @@ namespace Simple12
           mstore = DataBase.GetComboSelection(Ccash);
         }
         invoice.Save(oldserial, mstore);
+        saveRecDone = true;
 
         // The form takes back the reference that Save leaves on the invoice.
         Reference.Text = invoice.Ref;
@@ -213,7 +217,7 @@ namespace Simple12
         }
       if (Limitf == 1)
       {
-        ret = App.CheckPass(App.Passwords.InvLimit);
+        if (!App.CheckPass(App.Passwords.InvLimit)) ret = false;
       }
       // An invoice that already has serial numbers recorded cannot be saved again until they are
       // removed.
@@ -389,10 +393,10 @@ namespace Simple12
       SaveRec();
       // When the invoice came from a pending order, that order is flagged as processed. The time
       // value has its quotes doubled before being placed in the SQL string.
-      if (Etime != "")
+      if (saveRecDone && Etime != "")
         DataAccess.Exec("update orders set flag=1 where typed=1 and etime='" + (Etime ?? "").Replace("'", "''") + "'", App.TransName);
       // With cust.txt present, the form clears itself after every save.
-      if (System.IO.File.Exists("cust.txt")) Clear();
+      if (saveRecDone && System.IO.File.Exists("cust.txt")) Clear();
       this.Cursor = System.Windows.Forms.Cursors.Default;
 
     }
