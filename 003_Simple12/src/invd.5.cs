@@ -199,14 +199,14 @@ void procOrd()
         }
       break;
       case "2":
-       ss = DataAccess.ExecQuary("select ref,descx from enterprise where ref='"+SqlText(t)+"'",App.DataName);
+       ss = DataAccess.ExecQuary("select serial,ref,descx from enterprise where ref='"+SqlText(dn[q][0])+"'",App.DataName);
        if (ss.Count > 1)
         {
-         Grid1.Rows[dx].Tag = t;
-         Grid1.Rows[dx].Cells[0].Value = ss[1][0];
-         Grid1.Rows[dx].Cells[1].Value = ss[1][1];
+         Grid1.Rows[dx].Tag = ss[1][0];
+         Grid1.Rows[dx].Cells[0].Value = ss[1][1];
+         Grid1.Rows[dx].Cells[1].Value = ss[1][2];
          if (dn[q][2] != "1") Grid1.Rows[dx].Cells["price"].Value = dn[q][2];
-         else Grid1.Rows[dx].Cells["price"].Value = DataAccess.ExecVal("select pprice from item where serial="+t,App.DataName);
+         else Grid1.Rows[dx].Cells["price"].Value = DataAccess.ExecVal("select pprice from item where serial="+ss[1][0],App.DataName);
         }
       break;
     }
@@ -355,7 +355,7 @@ void SaveExpiry()
    DateTime dt;
    decimal qty;
    if (DateTime.TryParse(Grid1.Rows[i].Cells["expire"].Value.ToString(),out dt) &&
-       decimal.TryParse(Grid1.Rows[i].Cells["qty"].Value.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out qty))
+       decimal.TryParse(Convert.ToString(Grid1.Rows[i].Cells["qty"].Value), NumberStyles.Number, CultureInfo.InvariantCulture, out qty))
    {
     string v = "insert into expiry(store,id,ref,typed,item,qty,edate) values("+
      DataBase.GetComboSelection(Cstore)+","+
