@@ -507,7 +507,7 @@ namespace Simple12
 
             // Ctrl+B (char 2) sends the ref and quantity of each row to barcode printing. Rows
             // with an empty first cell still add an empty list, so the row positions stay aligned.
-            // A filled row with an empty qty throws.
+            // A filled row with an empty qty sends an empty quantity.
             if (e.KeyChar == 2)
             {
                 List<List<string>> lst = new List<List<string>>();
@@ -518,7 +518,7 @@ namespace Simple12
                     if (Grid1.Rows[i].Cells[0].Value != null)
                     {
                         lst2.Add(Grid1.Rows[i].Cells[0].Value.ToString());
-                        lst2.Add(Grid1.Rows[i].Cells["qty"].Value.ToString());
+                        lst2.Add(Convert.ToString(Grid1.Rows[i].Cells["qty"].Value));
                     }
                     lst.Add(lst2);
                 }
