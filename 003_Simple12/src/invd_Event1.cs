@@ -433,7 +433,8 @@ namespace Simple12
 
                     string b = DataAccess.ExecVal("select bal from bal where serial=" +
                 Grid1.CurrentRow.Tag.ToString() + " and store=" + store, App.TransName);
-                    if (b == "" || b == "0")
+                    if (b == "") b = "0";
+                    if (b == "0" && oq == 0)
                     {
                         string msg1 = "لا يوجد رصيد";
                         if (App.Lang != 0) msg1 = "No Stock";
@@ -502,7 +503,7 @@ namespace Simple12
                 // refilled from the new code.
                 int i = 1;
                 for( ;i<Grid1.Columns.Count;i++)
-                    Grid1.CurrentRow.Cells[i].Value = null;//clear row when new ref enterd
+                    Grid1.Rows[e.RowIndex].Cells[i].Value = null;//clear row when new ref enterd
 
                 if (Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                 {

@@ -345,5 +345,21 @@ namespace Simple12.Tests
             Assert.Equal("1", DataAccess.ExecVal("select status from nights where edate=" + App.PrepDate(day), al));
             f.Close();
         }
+
+        // Browse fills each chosen item's row as if its code were typed there; the line being edited keeps its item.
+        [Fact]
+        public void ItemChosenByBrowseKeepsTheLineBeingEdited()
+        {
+            Goods("V12-BA", "10", "15"); Goods("V12-BB", "20", "25");
+            invd f = (invd)Open("0202022001");
+            DataGridView g = f.Grid1;
+            Enter(g, 0, "iref", "V12-BA");
+            Enter(g, 0, "qty", "2");
+            int r = g.Rows.Add();
+            g.Rows[r].Cells["iref"].Value = "V12-BB";
+            Boxes(() => MenuUi.Call(f, "gride", g, new DataGridViewCellEventArgs(0, r)));
+            Assert.Equal(new[] { "V12-BA", "2", "V12-BB" }, new[] { g.Rows[0].Cells["descx"].Value, g.Rows[0].Cells["qty"].Value, g.Rows[r].Cells["descx"].Value }.Select(Convert.ToString));
+            f.Close();
+        }
     }
 }
