@@ -299,7 +299,7 @@ namespace Simple12
             }
             else
             {
-                if (Grid1.CurrentRow != null)
+                if (Grid1.CurrentRow != null && tt <= 8)
                 {
                     int tty;
                     tty = int.Parse(Rtype.Tag.ToString());
@@ -841,7 +841,7 @@ namespace Simple12
         /// <summary>
         /// Lists every detail line whose item code starts with the chosen group's code. The
         /// filtering happens here in code, after reading the whole line table. The results go into
-        /// Grid1, while the columns shaped here are on Gridx.
+        /// Gridx, on the columns shaped here.
         /// </summary>
         public void ShowGroupd()
         {
@@ -852,7 +852,7 @@ namespace Simple12
                 string id = DataAccess.ExecVal("select code from enterprise where descx='" +
                     Gridv.CurrentRow.Cells[0].Value.ToString().Replace("'", "''") +
                     "'", App.DataName);
-                Grid1.Rows.Clear();
+                Gridx.Rows.Clear();
                 List<List<string>> records = DataAccess.ExecQuary("select id,ref,date,payee,price,qty,total,item from " +
                     Tabled, App.TransName);
                 for (int j = 1; j < records.Count; j++)
@@ -865,17 +865,17 @@ namespace Simple12
                     if (v.Length >= id.Length && v.Substring(0, id.Length) == id)
                     {
                         int n;
-                        n = Grid1.Rows.Add();
-                        Grid1.Rows[n].Tag = records[j][0];
-                        Grid1.Rows[n].Cells[0].Value = records[j][1];
+                        n = Gridx.Rows.Add();
+                        Gridx.Rows[n].Tag = records[j][0];
+                        Gridx.Rows[n].Cells[0].Value = records[j][1];
                         if (records[j][2].Length > 9)
-                            Grid1.Rows[n].Cells[1].Value =
+                            Gridx.Rows[n].Cells[1].Value =
                                     App.AdjustDate(records[j][2]);
-                        Grid1.Rows[n].Cells[2].Value = DataAccess.ExecVal("select descx from enterprise where serial=" +
+                        Gridx.Rows[n].Cells[2].Value = DataAccess.ExecVal("select descx from enterprise where serial=" +
                           records[j][7], App.DataName);
-                        Grid1.Rows[n].Cells[3].Value = records[j][4];
-                        Grid1.Rows[n].Cells[4].Value = records[j][5];
-                        Grid1.Rows[n].Cells[5].Value = records[j][6];
+                        Gridx.Rows[n].Cells[3].Value = records[j][4];
+                        Gridx.Rows[n].Cells[4].Value = records[j][5];
+                        Gridx.Rows[n].Cells[5].Value = records[j][6];
                     }
                     Application.DoEvents();
                 }
@@ -1431,13 +1431,13 @@ namespace Simple12
                             rf + " and id=" + id, Year.Text);
                         Grid1.CurrentCell.Value = Dictionary.GetProgLabel("paid");
                     }
-                    else
+                    else if (paid == Dictionary.GetProgLabel("paid"))
                     {
                         DataAccess.Exec("update " + tabl + " set paid=0 where ref=" +
                              rf + " and id=" + id, Year.Text);
                         Grid1.CurrentCell.Value = Dictionary.GetProgLabel("unpaid");
                     }
-                    if (paid == Dictionary.GetProgLabel("paid"))
+                    else if (paid == "Paid")
                     {
                         DataAccess.Exec("update " + tabl + " set paid=0 where ref=" +
                            rf + " and id=" + id, Year.Text);
