@@ -68,12 +68,12 @@ namespace Simple12.jallaria
                 MessageBox.Show(s);
                 b = false;
             }
-            else if (Serial.Text == "")
+            else if (Serial.Text == "" | Ref.Text == "")
             {
                 // A new entry must not share its name with any existing row; an empty result means
                 // the name is free.
                 rec = DataAccess.ExecVal("select serial from enterprise where descx='" + Esc(Descx.Text) + "'", App.DataName);
-                if (rec != "")
+                if (rec != "" & rec != Serial.Text)
                 {
                     s = "Name Alrady Exist";
                     if (App.Lang == 0) s = "الإسم موجود من قبل";
