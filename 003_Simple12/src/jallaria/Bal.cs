@@ -105,9 +105,9 @@ namespace Simple12.jallaria
                 {
                     // Setting SelectedIndex to 0 needs at least one entry in the combo. That entry
                     // then becomes the default size or colour filter used by Go.
-                    if (Sizes.SelectedIndex == -1)
+                    if (Sizes.SelectedIndex == -1 && Sizes.Items.Count > 0)
                         Sizes.SelectedIndex = 0;
-                     if (Colors.SelectedIndex == -1)
+                     if (Colors.SelectedIndex == -1 && Colors.Items.Count > 0)
                         Colors.SelectedIndex = 0;
                     QuaneNix.DataItem finac = (QuaneNix.DataItem)Cgroup.SelectedItem;
                     // Single quotes in the group code are doubled so the code stays inside its SQL
@@ -283,7 +283,7 @@ namespace Simple12.jallaria
                     objSheet.Cells[i + 2, 2] = Grid1.Rows[i].Cells[1].Value.ToString();
                     objSheet.Cells[i + 2, 4] = Grid1.Rows[i].Cells[2].Value.ToString();
                     objSheet.Cells[i + 2, 5] = Grid1.Rows[i].Cells[3].Value.ToString();
-                    objSheet.Cells[i + 2, 6] = Grid1.Rows[i].Cells[4].Value.ToString();
+                    objSheet.Cells[i + 2, 6] = Convert.ToString(Grid1.Rows[i].Cells[4].Value);
                 }
                 
                 objExcel.Visible = true;
