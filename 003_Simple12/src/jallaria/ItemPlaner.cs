@@ -248,9 +248,10 @@ namespace Simple12.jallaria
                 // Sheet column 3 is skipped here because it holds the picture.
                 sheet1.Cells[j + 2, 1] = Grid1.Rows[j].Cells[0].Value.ToString();
                 sheet1.Cells[j + 2, 2] = Grid1.Rows[j].Cells[1].Value.ToString();
-                sheet1.Cells[j + 2, 4] = Grid1.Rows[j].Cells[2].Value.ToString();
-                sheet1.Cells[j + 2, 5] = Grid1.Rows[j].Cells[3].Value.ToString();
-                sheet1.Cells[j + 2, 6] = Grid1.Rows[j].Cells[4].Value.ToString();
+                for (int k = 2; k < Grid1.Columns.Count; k++)
+                {
+                    sheet1.Cells[j + 2, k + 2] = Grid1.Rows[j].Cells[k].Value.ToString();
+                }
             }
 
             app.Visible = true;
