@@ -102,5 +102,41 @@ namespace Simple12.Tests
                 Assert.Equal("4", Convert.ToString(row.Cells[2].Value));
             }
         }
+
+        // The opening balances screen shows the start quantity and price of each size and colour of the chosen item.
+        [Fact]
+        public void OpeningBalanceOfTheChosenItemShowsItsStartAndPrice()
+        {
+            string group = MenuUi.Group("2", "pz opening sized");
+            string store = MenuUi.Record("1", "PZ-OS", "pz opening store");
+            string item = MenuUi.Item("PZ-O1", "pz opening shirt", group);
+            DataAccess.Exec("insert into bal(serial,start,bal,sprice,[prop],[unit],store) values(" + item + ",7,7,12,0,0," + store + ")", App.TransName);
+            using (Form f = MenuUi.Open("3810028001"))
+            {
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Stores"), store);
+                ComboBox groups = MenuUi.F<ComboBox>(f, "Cgroup");
+                groups.SelectedItem = groups.Items.Cast<DataItem>().Single(d => d.Code == group);
+                MenuUi.F<ComboBox>(f, "Citem").SelectedIndex = 0;
+                DataGridViewRow row = MenuUi.F<DataGridView>(f, "Grid1").Rows[0];
+                Assert.Equal(new[] { "PZ-O1", "7", "12" }, new[] { row.Cells[0].Value, row.Cells[3].Value, row.Cells[4].Value }.Select(Convert.ToString));
+            }
+        }
+
+        // The exchange rate entered on a store note is stored with the note.
+        [Fact]
+        public void StoreNoteKeepsTheEnteredRate()
+        {
+            SalesPointTests.NewItem("PZ-XR1", "pz rate cloth", "12");
+            using (Form f = Base.GetForm("3809028001"))
+            {
+                DataGridView g = ScreensTests.Field<DataGridView>(f, "Grid1");
+                MenuUi.Enter(f, g, 0, 0, "PZ-XR1", "GridEdit");
+                MenuUi.Enter(f, g, 0, g.Columns["qty"].Index, "2", "GridEdit");
+                ScreensTests.Field<TextBox>(f, "Rate").Text = "3.5";
+                ScreensTests.Click(f, "Save");
+                string rf = ScreensTests.Field<TextBox>(f, "Reference").Text;
+                Assert.Equal("3.5", DataAccess.ExecVal("select rate from pnote where ref=" + rf, App.TransName));
+            }
+        }
     }
 }

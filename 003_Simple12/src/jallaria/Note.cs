@@ -620,7 +620,7 @@ namespace Simple12.jallaria
                 this.BackColor = Color.White;
                 label2.Text = Dictionary.GetProgLabel("iconsume");
             }
-            Type = type;
+            Type = type == "" ? "1" : type;
             if (type == "")
                 Cinvtype.SelectedIndex = 0;
             else
@@ -750,7 +750,10 @@ namespace Simple12.jallaria
                         Grid1.Rows[j].Cells["price"].Value = "0";
                     if (Grid1.Rows[j].Cells["price"].Value.ToString() == "")
                         Grid1.Rows[j].Cells["price"].Value = "0";
-                    double d = double.Parse(Grid1.Rows[j].Cells["qty"].Value.ToString())
+                    double qv;
+                    if (Grid1.Rows[j].Cells["qty"].Value == null || !double.TryParse(Grid1.Rows[j].Cells["qty"].Value.ToString(), out qv))
+                        qv = 0;
+                    double d = qv
                         * double.Parse(Grid1.Rows[j].Cells["price"].Value.ToString());
                     Grid1.Rows[j].Cells["total"].Value = d.ToString(App.Format);
                     if (d == 0)
@@ -1044,7 +1047,7 @@ namespace Simple12.jallaria
                     R.Items.Add(Det);
                 }
                 R.Curr = DataBase.GetComboSelection(Curr);
-                if (Rate.Text == "") R.Rate = "1";
+                R.Rate = Rate.Text == "" ? "1" : Rate.Text;
                 R.Date = Edate.Value.ToString(App.DateFormat);
                 R.Ref = Reference.Text;
                 R.Id = Id;
