@@ -109,7 +109,7 @@ namespace Simple12.Tests
         {
             string group = MenuUi.Group("2", "pz opening sized");
             string store = MenuUi.Record("1", "PZ-OS", "pz opening store");
-            string item = MenuUi.Item("PZ-O1", "pz opening shirt", group);
+            string item = MenuUi.Item("PZ-OB1", "pz opening shirt", group);
             DataAccess.Exec("insert into bal(serial,start,bal,sprice,[prop],[unit],store) values(" + item + ",7,7,12,0,0," + store + ")", App.TransName);
             using (Form f = MenuUi.Open("3810028001"))
             {
@@ -118,7 +118,7 @@ namespace Simple12.Tests
                 groups.SelectedItem = groups.Items.Cast<DataItem>().Single(d => d.Code == group);
                 MenuUi.F<ComboBox>(f, "Citem").SelectedIndex = 0;
                 DataGridViewRow row = MenuUi.F<DataGridView>(f, "Grid1").Rows[0];
-                Assert.Equal(new[] { "PZ-O1", "7", "12" }, new[] { row.Cells[0].Value, row.Cells[3].Value, row.Cells[4].Value }.Select(Convert.ToString));
+                Assert.Equal(new[] { "PZ-OB1", "7", "12" }, new[] { row.Cells[0].Value, row.Cells[3].Value, row.Cells[4].Value }.Select(Convert.ToString));
             }
         }
 

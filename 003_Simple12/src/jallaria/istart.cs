@@ -77,8 +77,8 @@ namespace Simple12.jallaria
             {
                 // A size must be selected before rows are built, because each row takes its size
                 // tag from Sizes and GetRec reads that tag.
-                if (Sizes.SelectedIndex == -1) Sizes.SelectedIndex = 0;
-                if (Colors.SelectedIndex == -1) Colors.SelectedIndex = 0;
+                if (Sizes.SelectedIndex == -1 && Sizes.Items.Count > 0) Sizes.SelectedIndex = 0;
+                if (Colors.SelectedIndex == -1 && Colors.Items.Count > 0) Colors.SelectedIndex = 0;
                 DataItem d = (DataItem)Cgroup.SelectedItem;
                 // Doubles single quotes because the code is placed inside a quoted SQL literal.
                 string code = d.Code == null ? "" : d.Code.Replace("'", "''");
@@ -217,8 +217,8 @@ namespace Simple12.jallaria
                     Grid1.Rows[k].Cells[2].Value = size.Descx;
                     Grid1.Rows[k].Cells[3].Tag = color.Serial;
                     Grid1.Rows[k].Cells[3].Value = color.Descx;
-                    Grid1.Rows[k].Cells[4].Value = DataAccess.ExecVal("select start from bal where serial=" + item.Serial + " and prop=" + size.Serial + " and unit=" + color.Serial + " and store=" + DataBase.GetComboSelection(Stores), App.TransName);
-                    Grid1.Rows[k].Cells[5].Value = DataAccess.ExecVal("select sprice from bal where serial=" + item.Serial + " and prop=" + size.Serial + " and unit=" + color.Serial + " and store=" + DataBase.GetComboSelection(Stores), App.TransName);
+                    Grid1.Rows[k].Cells[3].Value = DataAccess.ExecVal("select start from bal where serial=" + item.Serial + " and prop=" + size.Serial + " and unit=" + color.Serial + " and store=" + DataBase.GetComboSelection(Stores), App.TransName);
+                    Grid1.Rows[k].Cells[4].Value = DataAccess.ExecVal("select sprice from bal where serial=" + item.Serial + " and prop=" + size.Serial + " and unit=" + color.Serial + " and store=" + DataBase.GetComboSelection(Stores), App.TransName);
                 }
                 }
             }
