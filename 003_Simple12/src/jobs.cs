@@ -400,7 +400,7 @@ namespace Simple12
 
         public void NodeExpand(object sender, TreeViewEventArgs e)
         {
-            if (Tree1.SelectedNode != null) LoadNodes(Tree1.SelectedNode);
+            if (e.Node != null) LoadNodes(e.Node);
         }
 
         public void LoadNodes(TreeNode Tr)
