@@ -50,10 +50,10 @@ namespace Simple12
             for (int s = 1; s < parts.Count; s++)
             {
                 PictureBox p = new PictureBox();
-                // Convert.ToInt16 throws once 300 / ScaleP exceeds 32767, which repeated zooming
-                // in can reach.
-                p.Width = Convert.ToInt16(300.0 / ScaleP);
-                p.Height = Convert.ToInt16(200.0 / ScaleP);
+                // Sizes are capped at Int16.MaxValue, since repeated zooming in can make 300 /
+                // ScaleP exceed 32767.
+                p.Width = Convert.ToInt16(Math.Min(300.0 / ScaleP, Int16.MaxValue));
+                p.Height = Convert.ToInt16(Math.Min(200.0 / ScaleP, Int16.MaxValue));
                 p.BackColor = Color.DimGray;
                 p.Left = x;
                 p.Top = y;
