@@ -136,9 +136,9 @@ namespace Simple12
                        {if(grid1.Rows[h].Cells[x].Value!=null)
                            {Lect Le=(Lect)grid1.Rows[h].Cells[x].Value;
                             if(Le.Subject==irs[K][0])kk++;
-                            // Colours are picked by subject and teacher reference, so both must
-                            // parse as integers from 0 to 99 or the lookup throws.
-                            grid1.Rows[h].Cells[x].Style.BackColor=Colors[int.Parse(Le.Subject)][int.Parse(Le.Teacher)];
+                            // Colours are picked by subject and teacher reference, wrapped into
+                            // the 100 by 100 table.
+                            grid1.Rows[h].Cells[x].Style.BackColor=Colors[int.Parse(Le.Subject)%Colors.Count][int.Parse(Le.Teacher)%Colors[0].Count];
                             grid1.Rows[h].Cells[x].Style.Alignment=DataGridViewContentAlignment.MiddleCenter;
                            }
                        }
@@ -179,7 +179,7 @@ namespace Simple12
             {for(int x=1;x<grid1.Columns.Count;x++)
                 {List<List<string>> rqq=QuaneNix.DataAccess.ExecQuary("select subject,teacher from lects where term="
 	                          +Sem.Serial+" and typed="+Sem.Qty+" and room="+grid1.Rows[i].Tag.ToString()+" and lect="
-	                          +grid1.Rows[i].Cells[0].Tag.ToString()+" and wday="+x.ToString(),QuaneNix.App.TransName);
+	                          +grid1.Rows[i].Cells[0].Tag.ToString()+" and wday="+grid1.Columns[x].Tag.ToString(),QuaneNix.App.TransName);
                  if(rqq.Count>1)
                      {Lect ld=new Lect();
                       ld.Subject=rqq[1][0];
@@ -236,7 +236,7 @@ namespace Simple12
                      for(int t=1;t<grid1.Columns.Count;t++)
                         {List<List<string>> rqq=QuaneNix.DataAccess.ExecQuary("select subject,teacher,sdesc,tdesc from lects where term="
 		                           +it.Serial+" and typed="+it.Qty+" and room="+i.ToString()+" and lect="+x.ToString()
-		                           +" and wday="+t.ToString(),QuaneNix.App.TransName);
+		                           +" and wday="+grid1.Columns[t].Tag.ToString(),QuaneNix.App.TransName);
                          if(rqq.Count>1)
                              {Lect l=new Lect();
                               l.Subject=rqq[1][0];
@@ -290,10 +290,10 @@ namespace Simple12
     {Cursor=Cursors.WaitCursor;
      if(Terms.SelectedItem!=null)
         {QuaneNix.Item itm=(QuaneNix.Item)Terms.SelectedItem;
-         // All saved lessons of this certificate and term are removed first, so the insert batch
+         // All saved lessons of this certificate, term and typed value are removed first, so the insert batch
          // replaces the whole stored table.
          QuaneNix.DataAccess.Exec("delete from lects where certificate="+itm.Ref
-	                           +" and term="+itm.Serial,QuaneNix.App.TransName);
+	                           +" and term="+itm.Serial+" and typed="+itm.Qty,QuaneNix.App.TransName);
          List<string> mqs=new List<string>();
          for(int i=0;i<grid1.Rows.Count;i++)
             {for(int x=1;x<grid1.Columns.Count;x++)
@@ -317,7 +317,8 @@ namespace Simple12
     }
    private void button1_Click(object sender, EventArgs e)//مقترح
     {if(Terms.SelectedItem!=null)      
-        {if(int.Parse(Rtot.Text)>int.Parse(Wtot.Text))
+        {if(Rtot.Text==""||Wtot.Text=="")return;
+         if(int.Parse(Rtot.Text)>int.Parse(Wtot.Text))
             {string ms="هدد الحصص المطلوبة أكبر من المتوفرة";
              if(QuaneNix.App.Lang==1)ms="Required Lectures Bigger than Available";
              MessageBox.Show(ms);
@@ -351,8 +352,8 @@ namespace Simple12
 	{DialogResult r=MessageBox.Show("Are You Sure","Delete Table",MessageBoxButtons.YesNo);
          if(r.ToString()=="Yes")
              {QuaneNix.Item itm=(QuaneNix.Item)Terms.SelectedItem;
-              // This delete filters only on term, not on certificate or typed as Save does.
-              QuaneNix.DataAccess.Exec("delete from lects where term="+itm.Serial,QuaneNix.App.TransName);
+              // This delete filters on certificate, term and typed as Save does.
+              QuaneNix.DataAccess.Exec("delete from lects where certificate="+itm.Ref+" and term="+itm.Serial+" and typed="+itm.Qty,QuaneNix.App.TransName);
               ShapGrid();GetRec();
              }
 	}

@@ -366,5 +366,24 @@ namespace Simple12.Tests
                 Assert.Equal(new[] { "9" }, slots.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => Convert.ToString(x.Cells[2].Value)));
             }
         }
+
+        // A normal and a credit term may have the same number (each kind numbers its own); deleting the lectures table of
+        // one keeps the other's lectures.
+        [Fact]
+        public void DeletingATermsLecturesTableKeepsTheOtherTermOfThatNumber()
+        {
+            string t = App.TransName;
+            foreach (string typed in new[] { "0", "1" })
+            {
+                DataAccess.Exec("insert into terms(reference,description,certificate,semister,serial,typed,lects) values(9161,'t16 term " + typed + "'," + (typed == "0" ? "1" : "2") + ",1,1," + typed + ",2)", t);
+                DataAccess.Exec("insert into lects(certificate,semister,term,typed,room,lect,wday,subject,teacher,sdesc,tdesc,serial,flag) values(" + (typed == "0" ? "1" : "2") + ",1,9161," + typed + ",1,1,1,1,1,'s','t',1,0)", t);
+            }
+            using (Form f = Base.GetForm("1708014001"))
+            {
+                Pick(F<ComboBox>(f, "Terms"), "t16 term 0");
+                MenuUi.Answer("Yes", () => ScreensTests.Click(f, "Delete"));
+            }
+            Assert.Equal(new[] { "0", "1" }, new[] { "0", "1" }.Select(x => DataAccess.ExecVal("select count(*) from lects where term=9161 and typed=" + x, t)));
+        }
     }
 }
