@@ -629,10 +629,9 @@ namespace Simple12
             if (App.dailyf == 1)
             {
                 // With dailyf set, TransName is read as a year and the range runs 1 July of that
-                // year to 30 June of the next, e.g. TransName 2023 gives 01/07/2023 to 30/06/2024;
-                // the strings are day first, so parsing depends on the current culture.
-                Sdate.Value = DateTime.Parse("01/07/" + App.TransName);
-                Edate.Value = DateTime.Parse("30/06/" + (int.Parse(App.TransName)+1).ToString());
+                // year to 30 June of the next, e.g. TransName 2023 gives 01/07/2023 to 30/06/2024.
+                Sdate.Value = new DateTime(int.Parse(App.TransName), 7, 1);
+                Edate.Value = new DateTime(int.Parse(App.TransName) + 1, 6, 30);
             }
             string S = "";
             if (ledg == 0)
@@ -661,7 +660,7 @@ namespace Simple12
 		{
 			// Rows without a Tag, such as the opening balance row in the ledger view, open
 			// nothing.
-			if (Grid1.CurrentRow.Tag!=null) 
+			if (Grid1.CurrentRow != null && Grid1.CurrentRow.Tag!=null) 
 			{
 				daily dly = new daily(Grid1.CurrentRow.Tag.ToString());
 				dly.StartPosition=FormStartPosition.CenterScreen;
@@ -770,17 +769,17 @@ namespace Simple12
             int j = Grid1.Rows.Add();
             // A positive opening balance is shown on the debit side, a negative one as its
             // absolute value on the credit side, and zero leaves both empty. It is counted into
-            // the totals after rounding through the display format, e.g. 1234.567 becomes 1,234.57
+            // the totals after rounding to two decimals, e.g. 1234.567 becomes 1,234.57
             // and is added as 1234.57.
             if (Start > 0)
             {
-                DD +=double.Parse(Start.ToString("#,###,###.##"));
+                DD += Math.Round(Start, 2, MidpointRounding.AwayFromZero);
                 Grid1.Rows[j].Cells[0].Value = Start.ToString("#,###,###.##");
                 Grid1.Rows[j].Cells[2].Value = Start.ToString("#,###,###.##");
             }
             else if (Start != 0)
             {
-                DC += double.Parse((-Start).ToString("#,###,###.##"));
+                DC += Math.Round(-Start, 2, MidpointRounding.AwayFromZero);
                 Grid1.Rows[j].Cells[1].Value = (-Start).ToString("#,###,###.##");
                 Grid1.Rows[j].Cells[3].Value = (-Start).ToString("#,###,###.##");
             }
@@ -1035,7 +1034,7 @@ namespace Simple12
 		}
         /// <summary>
         /// Picking a month sets the range to the whole month in the year of Sdate, e.g. index 1 in
-        /// 2024 gives 1/2/2024 to 29/2/2024. Parse errors are silently ignored and leave the dates
+        /// 2024 gives 1/2/2024 to 29/2/2024. Errors are silently ignored and leave the dates
         /// unchanged.
         /// </summary>
         private void Cmonth_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1046,8 +1045,8 @@ namespace Simple12
                 {
                     int m = Cmonth.SelectedIndex + 1;
                     int y = Sdate.Value.Year;
-                    Sdate.Value = DateTime.Parse("1/" + m.ToString() + "/" + y.ToString());
-                    Edate.Value = DateTime.Parse(DateTime.DaysInMonth(y, m).ToString() + "/" + m.ToString() + "/" + y.ToString());
+                    Sdate.Value = new DateTime(y, m, 1);
+                    Edate.Value = new DateTime(y, m, DateTime.DaysInMonth(y, m));
                 }
                 catch (Exception)
                 { }

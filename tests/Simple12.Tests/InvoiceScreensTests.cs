@@ -227,6 +227,19 @@ namespace Simple12.Tests
             f.Close();
         }
 
+        // An account whose opening balance is a remainder below a cent still shows its ledger.
+        [Fact]
+        public void LedgerOfAnAccountWithAnOpeningRemainderBelowACentIsShown()
+        {
+            string account = Record(DataItem.GetTypeCode("15"), "15", "R4-LA");
+            DataAccess.Exec("insert into bal(serial,typed,start,bal) values(" + account + ",15,0.004,0)", App.TransName);
+            ledger f = (ledger)Open("0509036001");
+            F<TextBox>(f, "Code").Text = "R4-LA";
+            Click(f, "Go");
+            Assert.Equal("Start Balance", F<DataGridView>(f, "Grid1").Rows[0].Cells[6].Value);
+            f.Close();
+        }
+
         [Fact]
         public void LedgerOfTheSupplierAccountTakesTheInvoiceCreditAndEndsOnItsNet()
         {
