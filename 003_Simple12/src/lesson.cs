@@ -321,22 +321,22 @@ namespace Simple12
             List<string> liss = new List<string>(); string s;
             liss.Add("delete from lessond where serial=" + Serial + " and semister=" + Semister + " and term=" + Term + " and subject=" + Subject + " and teacher=" + Teacher);
             for (int i = 0; i < cgrid.Rows.Count - 1; i++)
-            { s = "insert into lessond(serial,semister,term,subject,teacher,description,ser,typed) values(" + Serial + "," + Semister + "," + Term + "," + Subject + "," + Teacher + ",'" + cgrid.Rows[i].Cells[0].Value.ToString().Replace("'", "''") + "'," + i.ToString() + ",1)";
+            { s = "insert into lessond(serial,semister,term,subject,teacher,description,ser,typed) values(" + Serial + "," + Semister + "," + Term + "," + Subject + "," + Teacher + ",'" + Convert.ToString(cgrid.Rows[i].Cells[0].Value).Replace("'", "''") + "'," + i.ToString() + ",1)";
                 liss.Add(s);
             }
             for (int i = 0; i < pgrid.Rows.Count - 1; i++)
             {
-                s = "insert into lessond(serial,semister,term,subject,teacher,description,ser,typed) values(" + Serial + "," + Semister + "," + Term + "," + Subject + "," + Teacher + ",'" + pgrid.Rows[i].Cells[0].Value.ToString().Replace("'", "''") + "'," + i.ToString() + ",2)";
+                s = "insert into lessond(serial,semister,term,subject,teacher,description,ser,typed) values(" + Serial + "," + Semister + "," + Term + "," + Subject + "," + Teacher + ",'" + Convert.ToString(pgrid.Rows[i].Cells[0].Value).Replace("'", "''") + "'," + i.ToString() + ",2)";
                 liss.Add(s);
             }
             for (int i = 0; i < qgrid.Rows.Count - 1; i++)
             {
-                s = "insert into lessond(serial,semister,term,subject,teacher,description,ser,typed) values(" + Serial + "," + Semister + "," + Term + "," + Subject + "," + Teacher + ",'" + qgrid.Rows[i].Cells[0].Value.ToString().Replace("'", "''") + "'," + i.ToString() + ",3)";
+                s = "insert into lessond(serial,semister,term,subject,teacher,description,ser,typed) values(" + Serial + "," + Semister + "," + Term + "," + Subject + "," + Teacher + ",'" + Convert.ToString(qgrid.Rows[i].Cells[0].Value).Replace("'", "''") + "'," + i.ToString() + ",3)";
                 liss.Add(s);
             }
             for (int i = 0; i < ggrid.Rows.Count - 1; i++)
             {
-                s = "insert into lessond(serial,semister,term,subject,teacher,description,ser,typed) values(" + Serial + "," + Semister + "," + Term + "," + Subject + "," + Teacher + ",'" + ggrid.Rows[i].Cells[0].Value.ToString().Replace("'", "''") + "'," + i.ToString() + ",4)";
+                s = "insert into lessond(serial,semister,term,subject,teacher,description,ser,typed) values(" + Serial + "," + Semister + "," + Term + "," + Subject + "," + Teacher + ",'" + Convert.ToString(ggrid.Rows[i].Cells[0].Value).Replace("'", "''") + "'," + i.ToString() + ",4)";
                 liss.Add(s);
             }
             DataAccess.Exec(liss, "Teachs");
