@@ -48,12 +48,12 @@ namespace Simple12
             index = this.Grid1.Columns.Add("", QuaneNix.Dictionary.GetProgLabell("balance"));
             this.Grid1.Columns[index].Width = 80;
             string caption = "lasttrans";
-            // Ctype only ever has two items, so these captions apply only if more are added.
-            if (this.Ctype.SelectedIndex == 2)
+            // For the age reports (Type 1), the caption follows the selected age report.
+            if ((this.Type == 1) && (this.Ctype.SelectedIndex == 0))
             {
                 caption = "agebyday";
             }
-            if (this.Ctype.SelectedIndex == 3)
+            if ((this.Type == 1) && (this.Ctype.SelectedIndex == 1))
             {
                 caption = "averagebyday";
             }
