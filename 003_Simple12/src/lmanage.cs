@@ -123,13 +123,15 @@ namespace Simple12
         string a = "N" + i.ToString();
         panel1.Controls[a].Visible = false;
         }
+      if (Certificate == null || Semister == null || Subject == null || Room == null)
+        return;
       string u1 = " (certificate=" + Certificate + " or Certificate=0)";
       string u2 = " (semister=" + Semister + " or Semister=0)";
       string u3 = " (subject=" + Subject + " or Subject=0)";
       string u4 = " (room=" + Room + " or room=0)";
       string u5 = " (edate=" + App.PrepDate(DateTime.Now) + " or ddate=" + App.PrepDate(DateTime.Now) + ")";
       List<List<string>> z = DataAccess.ExecQuary("select reference,description from gnotice where flag=0 and " + u1 + " and " + u2 + " and " + u3 + " and " + u4 + " and " + u5, App.TransName);
-      for (int i = 1; i < z.Count; i++)
+      for (int i = 1; i < z.Count && i < 7; i++)
         {
         string a = "N" + i.ToString();
         panel1.Controls[a].Text = z[i][0];
@@ -229,7 +231,7 @@ namespace Simple12
       if (e.Button == MouseButtons.Right)
         {
         Label lb = (Label)sender;
-        if (lb.BackColor == Color.Transparent)
+        if (lb.BackColor != Color.LightPink)
           {
           lb.BackColor = Color.LightPink;
           TextBox b = new TextBox();
@@ -254,7 +256,7 @@ namespace Simple12
         {
         PictureBox pb = (PictureBox)sender;
         Label lb = (Label)pb.Tag;
-        if (lb.BackColor == Color.Transparent)
+        if (lb.BackColor != Color.LightPink)
           {
           TextBox b = new TextBox();
           biginput c = new biginput(b);
