@@ -32,6 +32,7 @@ namespace Simple12
             Comment.Text = "";
 
             Owner.Text = DataAccess.ExecVal("select owner from runits where ref='" + Ref.Text.Replace("'", "''") + "'", app.DataName );
+            if (Owner.Text == "") return;
             Descx.Text = DataAccess.ExecVal("select descx from custb where serial=" + Owner.Text, app.DataName );
             string T = "";
             double M=0;
@@ -44,6 +45,7 @@ namespace Simple12
             }
             Unitd.Text = T;
             Meters.Text=M.ToString(app.Format);
+            if (Mtxt.Tag == null) return;
             string N = DataAccess.ExecVal("select count(*) from meetattend where ref="+Mtxt.Tag.ToString()+
                 " and ownerd="+Owner.Text, app.DataName);
             if (N == "0" || N=="") Save.Enabled = true;
