@@ -153,13 +153,15 @@ namespace Simple12
 
         private void CalcDisc()
         {
-            double discount = double.Parse(Disc.Text);
+            double discount;
+            if (!double.TryParse(Disc.Text, out discount)) return;
             // A value below 1 is read as a fraction of the subtotal. Example: 0.1 × 200 = 20.
             // Because the discount is converted before tax, enter it first, since CalcTax reads
             // the discount amount.
             if (discount < 1d)
             {
-                double total = double.Parse(Stotal.Text);
+                double total;
+                if (!double.TryParse(Stotal.Text, out total)) return;
                 double value = total * discount;
                 Disc.Text = value.ToString(QuaneNix.App.Format);
             }
@@ -390,6 +392,14 @@ namespace Simple12
             {
                 MessageBox.Show(QuaneNix.Dictionary.GetProgLabel("choose store"));
                 ok = false;
+            }
+            double num;
+            if ((Disc.Text != "" && !double.TryParse(Disc.Text, out num)) || (Stax.Text != "" && !double.TryParse(Stax.Text, out num)))
+            {
+                string msg = "Invalid Value";
+                if (QuaneNix.App.Lang == 0) msg = "قيمة غير صحيحة";
+                ok = false;
+                MessageBox.Show(msg);
             }
             return ok;
         }
