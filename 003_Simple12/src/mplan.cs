@@ -41,11 +41,11 @@ namespace Simple12
                     {
                     case 0:
                         mcment Mc=new mcment();
-                        // A null cell tag starts a new entry for this column's item, with the
+                        // A null or empty cell tag starts a new entry for this column's item, with the
                         // month number taken from the row (row 0 gives "1"); otherwise the tag is
                         // passed to GetRec as an existing ref. After a refresh the fill step
-                        // stores an empty string rather than null, which takes the GetRec path.
-                        if(Grid1.CurrentCell.Tag==null)
+                        // stores an empty string rather than null, which also starts a new entry.
+                        if(Grid1.CurrentCell.Tag==null || Grid1.CurrentCell.Tag.ToString()=="")
                             {
                             Mc.SetMac(tag);
                             Mc.SetMonth((Grid1.CurrentCell.RowIndex+1).ToString());
@@ -59,7 +59,7 @@ namespace Simple12
                         break;
                     case 1:
                         roomment Mr=new roomment();
-                        if(Grid1.CurrentCell.Tag==null)
+                        if(Grid1.CurrentCell.Tag==null || Grid1.CurrentCell.Tag.ToString()=="")
                             {
                             Mr.SetRoom(tag);
                             Mr.SetMonth((Grid1.CurrentCell.RowIndex+1).ToString());
