@@ -196,7 +196,10 @@ namespace Simple12
 				if (Grid1.Rows[i].Cells["qty"].Value  == null) Grid1.Rows[i].Cells["qty"].Value = "1";
 				if (Grid1.Rows[i].Cells["qty"].Value.ToString() == "") Grid1.Rows[i].Cells["qty"].Value = "1";
 				
-				double total = double.Parse(Grid1.Rows[i].Cells["qty"].Value.ToString())*double.Parse(Grid1.Rows[i].Cells["price"].Value.ToString());
+				double qtyValue, priceValue;
+				double.TryParse(Grid1.Rows[i].Cells["qty"].Value.ToString(), out qtyValue);
+				double.TryParse(Grid1.Rows[i].Cells["price"].Value.ToString(), out priceValue);
+				double total = qtyValue*priceValue;
 				
 				
 				Grid1.Rows[i].Cells["total"].Value = total.ToString(App.Format);
@@ -271,7 +274,7 @@ namespace Simple12
 				
 				//save mast
 				if (Reference.Text == "") {
-					comm = "insert into noffers(edate,etime,phone,descx,amount,flag,reqser) values('"+Edate.Value.ToString(App.DateFormat) +"','" + new DateTime().ToShortDateString() + "','"+ Pcode.Text.Replace("'", "''")+ "','"+Pdescription.Text.Replace("'", "''")+"',"+SqlNumber(Net.Text)+",0," + Serial.Text +")";
+					comm = "insert into noffers(edate,etime,phone,descx,amount,flag,reqser) values('"+Edate.Value.ToString(App.DateFormat) +"','" + DateTime.Now.ToShortTimeString() + "','"+ Pcode.Text.Replace("'", "''")+ "','"+Pdescription.Text.Replace("'", "''")+"',"+SqlNumber(Net.Text)+",0," + Serial.Text +")";
 					DataAccess.Exec(comm,bs);
 				}else{
 					comm =
@@ -282,7 +285,7 @@ namespace Simple12
 
 				//delete old details
 				comm = "delete from noffersd where serial=" + Reference.Text;
-				DataAccess.Exec(comm,bs);
+				if (Reference.Text != "") DataAccess.Exec(comm,bs);
 				
 				Reference.Text = DataAccess.ExecVal("select serial from noffers where reqser=" +Serial.Text,bs);
 				
@@ -311,7 +314,9 @@ namespace Simple12
 
 		private static string SqlNumber(string value)
 		{
-			return double.Parse(value).ToString(CultureInfo.InvariantCulture);
+			double number;
+			double.TryParse(value, out number);
+			return number.ToString(CultureInfo.InvariantCulture);
 		}
 
          public void GetRec(string rf)
