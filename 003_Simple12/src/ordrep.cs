@@ -274,8 +274,8 @@ namespace Simple12
                 {
                     int m = Cmonth.SelectedIndex + 1;
                     int y = Sdate.Value.Year;
-                    Sdate.Value = DateTime.Parse("1/" + m.ToString() + "/" + y.ToString());
-                    Edate.Value = DateTime.Parse(DateTime.DaysInMonth(y, m).ToString() + "/" + m.ToString() + "/" + y.ToString());
+                    Sdate.Value = new DateTime(y, m, 1);
+                    Edate.Value = new DateTime(y, m, DateTime.DaysInMonth(y, m));
                 }
                 catch (Exception) { }
             }
