@@ -177,9 +177,9 @@ namespace Simple12
                     {
                         int rIndex = TForm.Grid1.Rows.Add();
                         TForm.Grid1.Rows[rIndex].Cells[0].Value = _Item[1][0];
-                        // Cell 3 holds the sales order quantity and cell 7 the box count; both are
+                        // Cell 8 holds the packed total and cell 7 the box count; both are
                         // copied as shown in the list.
-                        TForm.Grid1.Rows[rIndex].Cells[2].Value = grid1.Rows[i].Cells[3].Value.ToString(); //Qty
+                        TForm.Grid1.Rows[rIndex].Cells[2].Value = grid1.Rows[i].Cells[8].Value.ToString(); //Qty
                         TForm.Grid1.Rows[rIndex].Cells[3].Value = grid1.Rows[i].Cells[7].Value.ToString(); //Qty
                         TForm.Grid1.Rows[rIndex].Cells[5].Value = grid1.Rows[i].Cells[0].Tag.ToString(); //price
                     }
