@@ -224,8 +224,8 @@ namespace Simple12
                     // quantities to restore can no longer be read.
                     DataAccess.Exec("update ordersd set done=done-(" + Num(u[j][1]) + ") where typed=3 and item=" + Num(u[j][0]) + " and reference=" + Num(u[j][2]), App.TransName); 
                 }
-                DataAccess.Exec("delete from packs where ref=" + r, App.TransName);
-                DataAccess.Exec("delete from packsd where ref=" + r, App.TransName); 
+                DataAccess.Exec("delete from packs where reference=" + r, App.TransName);
+                DataAccess.Exec("delete from packsd where reference=" + r, App.TransName); 
             }
         }
 
