@@ -31,8 +31,10 @@ namespace Simple12
         public List<Item> Types;
         private void GridEdit(Object sender, EventArgs e)
         {
-            Grid1.CurrentRow.Cells[2].Value = DateTime.Now.ToShortDateString();
-            Grid1.CurrentRow.Cells[4].Value = DateTime.Now.ToShortDateString();
+            if (Grid1.CurrentRow.Cells[2].Value == null)
+                Grid1.CurrentRow.Cells[2].Value = DateTime.Now.ToShortDateString();
+            if (Grid1.CurrentRow.Cells[4].Value == null)
+                Grid1.CurrentRow.Cells[4].Value = DateTime.Now.ToShortDateString();
         }
         private void GridDblClick(Object sender, EventArgs e)
         {
@@ -155,15 +157,16 @@ namespace Simple12
         {
             if (box.Text == "")
             {
-                value.Text = "1";
+                box.Text = "1";
                 string na = DataAccess.ExecVal("select max(box) from " + table, App.TransName);
                 if (na != "")
-                    value.Text = (int.Parse(na) + 1).ToString();
+                    box.Text = (int.Parse(na) + 1).ToString();
             }
             int boxNo;
             // A batch number that is not an integer stops the save before any row is written.
             if (!int.TryParse(box.Text, out boxNo))
                 return;
+            DataAccess.Exec("delete from " + table + " where box=" + boxNo, App.TransName);
             // Count - 1 leaves out the grid's empty new-entry row.
             for (int i = 0; i < Grid1.Rows.Count - 1; i++)
             {
@@ -178,8 +181,8 @@ namespace Simple12
                 // unquoted, while the displayed text is not saved.
                 sSql += boxNo + ",'" + Quote(Grid1.Rows[i].Cells[0].Value) + "'," + Grid1.Rows[i].Cells[1].Tag;
                 sSql += ",'" + DateTime.Parse(Grid1.Rows[i].Cells[2].Value.ToString()).ToString(App.DateFormat) + "'," + amount.ToString(CultureInfo.InvariantCulture);
-                sSql += ",'" + DateTime.Parse(Grid1.Rows[i].Cells[4].Value.ToString()).ToString(App.DateFormat) + "'," + Grid1.Rows[i].Cells[5].Tag;
-                sSql += "," + Grid1.Rows[i].Cells[6].Tag + "," + Grid1.Rows[i].Cells[7].Tag + ",'" + Quote(Grid1.Rows[i].Cells[8].Value) + "'";
+                sSql += ",'" + DateTime.Parse(Grid1.Rows[i].Cells[4].Value.ToString()).ToString(App.DateFormat) + "'," + Grid1.Rows[i].Cells[Radio2.Checked ? 7 : 5].Tag;
+                sSql += "," + Grid1.Rows[i].Cells[6].Tag + "," + Grid1.Rows[i].Cells[Radio2.Checked ? 5 : 7].Tag + ",'" + Quote(Grid1.Rows[i].Cells[8].Value) + "'";
                 sSql += ")";
                 DataAccess.Exec(sSql, App.TransName);
             }
@@ -201,10 +204,12 @@ namespace Simple12
                 // Type codes other than "1" and "2" leave the type cell blank.
                 if (dt[i][1] == "1")
                 {
+                    Grid1.Rows[row].Cells[1].Tag = "1";
                     Grid1.Rows[row].Cells[1].Value = Dictionary.GetProgLabel("cheque");
                 }
                 else if (dt[i][1] == "2")
                 {
+                    Grid1.Rows[row].Cells[1].Tag = "2";
                     Grid1.Rows[row].Cells[1].Value = Dictionary.GetProgLabel("paper");
                 }
                 Grid1.Rows[row].Cells[2].Value = App.AdjustDate(dt[i][2]);

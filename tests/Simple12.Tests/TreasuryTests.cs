@@ -79,5 +79,51 @@ namespace Simple12.Tests
                 Assert.Equal("Only Five Million Three Hundred Twenty One", MenuUi.F<Label>(f, "label14").Text);
             }
         }
+
+        // A cheque row of the batch screen (paper) as its pickers leave it: serials in the cells' Tags.
+        static void ChequeRow(Form f, string chkno, string issueBank, string payee, string depositBank)
+        {
+            DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
+            DataGridViewRow row = g.Rows[g.Rows.Add()];
+            row.Cells[0].Value = chkno;
+            row.Cells[1].Tag = "1";
+            row.Cells[2].Value = row.Cells[4].Value = DateTime.Now.ToShortDateString();
+            row.Cells[3].Value = "700";
+            row.Cells[5].Tag = issueBank;
+            row.Cells[6].Tag = payee;
+            row.Cells[7].Tag = depositBank;
+        }
+
+        [Fact]
+        public void ChequeBatchSavedWithNoNumberTakesTheNextOne()
+        {
+            string bank = MenuUi.Record("6", "TRS-PB1", "batch cheque bank");
+            string client = MenuUi.Record("5", "TRS-PC1", "batch cheque client");
+            using (Form f = MenuUi.Open("0417024003"))
+            {
+                ChequeRow(f, "TRS-PAP1", bank, client, bank);
+                MenuUi.Click(f, "Save");
+                string box = MenuUi.F<TextBox>(f, "box").Text;
+                Assert.NotEqual("", box);
+                Assert.Equal("700", DataAccess.ExecVal("select amount from papin where box=" + box + " and chkno='TRS-PAP1'", App.TransName));
+            }
+        }
+
+        [Fact]
+        public void PaidChequeBatchReloadedAndSavedKeepsOneRowWithTheIssueBankAsItsBank()
+        {
+            string issue = MenuUi.Record("6", "TRS-PB2", "batch issue bank");
+            string deposit = MenuUi.Record("6", "TRS-PB3", "batch deposit bank");
+            string supp = MenuUi.Record("4", "TRS-PS2", "batch cheque supplier");
+            using (Form f = MenuUi.Open("0417024003"))
+            {
+                MenuUi.F<RadioButton>(f, "Radio2").Checked = true;
+                ChequeRow(f, "TRS-PAP2", issue, supp, deposit);
+                MenuUi.Click(f, "Save");
+                MenuUi.Click(f, "Go");
+                MenuUi.Click(f, "Save");
+            }
+            Assert.Equal(new[] { issue, deposit }, DataAccess.ExecQuary("select bank,place from papout where chkno='TRS-PAP2'", App.TransName).Skip(1).Single());
+        }
     }
 }
