@@ -87,6 +87,7 @@ namespace Simple12
             if (lstatus.Tag != null)
             {
                 DataAccess.Exec("delete from parmval where serial=" + lstatus.Tag.ToString(), App.AlDataName);
+                lstatus.Tag = null;
                 GetRec();
             }
         }
