@@ -1180,7 +1180,7 @@ namespace Simple12
             Pcode.KeyDown += new KeyEventHandler(itemkey);
             Pcodex.KeyDown += new KeyEventHandler(itemkeyx);
 
-            if (InvType == 2 || InvType == 3)
+            if (InvType == 2 || InvType == 3 || InvType == 22)
                 CInvType.SelectedIndex = 0;
             else
                 CInvType.SelectedIndex = 1;
@@ -1297,7 +1297,7 @@ namespace Simple12
                 {
                     if (Pcode.Tag != null) Comment.Focus();
                 }
-                else
+                else if (Pcode.Tag != null)
                     GetStat();
             }
         }
@@ -1702,7 +1702,7 @@ namespace Simple12
                 {
                     for (int t = 0; t < Grid2.Rows.Count-1; t++)
                     {
-                        var siptxt = "Harbor View Residents prepared a cheque with the amount " + Grid2.Rows[t].Cells[2].Value.ToString() + " Due at " + Grid2.Rows[t].Cells[1].Value.ToString();
+                        var siptxt = "Harbor View Residents prepared a cheque with the amount " + Convert.ToString(Grid2.Rows[t].Cells[2].Value) + " Due at " + Convert.ToString(Grid2.Rows[t].Cells[1].Value);
                         if(T.Text!="")
                             siptxt = siptxt + "  Pick Up Date => " + T.Text;
                         var url = "https://smsmisr.com/api/webapi/";
@@ -1960,12 +1960,14 @@ namespace Simple12
             if (Cpos.SelectedIndex == -1)
             {
                 MessageBox.Show("Invalid Unit");
+                Save.Enabled = true;
             }
             else
             {
-                if (Amount.Text == "" || Amount.Text == "0" || Pcode.Text == "")
+                if (Amount.Text == "" || Amount.Text == "0" || Pcode.Text == "" || Pcode.Tag == null)
                 {
                     MessageBox.Show("Invalid Data");
+                    Save.Enabled = true;
                 }
                 else
                 {
@@ -1975,6 +1977,7 @@ namespace Simple12
                         if (App.Lang != 0)
                             msga = "You Can Not Modify Record";
                         MessageBox.Show(msga);
+                        Save.Enabled = true;
                     }
                     else
                     {
