@@ -140,9 +140,9 @@ namespace Simple12
                 Grid1.Rows[indx].Cells[4].Value = pa.Pequip;
                 Grid1.Rows[indx].Cells[5].Value = pa.Pexpense;
                 Grid1.Rows[indx].Cells[6].Value = pa.Ptotal;
-                // Column 7 holds CDebit on the planned row but SDebit on the actual row, and
-                // column 8 is left empty on both.
-                Grid1.Rows[indx].Cells[7].Value = pa.CDebit;
+                // Column 8 holds CDebit on the planned row and column 7 holds SDebit on the actual
+                // row.
+                Grid1.Rows[indx].Cells[8].Value = pa.CDebit;
 
                 indx = Grid1.Rows.Add();
                 Grid1.Rows[indx].DefaultCellStyle.BackColor = Color.LightSkyBlue;
