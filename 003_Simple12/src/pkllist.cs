@@ -85,6 +85,7 @@ namespace Simple12
             Print.TabIndex = 406 ;
             Print.Tag = "طباعة" ;
             Print.Text = "print" ;
+            Print.Click += new EventHandler (button1_Click) ;
             Print.UseVisualStyleBackColor = false ;
             //
             // Go
