@@ -384,12 +384,12 @@ namespace Simple12
         private string GetNotesRes(string line, string phase, string status)
         {
             double Tot = 0;
-            // The date is written day first, then month, then App.TransName, and parsed with the
-            // current culture. The range runs from day 1 of the from-month to the last day of the
+            // The date is written day first, then month, then App.TransName, and parsed as day
+            // first. The range runs from day 1 of the from-month to the last day of the
             // to-month.
-            DateTime Fdate = Convert.ToDateTime("1/" + (Fmonth.SelectedIndex + 1).ToString() + "/" + App.TransName);
+            DateTime Fdate = Convert.ToDateTime("1/" + (Fmonth.SelectedIndex + 1).ToString() + "/" + App.TransName, CultureInfo.GetCultureInfo("en-GB"));
             string FDate = App.PrepDate(Fdate);
-            Fdate = Convert.ToDateTime(App.GetMonthDays(Tmonth.SelectedIndex + 1) + "/" + (Tmonth.SelectedIndex + 1).ToString() + "/" + App.TransName);
+            Fdate = Convert.ToDateTime(App.GetMonthDays(Tmonth.SelectedIndex + 1) + "/" + (Tmonth.SelectedIndex + 1).ToString() + "/" + App.TransName, CultureInfo.GetCultureInfo("en-GB"));
             string TDate = App.PrepDate(Fdate);
             List<List<string>> Rows = DataAccess.ExecQuary("select item,qty,formula from proddx where status=" + status + " and date>=" + FDate + " and date<=" + TDate, App.TransName);
             for (int j = 1; j < Rows.Count; j++)
@@ -410,9 +410,9 @@ namespace Simple12
         private List<ItemRes> GetNotesMaterial()
         {
             List<ItemRes> results = new List<ItemRes>();
-            DateTime Fdate = Convert.ToDateTime("1/" + (Fmonth.SelectedIndex + 1).ToString() + "/" + App.TransName);
+            DateTime Fdate = Convert.ToDateTime("1/" + (Fmonth.SelectedIndex + 1).ToString() + "/" + App.TransName, CultureInfo.GetCultureInfo("en-GB"));
             string FDate = App.PrepDate(Fdate);
-            Fdate = Convert.ToDateTime(App.GetMonthDays(Tmonth.SelectedIndex + 1) + "/" + (Tmonth.SelectedIndex + 1).ToString() + "/" + App.TransName);
+            Fdate = Convert.ToDateTime(App.GetMonthDays(Tmonth.SelectedIndex + 1) + "/" + (Tmonth.SelectedIndex + 1).ToString() + "/" + App.TransName, CultureInfo.GetCultureInfo("en-GB"));
             string TDate = App.PrepDate(Fdate);
             // Rows are grouped by item, status and formula, so each recipe in irow is read once
             // per group, not once per job.
