@@ -137,7 +137,7 @@ namespace Simple12
             Radio1.CheckedChanged += radio;
             Radio2.CheckedChanged += radio;
             Idx.Text = "1";
-            if (App.CurUser.Serial != "99999")
+            if (App.CurUser != null && App.CurUser.Serial != "99999")
             {
                 Cstore.Items.Clear();
                 App.FillUnit("1", Cstore);
@@ -146,7 +146,7 @@ namespace Simple12
             
 
             Idx.Font = new Font("Tahoma", 12);
-            if (App.CurUser.Serial == "99999") Edate.Enabled = true;
+            if (App.CurUser != null && App.CurUser.Serial == "99999") Edate.Enabled = true;
 
             pp = DataAccess.ExecQuary("select serial,descx from priced order by serial", App.DataName);
             for (int i = 1; i < pp.Count; i++)
@@ -617,11 +617,13 @@ namespace Simple12
                 }
                 else 
                 {
-                        for (int i = 0; i < Items.Count; i++)
+                        for (int i = Items.Count - 1; i >= 0; i--)
                         {
                             if (Items[i].Item == Itemd.Tag.ToString()) 
                             {
                                 
+                                DataAccess.Exec("delete from invd where id=" + Idx.Text +
+                                    " and userd='" + Userd + "' and serial=" + Items[i].Serial, App.PrnName);
                                 Items.RemoveAt(i);
                                 Grid1.Rows.RemoveAt(i);
                                 CalcTot();
@@ -1080,7 +1082,7 @@ namespace Simple12
         }
         void UpdateQty(string q)
         {
-            if (Grid1.SelectedRows[0] != null)
+            if (Grid1.SelectedRows.Count > 0)
             {
                 int i = Grid1.SelectedRows[0].Index;
                 if (Items[i].Prom=="1") 
@@ -1104,11 +1106,13 @@ namespace Simple12
                     if (ss != "" & ss !="0")
                     {
                         string pri = DataAccess.ExecVal("select pprice from item where serial=" + Items[i].Item, App.DataName);
-                        if (pri != "")
+                        if (App.OfferPercent == 1 & pri != "")
                         {
                             ss = (double.Parse(pri) + double.Parse(pri) * double.Parse(ss)).ToString(App.Format);
                         }
                         Items[i].Price = ss;Items[i].Prom = "1";
+                        Items[i].Total = (double.Parse(Items[i].Price) *
+                            double.Parse(Items[i].Qty)).ToString(App.Format);
                         DataAccess.Exec("update invd set prom=1,qty=" + q + ",price=" + ss + ",total=" +
                         Items[i].Total + " where id=" + Idx.Text + " and item=" + Items[i].Item + " and serial=" + Items[i].Serial +
                             " and userd='" + Userd + "'", App.PrnName);
@@ -1152,12 +1156,14 @@ namespace Simple12
         }
         private void Down_Click(object sender, EventArgs e)
         {
+            if (Grid1.SelectedRows.Count == 0) { Itemd.Focus(); return; }
             if (Grid1.Rows.Count - 1 > Grid1.SelectedRows[0].Index) Grid1.Rows[Grid1.SelectedRows[0].Index + 1].Selected = true;
             else Grid1.Rows[0].Selected = true;
             Itemd.Focus();
         }
         private void Up_Click(object sender, EventArgs e)
         {
+            if (Grid1.SelectedRows.Count == 0) { Itemd.Focus(); return; }
             if (Grid1.SelectedRows[0].Index > 0) Grid1.Rows[Grid1.SelectedRows[0].Index - 1].Selected = true; else Grid1.Rows[Grid1.Rows.Count - 1].Selected = true;
             Itemd.Focus();
         }
@@ -1407,6 +1413,8 @@ namespace Simple12
                     Grid1.Rows[i1].Cells[0].Value = App.Choices[i].Descx;
                     Grid1.Rows[i1].Cells[1].Value = ss;
                     Grid1.Rows[i1].Cells[2].Value = App.Choices[i].Qty;
+                    AddItem(App.Choices[i].Serial, ss, App.Choices[i].Qty);
+                    LoadTemp();
                 }
             }
             CalcTot();
@@ -1443,7 +1451,7 @@ namespace Simple12
         {
             if (Cprice.SelectedIndex != -1)
             {
-                List<List<string>> ppx = DataAccess.ExecQuary("select item,price,qty from invd where id=" + Idx.Text +
+                List<List<string>> ppx = DataAccess.ExecQuary("select item,price,qty,prop,unit,prom from invd where id=" + Idx.Text +
                 " and userd='" + Userd + "'", App.PrnName);
                 DataAccess.Exec("delete from invd where id=" + Idx.Text +
                     " and userd='" + Userd + "'", App.PrnName);
@@ -1453,6 +1461,9 @@ namespace Simple12
                         " and serx=" + DataBase.GetComboSelection(Cprice), App.DataName);
                     if (pri == "") pri = ppx[i][1];
                     AddItem(ppx[i][0], pri, ppx[i][2]);
+                    string sx = DataAccess.ExecVal("select max(serial) from invd where userd='" + Userd + "' and id=" + Idx.Text, App.PrnName);
+                    DataAccess.Exec("update invd set prop=" + ppx[i][3] + ",unit=" + ppx[i][4] + ",prom=" + ppx[i][5] +
+                        " where id=" + Idx.Text + " and userd='" + Userd + "' and serial=" + sx, App.PrnName);
                 }
                 LoadTemp();
             }
