@@ -222,13 +222,13 @@ namespace Simple12
             {
                 try
                 {
-                    double t = double.Parse(Stax.Text);
+                    double t = double.Parse(Atax.Text);
                     if (t < 1)
                     {
                         double d = 0;
                         if (Disc.Text != "") d = double.Parse(Disc.Text);
                         double v = double.Parse(Stotal.Text) - d;
-                        Stax.Text = (t * v).ToString(App.Format);
+                        Atax.Text = (t * v).ToString(App.Format);
                     }
                 }
                 catch (Exception)
@@ -642,6 +642,7 @@ namespace Simple12
 
         private void DelRow_Click(object sender, EventArgs e)
         {
+            if (Grid1.CurrentRow == null) return;
             DataAccess.Exec("delete from invd where serial=" + Grid1.CurrentRow.Tag.ToString() + " and userd='" + Sql(Table.Text) + "'", App.PrnName);
             Grid1.Rows.Remove(Grid1.CurrentRow);
             if (Grid1.Rows.Count == 0)
@@ -797,6 +798,7 @@ namespace Simple12
                 inv.Save("", App.CurInvId);
                 Reference.Text = inv.Ref;
             }
+            if (rt != 0) return;
             DataAccess.Exec("delete from invd where userd='" + Sql(Table.Text) + "'", App.PrnName);
             DataAccess.Exec("update layout set flag=0,packs=0 where ref='" + Sql(Table.Text) + "'", App.DataName);
             if (App.Demo == 0) PrintIt();
@@ -805,6 +807,7 @@ namespace Simple12
 
         private void SavePart()
         {
+            List<string> dl = new List<string>();
             string lw = "0";
             if (Corder.SelectedItem != null)
             {
@@ -837,7 +840,7 @@ namespace Simple12
                                     if (cor > 0) inDet.Bord = cor.ToString();
                                 }
                                 inv.Items.Add(inDet);
-                                DataAccess.Exec("delete from invd where serial=" + Grid1.Rows[i].Tag.ToString() + " and userd='" + Sql(Table.Text) + "'", App.PrnName);
+                                dl.Add(Grid1.Rows[i].Tag.ToString());
                             }
                         }
                     }
@@ -881,6 +884,10 @@ namespace Simple12
             if (rt == 0)
             {
                 inv.Save("", App.CurInvId);
+                for (int i = 0; i < dl.Count; i++)
+                {
+                    DataAccess.Exec("delete from invd where serial=" + dl[i] + " and userd='" + Sql(Table.Text) + "'", App.PrnName);
+                }
             }
             if (App.Demo == 0) PrintPart();
             GetTable(Table.Text);
@@ -1154,6 +1161,7 @@ namespace Simple12
                 {
                     int r = Grid1.Rows.Add();
                     Grid1.Rows[r].Tag = (object)lst[i].Serial;
+                    Grid1.Rows[r].Cells[0].Tag = lst[i].Serial;
                     Grid1.Rows[r].Cells[0].Value = (object)lst[i].Ref;
                     Grid1.Rows[r].Cells[1].Value = (object)lst[i].Descx;
                     Grid1.Rows[r].Cells[2].Value = (object)lst[i].Price;

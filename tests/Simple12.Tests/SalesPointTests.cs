@@ -94,6 +94,27 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void CafeTableRefusedForAZeroQuantityKeepsItsOrder()
+        {
+            NewItem("PZ-X2", "pz cafe tea", "3");
+            using (posx f = (posx)Base.GetForm("1103024001"))
+            {
+                f.Show();
+                ScreensTests.Field<TextBox>(f, "Table").Text = "PZ8";
+                DataGridView g = ScreensTests.Field<DataGridView>(f, "Grid1");
+                int r = g.Rows.Add();
+                g.Rows[r].Cells[0].Value = "PZ-X2";
+                g.CurrentCell = g.Rows[r].Cells[0];
+                typeof(posx).GetMethod("GridEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { g, new DataGridViewCellEventArgs(0, r) });
+                g.Rows[r].Cells[3].Value = "0";
+                MenuUi.Answer("OK", () => ScreensTests.Click(f, "Save"));
+            }
+            Assert.Equal("", DataAccess.ExecVal("select ref from sinv where comment='PZ8'", T));
+            Assert.Equal("1", DataAccess.ExecVal("select count(*) from invd where userd='PZ8'", App.PrnName));
+        }
+
+        [Fact]
         public void TenderItemPricesItsProductAtCostTimesFactorAndSumsIntoTheTender()
         {
             string item = Item.SaveNew(DataItem.GetTypeCode("2"), "pz tender pump", "2", "PZ-T1", "enterprise", App.DataName);
