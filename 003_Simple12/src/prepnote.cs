@@ -110,7 +110,7 @@ namespace Simple12
                         Grid1.Rows[k].Tag = App.Choices[i].Serial;
                         Grid1.Rows[k].Cells[0].Value = App.Choices[i].Ref;
                         Grid1.Rows[k].Cells[1].Value = App.Choices[i].Descx;
-                        Grid1.Rows[k].Cells[3].Value = "1";
+                        Grid1.Rows[k].Cells[2].Value = "1";
                         Grid1.Rows[k].Cells[4].Value = App.Choices[i].Price;
                         string manu = DataAccess.ExecVal("select manuf from item where serial=" + App.Choices[i].Serial, App.DataName);
                         if (manu != "" & manu != "0")
@@ -181,7 +181,7 @@ namespace Simple12
                             {
                                 Item it = (Item)cbff.SelectedItem;
                                 Grid1.CurrentCell.Tag = it.Serial;
-                                Grid1.CurrentCell.Value = it.Descx;
+                                Grid1.CurrentCell.ToolTipText = it.Descx;
                             }
                         }
                     }
