@@ -359,11 +359,13 @@ namespace Simple12
             else
                 t.Amount = "0";
             if (Ddate.Text != "")
-                t.Date = DateTime.Parse(Ddate.Text).ToString(App.DateFormat);
+                t.Ddate = DateTime.Parse(Ddate.Text).ToString(App.DateFormat);
 
 
             for (int i = 0; i < Grid1.Rows.Count - 1; i++)
             {
+                if (Grid1.Rows[i].Tag == null)
+                    continue;
                 ProdNotePdet d = new ProdNotePdet();
                 d.Store= QuaneNix.DataBase.GetComboSelection(Pstore);
                 d.Item = Grid1.Rows[i].Tag.ToString();
@@ -392,6 +394,8 @@ namespace Simple12
             }
             for (int i = 0; i < Grid2.Rows.Count - 1; i++)
             {
+                if (Grid2.Rows[i].Tag == null)
+                    continue;
                 ProdNoteRdet d = new ProdNoteRdet();
                 string st = QuaneNix.DataBase.GetComboSelection(Rstore);
                 if (Grid2.Rows[i].Cells[6].Tag != null) st = Grid2.Rows[i].Cells[6].Tag.ToString();
@@ -694,8 +698,9 @@ namespace Simple12
                         }
                         catch (Exception ) { }
                     }
-                    if(Grid2.Rows[i].Cells[5].Value!=null)
-                    dd =dd+ double.Parse(Grid2.Rows[i].Cells[5].Value.ToString());
+                    double dv;
+                    if(Grid2.Rows[i].Cells[5].Value!=null && double.TryParse(Grid2.Rows[i].Cells[5].Value.ToString(), out dv))
+                    dd =dd+ dv;
                 }
 
 
@@ -794,6 +799,7 @@ namespace Simple12
                             if (ss == "") ss = "0";
 
                             string r2 = DataAccess.ExecVal("select serx from iphase where row=2 and serial=" + item + cond, App.DataName);
+                            if (r2 == "") r2 = "0";
                             string s2 = DataAccess.ExecVal("select person from pphase where phase=" + r2, App.DataName);
                             if (s2 == "") s2 = "0";
 

@@ -38,5 +38,22 @@ namespace Simple12.Tests
                 Assert.Equal(new object[] { "40", "processor", "20", "10" }, new[] { row.Cells[2].Value, row.Cells[3].Value, row.Cells[4].Value, row.Cells[5].Value });
             }
         }
+
+        // A production note keeps its own date and stores the delivery date entered beside it.
+        [Fact]
+        public void ProductionNoteKeepsItsDateAndStoresItsDeliveryDate()
+        {
+            string store = MenuUi.Record("1", "PRN-W", "note store");
+            using (Form f = MenuUi.Open("0705024001"))
+            {
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Pstore"), store);
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Rstore"), store);
+                MenuUi.F<DateTimePicker>(f, "Edate").Value = new System.DateTime(2026, 3, 10);
+                MenuUi.F<TextBox>(f, "Ddate").Text = new System.DateTime(2026, 3, 20).ToString(App.DateFormat);
+                MenuUi.Click(f, "Save");
+                string sql = "select [date],ddate from prod where ref=" + MenuUi.F<TextBox>(f, "Reference").Text + " and id=" + MenuUi.F<string>(f, "Id");
+                Assert.Equal(new[] { new System.DateTime(2026, 3, 10), new System.DateTime(2026, 3, 20) }, DataAccess.ExecQuary(sql, App.TransName)[1].Select(d => System.DateTime.Parse(d).Date));
+            }
+        }
     }
 }
