@@ -47,7 +47,7 @@ namespace Simple12
                  grid1.Rows[j].Cells[0].Value = Data[i][1] + " " + Data[i][2];
                  for (int k = 1; k < grid1.Columns.Count; k++)
                  { double acm = 0; List<List<string>> Data1 = DataAccess.ExecQuary("select serial from projects where ref=" + Reference.Text + " and code like '" + Data[i][1].Replace("'", "''") + "%'", App.DataName);
-                   for (int m = 2; m < Data1.Count; m++)
+                   for (int m = 1; m < Data1.Count; m++)
                    { string value = DataAccess.ExecVal("select sum(amount) from projcostd where ref=" + Reference.Text + " and phased=" + Data1[m][0] + " and serx=" + grid1.Columns[k].Tag.ToString(), App.DataName);
                      if (value != "") acm += double.Parse(value);
                    }
