@@ -264,6 +264,7 @@ public class roomchart : Form
             PictureBox p = new PictureBox();
             p.BackgroundImageLayout = ImageLayout.Stretch;
             p.Tag = li[i][5];
+            p.Name = li[i][4];
             // The tile Tag holds the room ref that the details dialog receives.
             p.Size = new Size(int.Parse(li[i][2]), int.Parse(li[i][3]));
             p.Location = new Point(int.Parse(li[i][0]), int.Parse(li[i][1]));
@@ -468,7 +469,7 @@ public class roomchart : Form
         string st = "insert into layout(id,ref,xcor,ycor,width,height,typed,flag) values("
                             + Id + "," + SqlText(All.Controls[i].Controls[0].Text) + "," + All.Controls[i].Left + ","
                             + All.Controls[i].Top + "," + All.Controls[i].Width + "," + All.Controls[i].Height + ","
-                            + SqlText(All.Controls[i].Tag) + ",0" + ")";
+                            + SqlText(All.Controls[i].Name) + ",0" + ")";
         li.Add(st);
         }
         DataAccess.Exec(li, App.DataName);
