@@ -846,9 +846,9 @@ namespace Simple12
                                 Bf = saveProjItem(R, Bid, QuaneNix.Dictionary.GetProgLabel("base") + " 1",
                                                this.Bcode.Text + i.ToString() + "/b1", QuaneNix.Dictionary.GetProgLabel("base"),this.Bmeters.Text,"0","0","0");
                                 int j = 1;
-                                // Columns.Count-1 is 9 with ten columns, so only area columns 1 to
-                                // 8 are read and the ninth is never used.
-                                while (j < this.Gridx.Columns.Count-1)
+                                // Columns.Count is 10 with ten columns, so area columns 1 to 9
+                                // are read.
+                                while (j < this.Gridx.Columns.Count)
                                 {
                                     // Reading stops at the first empty cell, so an area after a
                                     // gap is ignored; with areas in columns 1,2,4 only two
@@ -874,7 +874,7 @@ namespace Simple12
                                 Bf = saveProjItem(R, Bid, QuaneNix.Dictionary.GetProgLabel("base") + " 2",
                                                this.Bcode.Text + i.ToString() + "/b2", QuaneNix.Dictionary.GetProgLabel("base"),this.Bmeters.Text,"0","0","0");
                                 int j = 1;
-                                while (j < this.Gridx.Columns.Count-1)
+                                while (j < this.Gridx.Columns.Count)
                                 {
                                     if (this.Gridx.Rows[1].Cells[j].Value == null)
                                         break;
@@ -895,7 +895,7 @@ namespace Simple12
                             Bf = saveProjItem(R, Bid, QuaneNix.Dictionary.GetProgLabel("floor") + " " + (k + 1 - FL).ToString(),
                                                this.Bcode.Text + i.ToString() + "/" + (k + 1 - FL).ToString(), QuaneNix.Dictionary.GetProgLabel("floor"),this.Bmeters.Text,"0","0","0");
                             int j = 1;
-                            while (j < this.Gridx.Columns.Count-1)
+                            while (j < this.Gridx.Columns.Count)
                             {
                                 if (this.Gridx.Rows[2].Cells[j].Value == null)
                                     break;
@@ -917,7 +917,7 @@ namespace Simple12
                                 Bf = saveProjItem(R, Bid, QuaneNix.Dictionary.GetProgLabel("roof") + " 1",
                                                this.Bcode.Text + i.ToString() + "/r1", QuaneNix.Dictionary.GetProgLabel("roof"),this.Bmeters.Text,"0","0","0");
                                 int j = 1;
-                                while (j < this.Gridx.Columns.Count-1)
+                                while (j < this.Gridx.Columns.Count)
                                 {
                                     if (this.Gridx.Rows[3].Cells[j].Value == null)
                                         break;
@@ -985,12 +985,13 @@ namespace Simple12
         /// </summary>
         private string saveProjItem(string Ref, string Pid, string description,string uref,string type,string meters,string estimate,string actual,string price)
         {
+            string Rn = SqlNumber(Ref), Mn = SqlNumber(meters), En = SqlNumber(estimate), An = SqlNumber(actual), Pn = SqlNumber(price);
             string S = QuaneNix.Item.SaveNewId("0", Pid, description, "0", Ref, "projects", QuaneNix.App.DataName);
             // uref is stored after the insert, so projects rows briefly have no uref.
             QuaneNix.DataAccess.Exec("update projects set uref='" + uref.Replace("'", "''") + "',payee=0 where serial=" + S, QuaneNix.App.DataName);
             string Q = "insert into phased(ref,pid,uref,id,serial,descx,typed,meters,estimate,actual,price,payee) values(" +
-                       SqlNumber(Ref) + ",'" + Pid.Replace("'", "''") + "','" + uref.Replace("'", "''") + "',0," + S + ",'" + description.Replace("'", "''") + "','"+type.Replace("'", "''")+"'," +
-                       SqlNumber(meters) + "," + SqlNumber(estimate) + "," + SqlNumber(actual) + "," + SqlNumber(price) + ",0)";
+                       Rn + ",'" + Pid.Replace("'", "''") + "','" + uref.Replace("'", "''") + "',0," + S + ",'" + description.Replace("'", "''") + "','"+type.Replace("'", "''")+"'," +
+                       Mn + "," + En + "," + An + "," + Pn + ",0)";
             QuaneNix.DataAccess.Exec(Q, QuaneNix.App.DataName);
             return QuaneNix.DataAccess.ExecVal("select code from projects where serial=" + S, QuaneNix.App.DataName);
         }
@@ -1047,13 +1048,12 @@ namespace Simple12
             Tr.Expand();
         }
         /// <summary>
-        /// This reloads the selected node, not e.Node, so an expand by mouse on an unselected node
-        /// reloads whichever node is selected.
+        /// This reloads the node that was expanded, e.Node.
         /// </summary>
         public void NodeExpand(object sender, TreeViewEventArgs e)
         {
-            if (Tree1.SelectedNode != null)
-                LoadNodes(Tree1.SelectedNode);
+            if (e.Node != null)
+                LoadNodes(e.Node);
 
         }
         #endregion TREE
