@@ -283,7 +283,7 @@ namespace Simple12
 				{
 					str = " and status=" + text2;
 				}
-				List<List<string>> list = DataAccess.ExecQuary("select ref,status,sdate,comment,chkin from rooms where utype=" + text + str, App.AlDataName);
+				List<List<string>> list = DataAccess.ExecQuary("select ref,status,sdate,comment,chkin,rentref from rooms where utype=" + text + str, App.AlDataName);
 				for (int i = 1; i < list.Count; i++)
 				{
 					int index = this.grid1.Rows.Add();
@@ -302,7 +302,7 @@ namespace Simple12
 						}
 						else
 						{
-							this.grid1.Rows[index].Cells[3].Value = DataAccess.ExecVal("select descx from rrent where ref=" + list[i][4], App.AlDataName);
+							this.grid1.Rows[index].Cells[3].Value = DataAccess.ExecVal("select descx from rrent where ref=" + list[i][5], App.AlDataName);
 						}
 					}
 					string value = Dictionary.GetProgLabel("save");
