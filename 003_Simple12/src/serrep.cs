@@ -127,7 +127,7 @@ namespace Simple12
             grid1.Rows.Clear();
             // The loops below start at index 1, so the first entry of each ExecQuary result is
             // skipped as a header.
-            List<List<String>> lst = DataAccess.ExecQuary("select distinct package from " + Table + " where dep<=" + App.PrepDate(Edate.Value), App.TransName);
+            List<List<String>> lst = DataAccess.ExecQuary("select distinct package from " + Table + " where arr<" + App.PrepDate(Edate.Value) + " and dep>" + App.PrepDate(Sdate.Value), App.TransName);
             int i;
             for (int c = 1; c < lst.Count; c++)
             {
@@ -221,8 +221,8 @@ namespace Simple12
 
         /// <summary>
         /// Sets the range to the chosen month in Sdate's current year. Cmonth index 0 is January.
-        /// Edate becomes the last day of the month, so the loop runs from day 1 up to the day
-        /// before that last day.
+        /// Edate becomes the first day of the next month, so the loop runs from day 1 through
+        /// the month's last day.
         /// </summary>
         private void Cmonth_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -230,7 +230,7 @@ namespace Simple12
             int year = Sdate.Value.Year;
 
             Sdate.Value = new DateTime(year, mh, 1);
-            Edate.Value = new DateTime(year, mh, DateTime.DaysInMonth(year, mh));
+            Edate.Value = new DateTime(year, mh, 1).AddMonths(1);
         }
 
         public void PrintIt()
