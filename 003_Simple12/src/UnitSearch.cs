@@ -38,7 +38,9 @@ namespace Simple12
                 for (int i = 0; i < rows.Length; i++)
                 {
                     string x = rows[i].Replace(",", " ");
-                    string y=x.Split(char.Parse(" "))[1];
+                    string[] p = x.Split(char.Parse(" "));
+                    if (p.Length < 2) continue;
+                    string y = p[1];
                     Ext1.Items.Add(new Item(y,y,x));
                     Ext2.Items.Add(new Item(y, y, x));
                 }

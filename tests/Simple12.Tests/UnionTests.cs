@@ -80,5 +80,20 @@ namespace Simple12.Tests
                 Assert.Equal(new object[] { "300", "300" }, new[] { row.Cells[2].Value, row.Cells[6].Value });
             }
         }
+
+        [Fact]
+        public void UnitsSearchOpensWithACodesFileEndingInANewLine()
+        {
+            System.IO.File.WriteAllText("Codes.txt", "Cairo,02\r\nAlex,03\r\n");
+            try
+            {
+                using (Form f = Base.GetForm("3907038001"))
+                    Assert.Equal(new[] { "02", "03" }, ScreensTests.Field<ComboBox>(f, "Ext1").Items.Cast<Item>().Select(i => i.Serial).ToArray());
+            }
+            finally
+            {
+                System.IO.File.Delete("Codes.txt");
+            }
+        }
     }
 }
