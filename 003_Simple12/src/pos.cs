@@ -850,7 +850,7 @@ namespace Simple12
             }
             LoadTemp();
         }
-        void AddItem(string item, string price, string qty)
+        string AddItem(string item, string price, string qty)
         {
             Item store = (Item)Cstore.SelectedItem;
 
@@ -877,6 +877,7 @@ namespace Simple12
             if (v != "") mx = int.Parse(v) + 1;
             di.Serial = mx.ToString();
             di.SaveTemp();
+            return di.Serial;
         }
         void ProcessDublicate()
         {
@@ -1408,16 +1409,10 @@ namespace Simple12
                 }
                 else
                 {
-                    int i1 = Grid1.Rows.Add();
-                    Grid1.Rows[i1].Cells[0].Tag = App.Choices[i].Serial;
-                    Grid1.Rows[i1].Cells[0].Value = App.Choices[i].Descx;
-                    Grid1.Rows[i1].Cells[1].Value = ss;
-                    Grid1.Rows[i1].Cells[2].Value = App.Choices[i].Qty;
                     AddItem(App.Choices[i].Serial, ss, App.Choices[i].Qty);
-                    LoadTemp();
                 }
             }
-            CalcTot();
+            LoadTemp();
         }
 
         private void Search_Click(object sender, EventArgs e)
@@ -1460,8 +1455,7 @@ namespace Simple12
                     string pri = DataAccess.ExecVal("select price from prices where serial=" + ppx[i][0] + 
                         " and serx=" + DataBase.GetComboSelection(Cprice), App.DataName);
                     if (pri == "") pri = ppx[i][1];
-                    AddItem(ppx[i][0], pri, ppx[i][2]);
-                    string sx = DataAccess.ExecVal("select max(serial) from invd where userd='" + Userd + "' and id=" + Idx.Text, App.PrnName);
+                    string sx = AddItem(ppx[i][0], pri, ppx[i][2]);
                     DataAccess.Exec("update invd set prop=" + ppx[i][3] + ",unit=" + ppx[i][4] + ",prom=" + ppx[i][5] +
                         " where id=" + Idx.Text + " and userd='" + Userd + "' and serial=" + sx, App.PrnName);
                 }
