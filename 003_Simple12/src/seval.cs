@@ -124,6 +124,7 @@ namespace Simple12
             {
                 Item it = (Item)Cteacher.SelectedItem;
                 Teacher = it.Ref;
+                Subject = "";
                 List<List<string>> rs = DataAccess.ExecQuary("select distinct term from lects where flag=0 and teacher=" + it.Ref, App.TransName);
                 for (int i = 1; i < rs.Count; i++)
                 {
@@ -214,7 +215,9 @@ namespace Simple12
         private void Save_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
+            Cweek.SelectedIndexChanged -= Cweek_SelectedIndexChanged;
             if (Cweek.SelectedIndex == -1) Cweek.SelectedIndex = 0;
+            Cweek.SelectedIndexChanged += Cweek_SelectedIndexChanged;
             List<string> SQ = new List<string>();
             string St;
             for (int i = 0; i < grid1.Rows.Count - 1; i++)

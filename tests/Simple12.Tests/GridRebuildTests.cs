@@ -38,6 +38,23 @@ namespace Simple12.Tests
             f.Close();
         }
 
+        // Marks typed and saved before a week is picked are saved as typed, for week 1 (picking it reloaded the grid).
+        [Fact]
+        public void MarksSavedBeforeAWeekIsPickedAreKept()
+        {
+            DataAccess.Exec("insert into sevald(reference,description) values(9301,'grb effort')", App.SchoolName);
+            DataAccess.Exec("insert into assign(certificate,semister,room,reference,description) values(93,1,7,9301,'grb pupil')", App.TransName);
+            Form f = MenuUi.Open("1812024001");
+            foreach (string[] v in new[] { new[] { "Certificate", "93" }, new[] { "Semister", "1" }, new[] { "Room", "7" }, new[] { "Teacher", "9302" }, new[] { "Subject", "9303" } })
+                f.GetType().GetField(v[0]).SetValue(f, v[1]);
+            MenuUi.Call(f, "GetRec");
+            DataGridView g = MenuUi.F<DataGridView>(f, "grid1");
+            g.Rows[0].Cells[g.Columns.Cast<DataGridViewColumn>().Single(c => Convert.ToString(c.Tag) == "9301").Index].Value = "A";
+            MenuUi.Click(f, "Save");
+            f.Close();
+            Assert.Equal("A", DataAccess.ExecVal("select valued from sevals where week=1 and teacher=9302 and subject=9303 and student=9301 and reference=9301", App.TransName));
+        }
+
         // Union SMS: each Send reaches every owner's first phone once (the rows shared one style under Mono).
         [Fact]
         public void EachSendReachesEveryOwnerOnce()
