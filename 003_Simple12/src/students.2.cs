@@ -35,7 +35,7 @@ namespace Simple12
             List<List<string>> certs = DataAccess.ExecQuary("select reference,description from certificates order by reference", App.SchoolName);
             // Only Gr1 to Gr5 exist on panel4, so rows past the fifth would find no button. Each
             // loop here starts at 1, so row 0 of a query result is never read as data.
-            for (int i = 1; i < certs.Count; i++)
+            for (int i = 1; i < certs.Count && i <= 5; i++)
             {
                 string gr = "Gr" + i.ToString();
                 this.panel4.Controls[gr].Text = certs[i][1];
