@@ -356,9 +356,10 @@ namespace Simple12
             {
                 String Exe = "insert into teckers(phone,descx,email,zip) values('" + Sql(Ref.Text) + "','" + Sql(Descx.Text) + "','" + Sql(Email.Text) + "','" + Sql(Pass.Text) + "')";
                 if (Serial.Text != "")
-                    Exe = "update teckers set descx='" + Sql(Descx.Text) + "',email='" + Sql(Email.Text) + "',zip='" + Sql(Pass.Text) + "' where phone='" + Sql(Ref.Text) + "'";
+                    Exe = "update teckers set phone='" + Sql(Ref.Text) + "',descx='" + Sql(Descx.Text) + "',email='" + Sql(Email.Text) + "',zip='" + Sql(Pass.Text) + "' where serial=" + Sql(Serial.Text);
                 DataAccess.Exec(Exe, App.DataName);
-                this.Serial.Text = DataAccess.ExecVal("select max(serial) from teckers", App.DataName);
+                if (Serial.Text == "")
+                    this.Serial.Text = DataAccess.ExecVal("select max(serial) from teckers", App.DataName);
                 loadAll();
             }
             else

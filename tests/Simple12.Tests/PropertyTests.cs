@@ -187,6 +187,29 @@ namespace Simple12.Tests
                 Assert.Equal(new[] { "t16 engineer", "t16 fixit", "T16-U" }, Row(f, 7, "t16 tools").Skip(2).Take(3).ToArray());
         }
 
+        // A caller's phone corrected on the callers screen is saved on his record, which stays the one shown.
+        [Fact]
+        public void CallerPhoneCorrectedIsSavedOnHisRecord()
+        {
+            using (Form f = Base.GetForm("4206038001"))
+            {
+                Text(f, "Ref", "t42 0100");
+                Text(f, "Descx", "t42 first caller");
+                ScreensTests.Click(f, "Save");
+                string first = F<Control>(f, "Serial").Text;
+                ScreensTests.Click(f, "New");
+                Text(f, "Ref", "t42 0200");
+                Text(f, "Descx", "t42 second caller");
+                ScreensTests.Click(f, "Save");
+                ComboBox callers = F<ComboBox>(f, "listBox1");
+                callers.SelectedItem = callers.Items.Cast<Item>().Single(i => i.Serial == first);
+                Text(f, "Ref", "t42 0111");
+                ScreensTests.Click(f, "Save");
+                Assert.Equal(first, F<Control>(f, "Serial").Text);
+                Assert.Equal("t42 0111", DataAccess.ExecVal("select phone from teckers where serial=" + first, App.DataName));
+            }
+        }
+
         [Fact]
         public void UnitRentKeepsItsBrandName()
         {
