@@ -379,7 +379,12 @@ namespace Simple12
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
-                if (Grid1.CurrentRow.DefaultCellStyle.BackColor == Color.Pink) Grid1.CurrentRow.DefaultCellStyle.BackColor = Color.White; else Grid1.CurrentRow.DefaultCellStyle.BackColor = Color.Pink;
+                DataGridView.HitTestInfo h = Grid1.HitTest(e.X, e.Y);
+                if (h.RowIndex >= 0)
+                {
+                    DataGridViewRow r = Grid1.Rows[h.RowIndex];
+                    if (r.DefaultCellStyle.BackColor == Color.Pink) r.DefaultCellStyle.BackColor = Color.White; else r.DefaultCellStyle.BackColor = Color.Pink;
+                }
                 Calc();
             }
         }
@@ -410,16 +415,16 @@ namespace Simple12
             }
             if (e.ColumnIndex == 6)
             {
-                if (Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex] != null)
+                if (Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null && Grid1.Rows[e.RowIndex].Tag != null)
                 {
                     int n = 1;
                     if (Grid1.CurrentRow.Cells[5].Tag != null) n = int.Parse(Grid1.CurrentRow.Cells[5].Tag.ToString());
                     string cost = DataAccess.ExecVal("select pprice from item where serial=" + Grid1.Rows[e.RowIndex].Tag.ToString(), App.DataName);
                     string currx = DataAccess.ExecVal("select curr from item where serial=" + Grid1.Rows[e.RowIndex].Tag.ToString(), App.DataName);
                     string profile = DataAccess.ExecVal("select profile from enterprise where serial=" + Grid1.Rows[e.RowIndex].Tag.ToString(), App.DataName);
-                    string ratex = "0";
+                    string ratex = Rate;
                     List<List<string>> data = DataAccess.ExecQuary("select rate,edate from currprice where brand=" + profile + " and curr=" + currx + " order by edate desc", App.DataName);
-                    if (data.Count > 1) ratex = data[1][0];
+                    if (data.Count > 1 && data[1][0] != "") ratex = data[1][0];
                     string strx = Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                     try
                     {
@@ -442,6 +447,7 @@ namespace Simple12
                 if (Grid1.CurrentCell.Value.ToString().StartsWith(Dictionary.GetProgLabel("each")))
                 {
                     Grid1.CurrentCell.Value = Dictionary.GetProgLabel("box");
+                    Grid1.CurrentCell.Tag = "1";
                     st = DataAccess.ExecVal("select qb from item where serial=" + Grid1.CurrentRow.Tag.ToString(), App.DataName);
                     if (st != "" & st != "0")
                     {
@@ -454,6 +460,7 @@ namespace Simple12
                     if (Grid1.CurrentCell.Value.ToString().StartsWith(Dictionary.GetProgLabel("box")))
                     {
                         Grid1.CurrentCell.Value = Dictionary.GetProgLabel("pack");
+                        Grid1.CurrentCell.Tag = "1";
                         st = DataAccess.ExecVal("select qp from item where serial=" + Grid1.CurrentRow.Tag.ToString(), App.DataName);
                         if (st != "" & st != "0")
                         {
@@ -536,7 +543,7 @@ namespace Simple12
                         x = double.Parse(x.ToString("#######"));
                         Grid1.Rows[i].Cells[6].Value = x.ToString("######");
                         x = x * double.Parse(Grid1.Rows[i].Cells[4].Value.ToString());
-                        Grid1.Rows[i].Cells[7].Value = x.ToString("######");
+                        Grid1.Rows[i].Cells[7].Value = x.ToString("#####0");
                         Grid1.Rows[i].Cells[8].Value = (double.Parse(rate) * double.Parse(cost) * n).ToString("#####");
 
                     }
