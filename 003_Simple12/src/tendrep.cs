@@ -348,9 +348,9 @@ namespace Simple12
             }
         }
         /// <summary>
-        /// Sets the range to the whole chosen month in the year already in Sdate. The string is
-        /// built day first and parsed with the current culture. For example, with index 1 and the
-        /// year 2024, DaysInMonth gives 29, so the range runs from "1/2/2024" to "29/2/2024".
+        /// Sets the range to the whole chosen month in the year already in Sdate. The dates are
+        /// built directly from year, month and day. For example, with index 1 and the
+        /// year 2024, DaysInMonth gives 29, so the range runs from 1 February 2024 to 29 February 2024.
         /// </summary>
         private void Cmonth_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -358,8 +358,8 @@ namespace Simple12
             {
                 int i = Cmonth.SelectedIndex + 1;
                 int iy = Sdate.Value.Year;
-                Sdate.Value = System.DateTime.Parse("1/" + i.ToString() + "/" + iy.ToString());
-                Edate.Value = System.DateTime.Parse(System.DateTime.DaysInMonth(iy, i) + "/" + i.ToString() + "/" + iy.ToString());
+                Sdate.Value = new System.DateTime(iy, i, 1);
+                Edate.Value = new System.DateTime(iy, i, System.DateTime.DaysInMonth(iy, i));
             }
            }
         /// <summary>
