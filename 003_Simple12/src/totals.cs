@@ -62,11 +62,12 @@ namespace Simple12
         private void gridclick(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
+            if (grid1.CurrentRow.Tag == null || grid1.CurrentRow.Cells[0].Tag == null) { this.Cursor = Cursors.Default; return; }
             int t = int.Parse(grid1.CurrentRow.Tag.ToString());
             string s = grid1.CurrentRow.Cells[0].Tag.ToString();
             // The document number sits at index 5 in the ShapCard layout and at index 6 in the
             // ShapStat layout.
-            string f; if (Type == 1) f = grid1.CurrentRow.Cells[5].Value.ToString(); else f = grid1.CurrentRow.Cells[6].Value.ToString();
+            string f; if (Sys == "2") f = grid1.CurrentRow.Cells[5].Value.ToString(); else f = grid1.CurrentRow.Cells[6].Value.ToString();
             switch (t)
             {
                 case 1: case 2: case 3: case 4:
