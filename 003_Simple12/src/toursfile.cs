@@ -392,6 +392,13 @@ public class ToursFile : Form
         // A count under 2 means only the new-row placeholder exists, so there are no service
         // lines.
         if(Grid1.Rows.Count < 2) {MessageBox.Show(msg);u=false;}
+        // Every service line must come from the service picker, which sets the service, type and
+        // agent keys.
+        for(int r=0;r<Grid1.Rows.Count-1;r++){
+            if(Grid1.Rows[r].Cells[1].Tag==null || Grid1.Rows[r].Cells[2].Tag==null || Grid1.Rows[r].Cells[8].Tag==null){
+                MessageBox.Show(msg);u=false;break;
+            }
+        }
         return u; 
     }
     /// <summary>
