@@ -211,6 +211,8 @@ namespace Simple12.union
             {
                 DataAccess.Exec("delete from custb where serial="+Serial.Text+"",App.DataName);
                 DataAccess.Exec("delete from enterprise where serial="+Serial.Text+"",App.DataName);
+                Clear();
+                LoadAll();
             }
         }
         private void GetRec(string ser)
