@@ -972,6 +972,7 @@ namespace Simple12.union
 						this.Edate.Value = DateTime.Parse(list[1][0]);
 						global::QuaneNix.DataBase.SetComboSelection(this.Cownerx, list[1][1]);
 						this.Comment.Text = list[1][2];
+						this.panel1.Visible = true;
 					}
 				}
 			}
@@ -1293,6 +1294,7 @@ namespace Simple12.union
 		private void Clearx()
 		{
 			// A new change entry starts at today's date with no owner.
+			this.Serx.Text = "";
 			this.Edate.Value = DateTime.Now;
 			this.Cownerx.SelectedIndex = -1;
 			this.Cownerx.Text = "";
