@@ -210,6 +210,26 @@ namespace Simple12.Tests
             }
         }
 
+        // A mall contract's units typed by code: an unknown code is left out and the known units kept; a unit's rent
+        // row passes to this contract, the earlier one going to its history, and stays one row however often it is saved.
+        [Fact]
+        public void MallContractKeepsItsKnownUnitsAndOneRentRowEach()
+        {
+            DataAccess.Exec("insert into runits(serial,ref,owner,descx,meters) values(4101,'T41-U1',1,'t41 shop',30)", App.DataName);
+            DataAccess.Exec("insert into unitr(ref,sdate,actd,renter,descx,amount,rentser) values('T41-U1'," + App.PrepDate(DateTime.Today) + ",'t41 old',0,'t41 old renter',500,999)", App.DataName);
+            Form f = MenuUi.Open("4101018001");
+            Text(f, "Descx", "t41 contract");
+            MenuUi.TypeInNewRow(f, "T41-U1");
+            MenuUi.TypeInNewRow(f, "T41-NONE");
+            ScreensTests.Click(f, "Save");
+            ScreensTests.Click(f, "Save");
+            string contract = F<Control>(f, "Serial").Text;
+            f.Close();
+            Assert.Equal(new[] { "T41-U1" }, DataAccess.ExecQuary("select ref from comunitd where serial=" + contract, App.DataName).Skip(1).Select(r => r[0]));
+            Assert.Equal(new[] { contract }, DataAccess.ExecQuary("select rentser from unitr where ref='T41-U1'", App.DataName).Skip(1).Select(r => r[0]));
+            Assert.Equal(new[] { "999" }, DataAccess.ExecQuary("select rentser from unitrd where ref='T41-U1'", App.DataName).Skip(1).Select(r => r[0]));
+        }
+
         [Fact]
         public void UnitRentKeepsItsBrandName()
         {

@@ -69,7 +69,7 @@ namespace Simple12.union
         void gride(object sender, DataGridViewCellEventArgs e)
         {
             if (DataBase.AfterNewRow(Grid1, e, gride)) return;
-            string cod = Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+            string cod = Convert.ToString(Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             if (cod != "")
             {
                 List<List<string>> dt = DataAccess.ExecQuary("select owner,descx,meters from runits where ref='" + Esc(cod) + "'", App.DataName);
@@ -236,6 +236,7 @@ namespace Simple12.union
                 // Count - 1 skips the grid's new-row placeholder, here and in the loop below.
                 for (int i = 0; i < Grid1.Rows.Count - 1; i++)
                 {
+                    if (Grid1.Rows[i].Tag == null) continue;
                     sql = "insert into comunitd(serial,ref,owner,descx,meters) values(" + Serial.Text + ",'" + Esc(Grid1.Rows[i].Cells[0].Value.ToString()) + "'," + Grid1.Rows[i].Tag.ToString() + ",'"
                         + Esc(Grid1.Rows[i].Cells[1].Value.ToString()) + "'," + Num(Grid1.Rows[i].Cells[2].Value.ToString()) + ")";
                     DataAccess.Exec(sql, App.DataName);
@@ -257,21 +258,23 @@ namespace Simple12.union
         }
         /// <summary>
         /// Copies the contract's renter, activity, start date, rent and brand onto each member
-        /// unit's unitr row. If a unit has no unitr row, or its rentser is a different contract, a
-        /// new row pointing at this serial is inserted. Otherwise the existing row is updated in
-        /// place. Rows with an empty ref are skipped.
+        /// unit's unitr row. If a unit has no unitr row, a new row pointing at this serial is
+        /// inserted. Otherwise, when its rentser is a different contract, the old values are copied
+        /// to unitrd, and the existing row is updated in place to this serial. Rows with an empty
+        /// or unknown ref are skipped.
         /// </summary>
         void Update()
         {
             for (int i = 0; i < Grid1.Rows.Count - 1; i++)
             {
+                if (Grid1.Rows[i].Tag == null) continue;
                 if (Grid1.Rows[i].Cells[0].Value != null)
                     if (Grid1.Rows[i].Cells[0].Value.ToString() != "")
                     {
                         string sql = "";
                         string cod = Grid1.Rows[i].Cells[0].Value.ToString();
                         string c = DataAccess.ExecVal("select rentser from unitr where ref='" + Esc(cod) + "'", App.DataName);
-                        if (c == "" || c != Serial.Text)
+                        if (c == "")
                         {
                             sql = "insert into unitr(ref,sdate,actd,renter,descx,amount,rentser,bname) values('" + Esc(cod) + "','" + Sdate.Value.ToString(App.DateFormat) + "','" + Esc(Activity.Text) + "'," + DataBase.GetComboSelection(Renter) + ",'" + Esc(Renter.Text) + "'," + Num(Value.Text) + "," + Serial.Text + ",'" + Esc(Bname.Text) + "')";
                         }
@@ -280,13 +283,13 @@ namespace Simple12.union
                             List<List<string>> dt = DataAccess.ExecQuary("select sdate,actd,renter,descx,amount,rentser from unitr where ref='" + Esc(cod) + "'", App.DataName);
                             if (dt.Count > 1)
                             {
-                                if (dt[1][5] != c)
+                                if (dt[1][5] != Serial.Text)
                                 {
                                     sql = "insert into unitrd(ref,sdate,actd,renter,descx,amount,rentser) values('" + Esc(cod) + "','" + DateTime.Parse(dt[1][0]).ToString(App.DateFormat) + "','" + Esc(dt[1][1]) + "'," + dt[1][2] + ",'" + Esc(dt[1][3]) + "'," + dt[1][4] + "," + dt[1][5] + ")";
                                     DataAccess.Exec(sql, App.DataName);
                                 }
                             }
-                            sql = "update unitr set sdate='" + Sdate.Value.ToString(App.DateFormat) + "',actd='" + Esc(Activity.Text) + "',renter=" + DataBase.GetComboSelection(Renter) + ",descx='" + Esc(Renter.Text) + "',amount=" + Num(Value.Text) + ",bname='" + Esc(Bname.Text) + "' where ref='" + Esc(cod) + "'";
+                            sql = "update unitr set sdate='" + Sdate.Value.ToString(App.DateFormat) + "',actd='" + Esc(Activity.Text) + "',renter=" + DataBase.GetComboSelection(Renter) + ",descx='" + Esc(Renter.Text) + "',amount=" + Num(Value.Text) + ",rentser=" + Serial.Text + ",bname='" + Esc(Bname.Text) + "' where ref='" + Esc(cod) + "'";
                         }
                         DataAccess.Exec(sql, App.DataName);
                     }
