@@ -57,6 +57,10 @@ namespace Simple12.Tests
                 DataGridViewRow due = Find(rep, "Grid1", 1, "pz union renter");
                 Assert.Equal(new object[] { "1000", "1000" }, new[] { due.Cells[4].Value, due.Cells[8].Value });
                 Assert.NotNull(due.Cells[0].Tag);
+                // A cash payment of the rent shows in the cash column.
+                DataAccess.Exec("insert into cashin(ref,payee,amount,date,ptype,nox) values(9401," + due.Tag + ",300," + App.PrepDate(first) + ",0," + due.Cells[0].Value + ")", App.TransName);
+                ScreensTests.Click(rep, "Go");
+                Assert.Equal("300", Convert.ToString(Find(rep, "Grid1", 1, "pz union renter").Cells[6].Value));
             }
         }
 

@@ -634,7 +634,7 @@ namespace Simple12.union
                     mail.Text = rslt[1][0];
                     mobile1.Text = rslt[1][1];
                     contact.Text = rslt[1][2];
-                    ptype.Text = Grid1.CurrentRow.Cells[9].Tag.ToString();
+                    ptype.Text = Convert.ToString(Grid1.CurrentRow.Cells[9].Tag);
                     cdate.Text = Grid1.CurrentRow.Cells[3].Value.ToString();
                 }
                 if (rslt.Count > 2) mobile2.Text = rslt[2][1];
@@ -649,8 +649,8 @@ namespace Simple12.union
         void GoDue()
         {
             ShapDue();
-            DateTime dateF = DateTime.Parse("1/" + (Mfrom.SelectedIndex + 1) + "/" + Yearf.Text);
-            DateTime dateT = DateTime.Parse("1/" + (Mto.SelectedIndex + 1) + "/" + Yeart.Text);
+            DateTime dateF = new DateTime(int.Parse(Yearf.Text), Mfrom.SelectedIndex + 1, 1);
+            DateTime dateT = new DateTime(int.Parse(Yeart.Text), Mto.SelectedIndex + 1, 1);
             for (; dateT.Month == Mto.SelectedIndex + 1; dateT = dateT.AddDays(1)) { }
             dateT = dateT.AddDays(-1);
             double total = 0;
@@ -671,6 +671,7 @@ namespace Simple12.union
                 Grid1.Rows[rw].Cells[5].Value = valsum;
                 string valsum1 = DataAccess.ExecVal("select sum(amount) from cashin where ptype=0 and date>=" + App.PrepDate(dateF) + " and date<="
                     + App.PrepDate(dateT) + " and payee=" + rslt[i][4] + " and nox=" + rslt[i][0], App.TransName);
+                Grid1.Rows[rw].Cells[6].Value = valsum1;
                 String valsum2 = DataAccess.ExecVal("select sum(amount) from monyt where  date>=" + App.PrepDate(dateF) + " and date<="
                     + App.PrepDate(dateT) + " and payee=" + rslt[i][4], App.TransName);
                 Grid1.Rows[rw].Cells[7].Value = valsum2;
@@ -712,8 +713,8 @@ namespace Simple12.union
         void GoDued()
         {
             ShapDue();
-            DateTime dateF = DateTime.Parse("1/" + (Mfrom.SelectedIndex + 1) + "/" + Yearf.Text);
-            DateTime dateT = DateTime.Parse("1/" + (Mto.SelectedIndex + 1) + "/" + Yeart.Text);
+            DateTime dateF = new DateTime(int.Parse(Yearf.Text), Mfrom.SelectedIndex + 1, 1);
+            DateTime dateT = new DateTime(int.Parse(Yeart.Text), Mto.SelectedIndex + 1, 1);
             for (; dateT.Month == Mto.SelectedIndex + 1; dateT = dateT.AddDays(1)) { }
             dateT = dateT.AddDays(-1);
             double total = 0;
@@ -734,6 +735,7 @@ namespace Simple12.union
                 Grid1.Rows[rw].Cells[5].Value = valsum;
                 string valsum1 = DataAccess.ExecVal("select sum(amount) from cashbox where type=2 and date>=" + App.PrepDate(dateF) + " and date<="
                     + App.PrepDate(dateT) + " and payee=" + rslt[i][4] + " and nox=" + rslt[i][0], App.TransName);
+                Grid1.Rows[rw].Cells[6].Value = valsum1;
                 String valsum2 = DataAccess.ExecVal("select sum(amount) from monyt where  date>=" + App.PrepDate(dateF) + " and date<="
                     + App.PrepDate(dateT) + " and payee=" + rslt[i][4], App.TransName);
                 Grid1.Rows[rw].Cells[7].Value = valsum2;
