@@ -133,6 +133,7 @@ namespace Simple12
 			{
 				DataAccess.Exec("delete from way where serial="+Reference.Text,App.DataName);
 				Clear();
+				FillAll();
 			}
 		}
 		protected override void Dispose( bool disposing )
