@@ -61,8 +61,8 @@ namespace Simple12
         /// </summary>
         private void gridclick(object sender, EventArgs e)
         {
+            if (grid1.CurrentRow.Tag == null || grid1.CurrentRow.Cells[0].Tag == null) return;
             this.Cursor = Cursors.WaitCursor;
-            if (grid1.CurrentRow.Tag == null || grid1.CurrentRow.Cells[0].Tag == null) { this.Cursor = Cursors.Default; return; }
             int t = int.Parse(grid1.CurrentRow.Tag.ToString());
             string s = grid1.CurrentRow.Cells[0].Tag.ToString();
             // The document number sits at index 5 in the ShapCard layout and at index 6 in the
