@@ -16,10 +16,23 @@ namespace Simple12.Tests
         {
             string store = MenuUi.Record("1", "SYY-ST", "year end store");
             string item = MenuUi.Item("SYY-I1", "year end item", null), supp = MenuUi.Record("4", "SYY-S", "year end supplier");
+            DataAccess.Exec(Item.GetUpdateBal(item, store, "7", "+"), App.TransName);
+            DataAccess.Exec(Item.GetUpdateBal(supp, "90", "-"), App.TransName);
+            InNextYear((f, next) =>
+            {
+                MenuUi.Click(f, "Tr2");
+                MenuUi.Click(f, "Tr4");
+                f.Close();
+                Assert.Equal("7", DataAccess.ExecVal("select start from bal where serial=" + item + " and store=" + store, next));
+                Assert.Equal("-90", DataAccess.ExecVal("select bal from bal where serial=" + supp, next));
+            });
+        }
+
+        // The program started in the next year (its file made from year.mdb and brought up to date), on the year-end
+        // screen carrying this year over; the year is put back after.
+        static void InNextYear(Action<Form, string> carry)
+        {
             string year = App.TransName, next = (int.Parse(year) + 1).ToString();
-            DataAccess.Exec(Item.GetUpdateBal(item, store, "7", "+"), year);
-            DataAccess.Exec(Item.GetUpdateBal(supp, "90", "-"), year);
-            // the program is started in the new year: its file is made from year.mdb and brought up to date
             File.Copy(App.Path + "year.mdb", App.Path + next + ".mdb", true);
             App.TransName = next;
             try
@@ -27,11 +40,7 @@ namespace Simple12.Tests
                 App.AlterDbase();
                 Form f = MenuUi.Open("99010250");
                 MenuUi.F<Control>(f, "Yearf").Text = year;
-                MenuUi.Click(f, "Tr2");
-                MenuUi.Click(f, "Tr4");
-                f.Close();
-                Assert.Equal("7", DataAccess.ExecVal("select start from bal where serial=" + item + " and store=" + store, next));
-                Assert.Equal("-90", DataAccess.ExecVal("select bal from bal where serial=" + supp, next));
+                carry(f, next);
             }
             finally
             {
@@ -152,23 +161,13 @@ namespace Simple12.Tests
         {
             string bank = MenuUi.Record("3", "SYC-B", "cheque bank"), place = MenuUi.Record("3", "SYC-P", "cheque place");
             string client = MenuUi.Record("5", "SYC-C", "cheque client");
-            string year = App.TransName, next = (int.Parse(year) + 1).ToString();
-            DataAccess.Exec("insert into papin(id,ref,payee,amount,rate,date,edate,ret,chkno,curr,bank,place,expense,payed,paid,day,month,std) values(0,9441," + client + ",800,1,'2026-04-01 00:00:00','2026-04-01 00:00:00',0,'SYC-CHQ',1," + bank + "," + place + ",0,0,0,1,4,'2026')", year);
-            File.Copy(App.Path + "year.mdb", App.Path + next + ".mdb", true);
-            App.TransName = next;
-            try
+            DataAccess.Exec("insert into papin(id,ref,payee,amount,rate,date,edate,ret,chkno,curr,bank,place,expense,payed,paid,day,month,std) values(0,9441," + client + ",800,1,'2026-04-01 00:00:00','2026-04-01 00:00:00',0,'SYC-CHQ',1," + bank + "," + place + ",0,0,0,1,4,'2026')", App.TransName);
+            InNextYear((f, next) =>
             {
-                App.AlterDbase();
-                Form f = MenuUi.Open("99010250");
-                MenuUi.F<Control>(f, "Yearf").Text = year;
                 MenuUi.Click(f, "Cheques");
                 f.Close();
                 Assert.Equal(place, DataAccess.ExecVal("select place from papin where chkno='SYC-CHQ'", next));
-            }
-            finally
-            {
-                App.TransName = year;
-            }
+            });
         }
     }
 }
