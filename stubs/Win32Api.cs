@@ -1,4 +1,4 @@
-// Stand-in for the Windows host calls that App.ChkSec/ChkGadSec (App.7.cs) and SearchObj.cs make through
+// Stand-in for the Windows host calls that App.ChkSec/ChkGadSec (App.Settings.cs) and SearchObj.cs make through
 // Win32Api: kernel32 GetVolumeInformationA, advapi32 GetCurrentHwProfileA, the processor id (WMI
 // Win32_Processor.ProcessorId) and the switch of the keyboard input language to Arabic.
 // On this machine the values are read from the machine's own identity: /etc/machine-id (volume serial,
