@@ -8,7 +8,7 @@ namespace Simple12.Tests
 {
     // Invoices falling due on date + credit days, and the tables shipped with the columns their screens write.
     [Collection("db")]
-    public class DueDatesAndTablesTests
+    public class DueInvoicesUnitsAndEvaluationsTests
     {
         [Fact]
         public void AnInvoiceShowsInTheWarningOnItsDatePlusItsCreditDays()

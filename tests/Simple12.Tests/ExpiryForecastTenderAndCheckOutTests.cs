@@ -8,7 +8,7 @@ namespace Simple12.Tests
 {
     // Rules of jobs in added code: the stock of an expiry, value forecasts, brand rates in tender prices, nights charged.
     [Collection("db")]
-    public class AddedCodeRulesTests
+    public class ExpiryForecastTenderAndCheckOutTests
     {
         [Fact]
         public void AnItemBothExpiredAndReturnedKeepsOneBalanceRowInItsStore()

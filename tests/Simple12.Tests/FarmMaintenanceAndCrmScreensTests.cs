@@ -7,7 +7,7 @@ namespace Simple12.Tests
 {
     // Faults found by using the Farm screens on screen under Mono.
     [Collection("db")]
-    public class Walkw2fTests
+    public class FarmMaintenanceAndCrmScreensTests
     {
         // Farm Data "New Part": the part saved there is listed on Farm Transaction (which lists parts as type-201
         // records; the part was only written to the part table, so no screen past Farm Data found it).

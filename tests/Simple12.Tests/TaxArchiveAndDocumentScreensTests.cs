@@ -8,7 +8,7 @@ namespace Simple12.Tests
 {
     // Found by walking the tax package on screen.
     [Collection("db")]
-    public class Walkw2tTests
+    public class TaxArchiveAndDocumentScreensTests
     {
         // A fresh install lists the four quarters, so a quarter's transactions and cheque can be moved to the history.
         [Fact]

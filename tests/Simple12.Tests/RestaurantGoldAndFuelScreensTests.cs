@@ -7,7 +7,7 @@ namespace Simple12.Tests
 {
     // Faults found by using the Restaurant, Gold Shops, Fuel Stations and Tender screens on screen under Mono.
     [Collection("db")]
-    public class WalkwrTests
+    public class RestaurantGoldAndFuelScreensTests
     {
         // Cafe point of sale: paying the marked rows of a table charges the 12% service on those rows only
         // (it kept the service of the whole table, and the rest of the table was charged again).

@@ -7,7 +7,7 @@ namespace Simple12.Tests
 {
     // Faults found by using the Manufacture and Contracting packages on screen under Mono.
     [Collection("db")]
-    public class WalkwmTests
+    public class ManufactureAndContractingScreensTests
     {
         // Bill of material: a material code typed into the grid's new row fills its name and quantity.
         [Fact]

@@ -6,7 +6,7 @@ namespace Simple12.Tests
 {
     // Faults found by using the Trading package on screen under Mono.
     [Collection("db")]
-    public class WalkwtTests
+    public class TradingScreensTests
     {
         // A code typed into the invoice grid's empty last row fills the line, as the grid itself ends the edit.
         [Fact]

@@ -6,7 +6,7 @@ namespace Simple12.Tests
 {
     // Faults found by using the Export (logistics) screens on screen under Mono.
     [Collection("db")]
-    public class Walkw2eTests
+    public class PackingToursAndFreightScreensTests
     {
         // A box packed on Packing with 2.5 of an item of a customer's sales order, in a new container;
         // gives customer, item, container and the Packing screen (left open).

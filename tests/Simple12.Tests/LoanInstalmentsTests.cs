@@ -7,7 +7,7 @@ namespace Simple12.Tests
 {
     // Loans past December: the payroll of each year deducts the instalments of its months.
     [Collection("db")]
-    public class LoansPrintPickersTests
+    public class LoanInstalmentsTests
     {
         [Fact]
         public void LoanInstalmentsPastDecemberStandInNextYearsDatabase()

@@ -8,7 +8,7 @@ namespace Simple12.Tests
 {
     // Rules that rested on slips of the first commit: a forecast is kept by its kind, an item's card adds up its documents.
     [Collection("db")]
-    public class Slips2BTests
+    public class ForecastAndItemCardTests
     {
         // A purchase plan is saved beside the sales plan of the same item.
         [Fact]

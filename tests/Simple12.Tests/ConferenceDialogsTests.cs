@@ -9,7 +9,7 @@ namespace Simple12.Tests
     // Screens that only another screen opens, driven through that opener as a user does: the conference's
     // activities and sponsors (Conferences' buttons).
     [Collection("db")]
-    public class WiringTests
+    public class ConferenceDialogsTests
     {
         // Clicks the opener's button and runs the steps in the dialog of type T it shows, then closes the dialog.
         static void InDialog<T>(Form opener, string button, Action<Form> steps) where T : Form

@@ -9,7 +9,7 @@ namespace Simple12.Tests
 {
     // Reports whose rules rested on a slip of the first commit: a date range, the forecast kinds and report sums.
     [Collection("db")]
-    public class SlipsTests
+    public class ReportRulesTests
     {
         static DataGridViewRow Row(Form f, string grid, Func<DataGridViewRow, bool> which)
         {

@@ -8,7 +8,7 @@ namespace Simple12.Tests
 {
     // Faults found by using the Academy / Training Center / Real Estate screens on screen under Mono.
     [Collection("db")]
-    public class WalkwaTests
+    public class StudentsAndBusAllocationTests
     {
         // Students details: a student typed in the grid's new row is saved with the row defaults (gender, birth
         // date, class). Mono raises only UserAddedRow (not RowsAdded) for that row; Save then failed on its empty gender.

@@ -8,7 +8,7 @@ namespace Simple12.Tests
 {
     // Rules of the records, treasury and payroll jobs: each figure follows from what was entered.
     [Collection("db")]
-    public class GapRulesTests
+    public class CustomerTotalsJobCodesAndCashFlowTests
     {
         [Fact]
         public void CustomersTotalsTakeTheDebitTransactions()

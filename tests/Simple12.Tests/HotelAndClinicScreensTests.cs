@@ -9,7 +9,7 @@ namespace Simple12.Tests
 {
     // Faults found by using the Hotels / Hospital / Clinic screens on screen under Mono.
     [Collection("db")]
-    public class WalkwhTests
+    public class HotelAndClinicScreensTests
     {
         // Night audit: the button is clicked with the mouse over it, where FlipTip has swapped the
         // button's Text and Tag; the night was not created when the action was kept in the Tag.

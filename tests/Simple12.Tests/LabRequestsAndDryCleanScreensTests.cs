@@ -9,7 +9,7 @@ namespace Simple12.Tests
 {
     // Faults found by using the Clinic Labs / Scan Labs / Dry Clean screens on screen under Mono.
     [Collection("db")]
-    public class Walkw2lTests
+    public class LabRequestsAndDryCleanScreensTests
     {
         // Lab requests: saving a request again (after a sample of its test was taken) kept the line's "sample taken"
         // flag; it was written back as 0, so the Samples screen offered the same test for a second sample.

@@ -8,7 +8,7 @@ namespace Simple12.Tests
 {
     // The treasury module page: a row for each month of the year, cash in and cash out under their own heads.
     [Collection("db")]
-    public class Slips2ATests
+    public class TreasuryPageTests
     {
         [Fact]
         public void TreasuryPageShowsDecemberWithCashInAndOutInTheirColumns()

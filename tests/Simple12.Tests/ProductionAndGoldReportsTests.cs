@@ -8,7 +8,7 @@ namespace Simple12.Tests
 {
     // Report sums: what the production and gold sales reports add up.
     [Collection("db")]
-    public class SlipsReportsTests
+    public class ProductionAndGoldReportsTests
     {
         // Production report: a line's raw materials are its per-unit raw cost times the quantity made.
         // Gold sales report: a month's row adds the sales of that month only, not purchases or returns.
