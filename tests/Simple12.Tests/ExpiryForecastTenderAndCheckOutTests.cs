@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Rules of jobs in added code: the stock of an expiry, value forecasts, brand rates in tender prices, nights charged.
+    // The stock of an expiry, value forecasts, brand rates in tender prices, nights charged.
     [Collection("db")]
     public class ExpiryForecastTenderAndCheckOutTests
     {

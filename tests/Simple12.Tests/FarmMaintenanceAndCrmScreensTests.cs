@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Faults found by using the Farm screens on screen under Mono.
+    // The Farm, Maintenance and CRM screens, used on screen under Mono.
     [Collection("db")]
     public class FarmMaintenanceAndCrmScreensTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Rules that rested on slips of the first commit: a forecast is kept by its kind, an item's card adds up its documents.
+    // A forecast is kept by its kind, an item's card adds up its documents.
     [Collection("db")]
     public class ForecastAndItemCardTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Faults found by using the Hotels / Hospital / Clinic screens on screen under Mono.
+    // The Hotels / Hospital / Clinic screens, used on screen under Mono.
     [Collection("db")]
     public class HotelAndClinicScreensTests
     {

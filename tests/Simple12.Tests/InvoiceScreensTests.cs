@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // The screens of Simple12 E-O that hold a rule: invoices (invd, minv), their report (invrep), the ledger and
+    // The screens of Simple12 that hold a rule: invoices (invd, minv), their report (invrep), the ledger and
     // the bank loans, driven from their menu options as a user does.
     [Collection("db")]
     public class InvoiceScreensTests

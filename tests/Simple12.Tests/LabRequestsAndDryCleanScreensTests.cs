@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Faults found by using the Clinic Labs / Scan Labs / Dry Clean screens on screen under Mono.
+    // The Clinic Labs / Scan Labs / Dry Clean screens, used on screen under Mono.
     [Collection("db")]
     public class LabRequestsAndDryCleanScreensTests
     {

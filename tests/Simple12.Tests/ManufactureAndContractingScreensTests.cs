@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Faults found by using the Manufacture and Contracting packages on screen under Mono.
+    // The Manufacture and Contracting packages, used on screen under Mono.
     [Collection("db")]
     public class ManufactureAndContractingScreensTests
     {

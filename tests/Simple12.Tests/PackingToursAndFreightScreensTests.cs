@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Faults found by using the Export (logistics) screens on screen under Mono.
+    // The Export (logistics), Tours and Freight screens, used on screen under Mono.
     [Collection("db")]
     public class PackingToursAndFreightScreensTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Reports whose rules rested on a slip of the first commit: a date range, the forecast kinds and report sums.
+    // Rules of reports: a date range, the forecast kinds and report sums.
     [Collection("db")]
     public class ReportRulesTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Faults found by using the Restaurant, Gold Shops, Fuel Stations and Tender screens on screen under Mono.
+    // The Restaurant, Gold Shops and Fuel Stations screens, used on screen under Mono.
     [Collection("db")]
     public class RestaurantGoldAndFuelScreensTests
     {

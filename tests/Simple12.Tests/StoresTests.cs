@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Stock postings of the screens in scope: the jallaria store notes with their card and balance reports, and the
+    // Stock postings: the jallaria store notes with their card and balance reports, and the
     // production note, opened from their menu options.
     [Collection("db")]
     public class StoresTests

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Faults found by using the Academy / Training Center / Real Estate screens on screen under Mono.
+    // The Academy / Training Center screens, used on screen under Mono.
     [Collection("db")]
     public class StudentsAndBusAllocationTests
     {

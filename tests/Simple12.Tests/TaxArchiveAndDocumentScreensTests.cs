@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Found by walking the tax package on screen.
+    // The tax package, the archive and the stock and order documents, used on screen.
     [Collection("db")]
     public class TaxArchiveAndDocumentScreensTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Simple12.Tests
 {
-    // Faults found by using the Trading package on screen under Mono.
+    // The Trading package, used on screen under Mono.
     [Collection("db")]
     public class TradingScreensTests
     {
