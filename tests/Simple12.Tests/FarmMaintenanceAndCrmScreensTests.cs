@@ -52,7 +52,7 @@ namespace Simple12.Tests
             using (Form f = MenuUi.Open("1305024001"))
             {
                 DataGridView g = MenuUi.TypeInNewRow(f, "W2F-P1");
-                Assert.Equal("w2f filter", (string)g.Rows[0].Cells[1].Value);
+                Assert.Equal("w2f filter", g.Rows[0].Cells[1].Value);
             }
         }
 

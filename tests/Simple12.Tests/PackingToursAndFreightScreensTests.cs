@@ -114,7 +114,7 @@ namespace Simple12.Tests
                 MenuUi.F<TextBox>(f, "Scode").Text = "w2e-SX";
                 MenuUi.F<TextBox>(f, "Pcode").Text = "w2e-AX";
                 DataGridView g = MenuUi.TypeInNewRow(f, "9301");
-                Assert.Equal("w2e traveller", (string)g.Rows[0].Cells[1].Value);
+                Assert.Equal("w2e traveller", g.Rows[0].Cells[1].Value);
             }
         }
 

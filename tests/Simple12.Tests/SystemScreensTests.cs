@@ -147,7 +147,7 @@ namespace Simple12.Tests
             Form k = MenuUi.Open("1105024002");
             DataGridView kg = MenuUi.F<DataGridView>(k, "Grid1");
             DataGridViewRow first = kg.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Tag == a);
-            Assert.Equal(b, (string)kg.Rows[first.Index + 1].Tag);
+            Assert.Equal(b, kg.Rows[first.Index + 1].Tag);
             kg.CurrentCell = first.Cells[0];
             first.Selected = true;
             MenuUi.Click(k, "Down");
