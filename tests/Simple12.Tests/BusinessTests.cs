@@ -388,8 +388,7 @@ namespace Simple12.Tests
             {
                 DataBase.SetComboSelection(f.csales, seller);
                 Click(f, "Go");
-                DataGridViewRow row = F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "BT-C1");
-                Assert.Equal("5", row.Cells[2].Value);
+                Assert.Equal("5", F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "BT-C1").Cells[2].Value);
             }
         }
 

@@ -53,8 +53,7 @@ namespace Simple12.Tests
             {
                 DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cpayee"), client);
                 DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-                string text = ((DataGridViewComboBoxColumn)g.Columns[0]).Items.Cast<string>().First(t => t.StartsWith(car + " "));
-                MenuUi.Enter(f, g, 0, 0, text, "Grid1_CellEndEdit");
+                MenuUi.Enter(f, g, 0, 0, ((DataGridViewComboBoxColumn)g.Columns[0]).Items.Cast<string>().First(t => t.StartsWith(car + " ")), "Grid1_CellEndEdit");
                 Assert.Equal("100000", g.Rows[0].Cells[1].Value);
                 MenuUi.Enter(f, g, 0, 1, "120000", "Grid1_CellEndEdit");
                 MenuUi.Click(f, "Save");
@@ -64,8 +63,7 @@ namespace Simple12.Tests
             {
                 MenuUi.F<ComboBox>(f, "Cstatus").SelectedIndex = 2;
                 MenuUi.Call(f, "GetAll");
-                DataGridViewRow row = MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells[0].Value == "UCR-123");
-                Assert.Equal(20000, double.Parse(row.Cells[7].Value.ToString()));
+                Assert.Equal(20000, double.Parse(MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells[0].Value == "UCR-123").Cells[7].Value.ToString()));
             }
         }
     }

@@ -100,8 +100,7 @@ namespace Simple12.Tests
                 "insert into person(serial,descx,sdate) values(" + emp + ",'core employee'," + Date(new DateTime(2020, 1, 1)) + ")",
                 "insert into insure(serial,salary,taxf,fixed,dynamic) values(" + emp + ",2000,0,1000,500)",
             };
-            string had = DataAccess.ExecVal("select count(*) from payroll", u);
-            setup.Add(had != "0" ? "update payroll set cfi=0.26,cdi=0.24,pfi=0.14,pdi=0.11" : "insert into payroll(cfi,cdi,pfi,pdi) values(0.26,0.24,0.14,0.11)");
+            setup.Add(DataAccess.ExecVal("select count(*) from payroll", u) != "0" ? "update payroll set cfi=0.26,cdi=0.24,pfi=0.14,pdi=0.11" : "insert into payroll(cfi,cdi,pfi,pdi) values(0.26,0.24,0.14,0.11)");
             DataAccess.Exec(setup, u);
             try
             {

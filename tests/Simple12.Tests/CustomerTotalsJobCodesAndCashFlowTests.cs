@@ -25,8 +25,7 @@ namespace Simple12.Tests
             using (Form f = MenuUi.Open("0337038003"))
             {
                 MenuUi.Click(f, "Go");
-                DataGridViewRow row = MenuUi.F<DataGridView>(f, "grid1").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Tag == client);
-                Assert.Equal("228", row.Cells[6].Value);
+                Assert.Equal("228", MenuUi.F<DataGridView>(f, "grid1").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Tag == client).Cells[6].Value);
             }
         }
 
@@ -54,8 +53,7 @@ namespace Simple12.Tests
                 MenuUi.F<TextBox>(f, "Pcode").Text = "GR-C2";
                 MenuUi.F<TextBox>(f, "Amount").Text = "3000";
                 MenuUi.F<ComboBox>(f, "Ctype").SelectedIndex = 1;
-                DataGridView g = MenuUi.F<DataGridView>(f, "Grid2");
-                g.Rows.Add("GR-CHK-1", DateTime.Now.ToString(App.DateFormat), "3000");
+                MenuUi.F<DataGridView>(f, "Grid2").Rows.Add("GR-CHK-1", DateTime.Now.ToString(App.DateFormat), "3000");
                 MenuUi.Click(f, "Save");
             }
             Assert.Equal(3000, receipts() - before);

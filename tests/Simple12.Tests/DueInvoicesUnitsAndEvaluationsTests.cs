@@ -48,8 +48,7 @@ namespace Simple12.Tests
             };
             using (datalistx d = items())
             {
-                DataGridView g = MenuUi.F<DataGridView>(d, "grid1");
-                g.Rows.Add("9321", "ddt reading", "20");
+                MenuUi.F<DataGridView>(d, "grid1").Rows.Add("9321", "ddt reading", "20");
                 MenuUi.Click(d, "Save");
             }
             using (datalistx d = items())

@@ -22,8 +22,7 @@ namespace Simple12.Tests
 
         static string[] Row(Form f, int cell, string value)
         {
-            DataGridViewRow r = F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[cell].Value) == value);
-            return r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
+            return F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[cell].Value) == value).Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
         }
 
         // A certificate with one semister (certificates screen) and a student of its class 1 (students screen).
@@ -33,8 +32,7 @@ namespace Simple12.Tests
             {
                 Text(f, "Description", cert);
                 DataGridView g = F<DataGridView>(f, "Grid1");
-                int r = g.Rows.Add();
-                g.Rows[r].Cells[1].Value = "Grade 1";
+                g.Rows[g.Rows.Add()].Cells[1].Value = "Grade 1";
                 ScreensTests.Click(f, "Save");
             }
             using (Form f = Base.GetForm("1804014001"))

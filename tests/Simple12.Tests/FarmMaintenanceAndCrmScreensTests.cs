@@ -82,8 +82,7 @@ namespace Simple12.Tests
                 MenuUi.Click(f, "Employee");
                 t.Stop();
                 MenuUi.Click(f, "Go");
-                DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-                string[] descs = g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[4].Value).ToArray();
+                string[] descs = MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[4].Value).ToArray();
                 Assert.Contains("w2f hers", descs);
                 Assert.DoesNotContain("w2f other", descs);
             }

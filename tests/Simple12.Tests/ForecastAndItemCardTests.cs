@@ -23,8 +23,7 @@ namespace Simple12.Tests
                 MenuUi.Click(f, "Save");
                 f.Close();
             }
-            var rows = DataAccess.ExecQuary("select stype,vtype,m1 from forecost where serial=" + item + " order by stype", App.TransName);
-            Assert.Equal(new[] { "1 0 7", "3 0 5" }, rows.Skip(1).Select(r => string.Join(" ", r)));
+            Assert.Equal(new[] { "1 0 7", "3 0 5" }, DataAccess.ExecQuary("select stype,vtype,m1 from forecost where serial=" + item + " order by stype", App.TransName).Skip(1).Select(r => string.Join(" ", r)));
         }
 
         // Transactions report: a receive note of 10, a delivery note of 4 and an increase adjustment of 3 make one card, 10, 6, 9.

@@ -19,8 +19,7 @@ namespace Simple12.Tests
             using (Form f = MenuUi.Open("3102026001"))
             {
                 MenuUi.F<DateTimePicker>(f, "Edate").Value = day;
-                DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-                DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(r => r.Tag.ToString() == "71");
+                DataGridViewRow row = MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().First(r => r.Tag.ToString() == "71");
                 row.Cells[3].Value = "1000";
                 row.Cells[4].Value = "1250";
                 row.Cells[5].Value = "10";

@@ -91,8 +91,7 @@ namespace Simple12.Tests
             Assert.Equal("540", DataAccess.ExecVal("select amount from voucher where id=0 and rooms='" + room + "'", App.TransName));
             using (Form f = MenuUi.Open("2206026001"))
                 Assert.DoesNotContain(MenuUi.F<ComboBox>(f, "Croom").Items.Cast<Item>(), i => i.Serial == room);
-            DataGridViewRow dep = Report("2211034001", r => Convert.ToString(r.Cells[2].Value) == room && Convert.ToString(r.Cells[5].Value) == "300");
-            Assert.Equal("HS guest", dep.Cells[3].Value);
+            Assert.Equal("HS guest", Report("2211034001", r => Convert.ToString(r.Cells[2].Value) == room && Convert.ToString(r.Cells[5].Value) == "300").Cells[3].Value);
         }
 
         [Fact]
@@ -175,8 +174,7 @@ namespace Simple12.Tests
                     MenuUi.Call(f, "ShapGrid");
                     MenuUi.F<Button>(f, "Agent").Tag = c.Payee;
                     MenuUi.Click(f, "RepGo");
-                    DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-                    Assert.Equal(new object[] { c.Amount }, g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[2].Value));
+                    Assert.Equal(new object[] { c.Amount }, MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[2].Value));
                 }
             }
         }

@@ -132,8 +132,7 @@ namespace Simple12.Tests
             Assert.Equal(new[] { "3", "0" }, new[] { Item.GetBal(item, store), Item.GetBal(cust) });
 
             Form rep = Open("0313034001");
-            Button payee = F<Button>(rep, "Payee");
-            payee.Tag = cust;
+            F<Button>(rep, "Payee").Tag = cust;
             Click(rep, "Go");
             Assert.Equal(new[] { "45", "30", "30", "15", "15" }, new[] { "Total", "Net", "Paid", "UnPaid", "Profit" }.Select(n => F<Label>(rep, n).Text));
             rep.Close();

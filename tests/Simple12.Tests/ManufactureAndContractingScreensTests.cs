@@ -92,8 +92,7 @@ namespace Simple12.Tests
         public void ReloadingThePhaseTreeOverItsSelectedPhaseKeepsTheScreen()
         {
             Form f = MenuUi.Open("0803024001");
-            string id = MenuUi.F<string>(f, "Id");
-            QuaneNix.Item.SaveNewId(id, "0", "wm phase", "00", "9701", "projects", App.DataName);
+            QuaneNix.Item.SaveNewId(MenuUi.F<string>(f, "Id"), "0", "wm phase", "00", "9701", "projects", App.DataName);
             MenuUi.F<TextBox>(f, "Reference").Text = "9701";
             TreeView t = MenuUi.F<TreeView>(f, "Tree1");
             t.SelectedNode = t.Nodes[0].Nodes[0];

@@ -15,8 +15,7 @@ namespace Simple12.Tests
             using (var main = new WinMain())
             {
                 main.Show();
-                Button mod = MenuUi.F<Panel>(main, "Mods").Controls.OfType<Button>().OrderBy(b => ((Mod)b.Tag).Options.Count).Last();
-                MenuUi.Press(mod);
+                MenuUi.Press(MenuUi.F<Panel>(main, "Mods").Controls.OfType<Button>().OrderBy(b => ((Mod)b.Tag).Options.Count).Last());
                 Panel page = MenuUi.F<Panel>(main, "Opts").Controls.OfType<Panel>().Single();
                 Panel area = page.Controls.OfType<Panel>().Single(p => p.AutoScroll);
                 Button last = area.Controls.OfType<Button>().Last();

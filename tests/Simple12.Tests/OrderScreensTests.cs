@@ -121,8 +121,7 @@ namespace Simple12.Tests
             };
             Form order = pick();
             Assert.Equal("OSP-S", MenuUi.F<Control>(order, "Pcode").Text);
-            DataGridView og = MenuUi.F<DataGridView>(order, "Grid1");
-            og.Rows[0].Cells["qty"].Value = "4";
+            MenuUi.F<DataGridView>(order, "Grid1").Rows[0].Cells["qty"].Value = "4";
             MenuUi.Call(order, "Calc");
             MenuUi.Click(order, "Save");
             order.Close();

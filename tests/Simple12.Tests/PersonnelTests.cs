@@ -83,8 +83,7 @@ namespace Simple12.Tests
             using (Form f = MenuUi.Open("0616029002"))
             {
                 DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cdep"), dep);
-                ComboBox act = MenuUi.F<ComboBox>(f, "Cact");
-                act.SelectedIndex = 0;
+                MenuUi.F<ComboBox>(f, "Cact").SelectedIndex = 0;
                 Assert.Equal("16", MenuUi.F<TextBox>(f, "Estimate").Text);
                 DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cemp"), emp);
                 MenuUi.Click(f, "Save");

@@ -22,8 +22,7 @@ namespace Simple12.Tests
 
         static string[] Row(Form f, int cell, string value)
         {
-            DataGridViewRow r = F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[cell].Value) == value);
-            return r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
+            return F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[cell].Value) == value).Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
         }
 
         [Fact]

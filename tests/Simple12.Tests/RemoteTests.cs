@@ -99,8 +99,7 @@ namespace Simple12.Tests
             DataAccess.Exec("insert into notes values('a\tb')", "data", "AccessRemote");
             Assert.Equal("a\tb", DataAccess.ExecVal("select descx from notes", "data", "AccessRemote"));
             // rows whose only field is empty come back too
-            List<List<string>> rows = DataAccess.ExecQuary("select descx from branches order by serial", "data", "AccessRemote");
-            Assert.Equal(new[] { "Cairo", "Giza, West", "" }, rows.Skip(1).Select(r => r[0]));
+            Assert.Equal(new[] { "Cairo", "Giza, West", "" }, DataAccess.ExecQuary("select descx from branches order by serial", "data", "AccessRemote").Skip(1).Select(r => r[0]));
         }
 
         [Fact]

@@ -92,8 +92,7 @@ namespace Simple12.Tests
                 + App.PrepDate(new System.DateTime(System.DateTime.Now.Year, 11, 5)) + ",0,'wr ring',0,1,2,100,200,0)", App.TransName);
             Form f = MenuUi.Open("3208028001");
             DataGridView g = MenuUi.F<DataGridView>(f, "Grid2");
-            DataGridViewRow r = g.Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells[0].Value == Dictionary.GetMonthName(11));
-            g.CurrentCell = r.Cells[0];
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells[0].Value == Dictionary.GetMonthName(11)).Cells[0];
             MenuUi.Call(f, "grid2click", g, System.EventArgs.Empty);
             int month = MenuUi.F<DateTimePicker>(f, "Sdate").Value.Month;
             f.Close();

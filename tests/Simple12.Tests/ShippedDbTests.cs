@@ -21,8 +21,7 @@ namespace Simple12.Tests
                     MenuUi.Click(f, "New");
                     MenuUi.F<TextBox>(f, "Pcode").Text = "SHD-C";
                     MenuUi.F<ComboBox>(f, "Ctype").SelectedIndex = 1;
-                    DataGridView g = MenuUi.F<DataGridView>(f, "Grid2");
-                    g.Rows.Add(chk, DateTime.Today.ToString(App.DateFormat), "100");
+                    MenuUi.F<DataGridView>(f, "Grid2").Rows.Add(chk, DateTime.Today.ToString(App.DateFormat), "100");
                     MenuUi.F<TextBox>(f, "Amount").Text = "100";
                     MenuUi.Click(f, "Save");
                 }
@@ -53,8 +52,7 @@ namespace Simple12.Tests
             {
                 MenuUi.Call(f, "GetRec", serial);
                 Assert.NotEqual("", MenuUi.F<Control>(f, "Reference").Text);
-                DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-                Assert.Equal(new object[] { "SHD-O1", "SHD-O2" }, g.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => x.Cells[0].Value));
+                Assert.Equal(new object[] { "SHD-O1", "SHD-O2" }, MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => x.Cells[0].Value));
                 Assert.Equal(30, double.Parse(MenuUi.F<Control>(f, "Net").Text));
             }
         }
@@ -91,8 +89,7 @@ namespace Simple12.Tests
                 type.Tag = "4";
                 payee.Tag = client;
                 MenuUi.Click(f, "RepGo");
-                DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-                Assert.Equal(new object[] { "غسيل|10", "تنظيف جاف|25" }, g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[3].Value + "|" + r.Cells[4].Value));
+                Assert.Equal(new object[] { "غسيل|10", "تنظيف جاف|25" }, MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[3].Value + "|" + r.Cells[4].Value));
             }
             using (Form f = MenuUi.Open("3006028002"))
                 Assert.Equal(new[] { "غسيل", "تنظيف جاف", "كي" }, MenuUi.F<ComboBox>(f, "Cprocess").Items.Cast<Item>().Select(i => i.Descx));
@@ -179,8 +176,7 @@ namespace Simple12.Tests
             using (Form f = MenuUi.Open("0317022003"))
             {
                 MenuUi.Call(f, "GetRec", rf);
-                DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
-                Assert.Equal(new object[] { "6", "0" }, g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Deliverd"].Value));
+                Assert.Equal(new object[] { "6", "0" }, MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Deliverd"].Value));
             }
             using (Form f = MenuUi.Open("0904034001"))
             {

@@ -45,8 +45,7 @@ namespace Simple12.Tests
             {
                 ScreensTests.Field<TextBox>(f, "Ref").Text = "PZ-J1";
                 ScreensTests.Click(f, "Go");
-                var bal = ScreensTests.Field<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value));
-                Assert.Equal(new[] { "0", "10", "6" }, bal);
+                Assert.Equal(new[] { "0", "10", "6" }, ScreensTests.Field<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
             }
             using (Form f = Base.GetForm("3806028001"))
             {
@@ -134,8 +133,7 @@ namespace Simple12.Tests
                 MenuUi.Enter(f, g, 0, g.Columns["qty"].Index, "2", "GridEdit");
                 ScreensTests.Field<TextBox>(f, "Rate").Text = "3.5";
                 ScreensTests.Click(f, "Save");
-                string rf = ScreensTests.Field<TextBox>(f, "Reference").Text;
-                Assert.Equal("3.5", DataAccess.ExecVal("select rate from pnote where ref=" + rf, App.TransName));
+                Assert.Equal("3.5", DataAccess.ExecVal("select rate from pnote where ref=" + ScreensTests.Field<TextBox>(f, "Reference").Text, App.TransName));
             }
         }
     }

@@ -20,8 +20,7 @@ namespace Simple12.Tests
             ComboBox c = MenuUi.F<ComboBox>(f, "Certificate");
             c.SelectedItem = c.Items.Cast<Item>().First(i => i.Ref == "9101");
             DataGridView g = MenuUi.F<DataGridView>(f, "grid1");
-            int r = g.Rows.Add();
-            g.Rows[r].Cells[1].Value = "wa Lina";
+            g.Rows[g.Rows.Add()].Cells[1].Value = "wa Lina";
             typeof(DataGridView).GetMethod("OnUserAddedRow", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(g, new object[] { new DataGridViewRowEventArgs(g.Rows[g.NewRowIndex]) });
             MenuUi.Click(f, "Save");

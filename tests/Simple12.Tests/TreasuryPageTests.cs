@@ -16,8 +16,7 @@ namespace Simple12.Tests
             string dec = DateTime.Today.Year + "-12-15 00:00:00";
             DataAccess.Exec("insert into cashin(id,ref,amount,[date]) values(0,9801,700,'" + dec + "')", App.TransName);
             DataAccess.Exec("insert into cashout(id,ref,amount,[date]) values(0,9802,30,'" + dec + "')", App.TransName);
-            Panel pan = AppPrep.GetModulePanel(Base.Modules.First(m => m.Id == "04"));
-            Control[] rows = pan.Controls[0].Controls.Cast<Control>().ToArray();
+            Control[] rows = AppPrep.GetModulePanel(Base.Modules.First(m => m.Id == "04")).Controls[0].Controls.Cast<Control>().ToArray();
             Control month = rows.Single(c => c.Text == Dictionary.GetMonthName(12));
             Func<string, string> under = head => rows.Single(c => c.Top == month.Top && c.Left == rows.Single(h => h.Text == Dictionary.GetProgLabel(head)).Left).Text;
             Assert.Equal(DataAccess.ExecVal("select sum(amount) from cashin where month(date)=12", App.TransName), under("cashin"));
