@@ -14,10 +14,10 @@ namespace Simple12.Tests
         public void AnItemBothExpiredAndReturnedKeepsOneBalanceRowInItsStore()
         {
             string store = MenuUi.Record("1", "ACR-S1", "acr store"), item = MenuUi.Item("ACR-I1", "acr item", null);
-            Expire x = new Expire { Ref = "", Store = store, Comment = "", Date = DateTime.Now.ToString(App.DateFormat) };
-            x.Items.Add(new TransItemDets { Item = item, Descx = "", Qty = "2" });
-            x.rItems.Add(new TransItemDets { Item = item, Descx = "", Qty = "5" });
-            x.Save();
+            Expire expiry = new Expire { Ref = "", Store = store, Comment = "", Date = DateTime.Now.ToString(App.DateFormat) };
+            expiry.Items.Add(new TransItemDets { Item = item, Descx = "", Qty = "2" });
+            expiry.rItems.Add(new TransItemDets { Item = item, Descx = "", Qty = "5" });
+            expiry.Save();
             Assert.Equal(new[] { "3" }, DataAccess.ExecQuary("select bal from bal where serial=" + item + " and store=" + store, App.TransName).Skip(1).Select(r => r[0]));
         }
 

@@ -12,7 +12,7 @@ namespace Simple12.Tests
         [Fact]
         public void LoanInstalmentsPastDecemberStandInNextYearsDatabase()
         {
-            string emp = MenuUi.Record("13", "LPP-E", "loans employee"), y = App.TransName, next = (int.Parse(y) + 1).ToString();
+            string emp = MenuUi.Record("13", "LPP-E", "loans employee"), year = App.TransName, next = (int.Parse(year) + 1).ToString();
             DataAccess.Exec("insert into person(serial,serx,descx,sdate,ptype) values(" + emp + "," + emp + ",'loans employee','2025-01-01 00:00:00',1)", App.UserName);
             DataAccess.Exec("insert into insure(serial,salary,taxf,fixed,dynamic) values(" + emp + ",3000,0,1000,500)", App.UserName);
             using (Form f = MenuUi.Open("0608024002"))
@@ -28,7 +28,7 @@ namespace Simple12.Tests
                 Assert.Equal(new[] { "5", "11" }, new[] { MenuUi.F<TextBox>(f, "Months").Text, MenuUi.F<ComboBox>(f, "Cmonth").Text });
             }
             Func<string, string, double> loan = (m, yr) => new Salary(emp, m, yr, 0, 0).Loan;
-            Assert.Equal(new double[] { 0, 300, 300 }, new[] { loan("1", y), loan("11", y), loan("12", y) });
+            Assert.Equal(new double[] { 0, 300, 300 }, new[] { loan("1", year), loan("11", year), loan("12", year) });
             // The next year's start brings the year's database up to date, as Program.Main does.
             App.TransName = next;
             try
@@ -36,7 +36,7 @@ namespace Simple12.Tests
                 App.AlterDbase();
                 Assert.Equal(new double[] { 300, 300, 300, 0 }, new[] { loan("1", next), loan("2", next), loan("3", next), loan("4", next) });
             }
-            finally { App.TransName = y; }
+            finally { App.TransName = year; }
         }
     }
 }

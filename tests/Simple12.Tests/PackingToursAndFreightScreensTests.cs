@@ -14,8 +14,8 @@ namespace Simple12.Tests
         {
             string cust = MenuUi.Record("5", tag + "-C", tag + " customer");
             string item = MenuUi.Item(tag + "-I", tag + " dates", null);
-            string mx = DataAccess.ExecVal("select max(ref) from cont", App.TransName);
-            string cont = ((mx == "" ? 0 : long.Parse(mx)) + 1).ToString();
+            string max = DataAccess.ExecVal("select max(ref) from cont", App.TransName);
+            string cont = ((max == "" ? 0 : long.Parse(max)) + 1).ToString();
             DataAccess.Exec("insert into cont(ref,reference,descx,description,flag) values(" + cont + "," + cont + ",'" + tag + "','" + tag + "',0)", App.TransName);
             DataAccess.Exec("insert into sorderd(price,id,ref,item,qty,done,cqty,payee) values(10,0," + cont + "77," + item + ",100,0,0," + cust + ")", App.TransName);
             packing = MenuUi.Open("0903024001");
@@ -33,12 +33,12 @@ namespace Simple12.Tests
         public void PackingReportListsABoxOfTwoAndAHalf()
         {
             Form packing;
-            string[] p = PackBox("w2e rep", out packing);
+            string[] box = PackBox("w2e rep", out packing);
             packing.Close();
             using (Form f = MenuUi.Open("0905034001"))
             {
-                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Custs"), p[0]);
-                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Conts"), p[2]);
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Custs"), box[0]);
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Conts"), box[2]);
                 MenuUi.Click(f, "Go");
                 DataGridViewRow row = MenuUi.F<DataGridView>(f, "Grid1").Rows[0];
                 Assert.Equal("w2e rep dates", row.Cells[2].Value);
@@ -51,12 +51,12 @@ namespace Simple12.Tests
         public void PackingListTotalsABoxOfTwoAndAHalf()
         {
             Form packing;
-            string[] p = PackBox("w2e list", out packing);
+            string[] box = PackBox("w2e list", out packing);
             packing.Close();
             using (Form f = MenuUi.Open("0904034001"))
             {
-                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Custs"), p[0]);
-                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Conts"), p[2]);
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Custs"), box[0]);
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Conts"), box[2]);
                 MenuUi.Click(f, "Go");
                 Assert.Equal("2.5", MenuUi.F<DataGridView>(f, "grid1").Rows[0].Cells[8].Value);
             }
