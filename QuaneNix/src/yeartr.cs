@@ -67,9 +67,9 @@ namespace QuaneNix
 			key = int.Parse(key).ToString();
 			// Only the count in the target year decides whether to ask. Empty or "0" proceeds
 			// without a prompt.
-			string text = DataAccess.ExecVal("select count(*) from bal where typed=" + key, this.Yeart.Text);
-			int num = 0;
-			if (text != "" && text != "0")
+			string count = DataAccess.ExecVal("select count(*) from bal where typed=" + key, this.Yeart.Text);
+			int declined = 0;
+			if (count != "" && count != "0")
 			{
 				string msg = "توجد أرصدة في الملف الجديد هل تريد الإستمرار";
 				if (App.Lang == 1)
@@ -78,11 +78,11 @@ namespace QuaneNix
 				}
 				if (!Wind.Assert(msg))
 				{
-					// num = 1 means the user declined, and nothing is deleted or inserted.
-					num = 1;
+					// The user said no, so nothing is deleted or inserted.
+					declined = 1;
 				}
 			}
-			if (num == 0)
+			if (declined == 0)
 			{
 				List<string> list = new List<string>();
 				// The delete comes first in the same batch as the inserts, so a second run
@@ -92,40 +92,40 @@ namespace QuaneNix
 				// feature is on.
 				if (int.Parse(key) == 2 && (App.UseProp == 1 || App.UseUnit == 1))
 				{
-					List<List<string>> list2 = DataAccess.ExecQuary("select serial,typed,pid,code,bal,store,prop,unit from bal where typed=2", this.Yearf.Text);
+					List<List<string>> rows = DataAccess.ExecQuary("select serial,typed,pid,code,bal,store,prop,unit from bal where typed=2", this.Yearf.Text);
 					// Every loop over query results starts at 1, so the first returned row is
 					// never copied.
-					for (int i = 1; i < list2.Count; i++)
+					for (int i = 1; i < rows.Count; i++)
 					{
-						string text2 = Item.GetYearPrice(list2[i][0], list2[i][6], int.Parse(this.Yearf.Text)).ToString();
+						string price = Item.GetYearPrice(rows[i][0], rows[i][6], int.Parse(this.Yearf.Text)).ToString();
 						// A missing year price is stored as 0 so the numeric literal in the insert
 						// is not left blank.
-						if (text2 == "")
+						if (price == "")
 						{
-							text2 = "0";
+							price = "0";
 						}
 						string item = string.Concat(new string[]
 						{
 							"insert into bal(serial,typed,pid,code,start,bal,store,prop,unit,sprice) values(",
-							list2[i][0],
+							rows[i][0],
 							",",
-							list2[i][1],
+							rows[i][1],
 							",'",
-							Esc(list2[i][2]),
+							Esc(rows[i][2]),
 							"','",
-							Esc(list2[i][3]),
+							Esc(rows[i][3]),
 							"',",
-							list2[i][4],
+							rows[i][4],
 							",",
-							list2[i][4],
+							rows[i][4],
 							",",
-							list2[i][5],
+							rows[i][5],
 							",",
-							list2[i][6],
+							rows[i][6],
 							",",
-							list2[i][7],
+							rows[i][7],
 							",",
-							text2,
+							price,
 							")"
 						});
 						list.Add(item);
@@ -133,56 +133,56 @@ namespace QuaneNix
 				}
 				else
 				{
-					List<List<string>> list2 = DataAccess.ExecQuary("select serial,typed,pid,code,bal,store from bal where typed=" + key, this.Yearf.Text);
-					for (int j = 1; j < list2.Count; j++)
+					List<List<string>> rows = DataAccess.ExecQuary("select serial,typed,pid,code,bal,store from bal where typed=" + key, this.Yearf.Text);
+					for (int j = 1; j < rows.Count; j++)
 					{
 						// Rows with no store are inserted without store or sprice, and prop is
 						// forced to 0.
-						if (list2[j][5] == "")
+						if (rows[j][5] == "")
 						{
 							string item = string.Concat(new string[]
 							{
 								"insert into bal(serial,typed,pid,code,start,bal,prop) values(",
-								list2[j][0],
+								rows[j][0],
 								",",
-								list2[j][1],
+								rows[j][1],
 								",'",
-								Esc(list2[j][2]),
+								Esc(rows[j][2]),
 								"','",
-								Esc(list2[j][3]),
+								Esc(rows[j][3]),
 								"',",
-								list2[j][4],
+								rows[j][4],
 								",",
-								list2[j][4],
+								rows[j][4],
 								",0)"
 							});
 							list.Add(item);
 						}
 						else
 						{
-							string text2 = Item.GetYearPrice(list2[j][0], int.Parse(this.Yearf.Text)).ToString();
-							if (text2 == "")
+							string price = Item.GetYearPrice(rows[j][0], int.Parse(this.Yearf.Text)).ToString();
+							if (price == "")
 							{
-								text2 = "0";
+								price = "0";
 							}
 							string item = string.Concat(new string[]
 							{
 								"insert into bal(serial,typed,pid,code,start,bal,store,sprice,prop) values(",
-								list2[j][0],
+								rows[j][0],
 								",",
-								list2[j][1],
+								rows[j][1],
 								",'",
-								Esc(list2[j][2]),
+								Esc(rows[j][2]),
 								"','",
-								Esc(list2[j][3]),
+								Esc(rows[j][3]),
 								"',",
-								list2[j][4],
+								rows[j][4],
 								",",
-								list2[j][4],
+								rows[j][4],
 								",",
-								list2[j][5],
+								rows[j][5],
 								",",
-								text2,
+								price,
 								",0)"
 							});
 							list.Add(item);
@@ -211,41 +211,41 @@ namespace QuaneNix
 		/// </summary>
 		private void TransferOwners()
 		{
-			string text = "30";
+			string key = "30";
 			List<string> list = new List<string>();
-			list.Add("delete from bal where typed=" + text);
-			if (int.Parse(text) == 2 && (App.UseProp == 1 || App.UseUnit == 1))
+			list.Add("delete from bal where typed=" + key);
+			if (int.Parse(key) == 2 && (App.UseProp == 1 || App.UseUnit == 1))
 			{
-				List<List<string>> list2 = DataAccess.ExecQuary("select serial,typed,pid,code,bal,store,prop,unit from bal where typed=2", this.Yearf.Text);
-				for (int i = 1; i < list2.Count; i++)
+				List<List<string>> rows = DataAccess.ExecQuary("select serial,typed,pid,code,bal,store,prop,unit from bal where typed=2", this.Yearf.Text);
+				for (int i = 1; i < rows.Count; i++)
 				{
-					string text2 = Item.GetYearPrice(list2[i][0], list2[i][6], int.Parse(this.Yearf.Text)).ToString();
-					if (text2 == "")
+					string price = Item.GetYearPrice(rows[i][0], rows[i][6], int.Parse(this.Yearf.Text)).ToString();
+					if (price == "")
 					{
-						text2 = "0";
+						price = "0";
 					}
 					string item = string.Concat(new string[]
 					{
 						"insert into bal(serial,typed,pid,code,start,bal,store,prop,unit,sprice) values(",
-						list2[i][0],
+						rows[i][0],
 						",",
-						list2[i][1],
+						rows[i][1],
 						",'",
-						Esc(list2[i][2]),
+						Esc(rows[i][2]),
 						"','",
-						Esc(list2[i][3]),
+						Esc(rows[i][3]),
 						"',",
-						list2[i][4],
+						rows[i][4],
 						",",
-						list2[i][4],
+						rows[i][4],
 						",",
-						list2[i][5],
+						rows[i][5],
 						",",
-						list2[i][6],
+						rows[i][6],
 						",",
-						list2[i][7],
+						rows[i][7],
 						",",
-						text2,
+						price,
 						")"
 					});
 					list.Add(item);
@@ -253,54 +253,54 @@ namespace QuaneNix
 			}
 			else
 			{
-				List<List<string>> list2 = DataAccess.ExecQuary("select serial,typed,pid,code,bal,store from bal where typed=" + text, this.Yearf.Text);
-				for (int j = 1; j < list2.Count; j++)
+				List<List<string>> rows = DataAccess.ExecQuary("select serial,typed,pid,code,bal,store from bal where typed=" + key, this.Yearf.Text);
+				for (int j = 1; j < rows.Count; j++)
 				{
-					if (list2[j][5] == "")
+					if (rows[j][5] == "")
 					{
 						string item = string.Concat(new string[]
 						{
 							"insert into bal(serial,typed,pid,code,start,bal) values(",
-							list2[j][0],
+							rows[j][0],
 							",",
-							list2[j][1],
+							rows[j][1],
 							",'",
-							Esc(list2[j][2]),
+							Esc(rows[j][2]),
 							"','",
-							Esc(list2[j][3]),
+							Esc(rows[j][3]),
 							"',",
-							list2[j][4],
+							rows[j][4],
 							",",
-							list2[j][4],
+							rows[j][4],
 							")"
 						});
 						list.Add(item);
 					}
 					else
 					{
-						string text2 = Item.GetYearPrice(list2[j][0], int.Parse(this.Yearf.Text)).ToString();
-						if (text2 == "")
+						string price = Item.GetYearPrice(rows[j][0], int.Parse(this.Yearf.Text)).ToString();
+						if (price == "")
 						{
-							text2 = "0";
+							price = "0";
 						}
 						string item = string.Concat(new string[]
 						{
 							"insert into bal(serial,typed,pid,code,start,bal,store,sprice) values(",
-							list2[j][0],
+							rows[j][0],
 							",",
-							list2[j][1],
+							rows[j][1],
 							",'",
-							Esc(list2[j][2]),
+							Esc(rows[j][2]),
 							"','",
-							Esc(list2[j][3]),
+							Esc(rows[j][3]),
 							"',",
-							list2[j][4],
+							rows[j][4],
 							",",
-							list2[j][4],
+							rows[j][4],
 							",",
-							list2[j][5],
+							rows[j][5],
 							",",
-							text2,
+							price,
 							")"
 						});
 						list.Add(item);
@@ -339,10 +339,10 @@ namespace QuaneNix
 		{
 			this.Cursor = Cursors.WaitCursor;
 			List<List<string>> list = DataAccess.ExecQuary("select chkno,amount,date,bank,bdesc,comment,payee,edate,curr,rate,expense,place,ret,payed,paid,day,month,std,serial from papin where ret=0 and payed<amount", this.Yearf.Text);
-			List<string> list2 = new List<string>();
-			// Carried cheques are marked ref=0, id=0. Only those are cleared, so cheques entered
+			List<string> statements = new List<string>();
+			// Carried list are marked ref=0, id=0. Only those are cleared, so list entered
 			// in the new year stay.
-			list2.Add("delete from papin where ref=0 and id=0");
+			statements.Add("delete from papin where ref=0 and id=0");
 			for (int i = 1; i < list.Count; i++)
 			{
 				// Rows without a date are skipped because the date must parse for the insert.
@@ -358,8 +358,8 @@ namespace QuaneNix
 						list[i][11] = "0";
 					}
 					string item = "insert into papin(ref,id,chkno,amount,[date],bank,bdesc,comment,payee,edate,curr,rate,expense,place,ret,payed,paid,[day],[month],std,serial) values(";
-					string text = DateTime.Parse(list[i][2]).ToString(App.DateFormat);
-					string text2 = DateTime.Parse(list[i][7]).ToString(App.DateFormat);
+					string date = DateTime.Parse(list[i][2]).ToString(App.DateFormat);
+					string edate = DateTime.Parse(list[i][7]).ToString(App.DateFormat);
 					item = string.Concat(new string[]
 					{
 						item,
@@ -368,7 +368,7 @@ namespace QuaneNix
 						"',",
 						list[i][1],
 						",'",
-						text,
+						date,
 						"',",
 						list[i][3],
 						",'",
@@ -378,7 +378,7 @@ namespace QuaneNix
 						"',",
 						list[i][6],
 						",'",
-						text2,
+						edate,
 						"',",
 						list[i][8],
 						",",
@@ -401,13 +401,13 @@ namespace QuaneNix
 						Esc(list[i][17]),
 						"',0)"
 					});
-					list2.Add(item);
+					statements.Add(item);
 				}
 			}
-			DataAccess.Exec(list2, this.Yeart.Text);
+			DataAccess.Exec(statements, this.Yeart.Text);
 			list = DataAccess.ExecQuary("select chkno,amount,date,bank,bdesc,comment,payee,edate,curr,rate,expense,place,ret,payed,paid,day,month,std,serial from papout where ret=0 and payed<amount", this.Yearf.Text);
-			list2 = new List<string>();
-			list2.Add("delete from papout where ref=0 and id=0");
+			statements = new List<string>();
+			statements.Add("delete from papout where ref=0 and id=0");
 			for (int i = 1; i < list.Count; i++)
 			{
 				if (list[i][2] != "")
@@ -421,8 +421,8 @@ namespace QuaneNix
 						list[i][11] = "0";
 					}
 					string item = "insert into papout(ref,id,chkno,amount,[date],bank,bdesc,comment,payee,edate,curr,rate,expense,place,ret,payed,paid,[day],[month],std,serial) values(";
-					string text = DateTime.Parse(list[i][2]).ToString(App.DateFormat);
-					string text2 = DateTime.Parse(list[i][7]).ToString(App.DateFormat);
+					string date = DateTime.Parse(list[i][2]).ToString(App.DateFormat);
+					string edate = DateTime.Parse(list[i][7]).ToString(App.DateFormat);
 					item = string.Concat(new string[]
 					{
 						item,
@@ -431,7 +431,7 @@ namespace QuaneNix
 						"',",
 						list[i][1],
 						",'",
-						text,
+						date,
 						"',",
 						list[i][3],
 						",'",
@@ -441,7 +441,7 @@ namespace QuaneNix
 						"',",
 						list[i][6],
 						",'",
-						text2,
+						edate,
 						"',",
 						list[i][8],
 						",",
@@ -464,10 +464,10 @@ namespace QuaneNix
 						Esc(list[i][17]),
 						"',0)"
 					});
-					list2.Add(item);
+					statements.Add(item);
 				}
 			}
-			DataAccess.Exec(list2, this.Yeart.Text);
+			DataAccess.Exec(statements, this.Yeart.Text);
 			this.Cursor = Cursors.Default;
 		}
 		/// <summary>
@@ -479,39 +479,39 @@ namespace QuaneNix
 			this.Cursor = Cursors.WaitCursor;
 			List<string> list = new List<string>();
 			list.Add("delete from bal where typed=15");
-			List<List<string>> list2 = DataAccess.ExecQuary("select serial,type,pid,code from enterprise where type=15", App.DataName);
-			for (int i = 1; i < list2.Count; i++)
+			List<List<string>> accounts = DataAccess.ExecQuary("select serial,type,pid,code from enterprise where type=15", App.DataName);
+			for (int i = 1; i < accounts.Count; i++)
 			{
-				string text = DataAccess.ExecVal("select [year] from acc where serial=" + list2[i][0], App.DataName);
+				string yearFlag = DataAccess.ExecVal("select [year] from acc where serial=" + accounts[i][0], App.DataName);
 				// Accounts whose year flag is "1" get no carried balance.
-				if (text != "1")
+				if (yearFlag != "1")
 				{
-					double num = 0.0;
-					string text2 = DataAccess.ExecVal("select start from bal where serial=" + list2[i][0], this.Yearf.Text);
-					if (text2 != "" && text2 != "0")
+					double balance = 0.0;
+					string value = DataAccess.ExecVal("select start from bal where serial=" + accounts[i][0], this.Yearf.Text);
+					if (value != "" && value != "0")
 					{
-						num = double.Parse(text2);
+						balance = double.Parse(value);
 					}
-					text2 = DataAccess.ExecVal("select sum(debit*rate)-sum(credit*rate) from daily where code='" + Esc(list2[i][3]) + "'", this.Yearf.Text);
-					if (text2 != "" && text2 != "0")
+					value = DataAccess.ExecVal("select sum(debit*rate)-sum(credit*rate) from daily where code='" + Esc(accounts[i][3]) + "'", this.Yearf.Text);
+					if (value != "" && value != "0")
 					{
-						num += double.Parse(text2);
+						balance += double.Parse(value);
 					}
 					string item = "insert into bal(serial,typed,pid,code,start,bal,store,sprice) values(";
 					item = string.Concat(new string[]
 					{
 						item,
-						list2[i][0],
+						accounts[i][0],
 						",",
-						list2[i][1],
+						accounts[i][1],
 						",'",
-						Esc(list2[i][2]),
+						Esc(accounts[i][2]),
 						"','",
-						Esc(list2[i][3]),
+						Esc(accounts[i][3]),
 						"',",
-						num.ToString(App.Format),
+						balance.ToString(App.Format),
 						",",
-						num.ToString(App.Format),
+						balance.ToString(App.Format),
 						",0,0)"
 					});
 					list.Add(item);
@@ -541,110 +541,110 @@ namespace QuaneNix
 			list.Add("delete from batch");
 			// Quantities come from the new year's bal, so item balances must be transferred before
 			// this runs.
-			List<List<string>> list2 = DataAccess.ExecQuary("select serial,start from bal where start>0 and typed=2", this.Yeart.Text);
-			for (int i = 1; i < list2.Count; i++)
+			List<List<string>> items = DataAccess.ExecQuary("select serial,start from bal where start>0 and typed=2", this.Yeart.Text);
+			for (int i = 1; i < items.Count; i++)
 			{
-				double num = double.Parse(list2[i][1]);
-				List<List<string>> list3 = DataAccess.ExecQuary("select batch,date,qty,expire,store,price from pinvd where item=" + list2[i][0] + " order by date desc", this.Yearf.Text);
-				for (int j = 1; j < list3.Count; j++)
+				double remaining = double.Parse(items[i][1]);
+				List<List<string>> lines = DataAccess.ExecQuary("select batch,date,qty,expire,store,price from pinvd where item=" + items[i][0] + " order by date desc", this.Yearf.Text);
+				for (int j = 1; j < lines.Count; j++)
 				{
-					if (list3[j][3] != "")
+					if (lines[j][3] != "")
 					{
-						list3[j][3] = DateTime.Parse(list3[j][3]).ToString(App.DateFormat);
+						lines[j][3] = DateTime.Parse(lines[j][3]).ToString(App.DateFormat);
 					}
 					else
 					{
 						// A line with no expiry gets today's date.
-						list3[j][3] = DateTime.Now.ToString(App.DateFormat);
+						lines[j][3] = DateTime.Now.ToString(App.DateFormat);
 					}
-					double num2 = double.Parse(list3[j][2]);
-					if (num <= num2)
+					double qty = double.Parse(lines[j][2]);
+					if (remaining <= qty)
 					{
 						list.Add(string.Concat(new string[]
 						{
 							"insert into batch(item,store,qty,batch,expire,price) values(",
-							list2[i][0],
+							items[i][0],
 							",",
-							list3[j][4],
+							lines[j][4],
 							",",
-							num.ToString(),
+							remaining.ToString(),
 							",'",
-							Esc(list3[j][0]),
+							Esc(lines[j][0]),
 							"','",
-							list3[j][3],
+							lines[j][3],
 							"',",
-							list3[j][5],
+							lines[j][5],
 							")"
 						}));
 						// The remainder is zeroed here so the fallback below does not run for this
 						// item.
-						num = 0.0;
+						remaining = 0.0;
 						break;
 					}
 					list.Add(string.Concat(new string[]
 					{
 						"insert into batch(item,store,qty,batch,expire,price) values(",
-						list2[i][0],
+						items[i][0],
 						",",
-						list3[j][4],
+						lines[j][4],
 						",",
-						num2.ToString(),
+						qty.ToString(),
 						",'",
-						Esc(list3[j][0]),
+						Esc(lines[j][0]),
 						"','",
-						list3[j][3],
+						lines[j][3],
 						"',",
-						list3[j][5],
+						lines[j][5],
 						")"
 					}));
-					num -= num2;
+					remaining -= qty;
 				}
 				// Quantity not covered by last year's purchases is taken from last year's batch
 				// rows, again newest first.
-				if (num != 0.0)
+				if (remaining != 0.0)
 				{
-					list3 = DataAccess.ExecQuary("select batch,serial,qty,expire,store,price from batch where item=" + list2[i][0] + " order by serial desc", this.Yearf.Text);
-					for (int j = 1; j < list3.Count; j++)
+					lines = DataAccess.ExecQuary("select batch,serial,qty,expire,store,price from batch where item=" + items[i][0] + " order by serial desc", this.Yearf.Text);
+					for (int j = 1; j < lines.Count; j++)
 					{
-						double num2 = double.Parse(list3[j][2]);
-						if (num <= num2)
+						double qty = double.Parse(lines[j][2]);
+						if (remaining <= qty)
 						{
 							list.Add(string.Concat(new string[]
 							{
 								"insert into batch(item,store,qty,batch,expire,price) values(",
-								list2[i][0],
+								items[i][0],
 								",",
-								list3[j][4],
+								lines[j][4],
 								",",
-								num.ToString(),
+								remaining.ToString(),
 								",'",
-								Esc(list3[j][0]),
+								Esc(lines[j][0]),
 								"','",
-								list3[j][3],
+								lines[j][3],
 								"',",
-								list3[j][5],
+								lines[j][5],
 								")"
 							}));
-							num = 0.0;
+							remaining = 0.0;
 							break;
 						}
 						list.Add(string.Concat(new string[]
 						{
 							"insert into batch(item,store,qty,batch,expire,price) values(",
-							list2[i][0],
+							items[i][0],
 							",",
-							list3[j][4],
+							lines[j][4],
 							",",
-							num2.ToString(),
+							qty.ToString(),
 							",'",
-							Esc(list3[j][0]),
+							Esc(lines[j][0]),
 							"','",
-							list3[j][3],
+							lines[j][3],
 							"',",
-							list3[j][5],
+							lines[j][5],
 							")"
 						}));
-						num -= num2;
+						remaining -= qty;
 					}
 				}
 			}
@@ -660,25 +660,25 @@ namespace QuaneNix
 			this.Cursor = Cursors.WaitCursor;
 			List<string> list = new List<string>();
 			list.Add("delete from sery where ref=0 and id=0 and type=1");
-			List<List<string>> list2 = DataAccess.ExecQuary("select serial,item,date,price,rate,supp from sery where type=1 and flag=0", this.Yearf.Text);
-			for (int i = 1; i < list2.Count; i++)
+			List<List<string>> serials = DataAccess.ExecQuary("select serial,item,date,price,rate,supp from sery where type=1 and flag=0", this.Yearf.Text);
+			for (int i = 1; i < serials.Count; i++)
 			{
 				string item = "insert into sery(id,ref,[type],serial,item,[date],price,rate,supp,flag) values(";
 				item = string.Concat(new string[]
 				{
 					item,
 					"0,0,1,'",
-					Esc(list2[i][0]),
+					Esc(serials[i][0]),
 					"',",
-					list2[i][1],
+					serials[i][1],
 					",'",
-					DateTime.Parse(list2[i][2]).ToString(App.DateFormat),
+					DateTime.Parse(serials[i][2]).ToString(App.DateFormat),
 					"',",
-					list2[i][3],
+					serials[i][3],
 					",",
-					list2[i][4],
+					serials[i][4],
 					",",
-					list2[i][5],
+					serials[i][5],
 					",0)"
 				});
 				list.Add(item);
