@@ -23,47 +23,47 @@ namespace QuaneNix
             Grid.Columns[index].Width = 70;
             index = Grid.Columns.Add("", QuaneNix.Dictionary.GetProgLabell("store"));
             Grid.Columns[index].Width = 170;
-            string str = "pnoted";
+            string table = "pnoted";
             switch (Type)
             {
                 case 2:
-                    str = "rpnoted";
+                    table = "rpnoted";
                     break;
 
                 case 3:
-                    str = "snoted";
+                    table = "snoted";
                     break;
 
                 case 4:
-                    str = "rsnoted";
+                    table = "rsnoted";
                     break;
             }
-            string str2 = "";
+            string filter = "";
             if (Payee != "")
             {
-                str2 = str2 + " and payee=" + Payee;
+                filter = filter + " and payee=" + Payee;
             }
             if (Sales != "")
             {
-                str2 = str2 + " and sales=" + Sales;
+                filter = filter + " and sales=" + Sales;
             }
             if (Store != "")
             {
-                str2 = str2 + " and store=" + Store;
+                filter = filter + " and store=" + Store;
             }
             if (Item != "")
             {
-                str2 = str2 + " and item=" + Item;
+                filter = filter + " and item=" + Item;
             }
             if (cur != "")
             {
-                str2 = str2 + " and curr=" + cur;
+                filter = filter + " and curr=" + cur;
             }
             if (Id != "")
             {
-                str2 = str2 + " and id=" + Id;
+                filter = filter + " and id=" + Id;
             }
-            string cmdtxt = "select id,ref,date,item,price,qty,total,store from " + str + " where " + QuaneNix.App.PrepGdate(Sdate, Edate) + str2;
+            string cmdtxt = "select id,ref,date,item,price,qty,total,store from " + table + " where " + QuaneNix.App.PrepGdate(Sdate, Edate) + filter;
             List<List<string>> list = QuaneNix.DataAccess.ExecQuary(cmdtxt, DbName);
             for (int i = 1; i < list.Count; i++)
             {
@@ -114,66 +114,66 @@ namespace QuaneNix
                 index = Grid.Columns.Add("", QuaneNix.Dictionary.GetProgLabell("profit"));
                 Grid.Columns[index].Width = 70;
             }
-            string str = "pinv";
+            string table = "pinv";
             switch (Type)
             {
                 case 2:
-                    str = "rpinv";
+                    table = "rpinv";
                     break;
 
                 case 3:
-                    str = "sinv";
+                    table = "sinv";
                     break;
 
                 case 4:
-                    str = "rsinv";
+                    table = "rsinv";
                     break;
             }
-            string str2 = "";
+            string filter = "";
             if (Payee != "")
             {
-                str2 = str2 + " and payee=" + Payee;
+                filter = filter + " and payee=" + Payee;
             }
             if (Store != "")
             {
-                str2 = str2 + " and store=" + Store;
+                filter = filter + " and store=" + Store;
             }
             if (Sales != "")
             {
-                str2 = str2 + " and sales=" + Sales;
+                filter = filter + " and sales=" + Sales;
             }
             if (ptype != "")
             {
-                str2 = str2 + " and type=" + ptype;
+                filter = filter + " and type=" + ptype;
             }
             if (cur != "")
             {
-                str2 = str2 + " and curr=" + cur;
+                filter = filter + " and curr=" + cur;
             }
             if (area != "")
             {
-                str2 = str2 + " and area=" + area;
+                filter = filter + " and area=" + area;
             }
             if (Id != "")
             {
-                str2 = str2 + " and id=" + Id;
+                filter = filter + " and id=" + Id;
             }
             if ((pd != "") & (ptype != "1"))
             {
-                str2 = str2 + " and paid=" + pd;
+                filter = filter + " and paid=" + pd;
             }
-            string cmdtxt = "select id,ref,date,payee,discv,total,store,curr,rate,sales,amount,paid,type,staxv,area from " + str + " where " + QuaneNix.App.PrepGdate(Sdate, Edate) + str2 + " order by date,ref";
+            string cmdtxt = "select id,ref,date,payee,discv,total,store,curr,rate,sales,amount,paid,type,staxv,area from " + table + " where " + QuaneNix.App.PrepGdate(Sdate, Edate) + filter + " order by date,ref";
             if (cur == "")
             {
-                cmdtxt = "select id,ref,date,payee,discv,total,store,curr,rate,sales,amount*rate,paid,type,staxv,area from " + str + " where " + QuaneNix.App.PrepGdate(Sdate, Edate) + str2 + " order by date,ref";
+                cmdtxt = "select id,ref,date,payee,discv,total,store,curr,rate,sales,amount*rate,paid,type,staxv,area from " + table + " where " + QuaneNix.App.PrepGdate(Sdate, Edate) + filter + " order by date,ref";
             }
             List<List<string>> list = QuaneNix.DataAccess.ExecQuary(cmdtxt, DbName);
             for (int i = 1; i < list.Count; i++)
             {
                 if (grp != "")
                 {
-                    string str3 = QuaneNix.DataAccess.ExecVal("select pid from enterprise where serial=" + list[i][3], QuaneNix.App.DataName);
-                    if (str3 != grp)
+                    string payeeGroup = QuaneNix.DataAccess.ExecVal("select pid from enterprise where serial=" + list[i][3], QuaneNix.App.DataName);
+                    if (payeeGroup != grp)
                     {
                         Application.DoEvents();
                         continue;
@@ -200,20 +200,20 @@ namespace QuaneNix
                 Grid.Rows[index].Cells[5].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][9], QuaneNix.App.DataName);
                 Grid.Rows[index].Cells[6].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][6], QuaneNix.App.DataName);
                 Grid.Rows[index].Cells[7].Value = list[i][10];
-                string str4 = "";
+                string status = "";
                 if (list[i][11] == "1")
                 {
-                    str4 = QuaneNix.Dictionary.GetProgLabel("paid");
+                    status = QuaneNix.Dictionary.GetProgLabel("paid");
                 }
                 else
                 {
-                    str4 = QuaneNix.Dictionary.GetProgLabel("unpaid");
+                    status = QuaneNix.Dictionary.GetProgLabel("unpaid");
                 }
                 if (list[i][12] == "1")
                 {
-                    str4 = QuaneNix.Dictionary.GetProgLabel("paid");
+                    status = QuaneNix.Dictionary.GetProgLabel("paid");
                 }
-                Grid.Rows[index].Cells[8].Value = str4;
+                Grid.Rows[index].Cells[8].Value = status;
                 Grid.Rows[index].Cells[9].Value = list[i][13];
                 Grid.Rows[index].Cells[10].Value = QuaneNix.DataAccess.ExecVal("select descx from curr where code=" + list[i][7], QuaneNix.App.DataName);
                 Grid.Rows[index].Cells[11].Value = list[i][8];
@@ -222,13 +222,13 @@ namespace QuaneNix
                 {
                     try
                     {
-                        double num2 = double.Parse(list[i][10]);
+                        double profit = double.Parse(list[i][10]);
                         if ((list[i][13] != "") & (list[i][13] != "0"))
                         {
-                            num2 -= double.Parse(list[i][13]);
+                            profit -= double.Parse(list[i][13]);
                         }
-                        string str5 = QuaneNix.DataAccess.ExecVal("select sum(cost) from " + str + "d where id=" + list[i][0] + " and ref=" + list[i][1], DbName);
-                        Grid.Rows[index].Cells[13].Value = (num2 - double.Parse(str5)).ToString(QuaneNix.App.Format);
+                        string cost = QuaneNix.DataAccess.ExecVal("select sum(cost) from " + table + "d where id=" + list[i][0] + " and ref=" + list[i][1], DbName);
+                        Grid.Rows[index].Cells[13].Value = (profit - double.Parse(cost)).ToString(QuaneNix.App.Format);
                     }
                     catch (Exception)
                     {
@@ -240,8 +240,8 @@ namespace QuaneNix
 
         public static void GetInvoicesDets(DateTime Sdate, DateTime Edate, int Type, string Payee, string Sales, string Store, string Item, string cur, string Id, string DbName, DataGridView Grid, string Code, string area)
         {
-            int num = 0;
-            int num3 = 0;
+            int salesDiscount = 0;
+            int purchaseDiscount = 0;
             Grid.Columns.Clear();
             int index = Grid.Columns.Add("", QuaneNix.Dictionary.GetProgLabell("num"));
             Grid.Columns[index].Width = 70;
@@ -263,14 +263,14 @@ namespace QuaneNix
             {
                 index = Grid.Columns.Add("", QuaneNix.Dictionary.GetProgLabell("discount"));
                 Grid.Columns[index].Width = 70;
-                num3 = 1;
+                purchaseDiscount = 1;
             }
             if ((Type > 2) & System.IO.File.Exists("discounts.txt"))
             {
                 index = Grid.Columns.Add("", QuaneNix.Dictionary.GetProgLabell("discount"));
                 Grid.Columns[index].Width = 70;
-                num = 1;
-                num3 = 0;
+                salesDiscount = 1;
+                purchaseDiscount = 0;
             }
             index = Grid.Columns.Add("", QuaneNix.Dictionary.GetProgLabell("sales"));
             Grid.Columns[index].Width = 170;
@@ -283,89 +283,89 @@ namespace QuaneNix
                 index = Grid.Columns.Add("", QuaneNix.Dictionary.GetProgLabell("profit"));
                 Grid.Columns[index].Width = 70;
             }
-            string str = "pinvd";
+            string table = "pinvd";
             switch (Type)
             {
                 case 2:
-                    str = "rpinvd";
+                    table = "rpinvd";
                     break;
 
                 case 3:
-                    str = "sinvd";
+                    table = "sinvd";
                     break;
 
                 case 4:
-                    str = "rsinvd";
+                    table = "rsinvd";
                     break;
             }
-            string str2 = "";
+            string filter = "";
             if (Payee != "")
             {
-                str2 = str2 + " and payee=" + Payee;
+                filter = filter + " and payee=" + Payee;
             }
             if (Sales != "")
             {
-                str2 = str2 + " and sales=" + Sales;
+                filter = filter + " and sales=" + Sales;
             }
             if (Store != "")
             {
-                str2 = str2 + " and store=" + Store;
+                filter = filter + " and store=" + Store;
             }
             if (Item != "")
             {
-                str2 = str2 + " and item=" + Item;
+                filter = filter + " and item=" + Item;
             }
             if (cur != "")
             {
-                str2 = str2 + " and curr=" + cur;
+                filter = filter + " and curr=" + cur;
             }
             if (area != "")
             {
-                str2 = str2 + " and area=" + area;
+                filter = filter + " and area=" + area;
             }
             if (Id != "")
             {
-                str2 = str2 + " and id=" + Id;
+                filter = filter + " and id=" + Id;
             }
-            string[] strArray = null;
+            string[] codes = null;
             if (Code.Contains(":"))
             {
                 char[] separator = new char[] { char.Parse(":") };
-                strArray = Code.Split(separator);
+                codes = Code.Split(separator);
             }
-            string cmdtxt = string.Concat(new object[] { "select id,ref,date,item,price,qty,total,payee,(total*rate)-cost,sales,bonus,area,discv*qty from ", str, " where ", QuaneNix.App.PrepGdate(Sdate, Edate), str2, " order by date,ref" });
+            string cmdtxt = string.Concat(new object[] { "select id,ref,date,item,price,qty,total,payee,(total*rate)-cost,sales,bonus,area,discv*qty from ", table, " where ", QuaneNix.App.PrepGdate(Sdate, Edate), filter, " order by date,ref" });
             List<List<string>> list = QuaneNix.DataAccess.ExecQuary(cmdtxt, DbName);
             for (int i = 1; i < list.Count; i++)
             {
                 if (Code != "")
                 {
-                    string str4;
-                    int num5;
-                    int num6;
-                    string str5;
-                    str4 = QuaneNix.DataAccess.ExecVal("select pid from enterprise where serial=" + list[i][3], QuaneNix.App.DataName);
+                    string itemGroup;
+                    int matched;
+                    int j;
+                    string partPrefix;
+                    itemGroup = QuaneNix.DataAccess.ExecVal("select pid from enterprise where serial=" + list[i][3], QuaneNix.App.DataName);
                     if (Code.Contains(":"))
                     {
-                        num5 = 0;
-                        num6 = 0;
-                        while (num6 < strArray.Length)
+                        matched = 0;
+                        j = 0;
+                        while (j < codes.Length)
                         {
-                            if (strArray[num6] != "")
+                            if (codes[j] != "")
                             {
-                                int length = strArray[num6].Length;
-                                if (length <= str4.Length)
+                                int length = codes[j].Length;
+                                if (length <= itemGroup.Length)
                                 {
-                                    str5 = str4.Substring(0, length);
-                                    if (strArray[num6] == str5)
+                                    partPrefix = itemGroup.Substring(0, length);
+                                    if (codes[j] == partPrefix)
                                     {
-                                        num5 = 1;
+                                        matched = 1;
                                         break;
                                     }
                                 }
                             }
-                            num6++;
+                            j++;
                         }
-                        if (num5 == 0)
+                        if (matched == 0)
                         {
                             Application.DoEvents();
                             continue;
@@ -373,13 +373,13 @@ namespace QuaneNix
                     }
                     else
                     {
-                        if (Code.Length > str4.Length)
+                        if (Code.Length > itemGroup.Length)
                         {
                             Application.DoEvents();
                             continue;
                         }
-                        string str6 = str4.Substring(0, Code.Length);
-                        if (Code != str6)
+                        string prefix = itemGroup.Substring(0, Code.Length);
+                        if (Code != prefix)
                         {
                             Application.DoEvents();
                             continue;
@@ -391,31 +391,31 @@ namespace QuaneNix
                 Grid.Rows[index].Cells[0].Value = list[i][1];
                 Grid.Rows[index].Cells[1].Value = QuaneNix.App.AdjustDate(list[i][2]);
                 Grid.Rows[index].Cells[2].Tag = list[i][7];
-                List<List<string>> list2 = QuaneNix.DataAccess.ExecQuary("select ref,descx from enterprise where serial=" + list[i][3], QuaneNix.App.DataName);
-                if (list2.Count > 1)
+                List<List<string>> itemRows = QuaneNix.DataAccess.ExecQuary("select ref,descx from enterprise where serial=" + list[i][3], QuaneNix.App.DataName);
+                if (itemRows.Count > 1)
                 {
-                    Grid.Rows[index].Cells[2].Value = list2[1][0];
-                    Grid.Rows[index].Cells[3].Value = list2[1][1];
+                    Grid.Rows[index].Cells[2].Value = itemRows[1][0];
+                    Grid.Rows[index].Cells[3].Value = itemRows[1][1];
                 }
                 Grid.Rows[index].Cells[4].Value = list[i][4];
                 Grid.Rows[index].Cells[5].Value = list[i][5];
                 Grid.Rows[index].Cells[6].Value = list[i][6];
                 Grid.Rows[index].Cells[7].Value = list[i][10];
-                int num2 = num3 + num;
-                if (num3 == 1)
+                int shift = purchaseDiscount + salesDiscount;
+                if (purchaseDiscount == 1)
                 {
                     Grid.Rows[index].Cells[8].Value = list[i][12];
                 }
-                if (num == 1)
+                if (salesDiscount == 1)
                 {
                     Grid.Rows[index].Cells[8].Value = list[i][12];
                 }
-                Grid.Rows[index].Cells[8 + num2].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][9], QuaneNix.App.DataName);
-                Grid.Rows[index].Cells[9 + num2].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][7], QuaneNix.App.DataName);
-                Grid.Rows[index].Cells[10 + num2].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][11], QuaneNix.App.DataName);
+                Grid.Rows[index].Cells[8 + shift].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][9], QuaneNix.App.DataName);
+                Grid.Rows[index].Cells[9 + shift].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][7], QuaneNix.App.DataName);
+                Grid.Rows[index].Cells[10 + shift].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][11], QuaneNix.App.DataName);
                 if ((QuaneNix.App.CurUser.Serial == "99999") & (Type >= 3))
                 {
-                    Grid.Rows[index].Cells[11 + num2].Value = list[i][8];
+                    Grid.Rows[index].Cells[11 + shift].Value = list[i][8];
                 }
                 Application.DoEvents();
             }
@@ -534,48 +534,48 @@ namespace QuaneNix
                     grid1.Columns[index].Width = 90;
                 }
             }
-            string str = "";
+            string filter = "";
             if (st != "")
             {
-                str = str + " and store=" + st;
+                filter = filter + " and store=" + st;
             }
             if (prop != "")
             {
-                str = str + " and prop=" + prop;
+                filter = filter + " and prop=" + prop;
             }
             if (unit != "")
             {
-                str = str + " and unit=" + unit;
+                filter = filter + " and unit=" + unit;
             }
-            string str2 = "";
+            string balFilter = "";
             if (zero == 0)
             {
-                str2 = " and bal<>0";
+                balFilter = " and bal<>0";
             }
             if (zero == 1)
             {
-                str2 = " and bal>0";
+                balFilter = " and bal>0";
             }
             if (zero == 2)
             {
-                str2 = " and bal=0";
+                balFilter = " and bal=0";
             }
             if (zero == 3)
             {
-                str2 = " and bal<0";
+                balFilter = " and bal<0";
             }
-            string cmdtxt = "select serial,bal,prop,unit from bal where typed=2" + str + gg + str2 + " order by serial,prop";
+            string cmdtxt = "select serial,bal,prop,unit from bal where typed=2" + filter + gg + balFilter + " order by serial,prop";
             List<List<string>> list = QuaneNix.DataAccess.ExecQuary(cmdtxt, QuaneNix.App.TransName);
             for (int i = 1; i < list.Count; i++)
             {
-                string str3;
+                string itemSupp;
                 Item item;
-                string a;
-                string str5;
+                string sold;
+                string returned;
                 if (supp != "")
                 {
-                    str3 = QuaneNix.DataAccess.ExecVal("select supp from item where serial=" + list[i][0], QuaneNix.App.DataName);
-                    if (str3 != supp)
+                    itemSupp = QuaneNix.DataAccess.ExecVal("select supp from item where serial=" + list[i][0], QuaneNix.App.DataName);
+                    if (itemSupp != supp)
                     {
                         continue;
                     }
@@ -586,19 +586,19 @@ namespace QuaneNix
                 grid1.Rows[index].Cells[0].Value = item.Ref;
                 grid1.Rows[index].Cells[1].Value = item.Descx;
                 grid1.Rows[index].Cells[2].Value = list[i][1];
-                a = QuaneNix.DataAccess.ExecVal("select sum(qty+bonus) from sinvd where item=" + list[i][0], QuaneNix.App.TransName);
-                str5 = QuaneNix.DataAccess.ExecVal("select sum(qty+bonus) from rsinvd where item=" + list[i][0], QuaneNix.App.TransName);
-                if ((a != "") && (str5 != ""))
+                sold = QuaneNix.DataAccess.ExecVal("select sum(qty+bonus) from sinvd where item=" + list[i][0], QuaneNix.App.TransName);
+                returned = QuaneNix.DataAccess.ExecVal("select sum(qty+bonus) from rsinvd where item=" + list[i][0], QuaneNix.App.TransName);
+                if ((sold != "") && (returned != ""))
                 {
                     try
                     {
-                        a = (double.Parse(a) - double.Parse(str5)).ToString();
+                        sold = (double.Parse(sold) - double.Parse(returned)).ToString();
                     }
                     catch (Exception)
                     {
                     }
                 }
-                grid1.Rows[index].Cells[3].Value = a;
+                grid1.Rows[index].Cells[3].Value = sold;
                 if (QuaneNix.App.UseProp == 1)
                 {
                     grid1.Rows[index].Cells["prop"].Value = QuaneNix.DataAccess.ExecVal("select descx from pdatad where ref=" + list[i][2], QuaneNix.App.DataName);
