@@ -206,20 +206,20 @@ namespace QuaneNix
 
         private void Prepi(PrintReport pr)
         {
-            int num;
+            int i;
             pr.SetVal("RepHeader", "Date", this.CurInv.Date);
             int sref = int.Parse(this.Sref.Text);
             int eref = int.Parse(this.Eref.Text);
             List<List<string>> list = DataAccess.ExecQuary("select ref,date,amount,taxx,payee,sales from sinv where id=" + this.Id + " and ref>=" + sref.ToString() + " and ref<=" + eref.ToString(), App.TransName);
-            for (num = 1; num < list.Count; num++)
+            for (i = 1; i < list.Count; i++)
             {
                 List<string> item = new List<string>();
-                item.Add(list[num][0]);
-                item.Add(App.AdjustDate(list[num][1]));
-                item.Add(list[num][2]);
-                item.Add(list[num][3]);
-                item.Add(DataAccess.ExecVal("select descx from enterprise where serial=" + list[num][4], App.DataName));
-                item.Add(DataAccess.ExecVal("select descx from enterprise where serial=" + list[num][5], App.DataName));
+                item.Add(list[i][0]);
+                item.Add(App.AdjustDate(list[i][1]));
+                item.Add(list[i][2]);
+                item.Add(list[i][3]);
+                item.Add(DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][4], App.DataName));
+                item.Add(DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][5], App.DataName));
                 pr.Dvalues.Add(item);
             }
             pr.SetVal("Footer", "Address1", App.Add1);
@@ -244,34 +244,34 @@ namespace QuaneNix
             pr.SetVal("RepHeader", "Comment", this.CurInv.Comment);
             pr.SetVal("RepHeader", "Sales", this.CurInv.Sdesc);
             pr.SetVal("RepHeader", "Time", this.CurInv.Time);
-            string str2 = "";
+            string payeeLabel = "";
             switch (this.InvType)
             {
                 case 1:
                 case 2:
-                    str2 = "المورد";
+                    payeeLabel = "المورد";
                     if (App.Lang == 1)
                     {
-                        str2 = "Supplier";
+                        payeeLabel = "Supplier";
                     }
                     break;
 
                 case 3:
                 case 4:
-                    str2 = "العميل";
+                    payeeLabel = "العميل";
                     if (App.Lang == 1)
                     {
-                        str2 = "Customer";
+                        payeeLabel = "Customer";
                     }
                     break;
             }
-            pr.SetVal("RepHeader", "Name", str2);
-            string str3 = "إلي";
+            pr.SetVal("RepHeader", "Name", payeeLabel);
+            string toLabel = "إلي";
             if (App.Lang == 1)
             {
-                str3 = "To";
+                toLabel = "To";
             }
-            str = "  " + str3 + " : " + this.CurInv.Pcode + "\r\n  " + this.CurInv.Pdesc;
+            str = "  " + toLabel + " : " + this.CurInv.Pcode + "\r\n  " + this.CurInv.Pdesc;
             pr.SetVal("RepHeader", "Payee", str);
             for (int i = 0; i < this.CurInv.Items.Count; i++)
             {
@@ -298,14 +298,14 @@ namespace QuaneNix
 
         private void Prepx(PrintReport pr)
         {
-            string str = "إلي";
+            string toLabel = "إلي";
             if (App.Lang == 1)
             {
-                str = "To";
+                toLabel = "To";
             }
-            string str2 = "  " + str + " : " + this.CurInv.Pcode + "  " + this.CurInv.Pdesc;
+            string bill = "  " + toLabel + " : " + this.CurInv.Pcode + "  " + this.CurInv.Pdesc;
             pr.SetVal("RepHeader", "Point", this.Unit);
-            pr.SetVal("RepHeader", "Bill", str2);
+            pr.SetVal("RepHeader", "Bill", bill);
             pr.SetVal("RepHeader", "Head", this.Namex);
             pr.SetVal("RepHeader", "Date", App.AdjustDate(this.CurInv.Date));
             pr.SetVal("RepHeader", "Reference", this.CurInv.Ref);
@@ -319,75 +319,75 @@ namespace QuaneNix
                 pr.SetVal("RepHeader", "Phonex", list[1][1]);
             }
             pr.SetVal("RepHeader", "Time", this.CurInv.Time);
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
+            double qtyTax = 0.0;
+            double disc1Total = 0.0;
+            double gross = 0.0;
+            double disc2Total = 0.0;
             for (int i = 0; i < this.CurInv.Items.Count; i++)
             {
                 List<string> item = new List<string>();
-                string str4 = DataAccess.ExecVal("select uprice from item where serial=" + this.CurInv.Items[i].Item, App.DataName);
-                double num6 = double.Parse(this.CurInv.Items[i].Qty);
+                string uprice = DataAccess.ExecVal("select uprice from item where serial=" + this.CurInv.Items[i].Item, App.DataName);
+                double qty = double.Parse(this.CurInv.Items[i].Qty);
                 item.Add(this.CurInv.Items[i].Descx);
                 item.Add(this.CurInv.Items[i].Qty);
                 item.Add(this.CurInv.Items[i].Bonus);
                 item.Add(this.CurInv.Items[i].Price);
-                num3 += double.Parse(this.CurInv.Items[i].Fprice) * num6;
+                gross += double.Parse(this.CurInv.Items[i].Fprice) * qty;
                 if (this.CurInv.Items[i].Disc1 != "0")
                 {
-                    num2 += num6 * double.Parse(this.CurInv.Items[i].Disc1);
+                    disc1Total += qty * double.Parse(this.CurInv.Items[i].Disc1);
                 }
                 if (this.CurInv.Items[i].Disc2 != "0")
                 {
-                    num4 += num6 * double.Parse(this.CurInv.Items[i].Disc2);
+                    disc2Total += qty * double.Parse(this.CurInv.Items[i].Disc2);
                 }
-                string str5 = DataAccess.ExecVal("select discp from item where serial=" + this.CurInv.Items[i].Item, App.DataName);
-                item.Add(str5);
+                string discp = DataAccess.ExecVal("select discp from item where serial=" + this.CurInv.Items[i].Item, App.DataName);
+                item.Add(discp);
                 item.Add(this.CurInv.Items[i].Tax);
-                item.Add(str4);
+                item.Add(uprice);
                 item.Add(this.CurInv.Items[i].Total);
                 item.Add(this.CurInv.Items[i].Descx);
                 item.Add(this.CurInv.Items[i].Qty);
                 item.Add(this.CurInv.Items[i].Bonus);
                 item.Add(this.CurInv.Items[i].Price);
-                item.Add(str5);
+                item.Add(discp);
                 item.Add(this.CurInv.Items[i].Tax);
                 try
                 {
-                    num += num6 * double.Parse(this.CurInv.Items[i].Tax);
+                    qtyTax += qty * double.Parse(this.CurInv.Items[i].Tax);
                 }
                 catch (Exception)
                 {
                 }
-                item.Add(str4);
+                item.Add(uprice);
                 item.Add(this.CurInv.Items[i].Total);
                 pr.Dvalues.Add(item);
             }
-            double num7 = 0.0;
+            double taxTotal = 0.0;
             for (int j = 0; j < this.CurInv.Items.Count; j++)
             {
                 try
                 {
-                    num7 += double.Parse(this.CurInv.Items[j].Tax);
+                    taxTotal += double.Parse(this.CurInv.Items[j].Tax);
                 }
                 catch (Exception)
                 {
                 }
             }
-            double num9 = 0.0;
+            double addedTax = 0.0;
             if (this.CurInv.Ataxv != "0")
             {
-                num9 = double.Parse(this.CurInv.Ataxv);
+                addedTax = double.Parse(this.CurInv.Ataxv);
             }
-            string str6 = (num3 - num2).ToString(App.Format);
-            string str7 = (num3 - num4 - num2).ToString(App.Format);
+            string total = (gross - disc1Total).ToString(App.Format);
+            string netTotal = (gross - disc2Total - disc1Total).ToString(App.Format);
             pr.SetVal("Sumery", "Credit", this.CurInv.Amount);
             pr.SetVal("Sumery", "Cash", this.CurInv.Taxx);
-            pr.SetVal("Sumery", "NetTot", str7);
-            pr.SetVal("Sumery", "DiscTotx", num4.ToString(App.Format));
+            pr.SetVal("Sumery", "NetTot", netTotal);
+            pr.SetVal("Sumery", "DiscTotx", disc2Total.ToString(App.Format));
             pr.SetVal("Sumery", "Atax", this.CurInv.Ataxv);
-            pr.SetVal("Sumery", "Total", str6);
-            pr.SetVal("Sumery", "TaxTot", num7.ToString(App.Format));
+            pr.SetVal("Sumery", "Total", total);
+            pr.SetVal("Sumery", "TaxTot", taxTotal.ToString(App.Format));
             pr.SetVal("Footer", "Address1", App.Add1);
             pr.SetVal("Footer", "Address2", App.Add2);
             pr.SetVal("Footer", "Phone", App.Phone);
@@ -398,15 +398,15 @@ namespace QuaneNix
             this.Flag = 0;
             if ((this.Sref.Text != "") & (this.Eref.Text != ""))
             {
-                int num;
-                int i;
-                if (!int.TryParse(this.Sref.Text, out num) || !int.TryParse(this.Eref.Text, out i))
+                int refNo;
+                int lastRef;
+                if (!int.TryParse(this.Sref.Text, out refNo) || !int.TryParse(this.Eref.Text, out lastRef))
                 {
                     return;
                 }
-                for (; num <= i; num++)
+                for (; refNo <= lastRef; refNo++)
                 {
-                    this.CurInv.GetTrans(num.ToString(), this.Id);
+                    this.CurInv.GetTrans(refNo.ToString(), this.Id);
                     this.PrintCurrent();
                 }
             }
@@ -460,16 +460,16 @@ namespace QuaneNix
             if (this.Check2.Checked)
             {
                 fileName = "phnote.xml";
-                prnt prnt2 = new prnt(fileName, new adddata(this.Prepn));
-                prnt2.MdiParent = base.MdiParent;
-                prnt2.Print(1);
+                prnt noteForm = new prnt(fileName, new adddata(this.Prepn));
+                noteForm.MdiParent = base.MdiParent;
+                noteForm.Print(1);
             }
             if (this.Check3.Checked && (this.Flag == 0))
             {
                 fileName = "phinvx.xml";
-                prnt prnt3 = new prnt(fileName, new adddata(this.Prepi));
-                prnt3.MdiParent = base.MdiParent;
-                prnt3.Print(1);
+                prnt invoicesForm = new prnt(fileName, new adddata(this.Prepi));
+                invoicesForm.MdiParent = base.MdiParent;
+                invoicesForm.Print(1);
                 this.Flag = 1;
             }
         }
