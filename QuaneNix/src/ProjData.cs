@@ -105,21 +105,21 @@ namespace QuaneNix
 
         private void Calc()
         {
-            double num = 0.0;
-            double num2 = 0.0;
+            double amount = 0.0;
+            double qty = 0.0;
             for (int i = 0; i < (this.Grid1.Rows.Count - 1); i++)
             {
                 try
                 {
-                    num += double.Parse(this.Grid1.Rows[i].Cells[2].Value.ToString());
-                    num2 += double.Parse(this.Grid1.Rows[i].Cells[3].Value.ToString());
+                    amount += double.Parse(this.Grid1.Rows[i].Cells[2].Value.ToString());
+                    qty += double.Parse(this.Grid1.Rows[i].Cells[3].Value.ToString());
                 }
                 catch (Exception)
                 {
                 }
             }
-            this.Amount.Text = num.ToString(App.Format);
-            this.Qty.Text = num2.ToString(App.Format);
+            this.Amount.Text = amount.ToString(App.Format);
+            this.Qty.Text = qty.ToString(App.Format);
         }
 
         private void New_Click(object sender, EventArgs e)
@@ -151,7 +151,7 @@ namespace QuaneNix
 
         private bool CheckData()
         {
-            bool flag = true;
+            bool valid = true;
             if (this.Description.Text == "")
             {
                 if (App.Lang == 0)
@@ -162,7 +162,7 @@ namespace QuaneNix
                 {
                     MessageBox.Show("Description Not Defined");
                 }
-                flag = false;
+                valid = false;
             }
             if (this.Amount.Text == "")
             {
@@ -174,14 +174,14 @@ namespace QuaneNix
                 {
                     MessageBox.Show("No Value Defined");
                 }
-                flag = false;
+                valid = false;
             }
-            string str = "";
+            string usedCount = "";
             if (this.Reference.Text != "")
             {
-                str = DataAccess.ExecVal(string.Concat(new object[] { "select count(*) from projitems where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Ctype.SelectedIndex, " and qtyd+totald<>0" }), App.DataName);
+                usedCount = DataAccess.ExecVal(string.Concat(new object[] { "select count(*) from projitems where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Ctype.SelectedIndex, " and qtyd+totald<>0" }), App.DataName);
             }
-            if ((str != "") & (str != "0"))
+            if ((usedCount != "") & (usedCount != "0"))
             {
                 if (App.Lang == 0)
                 {
@@ -191,9 +191,9 @@ namespace QuaneNix
                 {
                     MessageBox.Show("project can not be modified");
                 }
-                flag = false;
+                valid = false;
             }
-            return flag;
+            return valid;
         }
 
         private static string Quote(string value)
@@ -232,14 +232,14 @@ namespace QuaneNix
             {
                 this.Qty.Text = "0";
             }
-            string str = "0";
+            string payee = "0";
             if (this.Pcode.Tag != null)
             {
-                str = this.Pcode.Tag.ToString();
+                payee = this.Pcode.Tag.ToString();
             }
             str6 = "insert into projdata(ref,id,typed,sdate,edate,descx,payee,amount,qty) values(" + Number(this.Reference.Text) + "," + this.Id + "," + this.Type + ",'";
-            string str2 = str6 + this.Sdate.Value.ToString(App.DateFormat) + "','" + this.Edate.Value.ToString(App.DateFormat) + "','" + Quote(this.Description.Text) + "'," + str + "," + this.Amount.Text + "," + this.Qty.Text + ")";
-            execs.Add(str2);
+            string projInsert = str6 + this.Sdate.Value.ToString(App.DateFormat) + "','" + this.Edate.Value.ToString(App.DateFormat) + "','" + Quote(this.Description.Text) + "'," + payee + "," + this.Amount.Text + "," + this.Qty.Text + ")";
+            execs.Add(projInsert);
             for (int i = 0; i < (this.Grid1.Rows.Count - 1); i++)
             {
                 if (this.Grid1.Rows[i].Cells[2].Value != null)
@@ -254,9 +254,9 @@ namespace QuaneNix
                         {
                             this.Grid1.Rows[i].Cells[3].Value = "0";
                         }
-                        string str3 = "insert into projdatad(ref,id,typed,code,descx,total,qty,totald,qtyd) values(" + Number(this.Reference.Text) + "," + this.Id + "," + this.Type + ",'" + Quote(this.Grid1.Rows[i].Cells[0].Value.ToString());
-                        string str4 = str3 + "','" + Quote(this.Grid1.Rows[i].Cells[1].Value.ToString()) + "'," + Number(this.Grid1.Rows[i].Cells[2].Value.ToString()) + "," + Number(this.Grid1.Rows[i].Cells[3].Value.ToString()) + ",0,0)";
-                        execs.Add(str4);
+                        string lineHead = "insert into projdatad(ref,id,typed,code,descx,total,qty,totald,qtyd) values(" + Number(this.Reference.Text) + "," + this.Id + "," + this.Type + ",'" + Quote(this.Grid1.Rows[i].Cells[0].Value.ToString());
+                        string lineInsert = lineHead + "','" + Quote(this.Grid1.Rows[i].Cells[1].Value.ToString()) + "'," + Number(this.Grid1.Rows[i].Cells[2].Value.ToString()) + "," + Number(this.Grid1.Rows[i].Cells[3].Value.ToString()) + ",0,0)";
+                        execs.Add(lineInsert);
                     }
                 }
             }
@@ -269,8 +269,8 @@ namespace QuaneNix
         private void LoadGrid()
         {
             this.Grid1.Rows.Clear();
-            string[] textArray1 = new string[] { "select serx,code,descx,total,qty from projdatad where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Type, " order by serx" };
-            List<List<string>> list = DataAccess.ExecQuary(string.Concat(textArray1), App.DataName);
+            string[] sqlParts = new string[] { "select serx,code,descx,total,qty from projdatad where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Type, " order by serx" };
+            List<List<string>> list = DataAccess.ExecQuary(string.Concat(sqlParts), App.DataName);
             for (int i = 1; i < list.Count; i++)
             {
                 int index = this.Grid1.Rows.Add();
@@ -286,8 +286,8 @@ namespace QuaneNix
         private void GetRec(string rf)
         {
             this.Clear();
-            string[] textArray1 = new string[] { "select typed,sdate,edate,descx,payee,amount,qty from projdata where ref=", Number(rf), " and id=", this.Id, " and typed=", this.Type };
-            List<List<string>> list = DataAccess.ExecQuary(string.Concat(textArray1), App.DataName);
+            string[] sqlParts = new string[] { "select typed,sdate,edate,descx,payee,amount,qty from projdata where ref=", Number(rf), " and id=", this.Id, " and typed=", this.Type };
+            List<List<string>> list = DataAccess.ExecQuary(string.Concat(sqlParts), App.DataName);
             if (list.Count > 1)
             {
                 this.Reference.Text = rf;
@@ -304,8 +304,8 @@ namespace QuaneNix
                 }
                 this.Amount.Text = list[1][5];
                 this.Qty.Text = list[1][6];
-                textArray1 = new string[] { "select serx,code,descx,total,qty from projdatad where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Type, " order by serx" };
-                list = DataAccess.ExecQuary(string.Concat(textArray1), App.DataName);
+                sqlParts = new string[] { "select serx,code,descx,total,qty from projdatad where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Type, " order by serx" };
+                list = DataAccess.ExecQuary(string.Concat(sqlParts), App.DataName);
                 for (int i = 1; i < list.Count; i++)
                 {
                     int index = this.Grid1.Rows.Add();
@@ -315,12 +315,12 @@ namespace QuaneNix
                     this.Grid1.Rows[index].Cells[2].Value = list[i][3];
                     this.Grid1.Rows[index].Cells[3].Value = list[i][4];
                 }
-                string str = DataAccess.ExecVal("select phase from sorder where proj=" + Number(this.Reference.Text) + " and projid=" + this.Id, App.TransName);
-                if (str == "")
+                string phase = DataAccess.ExecVal("select phase from sorder where proj=" + Number(this.Reference.Text) + " and projid=" + this.Id, App.TransName);
+                if (phase == "")
                 {
-                    str = DataAccess.ExecVal("select phase from porder where proj=" + Number(this.Reference.Text) + " and projid=" + this.Id, App.TransName);
+                    phase = DataAccess.ExecVal("select phase from porder where proj=" + Number(this.Reference.Text) + " and projid=" + this.Id, App.TransName);
                 }
-                if (str != "")
+                if (phase != "")
                 {
                     this.Save.Enabled = false;
                     this.Delete.Enabled = false;
@@ -365,19 +365,19 @@ namespace QuaneNix
         {
             if (this.Reference.Text != "")
             {
-                string[] textArray1 = new string[] { "select count(*) from ", this.Table, " where proj=", Number(this.Reference.Text), " and projid=", this.Id };
-                string str = DataAccess.ExecVal(string.Concat(textArray1), App.TransName);
-                if ((str != "") & (str != "0"))
+                string[] sqlParts = new string[] { "select count(*) from ", this.Table, " where proj=", Number(this.Reference.Text), " and projid=", this.Id };
+                string transCount = DataAccess.ExecVal(string.Concat(sqlParts), App.TransName);
+                if ((transCount != "") & (transCount != "0"))
                 {
                     MessageBox.Show("Can't Be Deleted Have Transactions");
                     return;
                 }
-                textArray1 = new string[] { "delete from projdata where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Type };
-                DataAccess.Exec(string.Concat(textArray1), App.DataName);
-                textArray1 = new string[] { "delete from projdatad where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Type };
-                DataAccess.Exec(string.Concat(textArray1), App.DataName);
-                textArray1 = new string[] { "delete from projitems where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Ctype.SelectedIndex.ToString() };
-                DataAccess.Exec(string.Concat(textArray1), App.DataName);
+                sqlParts = new string[] { "delete from projdata where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Type };
+                DataAccess.Exec(string.Concat(sqlParts), App.DataName);
+                sqlParts = new string[] { "delete from projdatad where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Type };
+                DataAccess.Exec(string.Concat(sqlParts), App.DataName);
+                sqlParts = new string[] { "delete from projitems where ref=", Number(this.Reference.Text), " and id=", this.Id, " and typed=", this.Ctype.SelectedIndex.ToString() };
+                DataAccess.Exec(string.Concat(sqlParts), App.DataName);
                 this.Clear();
             }
         }
