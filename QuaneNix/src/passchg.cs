@@ -45,13 +45,13 @@ namespace QuaneNix
                 this.cusers.Enabled = false;
                 this.cusers.SelectedIndex = 0;
             }
-            List<List<string>> list2 = DataAccess.ExecQuary("select distinct serial from usetypes", App.UserName);
-            for (int i = 1; i < list2.Count; i++)
+            List<List<string>> users = DataAccess.ExecQuary("select distinct serial from usetypes", App.UserName);
+            for (int i = 1; i < users.Count; i++)
             {
-                string str3 = DataAccess.ExecVal("select descx from enterprise where serial=" + list2[i][0], App.DataName);
-                item = new Item(list2[i][0], "", str3);
+                string userName = DataAccess.ExecVal("select descx from enterprise where serial=" + users[i][0], App.DataName);
+                item = new Item(users[i][0], "", userName);
                 this.cusers.Items.Add(item);
-                if ((App.CurUser != null) && (list2[i][0] == App.CurUser.Serial))
+                if ((App.CurUser != null) && (users[i][0] == App.CurUser.Serial))
                 {
                     this.cusers.SelectedIndex = i;
                 }
@@ -236,15 +236,15 @@ namespace QuaneNix
                 }
                 else
                 {
-                    string str = DataAccess.ExecVal("select pin from admin where serial=" + selectedItem.Serial, App.UserName);
-                    if (str != this.bin.Text)
+                    string pin = DataAccess.ExecVal("select pin from admin where serial=" + selectedItem.Serial, App.UserName);
+                    if (pin != this.bin.Text)
                     {
-                        string str2 = "Invalid Password";
+                        string msg = "Invalid Password";
                         if (App.Lang == 0)
                         {
-                            str2 = "خطأ بكلمة السر";
+                            msg = "خطأ بكلمة السر";
                         }
-                        MessageBox.Show(str2);
+                        MessageBox.Show(msg);
                         this.bin.SelectedText = this.bin.Text;
                         this.bin.Focus();
                     }
