@@ -772,13 +772,13 @@ namespace QuaneNix {
                             DayDesc = DataAccess.ExecVal("select ref from vac where person=" + empser + " and sdate<=" + App.PrepDate(Sdate) + " and edate>=" + App.PrepDate(Sdate), App.TransName);
                             if (DayDesc != "") days++;
                             else {
-                                string dt1 = DataAccess.ExecVal("select s1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
+                                string clockIn = DataAccess.ExecVal("select s1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
                                 // Absence is counted for every type except late, and lateness for
                                 // every type except absence, so type 2 counts both.
-                                if (dt1 == "" & Ctype.SelectedIndex != 1)
+                                if (clockIn == "" & Ctype.SelectedIndex != 1)
                                     ad++;
-                                if (dt1 != "" & Ctype.SelectedIndex != 0) {
-                                    dt1 = double.Parse(dt1).ToString(App.Format);
+                                if (clockIn != "" & Ctype.SelectedIndex != 0) {
+                                    clockIn = double.Parse(clockIn).ToString(App.Format);
                                     double Sts = double.Parse(s1s.Text);
                                     string CSts = DataAccess.ExecVal("select stime from person where serial=" + empser, App.UserName);
                                     // A stored per-person start time overrides the shift start
@@ -787,17 +787,17 @@ namespace QuaneNix {
                                     // Lateness is the clock-in value minus the shift start, both
                                     // read as hour.fraction numbers. A negative result is clamped
                                     // to zero so that early arrivals count as zero minutes.
-                                    string TLate = (double.Parse(dt1) - Sts).ToString("0.00", CultureInfo.InvariantCulture);
+                                    string TLate = (double.Parse(clockIn) - Sts).ToString("0.00", CultureInfo.InvariantCulture);
                                     if (TLate.StartsWith("-")) TLate = "0";
                                     // The text is split at '.' into whole hours times 60 plus the
                                     // fraction digits times 60/100, with integer division. With a
                                     // two-decimal format, 9.30 minus 9 gives "0.30", which is 0*60
                                     // + 30*60/100 = 18 minutes.
-                                    string[] t1 = TLate.Split(char.Parse("."));
+                                    string[] lateParts = TLate.Split(char.Parse("."));
                                     double ltime = 0;
-                                    if (t1[0] != "") ltime += ((int.Parse(t1[0])) * 60);
-                                    if (t1.Length > 1) {
-                                        if (t1[1] != "") ltime += ((int.Parse(t1[1])) * 60 / 100);
+                                    if (lateParts[0] != "") ltime += ((int.Parse(lateParts[0])) * 60);
+                                    if (lateParts.Length > 1) {
+                                        if (lateParts[1] != "") ltime += ((int.Parse(lateParts[1])) * 60 / 100);
                                     }
                                     // A day counts as late only when the minutes are strictly
                                     // greater than the allowed lateness. Equal or smaller values
@@ -846,15 +846,15 @@ namespace QuaneNix {
                         DayDesc = DataAccess.ExecVal("select ref from vac where serial=" + empser + " and sdate<=" + App.PrepDate(Sdate) + " and edate>=" + App.PrepDate(Sdate), App.TransName);
                         if (DayDesc != "") ldd++;
                         else {
-                            string dt1 = "";
+                            string clockIn = "";
                             // With Check1 ticked, clock-in comes from the logger table (typed=0)
                             // instead of timed.s1. A value of "0" is treated the same as no
                             // record.
                             if (Check1.Checked) {
-                                dt1 = DataAccess.ExecVal("select etime from logger where typed=0 and serial=" + empser + " and edate=" + App.PrepDate(Sdate) + "order by etime ", App.TransName);
-                            } else dt1 = DataAccess.ExecVal("select s1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
-                            if (dt1 == "0") dt1 = "";
-                            if (dt1 == "" & Ctype.SelectedIndex != 1) {
+                                clockIn = DataAccess.ExecVal("select etime from logger where typed=0 and serial=" + empser + " and edate=" + App.PrepDate(Sdate) + "order by etime ", App.TransName);
+                            } else clockIn = DataAccess.ExecVal("select s1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
+                            if (clockIn == "0") clockIn = "";
+                            if (clockIn == "" & Ctype.SelectedIndex != 1) {
                                 int id = Grid1.Rows.Add();
                                 Grid1.Rows[id].DefaultCellStyle.BackColor = Color.Pink;
                                 Grid1.Rows[id].Cells[0].Value = Cemp.Text;
@@ -862,28 +862,28 @@ namespace QuaneNix {
                                 Grid1.Rows[id].Cells[5].Value = Sdate.DayOfWeek;
                                 days++;
                             }
-                            if (dt1 != "" & Ctype.SelectedIndex != 0) {
-                                dt1 = double.Parse(dt1).ToString(App.Format);
+                            if (clockIn != "" & Ctype.SelectedIndex != 0) {
+                                clockIn = double.Parse(clockIn).ToString(App.Format);
                                 double Sts = double.Parse(s1s.Text);
                                 string CSts = DataAccess.ExecVal("select stime from person where serial=" + empser, App.UserName);
                                 if (CSts != "" & CSts != "0") Sts = double.Parse(CSts);
                                 // This follows the same hour.fraction conversion as GetAll: with a
                                 // two-decimal format, 9.30 minus 9 gives "0.30", which becomes 18
                                 // minutes.
-                                string TLate = (double.Parse(dt1) - Sts).ToString("0.00", CultureInfo.InvariantCulture);
+                                string TLate = (double.Parse(clockIn) - Sts).ToString("0.00", CultureInfo.InvariantCulture);
                                 if (TLate.StartsWith("-")) TLate = "0";
-                                string[] t1 = TLate.Split(char.Parse("."));
+                                string[] lateParts = TLate.Split(char.Parse("."));
                                 double ltime = 0;
-                                if (t1[0] != "") ltime += ((int.Parse(t1[0])) * 60);
-                                if (t1.Length > 1) {
-                                    if (t1[1] != "") ltime += ((int.Parse(t1[1])) * 60 / 100);
+                                if (lateParts[0] != "") ltime += ((int.Parse(lateParts[0])) * 60);
+                                if (lateParts.Length > 1) {
+                                    if (lateParts[1] != "") ltime += ((int.Parse(lateParts[1])) * 60 / 100);
                                 }
                                 if (ltime > double.Parse(Late.Text)) {
                                     int id = Grid1.Rows.Add();
                                     Grid1.Rows[id].DefaultCellStyle.BackColor = Color.LightSteelBlue;
                                     Grid1.Rows[id].Cells[0].Value = Cemp.Text;
                                     Grid1.Rows[id].Cells[1].Value = Sdate.ToShortDateString();
-                                    Grid1.Rows[id].Cells[2].Value = dt1;
+                                    Grid1.Rows[id].Cells[2].Value = clockIn;
                                     Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select e1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
                                     // With Check1 ticked, the leave time read from timed just
                                     // above is replaced by the latest logger entry with typed=1.
@@ -894,14 +894,14 @@ namespace QuaneNix {
                                     // This total adds the raw difference in hour.fraction units,
                                     // not the converted minutes in ltime. Latvtxt for one employee
                                     // is therefore in the units of the stored times.
-                                    latdtime = latdtime + double.Parse(dt1) - Sts;
+                                    latdtime = latdtime + double.Parse(clockIn) - Sts;
                                 } else {
                                     wdays++;
                                     if (Ctype.SelectedIndex == 2) {
                                         int id = Grid1.Rows.Add();
                                         Grid1.Rows[id].Cells[0].Value = Cemp.Text;
                                         Grid1.Rows[id].Cells[1].Value = Sdate.ToShortDateString();
-                                        Grid1.Rows[id].Cells[2].Value = dt1;
+                                        Grid1.Rows[id].Cells[2].Value = clockIn;
                                         Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select e1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
                                         if (Check1.Checked) Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select etime from logger where typed=1 and serial=" + empser + " and edate=" + App.PrepDate(Sdate) + "order by etime desc", App.TransName);
                                         Grid1.Rows[id].Cells[5].Value = Sdate.DayOfWeek;
@@ -947,13 +947,13 @@ namespace QuaneNix {
                             DayDesc = DataAccess.ExecVal("select ref from vac where person=" + empser + " and sdate<=" + App.PrepDate(Sdate) + " and edate>=" + App.PrepDate(Sdate), App.TransName);
                             if (DayDesc != "") ldd++;
                             else {
-                                string dt1 = "";
+                                string clockIn = "";
                                 if (Check1.Checked) {
-                                    dt1 = DataAccess.ExecVal("select etime from logger where typed=0 and serial=" + empser + " and edate=" + App.PrepDate(Sdate) + "order by etime ", App.TransName);
+                                    clockIn = DataAccess.ExecVal("select etime from logger where typed=0 and serial=" + empser + " and edate=" + App.PrepDate(Sdate) + "order by etime ", App.TransName);
                                 } else
-                                    dt1 = DataAccess.ExecVal("select s1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
-                                if (dt1 == "0") dt1 = "";
-                                if (dt1 == "" & Ctype.SelectedIndex != 1) {
+                                    clockIn = DataAccess.ExecVal("select s1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
+                                if (clockIn == "0") clockIn = "";
+                                if (clockIn == "" & Ctype.SelectedIndex != 1) {
                                     int id = Grid1.Rows.Add();
                                     Grid1.Rows[id].DefaultCellStyle.BackColor = Color.Pink;
                                     Grid1.Rows[id].Cells[0].Value = dt[i1][1];
@@ -961,25 +961,25 @@ namespace QuaneNix {
                                     Grid1.Rows[id].Cells[5].Value = Sdate.DayOfWeek;
                                     days++;
                                 }
-                                if (dt1 != "" & Ctype.SelectedIndex != 0) {
-                                    dt1 = double.Parse(dt1).ToString(App.Format);
+                                if (clockIn != "" & Ctype.SelectedIndex != 0) {
+                                    clockIn = double.Parse(clockIn).ToString(App.Format);
                                     double Sts = double.Parse(s1s.Text);
                                     string CSts = DataAccess.ExecVal("select stime from person where serial=" + empser, App.UserName);
                                     if (CSts != "" & CSts != "0") Sts = double.Parse(CSts);
-                                    string TLate = (double.Parse(dt1) - Sts).ToString("0.00", CultureInfo.InvariantCulture);
+                                    string TLate = (double.Parse(clockIn) - Sts).ToString("0.00", CultureInfo.InvariantCulture);
                                     if (TLate.StartsWith("-")) TLate = "0";
-                                    string[] t1 = TLate.Split(char.Parse("."));
+                                    string[] lateParts = TLate.Split(char.Parse("."));
                                     double ltime = 0;
-                                    if (t1[0] != "") ltime += ((int.Parse(t1[0])) * 60);
-                                    if (t1.Length > 1) {
-                                        if (t1[1] != "") ltime += ((int.Parse(t1[1])) * 60 / 100);
+                                    if (lateParts[0] != "") ltime += ((int.Parse(lateParts[0])) * 60);
+                                    if (lateParts.Length > 1) {
+                                        if (lateParts[1] != "") ltime += ((int.Parse(lateParts[1])) * 60 / 100);
                                     }
                                     if (ltime > double.Parse(Late.Text)) {
                                         int id = Grid1.Rows.Add();
                                         Grid1.Rows[id].DefaultCellStyle.BackColor = Color.LightSteelBlue;
                                         Grid1.Rows[id].Cells[0].Value = dt[i1][1];
                                         Grid1.Rows[id].Cells[1].Value = Sdate.ToShortDateString();
-                                        Grid1.Rows[id].Cells[2].Value = dt1;
+                                        Grid1.Rows[id].Cells[2].Value = clockIn;
                                         Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select e1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
                                         if (Check1.Checked) Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select etime from logger where typed=1 and serial=" + empser + " and edate=" + App.PrepDate(Sdate) + "order by etime desc", App.TransName);
                                         Grid1.Rows[id].Cells[4].Value = ltime.ToString(App.Format);
@@ -994,7 +994,7 @@ namespace QuaneNix {
                                             int id = Grid1.Rows.Add();
                                             Grid1.Rows[id].Cells[0].Value = dt[i1][1];
                                             Grid1.Rows[id].Cells[1].Value = Sdate.ToShortDateString();
-                                            Grid1.Rows[id].Cells[2].Value = dt1;
+                                            Grid1.Rows[id].Cells[2].Value = clockIn;
                                             Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select e1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
                                             if (Check1.Checked) Grid1.Rows[id].Cells[3].Value = DataAccess.ExecVal("select etime from logger where typed=1 and serial=" + empser + " and edate=" + App.PrepDate(Sdate) + "order by etime desc", App.TransName);
                                             Grid1.Rows[id].Cells[5].Value = Sdate.DayOfWeek;
