@@ -90,9 +90,9 @@ namespace Simple12
                 TreeNode node = new TreeNode(dr[i][2]);
                 // The serial is passed for both of the first two Item arguments; Code is set
                 // separately for the child lookup.
-                Item item2 = new Item(dr[i][0], dr[i][0], dr[i][2]);
-                item2.Code  = dr[i][1] ;
-                node.Tag = item2;
+                Item child = new Item(dr[i][0], dr[i][0], dr[i][2]);
+                child.Code  = dr[i][1] ;
+                node.Tag = child;
                 LoadNodes(node);
                 tr.Nodes.Add(node);
             }
