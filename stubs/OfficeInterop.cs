@@ -344,8 +344,8 @@ namespace Microsoft.Office.Interop.Excel
             this.value = value;
         }
 
-        public static implicit operator Range(string value) { return new Range((object)value); }
-        public static implicit operator Range(double value) { return new Range((object)value); }
+        public static implicit operator Range(string value) { return new Range(value); }
+        public static implicit operator Range(double value) { return new Range(value); }
 
         internal int RowCount { get { return r2 - r1 + 1; } }
         internal int ColumnCount { get { return c2 - c1 + 1; } }

@@ -1187,12 +1187,12 @@ namespace QuaneNix
 			// Extra rent rows get no comment.
 			for (int i=0;i<extrow.Count;i++)
 			{
-				((Daily)extrow[i]).Curr=curr;
-				((Daily)extrow[i]).Rate=rate;
-				((Daily)extrow[i]).ttype=ttype.ToString();
-				((Daily)extrow[i]).tid=tid;
-				((Daily)extrow[i]).tref=tref;
-				j.Recs.Add(((Daily)extrow[i]));
+				extrow[i].Curr=curr;
+				extrow[i].Rate=rate;
+				extrow[i].ttype=ttype.ToString();
+				extrow[i].tid=tid;
+				extrow[i].tref=tref;
+				j.Recs.Add(extrow[i]);
 			}
 			j.Ref=refer;
 			switch (ttype)

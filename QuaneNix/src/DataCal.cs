@@ -278,7 +278,7 @@ namespace QuaneNix
 				string dn = "Day" + i.ToString();
 				string dt = "Data" + i.ToString();
 				// The day name in English is passed through App.GetArabicDay when App.Lang is 0.
-				string s = ((DayOfWeek)cur.DayOfWeek).ToString();
+				string s = cur.DayOfWeek.ToString();
 				if (App.Lang == 0)
 					s = App.GetArabicDay(s);
 				s = s + " " + cur.Day.ToString();

@@ -1417,7 +1417,7 @@ namespace QuaneNix
                     Color C1 = Color.FromArgb(R.Next(1, 50), R.Next(1, 150), R.Next(1, 250));
                     Pen p = new Pen(C1);
                     // Bar height scaled so the largest value uses 90 % of the control height.
-                    float k = (float)Data[i].Point / (float)max * Pic.Height * float.Parse(".9");
+                    float k = Data[i].Point / max * Pic.Height * float.Parse(".9");
                     float s = float.Parse((SH * .9).ToString());
                     if (s < 1)
                         s = 1;
@@ -1560,7 +1560,7 @@ namespace QuaneNix
                         pth.AddLine(new PointF(px - s, Height), new PointF(KpX, Height));
                     }
                     Point p = new Point();
-                    p.X = (int)System.Convert.ToInt16(sx);
+                    p.X = System.Convert.ToInt16(sx);
                     p.Y = System.Convert.ToInt16(k)-12;
                     // A label at the same height as the previous one is lifted 4 px.
                     if (p.Y == lv)
@@ -1644,7 +1644,7 @@ namespace QuaneNix
                         G.FillRectangle(lb, sx, sy, s, k);
 
                         Point p = new Point();
-                        p.X = (int)System.Convert.ToInt16(sx);
+                        p.X = System.Convert.ToInt16(sx);
                         // Labels sit 22 px above the bar top; a repeat height is lifted 4 px.
                         p.Y = System.Convert.ToInt16(sy)-22;
                         if (p.Y == cc)

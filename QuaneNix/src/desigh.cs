@@ -72,7 +72,7 @@ namespace QuaneNix
             if (Doc == null || Csection.SelectedIndex == -1) return;
             KeepSection();
             Grid1.Rows.Clear();
-            Section = (XmlElement)Doc.DocumentElement[Csection.Text];
+            Section = Doc.DocumentElement[Csection.Text];
             Sheight.Text = Section.GetAttribute("Height");
             foreach (XmlNode N in Section.ChildNodes)
             {
