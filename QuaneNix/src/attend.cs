@@ -786,19 +786,19 @@ namespace QuaneNix
                         Grid1.Rows[index].Cells[2].Value = st;
 
                         DateTime D = DateTime.Parse(dataread[1].ToString());
-                        string s1 = D.Month.ToString();
-                        string s2 = D.Day.ToString();
-                        string s3 = D.Year.ToString();
+                        string month = D.Month.ToString();
+                        string day = D.Day.ToString();
+                        string year = D.Year.ToString();
 
-                        string stname = "select checktime from checkinout where checktype='o' and month(checktime)=" + s1 + " and day(checktime)=" + s2 + " and year(checktime)=" + s3 + " and userid=" + Num(dataread[0].ToString());
+                        string stname = "select checktime from checkinout where checktype='o' and month(checktime)=" + month + " and day(checktime)=" + day + " and year(checktime)=" + year + " and userid=" + Num(dataread[0].ToString());
                         OleDbCommand cmd2 = new OleDbCommand(stname, cnx);
                         object scalar = cmd2.ExecuteScalar();
                         if (scalar != null)
                         {
-                            string ss1 = scalar.ToString().Substring(12, 4);
-                            ss1 = ss1.Replace(":", ".");
-                            ss1 = (double.Parse(ss1) + 12).ToString();
-                            Grid1.Rows[index].Cells[3].Value = ss1;
+                            string outTime = scalar.ToString().Substring(12, 4);
+                            outTime = outTime.Replace(":", ".");
+                            outTime = (double.Parse(outTime) + 12).ToString();
+                            Grid1.Rows[index].Cells[3].Value = outTime;
                         }
                         else
                             Grid1.Rows[index].Cells[3].Value = "0";
