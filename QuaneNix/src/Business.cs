@@ -57,23 +57,23 @@ namespace QuaneNix
                     // written, so the later balance and journal steps find nothing for it.
                     if (lst[1][2] != "0") //empty supplier from assets will be ignored
                     {
-                        string temp;
-                        temp = DataAccess.ExecVal("select descx from enterprise where serial=" + lst[1][2], App.DataName);
+                        string supplierName;
+                        supplierName = DataAccess.ExecVal("select descx from enterprise where serial=" + lst[1][2], App.DataName);
                         if (Ref == "")
                         { Ref = "1";
-                            string temp2;
+                            string maxRef;
                             // A new reference is max(ref)+1 within this id, or 1 when the id has
                             // no invoices yet; for example, a max of 7 gives 8.
-                            temp2 = DataAccess.ExecVal("select max(ref) from ainv where id=" + Id, App.TransName);
-                            if (temp2 != "") Ref = (int.Parse(temp2) + 1).ToString();
+                            maxRef = DataAccess.ExecVal("select max(ref) from ainv where id=" + Id, App.TransName);
+                            if (maxRef != "") Ref = (int.Parse(maxRef) + 1).ToString();
                         }
                         // Amount is price minus dtax when dtax is present; for example, price 1000
                         // and dtax 50 give 950.
                         double a = double.Parse(lst[1][0]);
                         if (lst[1][4] != "") a = a - double.Parse(lst[1][4]);
-                        string str;
-                        str = "insert into ainv(id,ref,serial,serx,typed,[date],store,payee,pdesc,total,staxp,staxv,dtaxv,amount,comment,curr,rate,acc) values(" + Id + "," + Ref + "," + Serial + "," + Serx + "," + lst[1][3] + ",'" + DateTime.Parse(lst[1][1]).ToString(App.DateFormat) + "',0," + lst[1][2] + ",'" + (temp ?? "").Replace("'", "''") + "'," + lst[1][0] + ",0,0," + (lst[1][4] != "" ? lst[1][4] : "0") + "," + a.ToString(App.Format) + ",'" + (lst[1][6] ?? "").Replace("'", "''") + "',1,1," + lst[1][5] + ")";
-                        DataAccess.Exec(str, App.TransName);
+                        string insert;
+                        insert = "insert into ainv(id,ref,serial,serx,typed,[date],store,payee,pdesc,total,staxp,staxv,dtaxv,amount,comment,curr,rate,acc) values(" + Id + "," + Ref + "," + Serial + "," + Serx + "," + lst[1][3] + ",'" + DateTime.Parse(lst[1][1]).ToString(App.DateFormat) + "',0," + lst[1][2] + ",'" + (supplierName ?? "").Replace("'", "''") + "'," + lst[1][0] + ",0,0," + (lst[1][4] != "" ? lst[1][4] : "0") + "," + a.ToString(App.Format) + ",'" + (lst[1][6] ?? "").Replace("'", "''") + "',1,1," + lst[1][5] + ")";
+                        DataAccess.Exec(insert, App.TransName);
                     }
                 }
             }
@@ -88,19 +88,19 @@ namespace QuaneNix
                 {
                     if (lst[1][2] != "0") //empty supplier from assets
                     {
-                        string temp;
-                        temp = DataAccess.ExecVal("select descx from enterprise where serial=" + lst[1][2], App.DataName);
+                        string supplierName;
+                        supplierName = DataAccess.ExecVal("select descx from enterprise where serial=" + lst[1][2], App.DataName);
                         if (Ref == "")
                         { Ref = "1";
-                            string temp2;
-                            temp2 = DataAccess.ExecVal("select max(ref) from ainv where id=" + Id, App.TransName);
-                            if (temp2 != "") Ref = (int.Parse(temp2) + 1).ToString();
+                            string maxRef;
+                            maxRef = DataAccess.ExecVal("select max(ref) from ainv where id=" + Id, App.TransName);
+                            if (maxRef != "") Ref = (int.Parse(maxRef) + 1).ToString();
                         }
                         double a = double.Parse(lst[1][0]);
                         if (lst[1][4] != "") a = a - double.Parse(lst[1][4]);
-                        string str;
-                        str = "insert into ainv(id,ref,serial,serx,typed,[date],store,payee,pdesc,total,staxp,staxv,dtaxv,amount,comment,curr,rate,acc) values(" + Id + "," + Ref + "," + Serial + "," + Serx + "," + lst[1][3] + ",'" + DateTime.Parse(lst[1][1]).ToString(App.DateFormat) + "',0," + lst[1][2] + ",'" + (temp ?? "").Replace("'", "''") + "'," + lst[1][0] + ",0,0," + (lst[1][4] != "" ? lst[1][4] : "0") + "," + a.ToString(App.Format) + ",'" + (lst[1][6] ?? "").Replace("'", "''") + "',1,1," + lst[1][5] + ")";
-                        DataAccess.Exec(str, App.TransName);
+                        string insert;
+                        insert = "insert into ainv(id,ref,serial,serx,typed,[date],store,payee,pdesc,total,staxp,staxv,dtaxv,amount,comment,curr,rate,acc) values(" + Id + "," + Ref + "," + Serial + "," + Serx + "," + lst[1][3] + ",'" + DateTime.Parse(lst[1][1]).ToString(App.DateFormat) + "',0," + lst[1][2] + ",'" + (supplierName ?? "").Replace("'", "''") + "'," + lst[1][0] + ",0,0," + (lst[1][4] != "" ? lst[1][4] : "0") + "," + a.ToString(App.Format) + ",'" + (lst[1][6] ?? "").Replace("'", "''") + "',1,1," + lst[1][5] + ")";
+                        DataAccess.Exec(insert, App.TransName);
                     }
                 }
             }
