@@ -167,8 +167,7 @@ namespace QuaneNix
                 p.Payee = Payee;
                 p.Date = Date;
                 p.Sales = Sales;
-                string s2 = Dictionary.GetProgLabel("order") + ":" + Ref;
-                p.Comment = s2;
+                p.Comment = Dictionary.GetProgLabel("order") + ":" + Ref;
                 p.Inv = Ref;
                 p.InvId = Id;
                 p.Amount = Deposit;

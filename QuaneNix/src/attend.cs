@@ -411,8 +411,7 @@ namespace QuaneNix
             // selects employees.
             Choices.Items.Clear();
             Choices.Text = "";
-            string text = Dictionary.GetProgLabel("unit");
-            label1.Text = text;
+            label1.Text = Dictionary.GetProgLabel("unit");
 
             DataBase.FillType(Choices, "27");
 
@@ -433,8 +432,7 @@ namespace QuaneNix
 
             Choices.Items.Clear();
             Choices.Text = "";
-            string text = Dictionary.GetProgLabel("employee");
-            label1.Text = text;
+            label1.Text = Dictionary.GetProgLabel("employee");
 
             DataBase.FillType(Choices, "13");
 
