@@ -104,7 +104,7 @@ namespace QuaneNix
 						{
 							price = "0";
 						}
-						string item = string.Concat(new string[]
+						list.Add(string.Concat(new string[]
 						{
 							"insert into bal(serial,typed,pid,code,start,bal,store,prop,unit,sprice) values(",
 							rows[i][0],
@@ -127,8 +127,7 @@ namespace QuaneNix
 							",",
 							price,
 							")"
-						});
-						list.Add(item);
+						}));
 					}
 				}
 				else
@@ -140,7 +139,7 @@ namespace QuaneNix
 						// forced to 0.
 						if (rows[j][5] == "")
 						{
-							string item = string.Concat(new string[]
+							list.Add(string.Concat(new string[]
 							{
 								"insert into bal(serial,typed,pid,code,start,bal,prop) values(",
 								rows[j][0],
@@ -155,8 +154,7 @@ namespace QuaneNix
 								",",
 								rows[j][4],
 								",0)"
-							});
-							list.Add(item);
+							}));
 						}
 						else
 						{
@@ -165,7 +163,7 @@ namespace QuaneNix
 							{
 								price = "0";
 							}
-							string item = string.Concat(new string[]
+							list.Add(string.Concat(new string[]
 							{
 								"insert into bal(serial,typed,pid,code,start,bal,store,sprice,prop) values(",
 								rows[j][0],
@@ -184,8 +182,7 @@ namespace QuaneNix
 								",",
 								price,
 								",0)"
-							});
-							list.Add(item);
+							}));
 						}
 					}
 				}
@@ -224,7 +221,7 @@ namespace QuaneNix
 					{
 						price = "0";
 					}
-					string item = string.Concat(new string[]
+					list.Add(string.Concat(new string[]
 					{
 						"insert into bal(serial,typed,pid,code,start,bal,store,prop,unit,sprice) values(",
 						rows[i][0],
@@ -247,8 +244,7 @@ namespace QuaneNix
 						",",
 						price,
 						")"
-					});
-					list.Add(item);
+					}));
 				}
 			}
 			else
@@ -258,7 +254,7 @@ namespace QuaneNix
 				{
 					if (rows[j][5] == "")
 					{
-						string item = string.Concat(new string[]
+						list.Add(string.Concat(new string[]
 						{
 							"insert into bal(serial,typed,pid,code,start,bal) values(",
 							rows[j][0],
@@ -273,8 +269,7 @@ namespace QuaneNix
 							",",
 							rows[j][4],
 							")"
-						});
-						list.Add(item);
+						}));
 					}
 					else
 					{
@@ -283,7 +278,7 @@ namespace QuaneNix
 						{
 							price = "0";
 						}
-						string item = string.Concat(new string[]
+						list.Add(string.Concat(new string[]
 						{
 							"insert into bal(serial,typed,pid,code,start,bal,store,sprice) values(",
 							rows[j][0],
@@ -302,8 +297,7 @@ namespace QuaneNix
 							",",
 							price,
 							")"
-						});
-						list.Add(item);
+						}));
 					}
 				}
 			}
