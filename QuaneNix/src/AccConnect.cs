@@ -51,7 +51,7 @@ namespace QuaneNix
         {
             // Each picked item fills one row, going down from the current row. Picks beyond the
             // last row are dropped.
-            SearchObj sr = new SearchObj(15);
+            SearchObj sr = new SearchObj(SearchObj.Checker.acc);
             sr.ShowDialog();
             int i = Grid1.CurrentRow.Index;
             for (int j = 0; j < App.Choices.Count && i < Grid1.Rows.Count; j++)

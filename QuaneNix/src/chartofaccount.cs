@@ -839,7 +839,7 @@ namespace QuaneNix
 
         private void Search_Click(object sender, EventArgs e)
         {
-            SearchObj s = new SearchObj(15);
+            SearchObj s = new SearchObj(SearchObj.Checker.acc);
             s.ShowDialog();
             if (App.Choices.Count > 0)
             {
