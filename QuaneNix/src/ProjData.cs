@@ -345,9 +345,9 @@ namespace QuaneNix
             this.Pcode.Tag = null;
             if (this.Pcode.Text != "")
             {
-                Item byRef = Item.GetByRef(this.Pcode.Text, 1);
-                this.Pcode.Tag = byRef.Serial;
-                this.Pdescription.Text = byRef.Descx;
+                Item item = Item.GetByRef(this.Pcode.Text, 1);
+                this.Pcode.Tag = item.Serial;
+                this.Pdescription.Text = item.Descx;
             }
         }
 
