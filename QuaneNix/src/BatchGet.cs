@@ -28,10 +28,10 @@ namespace QuaneNix
             this.Serial = serial;
             Head.Text = desc;
 
-            long num;
+            long serialNumber;
             // A serial that is not a whole number becomes -1, so only digits ever reach the SQL
             // text.
-            string key = long.TryParse(this.Serial, out num) ? num.ToString() : "-1";
+            string key = long.TryParse(this.Serial, out serialNumber) ? serialNumber.ToString() : "-1";
 
             int c = Grid1.Columns.Add("", Dictionary.GetProgLabel("batch"));
             Grid1.Columns[c].Width = 100;

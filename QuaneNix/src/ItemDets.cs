@@ -388,8 +388,8 @@ namespace QuaneNix {
 
         public void Save(string PayRef,string PayId) {
 
-            string flag = "1";
-            if (Ref != "") flag = "2";
+            string oper = "1";
+            if (Ref != "") oper = "2";
 
             if (Odate == null) Odate = Date;
             if (Ddate == null) Ddate = Date;
@@ -443,7 +443,7 @@ namespace QuaneNix {
 
             DataAccess.Exec(strs, DbName);
 
-            LogAction.Add("99", Type.ToString(), Id, Ref, "", flag);
+            LogAction.Add("99", Type.ToString(), Id, Ref, "", oper);
 
         }
 

@@ -597,15 +597,15 @@ namespace QuaneNix
         }
         private bool CheckData()
         {
-            bool flag = true;
+            bool valid = true;
             if (Cperson.SelectedItem == null)
             {
                 String s = "Select Request Owner";
                 if (App.Lang == 0) s = "حدد صاحب الطلب";
                 MessageBox.Show(s);
-                flag = false;
+                valid = false;
             }
-            if (flag)
+            if (valid)
             {
                 for (int r = 0; r < Grid1.Rows.Count; r++)
                 {
@@ -615,13 +615,13 @@ namespace QuaneNix
                         String s = "Invalid quantity";
                         if (App.Lang == 0) s = "كمية غير صحيحة";
                         MessageBox.Show(s);
-                        flag = false;
+                        valid = false;
                         break;
                     }
                 }
             }
 
-            return flag;
+            return valid;
         }
         private static bool TryGetQty(object value, out string qty)
         {
