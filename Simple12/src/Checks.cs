@@ -45,25 +45,25 @@ namespace Simple12
             
 
             App.Rtl(this);
-            List<List<string>> str1 = DataAccess.ExecQuary("select code,descx from curr", App.DataName);
-            for (int i = 1; i < str1.Count; i++)
+            List<List<string>> rows = DataAccess.ExecQuary("select code,descx from curr", App.DataName);
+            for (int i = 1; i < rows.Count; i++)
             {
-                Item item = new Item(str1[i][0], str1[i][0], str1[i][1]);
+                Item item = new Item(rows[i][0], rows[i][0], rows[i][1]);
                 Curr.Items.Add(item);
             }
 
-            str1 = DataAccess.ExecQuary("select ref,descx from banks", App.DataName);
-            for (int i = 1; i < str1.Count; i++)
+            rows = DataAccess.ExecQuary("select ref,descx from banks", App.DataName);
+            for (int i = 1; i < rows.Count; i++)
             {
-                Item item = new Item(str1[i][0], str1[i][0], str1[i][1]);
+                Item item = new Item(rows[i][0], rows[i][0], rows[i][1]);
                 Bank.Items.Add(item);
             }
 
 
-            str1 = DataAccess.ExecQuary("select ref,descx from periods", App.DataName);
-            for (int i = 1; i < str1.Count; i++)
+            rows = DataAccess.ExecQuary("select ref,descx from periods", App.DataName);
+            for (int i = 1; i < rows.Count; i++)
             {
-                Item item = new Item(str1[i][0], str1[i][0], str1[i][1]);
+                Item item = new Item(rows[i][0], rows[i][0], rows[i][1]);
                 Period.Items.Add(item);
             }
 
@@ -84,10 +84,10 @@ namespace Simple12
         {
             Cchecks.Items.Clear();
             Cchecks.Text = "";
-            List<List<string>> str1 = DataAccess.ExecQuary("select chkno from checks where company=" + App.CurComp, App.DataName);
-            for (int i = 1; i < str1.Count; i++)
+            List<List<string>> rows = DataAccess.ExecQuary("select chkno from checks where company=" + App.CurComp, App.DataName);
+            for (int i = 1; i < rows.Count; i++)
             {
-                Cchecks.Items.Add(str1[i][0]);
+                Cchecks.Items.Add(rows[i][0]);
             }
             if (!File.Exists("comps.txt"))
                 button1.Visible=false;
@@ -103,10 +103,10 @@ namespace Simple12
             if (Bank.SelectedItem != null)
             {
                 Item objBank = (Item)Bank.SelectedItem;
-                List<List<string>> str1 = DataAccess.ExecQuary("select ref,descx from bankb where bank=" + objBank.Ref, App.DataName);
-                for (int i = 1; i < str1.Count; i++)
+                List<List<string>> rows = DataAccess.ExecQuary("select ref,descx from bankb where bank=" + objBank.Ref, App.DataName);
+                for (int i = 1; i < rows.Count; i++)
                 {
-                    Item item = new Item(str1[i][0], str1[i][0], str1[i][1]);
+                    Item item = new Item(rows[i][0], rows[i][0], rows[i][1]);
                     Bankb.Items.Add(item);
                 }
                 if (Bankb.Items.Count > 0)
@@ -580,64 +580,64 @@ namespace Simple12
         private void button1_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor; 
-            List<List<string>> str1 = DataAccess.ExecQuary("select * from fatra", "tax");
-            for (int i = 1; i < str1.Count; i++)
+            List<List<string>> rows = DataAccess.ExecQuary("select * from fatra", "tax");
+            for (int i = 1; i < rows.Count; i++)
             {
-                DataAccess.Exec("insert into periods(ref,descx) values(" + str1[i][0] + ",'" + Esc(str1[i][1]) + "')", App.DataName);
+                DataAccess.Exec("insert into periods(ref,descx) values(" + rows[i][0] + ",'" + Esc(rows[i][1]) + "')", App.DataName);
             }
             
-            str1 = DataAccess.ExecQuary("select * from chech where year(date)=2017", "tax");
-            for (int i = 1; i < str1.Count; i++)
+            rows = DataAccess.ExecQuary("select * from chech where year(date)=2017", "tax");
+            for (int i = 1; i < rows.Count; i++)
             {
-                if (str1[i][4] == "")
-                    str1[i][4] = "0";
-                string bank = DataAccess.ExecVal("select ref from banks where descx='" + Esc(str1[i][1]) + "'", App.DataName);
+                if (rows[i][4] == "")
+                    rows[i][4] = "0";
+                string bank = DataAccess.ExecVal("select ref from banks where descx='" + Esc(rows[i][1]) + "'", App.DataName);
                 if (bank == "")
                     continue;
-                string bankb = DataAccess.ExecVal("select ref from bankb where descx='" + Esc(str1[i][2]) + "'", App.DataName);
+                string bankb = DataAccess.ExecVal("select ref from bankb where descx='" + Esc(rows[i][2]) + "'", App.DataName);
                 if (bankb == "")
                     bankb = "34";
-                string curr = DataAccess.ExecVal("select code from curr where descx='" + Esc(str1[i][4]) + "'", App.DataName);
+                string curr = DataAccess.ExecVal("select code from curr where descx='" + Esc(rows[i][4]) + "'", App.DataName);
                 if (curr == "")
                     curr = "1";
-                string str2 = "insert into checks(chkno,bank,bankb,edate,taxs,curr,amount,ddate,tt,[year],company) values(" +
-                    "'" + Esc(str1[i][0]) + "'," +
+                string sql = "insert into checks(chkno,bank,bankb,edate,taxs,curr,amount,ddate,tt,[year],company) values(" +
+                    "'" + Esc(rows[i][0]) + "'," +
                     bank + "," +
                     bankb + ",'" +
-                    DateTime.Parse(str1[i][3]).ToString(App.DateFormat) + "',0," +
+                    DateTime.Parse(rows[i][3]).ToString(App.DateFormat) + "',0," +
                     curr + "," +
-                    str1[i][6] + ",'" +
-                    DateTime.Parse(str1[i][7]).ToString(App.DateFormat) + "'," +
-                    str1[i][8] + "," +
-                    str1[i][9] + "," +
-                    str1[i][10] + ")";
-                DataAccess.Exec(str2, App.DataName);
+                    rows[i][6] + ",'" +
+                    DateTime.Parse(rows[i][7]).ToString(App.DateFormat) + "'," +
+                    rows[i][8] + "," +
+                    rows[i][9] + "," +
+                    rows[i][10] + ")";
+                DataAccess.Exec(sql, App.DataName);
             }
 
-            str1 = DataAccess.ExecQuary("select * from chech_hist", "tax");
-            for (int i = 1; i < str1.Count; i++)
+            rows = DataAccess.ExecQuary("select * from chech_hist", "tax");
+            for (int i = 1; i < rows.Count; i++)
             {
-                string bank = DataAccess.ExecVal("select ref from banks where descx='" + Esc(str1[i][10]) + "'", App.DataName);
+                string bank = DataAccess.ExecVal("select ref from banks where descx='" + Esc(rows[i][10]) + "'", App.DataName);
                 if (bank == "")
                     continue;
-                string bankb = DataAccess.ExecVal("select ref from bankb where descx='" + Esc(str1[i][1]) + "'", App.DataName);
+                string bankb = DataAccess.ExecVal("select ref from bankb where descx='" + Esc(rows[i][1]) + "'", App.DataName);
                 if (bankb == "")
                     bankb = "34";
-                string curr = DataAccess.ExecVal("select code from curr where descx='" + Esc(str1[i][5]) + "'", App.DataName);
+                string curr = DataAccess.ExecVal("select code from curr where descx='" + Esc(rows[i][5]) + "'", App.DataName);
                 if (curr == "")
                     curr = "1";
-                string str2 = "insert into checksh(chkno,bank,bankb,edate,taxs,curr,amount,ddate,tt,[year],company) values(" +
-                    "'" + Esc(str1[i][0]) + "'," +
+                string sql = "insert into checksh(chkno,bank,bankb,edate,taxs,curr,amount,ddate,tt,[year],company) values(" +
+                    "'" + Esc(rows[i][0]) + "'," +
                     bank + "," +
                     bankb + ",'" +
-                    DateTime.Parse(str1[i][2]).ToString(App.DateFormat) + "',0," +
+                    DateTime.Parse(rows[i][2]).ToString(App.DateFormat) + "',0," +
                     curr + "," +
-                    str1[i][5] + ",'" +
-                    DateTime.Parse(str1[i][6]).ToString(App.DateFormat) + "'," +
-                    str1[i][7] + "," +
-                    str1[i][8] + "," +
-                    str1[i][9] + ")";
-                DataAccess.Exec(str2, App.DataName);
+                    rows[i][5] + ",'" +
+                    DateTime.Parse(rows[i][6]).ToString(App.DateFormat) + "'," +
+                    rows[i][7] + "," +
+                    rows[i][8] + "," +
+                    rows[i][9] + ")";
+                DataAccess.Exec(sql, App.DataName);
             }
             Cursor = Cursors.Default;
             LoadChecks();
@@ -672,29 +672,29 @@ namespace Simple12
 
         private void GetValue()
         {
-            string str1 = "";
-            string str2 = "";
+            string fromDate = "";
+            string toDate = "";
             switch (Period.SelectedIndex)
             {
                 case 0:
-                    str1 = "01/01/" + Year.Text;
-                    str2 = "31/03/" + Year.Text;
+                    fromDate = "01/01/" + Year.Text;
+                    toDate = "31/03/" + Year.Text;
                     break;
                 case 1:
-                    str1 = "01/04/" + Year.Text;
-                    str2 = "30/06/" + Year.Text;
+                    fromDate = "01/04/" + Year.Text;
+                    toDate = "30/06/" + Year.Text;
                     break;
                 case 2:
-                    str1 = "01/07/" + Year.Text;
-                    str2 = "30/09/" + Year.Text;
+                    fromDate = "01/07/" + Year.Text;
+                    toDate = "30/09/" + Year.Text;
                     break;
                 case 3:
-                    str1 = "01/10/" + Year.Text;
-                    str2 = "31/12/" + Year.Text;
+                    fromDate = "01/10/" + Year.Text;
+                    toDate = "31/12/" + Year.Text;
                     break;
             }
-            Amount.Text = DataAccess.ExecVal("Select sum(taxv) from transactions where edate>=" + App.PrepDate(DateTime.Parse(str1)) + " and edate<=" +
-                App.PrepDate(DateTime.Parse(str2)) + " and curr="+DataBase.GetComboSelection(Curr)+" and company="+App.CurComp, App.DataName);
+            Amount.Text = DataAccess.ExecVal("Select sum(taxv) from transactions where edate>=" + App.PrepDate(DateTime.Parse(fromDate)) + " and edate<=" +
+                App.PrepDate(DateTime.Parse(toDate)) + " and curr="+DataBase.GetComboSelection(Curr)+" and company="+App.CurComp, App.DataName);
         }
 
         private void Period_SelectedIndexChanged(object sender, EventArgs e)
@@ -706,19 +706,19 @@ namespace Simple12
         private void Cchecks_SelectedIndexChanged(object sender, EventArgs e)
         {
             Clear();
-            List<List<string>> str1 = DataAccess.ExecQuary("select year,tt,curr,amount,chkno,bank,bankb,edate,ddate from checks where chkno='" +
+            List<List<string>> rows = DataAccess.ExecQuary("select year,tt,curr,amount,chkno,bank,bankb,edate,ddate from checks where chkno='" +
                 Esc(Cchecks.Text) + "' and company=" + App.CurComp, App.DataName);
-            if (str1.Count > 1)
+            if (rows.Count > 1)
             {
-                Year.Text = str1[1][0];
-                DataBase.SetComboSelection(Period, str1[1][1]);
-                DataBase.SetComboSelection(Curr, str1[1][2]);
-                Amount.Text = str1[1][3];
-                Chkno.Text = str1[1][4];
-                DataBase.SetComboSelection(Bank, str1[1][5]);
-                DataBase.SetComboSelection(Bankb, str1[1][6]);
-                Edate.Value = DateTime.Parse(str1[1][7]);
-                Ddate.Value = DateTime.Parse(str1[1][8]);
+                Year.Text = rows[1][0];
+                DataBase.SetComboSelection(Period, rows[1][1]);
+                DataBase.SetComboSelection(Curr, rows[1][2]);
+                Amount.Text = rows[1][3];
+                Chkno.Text = rows[1][4];
+                DataBase.SetComboSelection(Bank, rows[1][5]);
+                DataBase.SetComboSelection(Bankb, rows[1][6]);
+                Edate.Value = DateTime.Parse(rows[1][7]);
+                Ddate.Value = DateTime.Parse(rows[1][8]);
             }
         }
 
