@@ -209,7 +209,7 @@ namespace Simple12
          // is ignored by Serial_TextChanged.
          this.ChkFlag = 1;
          this.Clear();
-         List<List<string>> col = DataAccess.ExecQuary(checked("select payee,item,serial,sdate,edate,countd,visits,conditions from gaurantee where id = " + Num(this.Id) + " and ref = " + Num(rf)), App.DataName);
+         List<List<string>> col = DataAccess.ExecQuary("select payee,item,serial,sdate,edate,countd,visits,conditions from gaurantee where id = " + Num(this.Id) + " and ref = " + Num(rf), App.DataName);
          // Row 0 of every ExecQuary result is skipped throughout this form, so Count > 1 means at
          // least one data row.
          bool flag = col.Count > 1;
@@ -256,7 +256,7 @@ namespace Simple12
          flag = this.Reference.Text == "";
          if (flag)
          {
-            string text = DataAccess.ExecVal(checked("select max(ref) from gaurantee where id=" + Num(this.Id)), App.DataName);
+            string text = DataAccess.ExecVal("select max(ref) from gaurantee where id=" + Num(this.Id), App.DataName);
             bool flag2 = text != "" && text != "0";
             if (flag2)
             {
@@ -270,7 +270,7 @@ namespace Simple12
          // Saving is delete then insert on (id, ref), so re-saving an existing ref replaces that
          // row. The ref must be assigned above before this runs. The visits column is not in the
          // insert.
-         DataAccess.Exec(checked("delete from gaurantee where ref = " + Num(this.Reference.Text) + " and id=" + Num(this.Id)), App.DataName);
+         DataAccess.Exec("delete from gaurantee where ref = " + Num(this.Reference.Text) + " and id=" + Num(this.Id), App.DataName);
          string sql = "insert into gaurantee(id,ref,payee,item,serial,sdate,edate,countd,conditions) values(" + Num(this.Id) + "," + Num(this.Reference.Text) + "," + this.Pcode.Tag.ToString() + "," + this.Icode.Tag.ToString() + ",'" + Quote(this.Serial.Text) + "','" + this.Sdate.Value.ToString(App.DateFormat) + "','" + this.Edate.Value.ToString(App.DateFormat) + "'," + Num(this.Count.Text) + ",'" + Quote(this.Conditions.Text) + "')";
          DataAccess.Exec(sql, App.DataName);
          // Refreshes the client list so a newly used client appears in the combo.
@@ -383,7 +383,7 @@ namespace Simple12
             bool flag2 = Wind.Assert();
             if (flag2)
             {
-               DataAccess.Exec(checked("delete from gaurantee where ref = " + Num(this.Reference.Text) + " and id=" + Num(this.Id)), App.DataName);
+               DataAccess.Exec("delete from gaurantee where ref = " + Num(this.Reference.Text) + " and id=" + Num(this.Id), App.DataName);
                this.Clear();
             }
          }
