@@ -92,8 +92,7 @@ namespace Simple12
       private static string Num(string s)
       {
          long n;
-         bool flag = long.TryParse(s, out n);
-         if (flag)
+         if (long.TryParse(s, out n))
          {
             return n.ToString();
          }
@@ -134,12 +133,10 @@ namespace Simple12
       {
          this.Pcode.Tag = null;
          this.Pdescription.Text = "";
-         bool flag = this.Pcode.Text != "";
-         if (flag)
+         if (this.Pcode.Text != "")
          {
             Item rate = Item.GetByRef(this.Pcode.Text, 0);
-            bool flag2 = rate.Descx != "";
-            if (flag2)
+            if (rate.Descx != "")
             {
                this.Pcode.Tag = rate.Serial;
                this.Pdescription.Text = rate.Descx;
@@ -154,12 +151,10 @@ namespace Simple12
       {
          this.Icode.Tag = null;
          this.Idescription.Text = "";
-         bool flag = this.Icode.Text != "";
-         if (flag)
+         if (this.Icode.Text != "")
          {
             Item rate = Item.GetByRef(this.Icode.Text, 0);
-            bool flag2 = rate.Descx != "";
-            if (flag2)
+            if (rate.Descx != "")
             {
                this.Icode.Tag = rate.Serial;
                this.Idescription.Text = rate.Descx;
@@ -172,8 +167,7 @@ namespace Simple12
          searchObj.ShowDialog();
          // App.Choices is read after the modal dialog closes, and only the first choice is used.
          // Setting the code text resolves the Tag through the TextChanged handler.
-         bool flag = App.Choices.Count > 0;
-         if (flag)
+         if (App.Choices.Count > 0)
          {
             this.Pcode.Text = App.Choices[0].Ref;
          }
@@ -182,8 +176,7 @@ namespace Simple12
       {
          SearchObj searchObj = new SearchObj(2);
          searchObj.ShowDialog();
-         bool flag = App.Choices.Count > 0;
-         if (flag)
+         if (App.Choices.Count > 0)
          {
             this.Icode.Text = App.Choices[0].Ref;
          }
@@ -212,8 +205,7 @@ namespace Simple12
          List<List<string>> col = DataAccess.ExecQuary("select payee,item,serial,sdate,edate,countd,visits,conditions from gaurantee where id = " + Num(this.Id) + " and ref = " + Num(rf), App.DataName);
          // Row 0 of every ExecQuary result is skipped throughout this form, so Count > 1 means at
          // least one data row.
-         bool flag = col.Count > 1;
-         if (flag)
+         if (col.Count > 1)
          {
             this.Reference.Text = rf;
             // Setting the code boxes fires their TextChanged handlers, which restore the Tags and
@@ -230,8 +222,7 @@ namespace Simple12
          {
             string text = "Record not found.";
             // Lang 0 selects the Arabic messages throughout this form.
-            bool flag2 = App.Lang == 0;
-            if (flag2)
+            if (App.Lang == 0)
             {
                text = "لا يوجد سجل بهذا الرقم";
             }
@@ -246,19 +237,16 @@ namespace Simple12
       private void SaveRec()
       {
          // An empty counter is stored as 0 instead of NULL.
-         bool flag = this.Count.Text == "";
-         if (flag)
+         if (this.Count.Text == "")
          {
             this.Count.Text = "0";
          }
          // A new contract takes the highest ref for this Id plus one, e.g. max 7 gives 8. An empty
          // or "0" result starts at 1.
-         flag = this.Reference.Text == "";
-         if (flag)
+         if (this.Reference.Text == "")
          {
             string text = DataAccess.ExecVal("select max(ref) from gaurantee where id=" + Num(this.Id), App.DataName);
-            bool flag2 = text != "" && text != "0";
-            if (flag2)
+            if (text != "" && text != "0")
             {
                this.Reference.Text = (int.Parse(text) + 1).ToString();
             }
@@ -282,8 +270,7 @@ namespace Simple12
       }
       private void Save_Click(object sender, EventArgs e)
       {
-         bool flag = this.CheckData();
-         if (flag)
+         if (this.CheckData())
          {
             this.SaveRec();
          }
@@ -295,60 +282,50 @@ namespace Simple12
       private bool CheckData()
       {
          bool result = true;
-         bool flag = this.Pcode.Tag == null;
-         if (flag)
+         if (this.Pcode.Tag == null)
          {
             result = false;
             string text = "Client Not Defined";
-            flag = App.Lang == 0;
-            if (flag)
+            if (App.Lang == 0)
             {
                text = "بجب تحديد العميل";
             }
             MessageBox.Show(text);
          }
-         flag = this.Icode.Tag == null;
-         if (flag)
+         if (this.Icode.Tag == null)
          {
             result = false;
             string text2 = "Product Not Defined";
-            flag = App.Lang == 0;
-            if (flag)
+            if (App.Lang == 0)
             {
                text2 = "بجب تحديد المنتج";
             }
             MessageBox.Show(text2);
          }
-          bool flag2 = this.Serial.Text == "";
-         if (flag2)
+         if (this.Serial.Text == "")
          {
             result = false;
             string text3 = "Serial Not Defined";
-            bool flag3 = App.Lang == 0;
-            if (flag3)
+            if (App.Lang == 0)
             {
                text3 = "بجب تحديد المسلسل";
             }
             MessageBox.Show(text3);
          }
-         flag2 = this.Serial.Text != "" && this.Serial.Text != null;
-         if (flag2)
+         if (this.Serial.Text != "" && this.Serial.Text != null)
          {
             List<List<string>> col = DataAccess.ExecQuary("select serial,id,ref from gaurantee", App.DataName);
             checked
             {
                for (int i = 1; i < col.Count; i++)
                {
-                  flag = col[i][0] != "";
-                  if (flag)
+                  if (col[i][0] != "")
                   {
-                     flag = col[i][0] == this.Serial.Text && !(Num(col[i][1]) == Num(this.Id) && Num(col[i][2]) == Num(this.Reference.Text));
-                     if (flag)
+                     if (col[i][0] == this.Serial.Text && !(Num(col[i][1]) == Num(this.Id) && Num(col[i][2]) == Num(this.Reference.Text)))
                      {
                         result = false;
                         string text4 = "This Serial is Repeated";
-                        bool flag4 = App.Lang == 0;
-                        if (flag4)
+                        if (App.Lang == 0)
                         {
                            text4 = "هذا المسلسل مكرر";
                         }
@@ -365,8 +342,7 @@ namespace Simple12
          TextBox textBox = new TextBox();
          input input = new input(textBox);
          input.ShowDialog();
-         bool flag = textBox.Text != "";
-         if (flag)
+         if (textBox.Text != "")
          {
             this.GetRec(textBox.Text);
          }
@@ -377,11 +353,9 @@ namespace Simple12
       /// </summary>
       private void Delete_Click(object sender, EventArgs e)
       {
-         bool flag = this.Reference.Text != "";
-         if (flag)
+         if (this.Reference.Text != "")
          {
-            bool flag2 = Wind.Assert();
-            if (flag2)
+            if (Wind.Assert())
             {
                DataAccess.Exec("delete from gaurantee where ref = " + Num(this.Reference.Text) + " and id=" + Num(this.Id), App.DataName);
                this.Clear();
@@ -391,8 +365,7 @@ namespace Simple12
       private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
       {
          this.listBox1.Items.Clear();
-         bool flag = this.comboBox1.SelectedItem != null;
-         if (flag)
+         if (this.comboBox1.SelectedItem != null)
          {
             Item item = (Item)this.comboBox1.SelectedItem;
             // Each item gets the contract ref, so selecting it in listBox1 can load that contract
@@ -411,8 +384,7 @@ namespace Simple12
       }
       private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
       {
-         bool flag = this.listBox1.SelectedItem != null;
-         if (flag)
+         if (this.listBox1.SelectedItem != null)
          {
             Item item = (Item)this.listBox1.SelectedItem;
             this.GetRec(item.Ref);
@@ -425,8 +397,7 @@ namespace Simple12
          newobj newobj = new newobj(5, DataItem.GetByCode("00010004"));
          newobj.Save.Enabled = true;
          newobj.ShowDialog();
-         bool flag = App.Choices.Count > 0;
-         if (flag)
+         if (App.Choices.Count > 0)
          {
             this.Pcode.Text = App.Choices[0].Ref;
          }
@@ -436,8 +407,7 @@ namespace Simple12
          newobj newobj = new newobj(2, DataItem.GetByCode("00010002"));
          newobj.Save.Enabled = true;
          newobj.ShowDialog();
-         bool flag = App.Choices.Count > 0;
-         if (flag)
+         if (App.Choices.Count > 0)
          {
             this.Icode.Text = App.Choices[0].Ref;
          }
@@ -447,8 +417,7 @@ namespace Simple12
       {
          string file = "awarantee.xml";
          // RtlFlag 0 picks the "e" layout file, any other value picks the "a" layout.
-         bool flag = App.RtlFlag == 0;
-         if (flag)
+         if (App.RtlFlag == 0)
          {
             file = "ewarantee.xml";
          }
@@ -492,16 +461,14 @@ namespace Simple12
       /// </summary>
       private void Serial_TextChanged(object sender, EventArgs e)
       {
-         bool flag = this.Serial.Text != "" & this.ChkFlag == 0;
          checked
          {
-            if (flag)
+            if (this.Serial.Text != "" & this.ChkFlag == 0)
             {
                // Only the ref is read here, under this form's Id, so a serial stored under another
                // Id falls through to the serhist lookup.
                string text = DataAccess.ExecVal("select ref from gaurantee where serial='" + Quote(this.Serial.Text) + "' and id=" + Num(this.Id), App.DataName);
-               bool flag2 = text != "";
-               if (flag2)
+               if (text != "")
                {
                   MessageBox.Show("Exists");
                   this.GetRec(text);
@@ -511,8 +478,7 @@ namespace Simple12
                   // Column 0 is the product serial and column 1 the client serial, which is the
                   // reverse of the gaurantee row order used in GetRec.
                   List<List<string>> col = DataAccess.ExecQuary("select item,client from serhist where serial='" + Quote(this.Serial.Text) + "'", App.DataName);
-                  flag2 = col.Count > 1;
-                  if (flag2)
+                  if (col.Count > 1)
                   {
                      this.Icode.Text = DataAccess.ExecVal("select ref from enterprise where serial=" + col[1][0], App.DataName);
                      this.Pcode.Text = DataAccess.ExecVal("select ref from enterprise where serial=" + col[1][1], App.DataName);
@@ -521,8 +487,7 @@ namespace Simple12
             }
             else
             {
-               bool flag3 = this.ChkFlag == 0;
-               if (flag3)
+               if (this.ChkFlag == 0)
                {
                   this.Icode.Text = "";
                   this.Pcode.Text = "";
@@ -533,8 +498,7 @@ namespace Simple12
 
       protected override void Dispose(bool disposing)
       {
-         bool flag = disposing && this.components != null;
-         if (flag)
+         if (disposing && this.components != null)
          {
             this.components.Dispose();
          }
