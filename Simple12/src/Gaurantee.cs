@@ -119,8 +119,8 @@ namespace Simple12
          {
             for (int i = 1; i < col.Count; i++)
             {
-               Item rate = Item.GetBySerial(col[i][0]);
-               this.comboBox1.Items.Add(rate);
+               Item client = Item.GetBySerial(col[i][0]);
+               this.comboBox1.Items.Add(client);
             }
          }
       }
@@ -135,11 +135,11 @@ namespace Simple12
          this.Pdescription.Text = "";
          if (this.Pcode.Text != "")
          {
-            Item rate = Item.GetByRef(this.Pcode.Text, 0);
-            if (rate.Descx != "")
+            Item client = Item.GetByRef(this.Pcode.Text, 0);
+            if (client.Descx != "")
             {
-               this.Pcode.Tag = rate.Serial;
-               this.Pdescription.Text = rate.Descx;
+               this.Pcode.Tag = client.Serial;
+               this.Pdescription.Text = client.Descx;
             }
          }
       }
@@ -153,11 +153,11 @@ namespace Simple12
          this.Idescription.Text = "";
          if (this.Icode.Text != "")
          {
-            Item rate = Item.GetByRef(this.Icode.Text, 0);
-            if (rate.Descx != "")
+            Item product = Item.GetByRef(this.Icode.Text, 0);
+            if (product.Descx != "")
             {
-               this.Icode.Tag = rate.Serial;
-               this.Idescription.Text = rate.Descx;
+               this.Icode.Tag = product.Serial;
+               this.Idescription.Text = product.Descx;
             }
          }
       }
@@ -220,13 +220,13 @@ namespace Simple12
          }
          else
          {
-            string text = "Record not found.";
+            string message = "Record not found.";
             // Lang 0 selects the Arabic messages throughout this form.
             if (App.Lang == 0)
             {
-               text = "لا يوجد سجل بهذا الرقم";
+               message = "لا يوجد سجل بهذا الرقم";
             }
-            MessageBox.Show(text);
+            MessageBox.Show(message);
          }
          this.ChkFlag = 0;
       }
@@ -245,10 +245,10 @@ namespace Simple12
          // or "0" result starts at 1.
          if (this.Reference.Text == "")
          {
-            string text = DataAccess.ExecVal("select max(ref) from gaurantee where id=" + Num(this.Id), App.DataName);
-            if (text != "" && text != "0")
+            string maxRef = DataAccess.ExecVal("select max(ref) from gaurantee where id=" + Num(this.Id), App.DataName);
+            if (maxRef != "" && maxRef != "0")
             {
-               this.Reference.Text = (int.Parse(text) + 1).ToString();
+               this.Reference.Text = (int.Parse(maxRef) + 1).ToString();
             }
             else
             {
@@ -285,32 +285,32 @@ namespace Simple12
          if (this.Pcode.Tag == null)
          {
             result = false;
-            string text = "Client Not Defined";
+            string message = "Client Not Defined";
             if (App.Lang == 0)
             {
-               text = "بجب تحديد العميل";
+               message = "بجب تحديد العميل";
             }
-            MessageBox.Show(text);
+            MessageBox.Show(message);
          }
          if (this.Icode.Tag == null)
          {
             result = false;
-            string text2 = "Product Not Defined";
+            string message = "Product Not Defined";
             if (App.Lang == 0)
             {
-               text2 = "بجب تحديد المنتج";
+               message = "بجب تحديد المنتج";
             }
-            MessageBox.Show(text2);
+            MessageBox.Show(message);
          }
          if (this.Serial.Text == "")
          {
             result = false;
-            string text3 = "Serial Not Defined";
+            string message = "Serial Not Defined";
             if (App.Lang == 0)
             {
-               text3 = "بجب تحديد المسلسل";
+               message = "بجب تحديد المسلسل";
             }
-            MessageBox.Show(text3);
+            MessageBox.Show(message);
          }
          if (this.Serial.Text != "" && this.Serial.Text != null)
          {
@@ -324,12 +324,12 @@ namespace Simple12
                      if (col[i][0] == this.Serial.Text && !(Num(col[i][1]) == Num(this.Id) && Num(col[i][2]) == Num(this.Reference.Text)))
                      {
                         result = false;
-                        string text4 = "This Serial is Repeated";
+                        string message = "This Serial is Repeated";
                         if (App.Lang == 0)
                         {
-                           text4 = "هذا المسلسل مكرر";
+                           message = "هذا المسلسل مكرر";
                         }
-                        MessageBox.Show(text4);
+                        MessageBox.Show(message);
                      }
                   }
                }
@@ -367,17 +367,17 @@ namespace Simple12
          this.listBox1.Items.Clear();
          if (this.comboBox1.SelectedItem != null)
          {
-            Item item = (Item)this.comboBox1.SelectedItem;
+            Item client = (Item)this.comboBox1.SelectedItem;
             // Each item gets the contract ref, so selecting it in listBox1 can load that contract
             // through GetRec.
-            List<List<string>> col = DataAccess.ExecQuary("select ref,item from gaurantee where payee=" + item.Serial + " and id=" + Num(this.Id), App.DataName);
+            List<List<string>> col = DataAccess.ExecQuary("select ref,item from gaurantee where payee=" + client.Serial + " and id=" + Num(this.Id), App.DataName);
             checked
             {
                for (int i = 1; i < col.Count; i++)
                {
-                  Item item2 = Item.GetBySerial(col[i][1]);
-                  item2.Ref = col[i][0];
-                  this.listBox1.Items.Add(item2);
+                  Item product = Item.GetBySerial(col[i][1]);
+                  product.Ref = col[i][0];
+                  this.listBox1.Items.Add(product);
                }
             }
          }
@@ -467,11 +467,11 @@ namespace Simple12
             {
                // Only the ref is read here, under this form's Id, so a serial stored under another
                // Id falls through to the serhist lookup.
-               string text = DataAccess.ExecVal("select ref from gaurantee where serial='" + Quote(this.Serial.Text) + "' and id=" + Num(this.Id), App.DataName);
-               if (text != "")
+               string contractRef = DataAccess.ExecVal("select ref from gaurantee where serial='" + Quote(this.Serial.Text) + "' and id=" + Num(this.Id), App.DataName);
+               if (contractRef != "")
                {
                   MessageBox.Show("Exists");
-                  this.GetRec(text);
+                  this.GetRec(contractRef);
                }
                else
                {
