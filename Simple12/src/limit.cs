@@ -112,7 +112,7 @@ namespace Simple12
 
         private void DoDead()
         {
-            string str = "";
+            string groupFilter = "";
             this.ShapGrid();
             if (this.Cgroup.SelectedIndex != -1)
             {
@@ -121,10 +121,10 @@ namespace Simple12
                 // placed inside a SQL literal.
                 if (selectedItem.Ref != "")
                 {
-                    str = " and code like '" + selectedItem.Ref.Replace("'", "''") + "%'";
+                    groupFilter = " and code like '" + selectedItem.Ref.Replace("'", "''") + "%'";
                 }
             }
-            List<List<string>> list = QuaneNix.DataAccess.ExecQuary("select serial,ref,descx from enterprise where type=2" + str, QuaneNix.App.DataName);
+            List<List<string>> list = QuaneNix.DataAccess.ExecQuary("select serial,ref,descx from enterprise where type=2" + groupFilter, QuaneNix.App.DataName);
             for (int i = 1; i < list.Count; i++)
             {
                 string str2 = QuaneNix.DataAccess.ExecVal("Select sum(qty) from sinvd where item=" + list[i][0] + " and date>=" + QuaneNix.App.PrepDate(Convert.ToDateTime(this.Edate.Text)), QuaneNix.App.TransName);
@@ -152,7 +152,7 @@ namespace Simple12
 
         private void DoAge()
         {
-            string str = "";
+            string groupFilter = "";
             this.ShapGrid();
             QuaneNix.Item selectedItem;
             if (this.Cgroup.SelectedIndex != -1)
@@ -160,33 +160,33 @@ namespace Simple12
                 selectedItem = (QuaneNix.Item)this.Cgroup.SelectedItem;
                 if (selectedItem.Ref != "")
                 {
-                    str = " and code like '" + selectedItem.Ref.Replace("'", "''") + "%'";
+                    groupFilter = " and code like '" + selectedItem.Ref.Replace("'", "''") + "%'";
                 }
             }
-            List<List<string>> list = QuaneNix.DataAccess.ExecQuary("select serial,code,sum(bal) from bal where typed=2" + str + " group by serial,code", QuaneNix.App.TransName);
+            List<List<string>> list = QuaneNix.DataAccess.ExecQuary("select serial,code,sum(bal) from bal where typed=2" + groupFilter + " group by serial,code", QuaneNix.App.TransName);
             for (int i = 1; i < list.Count; i++)
             {
-                double num = 0.0;
-                // An empty or "0" summed balance stays 0, and such items are skipped by the num >
+                double stock = 0.0;
+                // An empty or "0" summed balance stays 0, and such items are skipped by the stock >
                 // 0 test.
                 if ((list[i][2] != "") && (list[i][2] != "0"))
                 {
-                    num = double.Parse(list[i][2]);
+                    stock = double.Parse(list[i][2]);
                 }
-                if (num > 0.0)
+                if (stock > 0.0)
                 {
                     int index;
                     selectedItem = QuaneNix.Item.GetBySerial(list[i][0]);
-                    List<List<string>> list2 = QuaneNix.DataAccess.ExecQuary("select date,qty from pinvd where item=" + list[i][0] + " order by date desc", QuaneNix.App.TransName);
+                    List<List<string>> purchases = QuaneNix.DataAccess.ExecQuary("select date,qty from pinvd where item=" + list[i][0] + " order by date desc", QuaneNix.App.TransName);
                     // With no purchase lines, one row is written for the full balance, aged from
                     // "01/01/" followed by TransName. A failed date conversion leaves the age cell
                     // empty.
-                    if (list2.Count == 0)
+                    if (purchases.Count == 0)
                     {
                         index = this.Grid1.Rows.Add();
                         this.Grid1.Rows[index].Cells[0].Value = selectedItem.Ref;
                         this.Grid1.Rows[index].Cells[1].Value = selectedItem.Descx;
-                        this.Grid1.Rows[index].Cells[2].Value = num.ToString();
+                        this.Grid1.Rows[index].Cells[2].Value = stock.ToString();
                         try
                         {
                             int num4 = QuaneNix.App.DateDiff(Convert.ToDateTime("01/01/" + QuaneNix.App.TransName), DateTime.Now);
@@ -196,24 +196,24 @@ namespace Simple12
                         {
                         }
                     }
-                    for (int j = 1; j < list2.Count; j++)
+                    for (int j = 1; j < purchases.Count; j++)
                     {
                         // Purchase lines are walked newest first from index 1, and the remaining
                         // stock is split across them. A line at least as large as what is left
                         // takes all of it and ends the walk. A smaller line is shown in full with
                         // its own age, then subtracted. Example: stock 30, lines of 10 (5 days
                         // old) and 25 (40 days old) give rows "10, 5" and "20, 40".
-                        if (double.Parse(list2[j][1]) >= num)
+                        if (double.Parse(purchases[j][1]) >= stock)
                         {
                             index = this.Grid1.Rows.Add();
                             this.Grid1.Rows[index].Cells[0].Value = selectedItem.Ref;
                             this.Grid1.Rows[index].Cells[1].Value = selectedItem.Descx;
-                            this.Grid1.Rows[index].Cells[2].Value = num.ToString();
+                            this.Grid1.Rows[index].Cells[2].Value = stock.ToString();
                             try
                             {
                                 // Any exception from a date conversion or DateDiff is swallowed,
                                 // so the row is kept with an empty age cell.
-                                int num6 = QuaneNix.App.DateDiff(Convert.ToDateTime(list2[j][0]), DateTime.Now);
+                                int num6 = QuaneNix.App.DateDiff(Convert.ToDateTime(purchases[j][0]), DateTime.Now);
                                 this.Grid1.Rows[index].Cells[3].Value = num6.ToString();
                             }
                             catch (Exception)
@@ -224,17 +224,17 @@ namespace Simple12
                         index = this.Grid1.Rows.Add();
                         this.Grid1.Rows[index].Cells[0].Value = selectedItem.Ref;
                         this.Grid1.Rows[index].Cells[1].Value = selectedItem.Descx;
-                        this.Grid1.Rows[index].Cells[2].Value = list2[j][1];
+                        this.Grid1.Rows[index].Cells[2].Value = purchases[j][1];
                         try
                         {
-                            int num8 = QuaneNix.App.DateDiff(Convert.ToDateTime(list2[j][0]), DateTime.Now);
+                            int num8 = QuaneNix.App.DateDiff(Convert.ToDateTime(purchases[j][0]), DateTime.Now);
                             this.Grid1.Rows[index].Cells[3].Value = num8.ToString();
                         }
                         catch (Exception)
                         {
                         }
-                        // num now holds only the stock not yet matched to a newer batch.
-                        num -= double.Parse(list2[j][1]);
+                        // stock now holds only what is not yet matched to a newer batch.
+                        stock -= double.Parse(purchases[j][1]);
                     }
                 }
             }
@@ -242,7 +242,7 @@ namespace Simple12
 
         private void DoAvarageAge()
         {
-            string str = "";
+            string groupFilter = "";
             this.ShapGrid();
             QuaneNix.Item selectedItem;
             if (this.Cgroup.SelectedIndex != -1)
@@ -251,117 +251,117 @@ namespace Simple12
                 if (selectedItem.Ref != "")
                 {
                     // This filters on ref, while DoAge and DoDead filter on code.
-                    str = " and ref like '" + selectedItem.Ref.Replace("'", "''") + "%'";
+                    groupFilter = " and ref like '" + selectedItem.Ref.Replace("'", "''") + "%'";
                 }
             }
-            List<List<string>> list = QuaneNix.DataAccess.ExecQuary("select serial,code,sum(bal) from bal where typed=2" + str + " group by serial,code", QuaneNix.App.TransName);
+            List<List<string>> list = QuaneNix.DataAccess.ExecQuary("select serial,code,sum(bal) from bal where typed=2" + groupFilter + " group by serial,code", QuaneNix.App.TransName);
             for (int i = 1; i < list.Count; i++)
             {
-                double num = 0.0;
+                double stock = 0.0;
                 if ((list[i][2] != "") && (list[i][2] != "0"))
                 {
-                    num = double.Parse(list[i][2]);
+                    stock = double.Parse(list[i][2]);
                 }
-                if (num > 0.0)
+                if (stock > 0.0)
                 {
                     selectedItem = QuaneNix.Item.GetBySerial(list[i][0]);
-                    double num2 = 0.0;
-                    double num3 = 0.0;
-                    List<List<string>> list2 = QuaneNix.DataAccess.ExecQuary("select date,qty from pinvd where item=" + list[i][0] + " order by date desc", QuaneNix.App.TransName);
+                    double agedQty = 0.0;
+                    double qtyDays = 0.0;
+                    List<List<string>> purchases = QuaneNix.DataAccess.ExecQuary("select date,qty from pinvd where item=" + list[i][0] + " order by date desc", QuaneNix.App.TransName);
                     // With no purchase rows, the whole balance is aged from "01/01/" followed by
                     // TransName. If that text does not convert to a date, the age part is skipped
-                    // and num3 stays unchanged.
-                    if (list2.Count == 0)
+                    // and qtyDays stays unchanged.
+                    if (purchases.Count == 0)
                     {
-                        num2 += num;
+                        agedQty += stock;
                         try
                         {
                             int num5 = QuaneNix.App.DateDiff(Convert.ToDateTime("01/01/" + QuaneNix.App.TransName), DateTime.Now);
-                            num3 += num5 * num;
+                            qtyDays += num5 * stock;
                         }
                         catch (Exception)
                         {
                         }
                     }
-                    for (int j = 1; j < list2.Count; j++)
+                    for (int j = 1; j < purchases.Count; j++)
                     {
                         // Same walk as DoAge, but each batch's age is weighted by its quantity,
                         // and only one row is written per item. For stock 30 split as 10 at 5 days
-                        // and 20 at 40 days: num2 = 30, num3 = 10*5 + 20*40 = 850, so the average
+                        // and 20 at 40 days: agedQty = 30, qtyDays = 10*5 + 20*40 = 850, so the average
                         // is 850 / 30 = 28.33.
-                        if (double.Parse(list2[j][1]) >= num)
+                        if (double.Parse(purchases[j][1]) >= stock)
                         {
-                            num2 += num;
+                            agedQty += stock;
                             try
                             {
-                                int num7 = QuaneNix.App.DateDiff(Convert.ToDateTime(list2[j][0]), DateTime.Now);
-                                num3 += num7 * num;
+                                int num7 = QuaneNix.App.DateDiff(Convert.ToDateTime(purchases[j][0]), DateTime.Now);
+                                qtyDays += num7 * stock;
                             }
                             catch (Exception)
                             {
                             }
                             break;
                         }
-                        num2 += double.Parse(list2[j][1]);
+                        agedQty += double.Parse(purchases[j][1]);
                         try
                         {
-                            int num9 = QuaneNix.App.DateDiff(Convert.ToDateTime(list2[j][0]), DateTime.Now);
-                            num3 += num9 * double.Parse(list2[j][1]);
+                            int num9 = QuaneNix.App.DateDiff(Convert.ToDateTime(purchases[j][0]), DateTime.Now);
+                            qtyDays += num9 * double.Parse(purchases[j][1]);
                         }
                         catch (Exception)
                         {
                         }
-                        num -= double.Parse(list2[j][1]);
+                        stock -= double.Parse(purchases[j][1]);
                     }
                     int index = this.Grid1.Rows.Add();
                     this.Grid1.Rows[index].Cells[0].Value = selectedItem.Ref;
                     this.Grid1.Rows[index].Cells[1].Value = selectedItem.Descx;
-                    this.Grid1.Rows[index].Cells[2].Value = num2.ToString();
-                    // num2 is the quantity that got an age, not always the full balance. The walk
+                    this.Grid1.Rows[index].Cells[2].Value = agedQty.ToString();
+                    // agedQty is the quantity that got an age, not always the full balance. The walk
                     // can end before all of the stock is matched.
-                    this.Grid1.Rows[index].Cells[3].Value = (num3 / num2).ToString(QuaneNix.App.Format);
+                    this.Grid1.Rows[index].Cells[3].Value = (qtyDays / agedQty).ToString(QuaneNix.App.Format);
                 }
             }
         }
 
         private void DoLimit()
         {
-            string str = "";
+            string groupFilter = "";
             this.ShapLimit();
             if (this.Cgroup.SelectedIndex != -1)
             {
                 QuaneNix.Item selectedItem = (QuaneNix.Item)this.Cgroup.SelectedItem;
                 if (selectedItem.Ref != "")
                 {
-                    str = " and ref like '" + selectedItem.Ref.Replace("'", "''") + "%'";
+                    groupFilter = " and ref like '" + selectedItem.Ref.Replace("'", "''") + "%'";
                 }
             }
-            List<List<string>> list = QuaneNix.DataAccess.ExecQuary("select serial,code,descx,limit,ref from item where limit>0" + str, QuaneNix.App.DataName);
+            List<List<string>> list = QuaneNix.DataAccess.ExecQuary("select serial,code,descx,limit,ref from item where limit>0" + groupFilter, QuaneNix.App.DataName);
             for (int i = 1; i < list.Count; i++)
             {
-                double num = 0.0;
-                double num2 = 0.0;
+                double balance = 0.0;
+                double itemLimit = 0.0;
                 // The query already filters on limit > 0. This guard only avoids double.Parse on
                 // empty or "0" text.
                 if ((list[i][3] != "") && (list[i][3] != "0"))
                 {
-                    num2 = double.Parse(list[i][3]);
+                    itemLimit = double.Parse(list[i][3]);
                 }
-                string str2 = QuaneNix.DataAccess.ExecVal("select sum(bal) from bal where serial=" + list[i][0], QuaneNix.App.TransName);
-                if ((str2 != "") && (str2 != "0"))
+                string balanceText = QuaneNix.DataAccess.ExecVal("select sum(bal) from bal where serial=" + list[i][0], QuaneNix.App.TransName);
+                if ((balanceText != "") && (balanceText != "0"))
                 {
-                    num = double.Parse(str2);
+                    balance = double.Parse(balanceText);
                 }
                 // A missing or "0" balance is taken as 0, so any item with a positive limit and no
                 // stock is listed.
-                if (num < num2)
+                if (balance < itemLimit)
                 {
                     int index = this.Grid1.Rows.Add();
                     this.Grid1.Rows[index].Cells[0].Value = list[i][1];
                     // The name is read from enterprise by serial rather than from the item row
                     // just queried.
                     this.Grid1.Rows[index].Cells[1].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][0], QuaneNix.App.DataName);
-                    this.Grid1.Rows[index].Cells[2].Value = num.ToString();
+                    this.Grid1.Rows[index].Cells[2].Value = balance.ToString();
                     // The limit is shown as its raw query text, not the parsed number.
                     this.Grid1.Rows[index].Cells[3].Value = list[i][3];
                 }
