@@ -189,8 +189,8 @@ namespace Simple12
                         this.Grid1.Rows[index].Cells[2].Value = stock.ToString();
                         try
                         {
-                            int num4 = QuaneNix.App.DateDiff(Convert.ToDateTime("01/01/" + QuaneNix.App.TransName), DateTime.Now);
-                            this.Grid1.Rows[index].Cells[3].Value = num4.ToString();
+                            int days = QuaneNix.App.DateDiff(Convert.ToDateTime("01/01/" + QuaneNix.App.TransName), DateTime.Now);
+                            this.Grid1.Rows[index].Cells[3].Value = days.ToString();
                         }
                         catch (Exception)
                         {
@@ -213,8 +213,8 @@ namespace Simple12
                             {
                                 // Any exception from a date conversion or DateDiff is swallowed,
                                 // so the row is kept with an empty age cell.
-                                int num6 = QuaneNix.App.DateDiff(Convert.ToDateTime(purchases[j][0]), DateTime.Now);
-                                this.Grid1.Rows[index].Cells[3].Value = num6.ToString();
+                                int days = QuaneNix.App.DateDiff(Convert.ToDateTime(purchases[j][0]), DateTime.Now);
+                                this.Grid1.Rows[index].Cells[3].Value = days.ToString();
                             }
                             catch (Exception)
                             {
@@ -227,8 +227,8 @@ namespace Simple12
                         this.Grid1.Rows[index].Cells[2].Value = purchases[j][1];
                         try
                         {
-                            int num8 = QuaneNix.App.DateDiff(Convert.ToDateTime(purchases[j][0]), DateTime.Now);
-                            this.Grid1.Rows[index].Cells[3].Value = num8.ToString();
+                            int days = QuaneNix.App.DateDiff(Convert.ToDateTime(purchases[j][0]), DateTime.Now);
+                            this.Grid1.Rows[index].Cells[3].Value = days.ToString();
                         }
                         catch (Exception)
                         {
@@ -276,8 +276,8 @@ namespace Simple12
                         agedQty += stock;
                         try
                         {
-                            int num5 = QuaneNix.App.DateDiff(Convert.ToDateTime("01/01/" + QuaneNix.App.TransName), DateTime.Now);
-                            qtyDays += num5 * stock;
+                            int days = QuaneNix.App.DateDiff(Convert.ToDateTime("01/01/" + QuaneNix.App.TransName), DateTime.Now);
+                            qtyDays += days * stock;
                         }
                         catch (Exception)
                         {
@@ -294,8 +294,8 @@ namespace Simple12
                             agedQty += stock;
                             try
                             {
-                                int num7 = QuaneNix.App.DateDiff(Convert.ToDateTime(purchases[j][0]), DateTime.Now);
-                                qtyDays += num7 * stock;
+                                int days = QuaneNix.App.DateDiff(Convert.ToDateTime(purchases[j][0]), DateTime.Now);
+                                qtyDays += days * stock;
                             }
                             catch (Exception)
                             {
@@ -305,8 +305,8 @@ namespace Simple12
                         agedQty += double.Parse(purchases[j][1]);
                         try
                         {
-                            int num9 = QuaneNix.App.DateDiff(Convert.ToDateTime(purchases[j][0]), DateTime.Now);
-                            qtyDays += num9 * double.Parse(purchases[j][1]);
+                            int days = QuaneNix.App.DateDiff(Convert.ToDateTime(purchases[j][0]), DateTime.Now);
+                            qtyDays += days * double.Parse(purchases[j][1]);
                         }
                         catch (Exception)
                         {
