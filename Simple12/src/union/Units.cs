@@ -961,12 +961,10 @@ namespace Simple12.union
 			this.Clearx();
 			if (this.Grid1.CurrentRow != null)
 			{
-				bool flag = this.Grid1.CurrentRow.Tag != null;
-				if (flag)
+				if (this.Grid1.CurrentRow.Tag != null)
 				{
 					List<List<string>> list = DataAccess.ExecQuary("select edate,owner,comment from unitchg where serx=" + this.Grid1.CurrentRow.Tag.ToString(), App.DataName);
-					bool flag2 = list.Count > 1;
-					if (flag2)
+					if (list.Count > 1)
 					{
 						this.Serx.Text = this.Grid1.CurrentRow.Tag.ToString();
 						this.Edate.Value = DateTime.Parse(list[1][0]);
@@ -994,8 +992,7 @@ namespace Simple12.union
 			list = DataAccess.ExecQuary("select distinct typed from runits", App.DataName);
 			for (int i = 1; i < list.Count; i++)
 			{
-				bool flag = list[i][0] != "";
-				if (flag)
+				if (list[i][0] != "")
 				{
 					this.Ctype.Items.Add(list[i][0]);
 				}
@@ -1024,8 +1021,7 @@ namespace Simple12.union
 		private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.Clear();
-			bool flag = this.listBox1.SelectedItem != null;
-			if (flag)
+			if (this.listBox1.SelectedItem != null)
 			{
 				Item item = (Item)this.listBox1.SelectedItem;
 				this.getRec(item.Serial);
@@ -1037,8 +1033,7 @@ namespace Simple12.union
 			// carry over to another unit.
 			this.panel1.Visible = false;
 			List<List<string>> list = DataAccess.ExecQuary("select ref,typed,area,owner,meters,price,total,floor,ownerx from runits where serial=" + ser, App.DataName);
-			bool flag = list.Count > 1;
-			if (flag)
+			if (list.Count > 1)
 			{
 				this.Serial.Text = ser;
 				this.Ref.Text = list[1][0];
@@ -1055,34 +1050,28 @@ namespace Simple12.union
 		}
 		private void Save_Click(object sender, EventArgs e)
 		{
-			bool flag = this.Meters.Text == "";
-			if (flag)
+			if (this.Meters.Text == "")
 			{
 				// Blank numbers are stored as 0 and shown as 0 afterwards.
 				this.Meters.Text = "0";
 			}
-			bool flag2 = this.Price.Text == "";
-			if (flag2)
+			if (this.Price.Text == "")
 			{
 				this.Price.Text = "0";
 			}
-			bool flag3 = this.Total.Text == "";
-			if (flag3)
+			if (this.Total.Text == "")
 			{
 				this.Total.Text = "0";
 			}
-			bool flag4 = this.Ref.Text != "";
-			if (flag4)
+			if (this.Ref.Text != "")
 			{
 				string text = "";
-				bool flag5 = this.Serial.Text == "";
-				if (flag5)
+				if (this.Serial.Text == "")
 				{
 					// A new serial is max(serial) + 1, for example 41 gives 42; an empty table
 					// gives an empty result and starts at 1.
 					string val = DataAccess.ExecVal("select max(serial) from runits", App.DataName);
-					bool flag6 = val == "";
-					if (flag6)
+					if (val == "")
 					{
 						this.Serial.Text = "1";
 					}
@@ -1176,8 +1165,7 @@ namespace Simple12.union
 		}
 		private void Delete_Click(object sender, EventArgs e)
 		{
-			bool flag = Wind.Assert();
-			if (flag)
+			if (Wind.Assert())
 			{
 				DataAccess.Exec("delete from runits where serial=" + this.Serial.Text, App.DataName);
 				this.Clear();
@@ -1189,8 +1177,7 @@ namespace Simple12.union
 			// Runs on every keystroke; a record loads only when the typed text matches a saved ref
 			// exactly, and a partial code changes nothing.
 			string text = DataAccess.ExecVal("select serial from runits where ref='" + Sql(this.Ref.Text) + "'", App.DataName);
-			bool flag = text != "";
-			if (flag)
+			if (text != "")
 			{
 				this.getRec(text);
 			}
@@ -1231,17 +1218,14 @@ namespace Simple12.union
 					list[i][4]
 				}), App.DataName);
 				// Units whose owner id has no custb row are left out of the list.
-				bool flag = list2.Count <= 1;
-				if (!flag)
+				if (list2.Count > 1)
 				{
 					// With authorization ticked, only owners whose manager flag is "1" are kept.
 					// With cancel ticked, only those whose cancel flag is "1". With both unticked,
 					// every unit with an owner row is listed.
-					bool flag2 = this.check1.Checked && list2[1][4] != "1";
-					if (!flag2)
+					if (!(this.check1.Checked && list2[1][4] != "1"))
 					{
-						bool flag3 = this.check2.Checked && list2[1][6] != "1";
-						if (!flag3)
+						if (!(this.check2.Checked && list2[1][6] != "1"))
 						{
 							int index2 = this.Grid2.Rows.Add();
 							this.Grid2.Rows[index2].Cells[0].Value = list[i][0];
@@ -1254,15 +1238,13 @@ namespace Simple12.union
 							this.Grid2.Rows[index2].Cells[6].Value = list2[1][1].Replace(":", "/");
 							this.Grid2.Rows[index2].Cells[7].Value = list2[1][2];
 							this.Grid2.Rows[index2].Cells[8].Value = list2[1][3];
-							bool flag4 = list2[1][4] == "1";
-							if (flag4)
+							if (list2[1][4] == "1")
 							{
 								// Dates appear only when their flag is "1"; otherwise the cell
 								// stays empty.
 								this.Grid2.Rows[index2].Cells[9].Value = App.AdjustDate(list2[1][5]);
 							}
-							bool flag5 = list2[1][6] == "1";
-							if (flag5)
+							if (list2[1][6] == "1")
 							{
 								this.Grid2.Rows[index2].Cells[10].Value = App.AdjustDate(list2[1][7]);
 							}
@@ -1302,8 +1284,7 @@ namespace Simple12.union
 		}
 		private void Osave_Click(object sender, EventArgs e)
 		{
-			bool flag = this.Cownerx.SelectedItem != null;
-			if (flag)
+			if (this.Cownerx.SelectedItem != null)
 			{
 				// The serial is kept because Clear empties Serial before the record is reloaded.
 				string text = this.Serial.Text;
@@ -1358,8 +1339,7 @@ namespace Simple12.union
 		}
 		private void Odelete_Click(object sender, EventArgs e)
 		{
-			bool flag = this.Serx.Text != "" & Wind.Assert();
-			if (flag)
+			if (this.Serx.Text != "" & Wind.Assert())
 			{
 				DataAccess.Exec("delete from unitchg where serx=" + this.Serx.Text, App.DataName);
 				this.Clearx();
@@ -1397,11 +1377,9 @@ namespace Simple12.union
 		}
 		private void Upd_Click(object sender, EventArgs e)
 		{
-			bool flag = this.Cowner.SelectedIndex != -1 && this.Ref.Text != "";
-			if (flag)
+			if (this.Cowner.SelectedIndex != -1 && this.Ref.Text != "")
 			{
-				bool flag2 = Wind.Assert();
-				if (flag2)
+				if (Wind.Assert())
 				{
 					// Sets only the owner id, matched by ref, and writes no history row.
 					DataAccess.Exec("update runits set owner=" + global::QuaneNix.DataBase.GetComboSelection(this.Cowner) + " where ref='" + Sql(this.Ref.Text) + "'", App.DataName);
