@@ -1065,7 +1065,7 @@ namespace Simple12.union
 			}
 			if (this.Ref.Text != "")
 			{
-				string text = "";
+				string sql = "";
 				if (this.Serial.Text == "")
 				{
 					// A new serial is max(serial) + 1, for example 41 gives 42; an empty table
@@ -1079,7 +1079,7 @@ namespace Simple12.union
 					{
 						this.Serial.Text = (int.Parse(val) + 1).ToString();
 					}
-					text = string.Concat(new string[]
+					sql = string.Concat(new string[]
 					{
 						"insert into runits(serial,ref,typed,area,owner,descx,meters,price,total,floor,ownerx) values(",
 						this.Serial.Text,
@@ -1110,7 +1110,7 @@ namespace Simple12.union
 				{
 					// An update rewrites neither ref nor the owner id, only descx; ownership
 					// changes go through Osave or Upd.
-					text = string.Concat(new string[]
+					sql = string.Concat(new string[]
 					{
 						"update runits set typed='",
 						Sql(this.Ctype.Text),
@@ -1132,7 +1132,7 @@ namespace Simple12.union
 						this.Serial.Text
 					});
 				}
-				DataAccess.Exec(text, App.DataName);
+				DataAccess.Exec(sql, App.DataName);
 				this.LoadAll();
 			}
 			else
@@ -1176,10 +1176,10 @@ namespace Simple12.union
 		{
 			// Runs on every keystroke; a record loads only when the typed text matches a saved ref
 			// exactly, and a partial code changes nothing.
-			string text = DataAccess.ExecVal("select serial from runits where ref='" + Sql(this.Ref.Text) + "'", App.DataName);
-			if (text != "")
+			string foundSerial = DataAccess.ExecVal("select serial from runits where ref='" + Sql(this.Ref.Text) + "'", App.DataName);
+			if (foundSerial != "")
 			{
-				this.getRec(text);
+				this.getRec(foundSerial);
 			}
 		}
 		private void showlist()
@@ -1212,41 +1212,41 @@ namespace Simple12.union
 			List<List<string>> list = DataAccess.ExecQuary("select ref,floor,typed,area,owner,meters from runits order by floor desc ,ref desc", App.DataName);
 			for (int i = 1; i < list.Count; i++)
 			{
-				List<List<string>> list2 = DataAccess.ExecQuary(string.Concat(new string[]
+				List<List<string>> owner = DataAccess.ExecQuary(string.Concat(new string[]
 				{
 					"select descx,phone1,email,address,manager,edate,cancel,cdate from custb where serial=",
 					list[i][4]
 				}), App.DataName);
 				// Units whose owner id has no custb row are left out of the list.
-				if (list2.Count > 1)
+				if (owner.Count > 1)
 				{
 					// With authorization ticked, only owners whose manager flag is "1" are kept.
 					// With cancel ticked, only those whose cancel flag is "1". With both unticked,
 					// every unit with an owner row is listed.
-					if (!(this.check1.Checked && list2[1][4] != "1"))
+					if (!(this.check1.Checked && owner[1][4] != "1"))
 					{
-						if (!(this.check2.Checked && list2[1][6] != "1"))
+						if (!(this.check2.Checked && owner[1][6] != "1"))
 						{
-							int index2 = this.Grid2.Rows.Add();
-							this.Grid2.Rows[index2].Cells[0].Value = list[i][0];
-							this.Grid2.Rows[index2].Cells[1].Value = list[i][1];
-							this.Grid2.Rows[index2].Cells[2].Value = list[i][2];
-							this.Grid2.Rows[index2].Cells[3].Value = list[i][3];
-							this.Grid2.Rows[index2].Cells[4].Value = list[i][5];
-							this.Grid2.Rows[index2].Cells[5].Value = list2[1][0];
+							int rowIndex = this.Grid2.Rows.Add();
+							this.Grid2.Rows[rowIndex].Cells[0].Value = list[i][0];
+							this.Grid2.Rows[rowIndex].Cells[1].Value = list[i][1];
+							this.Grid2.Rows[rowIndex].Cells[2].Value = list[i][2];
+							this.Grid2.Rows[rowIndex].Cells[3].Value = list[i][3];
+							this.Grid2.Rows[rowIndex].Cells[4].Value = list[i][5];
+							this.Grid2.Rows[rowIndex].Cells[5].Value = owner[1][0];
 							// Colons in the phone are shown as slashes.
-							this.Grid2.Rows[index2].Cells[6].Value = list2[1][1].Replace(":", "/");
-							this.Grid2.Rows[index2].Cells[7].Value = list2[1][2];
-							this.Grid2.Rows[index2].Cells[8].Value = list2[1][3];
-							if (list2[1][4] == "1")
+							this.Grid2.Rows[rowIndex].Cells[6].Value = owner[1][1].Replace(":", "/");
+							this.Grid2.Rows[rowIndex].Cells[7].Value = owner[1][2];
+							this.Grid2.Rows[rowIndex].Cells[8].Value = owner[1][3];
+							if (owner[1][4] == "1")
 							{
 								// Dates appear only when their flag is "1"; otherwise the cell
 								// stays empty.
-								this.Grid2.Rows[index2].Cells[9].Value = App.AdjustDate(list2[1][5]);
+								this.Grid2.Rows[rowIndex].Cells[9].Value = App.AdjustDate(owner[1][5]);
 							}
-							if (list2[1][6] == "1")
+							if (owner[1][6] == "1")
 							{
-								this.Grid2.Rows[index2].Cells[10].Value = App.AdjustDate(list2[1][7]);
+								this.Grid2.Rows[rowIndex].Cells[10].Value = App.AdjustDate(owner[1][7]);
 							}
 						}
 					}
@@ -1287,7 +1287,7 @@ namespace Simple12.union
 			if (this.Cownerx.SelectedItem != null)
 			{
 				// The serial is kept because Clear empties Serial before the record is reloaded.
-				string text = this.Serial.Text;
+				string serial = this.Serial.Text;
 				// The history row must be written before runits is updated. It records the owner
 				// in Cowner, which is the owner before the change, and the dated entry is keyed by
 				// ref, not by serial.
@@ -1311,7 +1311,7 @@ namespace Simple12.union
 				this.Clear();
 				this.Clearx();
 				this.LoadAll();
-				this.getRec(text);
+				this.getRec(serial);
 				this.LoadHist();
 			}
 			else
