@@ -127,40 +127,41 @@ namespace Simple12
 
         private void Certificate_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string str = "";
-            str = "where area=" + DataBase.GetComboSelection(this.Farea);
+            string areaFilter = "";
+            areaFilter = "where area=" + DataBase.GetComboSelection(this.Farea);
             this.Students.Items.Clear();
-            List<List<string>> list = DataAccess.ExecQuary("select student from bfees " + str, QuaneNix.App.TransName);
-            int num = 0;
-            int num2 = 0;
-            // For each subscriber in the area, num counts every subscriber and num2 counts those
-            // already in balloc. Only the students not yet allocated are offered.
+            List<List<string>> list = DataAccess.ExecQuary("select student from bfees " + areaFilter, QuaneNix.App.TransName);
+            int subscriberCount = 0;
+            int allocatedCount = 0;
+            // For each subscriber in the area, subscriberCount counts every subscriber and
+            // allocatedCount those already in balloc. Only the students not yet allocated are
+            // offered.
             for (int i = 1; i < list.Count; i++)
             {
-                num++;
-                string text1 = DataAccess.ExecVal("select description from balloc where student=" + list[i][0], QuaneNix.App.TransName);
-                if (text1 != "")
+                subscriberCount++;
+                string allocation = DataAccess.ExecVal("select description from balloc where student=" + list[i][0], QuaneNix.App.TransName);
+                if (allocation != "")
                 {
-                    num2++;
+                    allocatedCount++;
                     continue;
                 }
                 Item item = new Item();
                 item.Ref = list[i][0];
-                List<List<string>> list2 = DataAccess.ExecQuary("select description,certificate from student where reference=" + list[i][0], QuaneNix.App.SchoolName);
+                List<List<string>> student = DataAccess.ExecQuary("select description,certificate from student where reference=" + list[i][0], QuaneNix.App.SchoolName);
                 // A subscriber with no matching student record is counted but never listed.
-                if (list2.Count > 1)
+                if (student.Count > 1)
                 {
-                    item.Descx = list2[1][0];
-                    int num3 = 0;
+                    item.Descx = student[1][0];
+                    int otherCertificate = 0;
                     // With no certificate chosen (index -1), every unallocated student passes.
                     if (this.Certificate.SelectedIndex != -1)
                     {
-                        if (DataBase.GetComboSelection(this.Certificate) != list2[1][1])
+                        if (DataBase.GetComboSelection(this.Certificate) != student[1][1])
                         {
-                            num3 = 1;
+                            otherCertificate = 1;
                         }
                     }
-                    if (num3 == 0)
+                    if (otherCertificate == 0)
                     {
                         this.Students.Items.Add(item);
                         continue;
@@ -169,11 +170,11 @@ namespace Simple12
                     // the subscriber count, so Subscribers here counts only the chosen
                     // certificate. For example, 10 in the area, 3 allocated and 2 with another
                     // certificate shows 8 subscribers.
-                    num--;
+                    subscriberCount--;
                 }
             }
-            this.Subscribers.Text = num.ToString();
-            this.Allocated.Text = num2.ToString();
+            this.Subscribers.Text = subscriberCount.ToString();
+            this.Allocated.Text = allocatedCount.ToString();
         }
 
         private void Desc_SelectedIndexChanged(object sender, EventArgs e)
@@ -227,44 +228,44 @@ namespace Simple12
 
         private void Farea_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int num2;
+            int i;
             this.Students.Items.Clear();
             List<List<string>> list = DataAccess.ExecQuary("select student from bfees where area=" + DataBase.GetComboSelection(this.Farea), QuaneNix.App.TransName);
-            int num = 0;
-            int num1 = 0;
+            int subscriberCount = 0;
+            int allocatedCount = 0;
             // Unlike the certificate handler, this count keeps students of another certificate in
             // Subscribers. They are only left out of the list.
-            for (num2 = 1; num2 < list.Count; num2++)
+            for (i = 1; i < list.Count; i++)
             {
-                num++;
-                string text1 = DataAccess.ExecVal("select description from balloc where student=" + list[num2][0], QuaneNix.App.TransName);
-                if (text1 != "")
+                subscriberCount++;
+                string allocation = DataAccess.ExecVal("select description from balloc where student=" + list[i][0], QuaneNix.App.TransName);
+                if (allocation != "")
                 {
-                    num1++;
+                    allocatedCount++;
                     continue;
                 }
                 Item item = new Item();
-                item.Ref = list[num2][0];
-                List<List<string>> list2 = DataAccess.ExecQuary("select description,certificate from student where reference=" + list[num2][0], QuaneNix.App.SchoolName);
-                if (list2.Count > 1)
+                item.Ref = list[i][0];
+                List<List<string>> student = DataAccess.ExecQuary("select description,certificate from student where reference=" + list[i][0], QuaneNix.App.SchoolName);
+                if (student.Count > 1)
                 {
-                    item.Descx = list2[1][0];
-                    int num3 = 0;
+                    item.Descx = student[1][0];
+                    int otherCertificate = 0;
                     if (this.Certificate.SelectedIndex != -1)
                     {
-                        if (DataBase.GetComboSelection(this.Certificate) != list2[1][1])
+                        if (DataBase.GetComboSelection(this.Certificate) != student[1][1])
                         {
-                            num3 = 1;
+                            otherCertificate = 1;
                         }
                     }
-                    if (num3 == 0)
+                    if (otherCertificate == 0)
                     {
                         this.Students.Items.Add(item);
                     }
                 }
             }
-            this.Subscribers.Text = num.ToString();
-            this.Allocated.Text = num1.ToString();
+            this.Subscribers.Text = subscriberCount.ToString();
+            this.Allocated.Text = allocatedCount.ToString();
         }
 
         private void InitializeComponent()
