@@ -74,16 +74,16 @@ namespace Simple12
             if (this.Students.SelectedItem != null)
             {
                 Item item = (Item) this.Students.SelectedItem;
-                bool flag = false;
+                bool inGrid = false;
                 for (int i = 0; i < this.grid1.Rows.Count; i++)
                 {
                     if (Convert.ToString(this.grid1.Rows[i].Cells[0].Value) == item.Ref)
                     {
-                        flag = true;
+                        inGrid = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!inGrid)
                 {
                     int index = this.grid1.Rows.Add();
                     this.grid1.Rows[index].Cells[0].Value = item.Ref;
@@ -103,18 +103,18 @@ namespace Simple12
             for (int i = 0; i < this.Students.Items.Count; i++)
             {
                 Item item = (Item) this.Students.Items[i];
-                bool flag = false;
+                bool inGrid = false;
                 // The last grid row is left out of the duplicate check because it is the
                 // placeholder for new rows and its first cell holds no value.
                 for (int j = 0; j < (this.grid1.Rows.Count - 1); j++)
                 {
                     if (this.grid1.Rows[j].Cells[0].Value.ToString() == item.Ref)
                     {
-                        flag = true;
+                        inGrid = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!inGrid)
                 {
                     int index = this.grid1.Rows.Add();
                     this.grid1.Rows[index].Cells[0].Value = item.Ref;
