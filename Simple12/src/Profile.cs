@@ -677,45 +677,45 @@ namespace Simple12
             {
                 this.Cursor = Cursors.WaitCursor;
                 // Each list with no selection is stored as 0.
-                string str = "0";
+                string agent = "0";
                 if (this.Agent.SelectedItem != null)
                 {
-                    str = DataBase.GetComboSelection(this.Agent);
+                    agent = DataBase.GetComboSelection(this.Agent);
                 }
-                string str2 = "0";
+                string company = "0";
                 if (this.Corporates.SelectedItem != null)
                 {
-                    str2 = DataBase.GetComboSelection(this.Corporates);
+                    company = DataBase.GetComboSelection(this.Corporates);
                 }
-                string str3 = "0";
+                string guestType = "0";
                 if (this.Gtype.SelectedItem != null)
                 {
-                    str3 = DataBase.GetComboSelection(this.Gtype);
+                    guestType = DataBase.GetComboSelection(this.Gtype);
                 }
-                string str4 = "0";
+                string roomType = "0";
                 if (this.Rtype.SelectedItem != null)
                 {
-                    str4 = DataBase.GetComboSelection(this.Rtype);
+                    roomType = DataBase.GetComboSelection(this.Rtype);
                 }
-                string str5 = "0";
+                string profession = "0";
                 if (this.Profession.SelectedItem != null)
                 {
-                    str5 = DataBase.GetComboSelection(this.Profession);
+                    profession = DataBase.GetComboSelection(this.Profession);
                 }
-                string str6 = "0";
+                string nationality = "0";
                 if (this.National.SelectedItem != null)
                 {
-                    str6 = DataBase.GetComboSelection(this.National);
+                    nationality = DataBase.GetComboSelection(this.National);
                 }
-                string str7 = "0";
+                string segment = "0";
                 // The segment is stored as a quoted string, unlike the numeric list keys, so its
                 // fallback "0" also goes in quotes.
                 if (this.Segment.Tag != null)
                 {
-                    str7 = this.Segment.Tag.ToString();
+                    segment = this.Segment.Tag.ToString();
                 }
-                string str8;
-                string[] strArray;
+                string sql;
+                string[] parts;
                 if (this.Reference.Text == "")
                 {
                     // An empty guest table yields no value from max(ref)+1, so numbering then
@@ -727,20 +727,20 @@ namespace Simple12
                     }
                     // The full name column is built as first name, a space, then family name, for
                     // example "Sara" and "Ali" give "Sara Ali".
-                    strArray = new string[] { "insert into guest(ref,family,fname,name,nid,bdate,phone,address,agent,company,gtype,profession,nationality,rtype,segment) values(", Number(this.Reference.Text), ",'", Quote(this.Family.Text), "','", Quote(this.First.Text), "','", Quote(this.First.Text), " ", Quote(this.Family.Text), "','", Quote(this.Id.Text), "','", this.Bdate.Value.ToShortDateString(), "','", Quote(this.Phone.Text), "','", Quote(this.Address.Text), "'," };
-                    str8 = string.Concat(strArray);
-                    strArray = new string[] { str8, Number(str), ",", Number(str2), ",", Number(str3), ",", Number(str5), ",", Number(str6), ",", Number(str4), ",'", Quote(str7), "')" };
-                    str8 = string.Concat(strArray);
-                    DataAccess.Exec(str8, App.AlDataName);
+                    parts = new string[] { "insert into guest(ref,family,fname,name,nid,bdate,phone,address,agent,company,gtype,profession,nationality,rtype,segment) values(", Number(this.Reference.Text), ",'", Quote(this.Family.Text), "','", Quote(this.First.Text), "','", Quote(this.First.Text), " ", Quote(this.Family.Text), "','", Quote(this.Id.Text), "','", this.Bdate.Value.ToShortDateString(), "','", Quote(this.Phone.Text), "','", Quote(this.Address.Text), "'," };
+                    sql = string.Concat(parts);
+                    parts = new string[] { sql, Number(agent), ",", Number(company), ",", Number(guestType), ",", Number(profession), ",", Number(nationality), ",", Number(roomType), ",'", Quote(segment), "')" };
+                    sql = string.Concat(parts);
+                    DataAccess.Exec(sql, App.AlDataName);
                 }
                 else
                 {
                     // The birth date is written with App.DateFormat here, but the insert path uses
                     // ToShortDateString, so the stored text of a new guest follows the machine's
                     // culture.
-                    strArray = new string[] { "update guest set family='", Quote(this.Family.Text), "',fname='", Quote(this.First.Text), "',name='", Quote(this.First.Text), " ", Quote(this.Family.Text), "',nid='", Quote(this.Id.Text), "',bdate='", this.Bdate.Value.ToString(App.DateFormat), "',phone='", Quote(this.Phone.Text), "',address='", Quote(this.Address.Text), "',agent=", Number(str), ",company=", Number(str2), ",gtype=", Number(str3), ",profession=", Number(str5), ",nationality=", Number(str6), ",rtype=", Number(str4), ",segment='", Quote(str7), "' where ref=", Number(this.Reference.Text) };
-                    str8 = string.Concat(strArray);
-                    DataAccess.Exec(str8, App.AlDataName);
+                    parts = new string[] { "update guest set family='", Quote(this.Family.Text), "',fname='", Quote(this.First.Text), "',name='", Quote(this.First.Text), " ", Quote(this.Family.Text), "',nid='", Quote(this.Id.Text), "',bdate='", this.Bdate.Value.ToString(App.DateFormat), "',phone='", Quote(this.Phone.Text), "',address='", Quote(this.Address.Text), "',agent=", Number(agent), ",company=", Number(company), ",gtype=", Number(guestType), ",profession=", Number(profession), ",nationality=", Number(nationality), ",rtype=", Number(roomType), ",segment='", Quote(segment), "' where ref=", Number(this.Reference.Text) };
+                    sql = string.Concat(parts);
+                    DataAccess.Exec(sql, App.AlDataName);
                 }
                 // The saved reference is handed back through App.Choices so the form that opened
                 // this one can read which guest was written.
