@@ -222,23 +222,23 @@ namespace Simple12
 			{
 				if (this.grid1.CurrentRow.Cells[1].Value != null & (this.grid1.CurrentRow.Cells[0].Value != null))
 				{
-					string str = this.grid1.CurrentRow.Cells[0].Value.ToString();
-					string str2 = this.grid1.CurrentRow.Cells[1].Tag.ToString();
-					string str3 = "";
+					string room = this.grid1.CurrentRow.Cells[0].Value.ToString();
+					string status = this.grid1.CurrentRow.Cells[1].Tag.ToString();
+					string comment = "";
 					if (this.grid1.CurrentRow.Cells[3].Value != null)
 					{
-						str3 = this.grid1.CurrentRow.Cells[3].Value.ToString().Replace("'", "''");
+						comment = this.grid1.CurrentRow.Cells[3].Value.ToString().Replace("'", "''");
 					}
 					DataAccess.Exec(string.Concat(new string[]
 					{
 						"update rooms set [status]=",
-						str2,
+						status,
 						",comment='",
-						str3,
+						comment,
 						"',sdate='",
 						System.DateTime.Now.ToString(App.DateFormat),
 						"' where ref=",
-						str
+						room
 					}), App.AlDataName);
 				}
 				this.GetRec();
@@ -247,11 +247,11 @@ namespace Simple12
 
 		private void ShapGrid()
 		{
-			DataGridViewButtonColumn dataGridViewButtonColumn = new DataGridViewButtonColumn();
-			dataGridViewButtonColumn.Width = 60;
-			dataGridViewButtonColumn.FlatStyle = FlatStyle.Popup;
-			dataGridViewButtonColumn.DefaultCellStyle.ForeColor = Color.Blue;
-			dataGridViewButtonColumn.DefaultCellStyle.BackColor = Color.LightSteelBlue;
+			DataGridViewButtonColumn orderColumn = new DataGridViewButtonColumn();
+			orderColumn.Width = 60;
+			orderColumn.FlatStyle = FlatStyle.Popup;
+			orderColumn.DefaultCellStyle.ForeColor = Color.Blue;
+			orderColumn.DefaultCellStyle.BackColor = Color.LightSteelBlue;
 			int index = this.grid1.Columns.Add("", Dictionary.GetProgLabell("room"));
 			this.grid1.Columns[index].Width = 80;
 			this.grid1.Columns[index].ReadOnly = true;
@@ -263,8 +263,8 @@ namespace Simple12
 			index = this.grid1.Columns.Add("", Dictionary.GetProgLabell("comments"));
 			this.grid1.Columns[index].Width = 220;
 			this.grid1.Columns[index].ReadOnly = false;
-			dataGridViewButtonColumn.HeaderText = Dictionary.GetProgLabel("order");
-			this.grid1.Columns.Add(dataGridViewButtonColumn);
+			orderColumn.HeaderText = Dictionary.GetProgLabel("order");
+			this.grid1.Columns.Add(orderColumn);
 		}
 
 		private void GetRec()
@@ -272,18 +272,18 @@ namespace Simple12
 			this.grid1.Rows.Clear();
 			if (this.Unit.Tag != null)
 			{
-				string text = this.Unit.Tag.ToString();
-				string text2 = "";
+				string unitType = this.Unit.Tag.ToString();
+				string status = "";
 				if (this.Status.Tag != null)
 				{
-					text2 = this.Status.Tag.ToString();
+					status = this.Status.Tag.ToString();
 				}
-				string str = "";
-				if (text2 != "")
+				string statusFilter = "";
+				if (status != "")
 				{
-					str = " and status=" + text2;
+					statusFilter = " and status=" + status;
 				}
-				List<List<string>> list = DataAccess.ExecQuary("select ref,status,sdate,comment,chkin,rentref from rooms where utype=" + text + str, App.AlDataName);
+				List<List<string>> list = DataAccess.ExecQuary("select ref,status,sdate,comment,chkin,rentref from rooms where utype=" + unitType + statusFilter, App.AlDataName);
 				for (int i = 1; i < list.Count; i++)
 				{
 					int index = this.grid1.Rows.Add();
@@ -294,11 +294,11 @@ namespace Simple12
 					this.grid1.Rows[index].Cells[3].Value = list[i][3];
 					if (list[i][1] == "0")
 					{
-						List<List<string>> list2 = DataAccess.ExecQuary("select name,arr from chkin where ref=" + list[i][4], App.AlDataName);
-						if (list2.Count > 1)
+						List<List<string>> checkIn = DataAccess.ExecQuary("select name,arr from chkin where ref=" + list[i][4], App.AlDataName);
+						if (checkIn.Count > 1)
 						{
-							this.grid1.Rows[index].Cells[2].Value = App.AdjustDate(list2[1][1]);
-							this.grid1.Rows[index].Cells[3].Value = list2[1][0];
+							this.grid1.Rows[index].Cells[2].Value = App.AdjustDate(checkIn[1][1]);
+							this.grid1.Rows[index].Cells[3].Value = checkIn[1][0];
 						}
 						else
 						{
