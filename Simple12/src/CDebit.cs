@@ -892,35 +892,35 @@ public class Cdebit : Form
                     fees += price;
                 }
             }
-            double price1 = 0;
-            double count1 = 0;
+            double amountSum = 0;
+            double countSum = 0;
             for (int q = 0; q < Grid1.Rows.Count; q++)
             {
-                int new1 = 0;
-                int c = 0;
-                int b = 0;
-                double p = 0;
-                if (Grid1.Rows[q].Cells[1].Value != null) b = int.Parse(Grid1.Rows[q].Cells[1].Value.ToString());
-                if (Grid1.Rows[q].Cells[2].Value != null) c = int.Parse(Grid1.Rows[q].Cells[2].Value.ToString());
-                if (Grid1.Rows[q].Cells[3].Value != null) p = double.Parse(Grid1.Rows[q].Cells[3].Value.ToString());
-                if (Grid1.Rows[q].Cells[4].Value != null) new1 = int.Parse(Grid1.Rows[q].Cells[4].Value.ToString());
-                int total = new1 - b - c;
+                int rowNew = 0;
+                int rowFree = 0;
+                int rowOld = 0;
+                double rowPrice = 0;
+                if (Grid1.Rows[q].Cells[1].Value != null) rowOld = int.Parse(Grid1.Rows[q].Cells[1].Value.ToString());
+                if (Grid1.Rows[q].Cells[2].Value != null) rowFree = int.Parse(Grid1.Rows[q].Cells[2].Value.ToString());
+                if (Grid1.Rows[q].Cells[3].Value != null) rowPrice = double.Parse(Grid1.Rows[q].Cells[3].Value.ToString());
+                if (Grid1.Rows[q].Cells[4].Value != null) rowNew = int.Parse(Grid1.Rows[q].Cells[4].Value.ToString());
+                int total = rowNew - rowOld - rowFree;
                 if (total > 0)
-                    Grid1.Rows[q].Cells[5].Value = (new1 - b - c).ToString(); else
+                    Grid1.Rows[q].Cells[5].Value = (rowNew - rowOld - rowFree).ToString(); else
                     Grid1.Rows[q].Cells[5].Value = "0";
                 if (total > 0)
-                    Grid1.Rows[q].Cells[6].Value = (p * total).ToString(App.Format); else
+                    Grid1.Rows[q].Cells[6].Value = (rowPrice * total).ToString(App.Format); else
                     Grid1.Rows[q].Cells[6].Value = "0";
                 if (total > 0)
                 {
-                    count1 += new1 - b - c;
-                    price1 += p * (new1 - b - c);
+                    countSum += rowNew - rowOld - rowFree;
+                    amountSum += rowPrice * (rowNew - rowOld - rowFree);
                 }
             }
-            if (price1 != 0)
-                fees += price1;
-            if (count1 != 0)
-                count.Text = count1.ToString();
+            if (amountSum != 0)
+                fees += amountSum;
+            if (countSum != 0)
+                count.Text = countSum.ToString();
             if (disc.Text != "") fees -= double.Parse(disc.Text); else disc.Text = "";
             if (stax.Text != "") fees += double.Parse(stax.Text); else stax.Text = "";
             Total.Text = fees.ToString(App.Format);
@@ -1257,12 +1257,12 @@ public class Cdebit : Form
     {
         string str;
         str = "";
-        string str1;
-        str1 = "";
-        string str2;
-        str2 = "+";
-        string st;
-        st = "";
+        string detailSql;
+        detailSql = "";
+        string sign;
+        sign = "+";
+        string contractDebits;
+        contractDebits = "";
         if (Reference.Text == "")
         {
             str = DataAccess.ExecVal(
@@ -1279,7 +1279,7 @@ public class Cdebit : Form
         if (disc.Text == "") disc.Text = "0";
         if (stax.Text == "") stax.Text = "0";
         if (Rate.Text == "") Rate.Text = "1";
-        st = DataAccess.ExecVal(
+        contractDebits = DataAccess.ExecVal(
                 "select cdebits from mcontract where ref =" + Ct.Text, App.DataName);
         DataAccess.Exec("delete from debits where ref = " + Reference.Text + " and id=" + Id
             , App.TransName);
@@ -1303,7 +1303,7 @@ public class Cdebit : Form
                 DataBase.GetComboSelection(Curr) + "," +
                 Rate.Text + "," +
                 machine.Tag.ToString() + "," +
-                (int.Parse(st)+1) + ",'" +
+                (int.Parse(contractDebits)+1) + ",'" +
                 DateTime.Now.ToString(App.DateFormat) + "'," +
                 Total.Text + 
                 ")";
@@ -1313,25 +1313,25 @@ public class Cdebit : Form
         App.DataName);
         for (int i = 0; i < Grid1.Rows.Count; i++)
         {
-            String new1 = "0";
-            String o = "0";
-            if (Grid1.Rows[i].Cells[1].Value != null) o = Grid1.Rows[i].Cells[1].Value.ToString();
-            if (Grid1.Rows[i].Cells[4].Value != null) new1 = Grid1.Rows[i].Cells[4].Value.ToString();
-            if (new1 == "") new1 = "0";
-            if (o == "") o = "0";
+            String rowNew = "0";
+            String rowOld = "0";
+            if (Grid1.Rows[i].Cells[1].Value != null) rowOld = Grid1.Rows[i].Cells[1].Value.ToString();
+            if (Grid1.Rows[i].Cells[4].Value != null) rowNew = Grid1.Rows[i].Cells[4].Value.ToString();
+            if (rowNew == "") rowNew = "0";
+            if (rowOld == "") rowOld = "0";
             DataAccess.Exec(
-            "update mcontractd set ccount=ocount,ocount=" + new1 +
+            "update mcontractd set ccount=ocount,ocount=" + rowNew +
             " where id=" + Id + " and ref=" + Ct.Text +
             " and machine=" + Grid1.Rows[i].Tag.ToString(),
             App.DataName);
-            str1 = "insert into debitsd(id,ref,machine,ocount,ncount) values(" + Id + "," +
+            detailSql = "insert into debitsd(id,ref,machine,ocount,ncount) values(" + Id + "," +
                 Reference.Text + "," +
                 Grid1.Rows[i].Tag.ToString() + "," +
-                o.ToString() + "," +
-                new1.ToString() + ")";
-            DataAccess.ExecVal(str1, App.TransName);
+                rowOld.ToString() + "," +
+                rowNew.ToString() + ")";
+            DataAccess.ExecVal(detailSql, App.TransName);
         }
-        DataAccess.Exec(Item.GetUpdateBal(Pcode.Tag.ToString(), Total.Text, str2), App.TransName);
+        DataAccess.Exec(Item.GetUpdateBal(Pcode.Tag.ToString(), Total.Text, sign), App.TransName);
         List<List<string>> T = DataAccess.ExecQuary(
             "select debits,cdebits from mcontract where id=" + Id + 
             " and ref = " + Ct.Text,
@@ -1444,7 +1444,7 @@ public class Cdebit : Form
     }
     void Delete_Click(object sender, System.EventArgs e)
     {
-        string str = "-";
+        string sign = "-";
         if (Reference.Text != "" && IsNumber(Reference.Text))
         {
             if (Save.Enabled) GetRec(Reference.Text);
@@ -1461,7 +1461,7 @@ public class Cdebit : Form
                 DataAccess.Exec(
                     "update mcontractd set ocount=ccount where ref=" + Ct.Text,
                     App.DataName);
-                DataAccess.Exec(Item.GetUpdateBal(Pcode.Tag.ToString(), Total.Text, str), App.TransName);
+                DataAccess.Exec(Item.GetUpdateBal(Pcode.Tag.ToString(), Total.Text, sign), App.TransName);
                 Clear();
             }
         }
