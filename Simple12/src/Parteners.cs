@@ -174,7 +174,7 @@ namespace Simple12
             L = s.Split(char.Parse("!"));
             // The row Tag holds the group (parent node) name. Save_Click writes it to grpname and
             // needs it to be non-null.
-            Grid1.CurrentRow.Tag=(object)tr.Parent.Text;
+            Grid1.CurrentRow.Tag=tr.Parent.Text;
             Grid1.CurrentRow.Cells[0].Value = L[1];
             Grid1.CurrentRow.Cells[1].Value = L[2];
             Grid1.CurrentRow.Cells[2].Value = L[3];
@@ -226,7 +226,7 @@ namespace Simple12
                 if (L[4] == "")
                     L[4] = "1";
                 int H = Grid1.Rows.Add();
-                Grid1.Rows[H].Tag = (object)tr.Parent.Text;
+                Grid1.Rows[H].Tag = tr.Parent.Text;
                 Grid1.Rows[H].Cells[0].Value = L[1];
                 Grid1.Rows[H].Cells[1].Value = L[2];
                 Grid1.Rows[H].Cells[2].Value = L[3];

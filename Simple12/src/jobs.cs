@@ -353,7 +353,7 @@ namespace Simple12
         private void nedit(object sender, NodeLabelEditEventArgs e)
         {
             DataItem Di = (DataItem)e.Node.Tag;
-            if ((object)e.Label != null)
+            if (e.Label != null)
             {
                 DataAccess.Exec("update enterprise set descx='" + e.Label.Replace("'", "''") + "' where serial=" + Di.Serial, App.DataName);
                 Di.Description = e.Label;

@@ -1160,12 +1160,12 @@ namespace Simple12
                 for (int i = 0; i < lst.Count; i++)
                 {
                     int r = Grid1.Rows.Add();
-                    Grid1.Rows[r].Tag = (object)lst[i].Serial;
+                    Grid1.Rows[r].Tag = lst[i].Serial;
                     Grid1.Rows[r].Cells[0].Tag = lst[i].Serial;
-                    Grid1.Rows[r].Cells[0].Value = (object)lst[i].Ref;
-                    Grid1.Rows[r].Cells[1].Value = (object)lst[i].Descx;
-                    Grid1.Rows[r].Cells[2].Value = (object)lst[i].Price;
-                    Grid1.Rows[r].Cells[3].Value = (object)lst[i].Qty;
+                    Grid1.Rows[r].Cells[0].Value = lst[i].Ref;
+                    Grid1.Rows[r].Cells[1].Value = lst[i].Descx;
+                    Grid1.Rows[r].Cells[2].Value = lst[i].Price;
+                    Grid1.Rows[r].Cells[3].Value = lst[i].Qty;
                     Grid1.Rows[r].Cells["qty"].Tag = lst[i].Qty;
                 }
             }
