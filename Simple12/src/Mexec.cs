@@ -145,26 +145,26 @@ namespace Simple12
 			}
 			else
 			{
-				string msg1 = "يجب تعريف مخزن";
-				if(App.Lang != 0) msg1 = "No Store Defined";
-				MessageBox.Show(msg1);
+				string message = "يجب تعريف مخزن";
+				if(App.Lang != 0) message = "No Store Defined";
+				MessageBox.Show(message);
 			}
 			LoadClients();
 		}
 		
 		void LoadClients()
 		{
-			List<List<string>> res1 = DataAccess.ExecQuary("select distinct payee from mcontract",App.DataName);
-			for(int i = 1; i < res1.Count; i++)
+			List<List<string>> payees = DataAccess.ExecQuary("select distinct payee from mcontract",App.DataName);
+			for(int i = 1; i < payees.Count; i++)
 			{
-				Item rec1 = Item.GetBySerial(res1[i][0]);
-				Cpayee.Items.Add(rec1);
+				Item payee = Item.GetBySerial(payees[i][0]);
+				Cpayee.Items.Add(payee);
 			}
-			res1 = DataAccess.ExecQuary("select distinct payee from gurantee",App.DataName);
-			for(int i = 1; i < res1.Count; i++)
+			payees = DataAccess.ExecQuary("select distinct payee from gurantee",App.DataName);
+			for(int i = 1; i < payees.Count; i++)
 			{
-				Item rec1 = Item.GetBySerial(res1[i][0]);
-				Cpayee.Items.Add(rec1);
+				Item payee = Item.GetBySerial(payees[i][0]);
+				Cpayee.Items.Add(payee);
 			}
 		}
 				
@@ -216,12 +216,11 @@ namespace Simple12
 			if (DataBase.AfterNewRow(Grid1, e, GridEdit)) return;
 			if(e.ColumnIndex == 0 && Grid1.CurrentCell.Value != null)
 			{
-				string str1 = Grid1.CurrentCell.Value.ToString();
-				Item rec1 = Item.GetByRef(str1,0);
-				Grid1.CurrentRow.Tag = rec1.Serial;
-				Grid1.CurrentRow.Cells[1].Value = rec1.Descx;
+				Item item = Item.GetByRef(Grid1.CurrentCell.Value.ToString(),0);
+				Grid1.CurrentRow.Tag = item.Serial;
+				Grid1.CurrentRow.Cells[1].Value = item.Descx;
 				Grid1.CurrentRow.Cells[2].Value = "1";
-				Grid1.CurrentRow.Cells[3].Value = Item.GetPrice(rec1,3);
+				Grid1.CurrentRow.Cells[3].Value = Item.GetPrice(item,3);
 			}
 			this.Calc();
 		}
@@ -283,9 +282,9 @@ namespace Simple12
 				it = new Item();
 				it.Ref = res[i][0];
 				it.Serial = res[i][1];
-				string it1  = DataAccess.ExecVal("select descx from enterprise where serial="+res[i][1],App.DataName);
-				string it2  = DataAccess.ExecVal("select descx from enterprise where serial="+res[i][2],App.DataName);
-				it.Descx = it1 +" : " + it2;
+				string itemName  = DataAccess.ExecVal("select descx from enterprise where serial="+res[i][1],App.DataName);
+				string payeeName  = DataAccess.ExecVal("select descx from enterprise where serial="+res[i][2],App.DataName);
+				it.Descx = itemName +" : " + payeeName;
 				it.Price = res[i][2];
 				it.Type = res[i][3];
 				it.Limit = res[i][4];
@@ -373,19 +372,19 @@ namespace Simple12
 			}
 			else
 			{
-				string msg1 = "Record not found.";
-				if(App.Lang == 0) msg1 = "لا يوجد سجل بهذا الرقم";
-				MessageBox.Show(msg1);
+				string message = "Record not found.";
+				if(App.Lang == 0) message = "لا يوجد سجل بهذا الرقم";
+				MessageBox.Show(message);
 			}
 		}
 		
 		void SaveRec()
 		{
-			string str1 = "";
+			string maxRef = "";
 			if(Reference.Text == "")
 			{
-				str1 = DataAccess.ExecVal("select max(ref) from mexec where id=" + Id,App.TransName);
-				if(str1 != "" && str1 != "0") Reference.Text = (int.Parse(str1) + 1).ToString();
+				maxRef = DataAccess.ExecVal("select max(ref) from mexec where id=" + Id,App.TransName);
+				if(maxRef != "" && maxRef != "0") Reference.Text = (int.Parse(maxRef) + 1).ToString();
 				else Reference.Text = "1";
 			}
 			else
@@ -465,29 +464,29 @@ namespace Simple12
 		
 		bool CheckData()
 		{
-			string msg1 = "";
+			string message = "";
 			bool res = true;
 			if(Product.Text == "")
 			{
-				msg1  = "Incomplete Data";
-				if(App.Lang == 0) msg1 = "يجب إستكمال البيانات";
-				MessageBox.Show(msg1);
+				message  = "Incomplete Data";
+				if(App.Lang == 0) message = "يجب إستكمال البيانات";
+				MessageBox.Show(message);
 				res = false;
 			}
 			if(Work.Text == "")
 			{
-				msg1  = "Work Not Defined";
-				if(App.Lang == 0) msg1 = "يجب تحديد العمل";
-				MessageBox.Show(msg1);
+				message  = "Work Not Defined";
+				if(App.Lang == 0) message = "يجب تحديد العمل";
+				MessageBox.Show(message);
 				res = false;
 			}
 			if(this.Grid1.Rows.Count > 1)
 			{
 				if(Cstore.SelectedIndex == -1)
 				{
-					msg1  = "Store Not Defined";
-					if(App.Lang == 0) msg1 = "يجب تحديد المخزن";
-					MessageBox.Show(msg1);
+					message  = "Store Not Defined";
+					if(App.Lang == 0) message = "يجب تحديد المخزن";
+					MessageBox.Show(message);
 					res = false;
 				}
 			}
@@ -674,26 +673,26 @@ namespace Simple12
 			if(Cpayee.SelectedItem != null)
 			{
 				Item pay = (Item) Cpayee.SelectedItem;
-				List<List<string>> res1 = DataAccess.ExecQuary("select item,serial,ref,machine,id from mcontract where payee="+pay.Serial,App.DataName);
-				for(int i = 1; i < res1.Count; i++)
+				List<List<string>> rows = DataAccess.ExecQuary("select item,serial,ref,machine,id from mcontract where payee="+pay.Serial,App.DataName);
+				for(int i = 1; i < rows.Count; i++)
 				{
-					Item rec1 = Item.GetBySerial(res1[i][0]);
-					rec1.Price = res1[i][1];
-					rec1.Type = "C";
-					rec1.Ref = res1[i][2];
-					rec1.Credit = res1[i][3];
-					rec1.Way = res1[i][4];
-					listBox2.Items.Add(rec1);
+					Item item = Item.GetBySerial(rows[i][0]);
+					item.Price = rows[i][1];
+					item.Type = "C";
+					item.Ref = rows[i][2];
+					item.Credit = rows[i][3];
+					item.Way = rows[i][4];
+					listBox2.Items.Add(item);
 				}
-				res1 = DataAccess.ExecQuary("select item,serial,ref,id from gurantee where payee="+pay.Serial,App.DataName);
-				for(int i = 1; i < res1.Count; i++)
+				rows = DataAccess.ExecQuary("select item,serial,ref,id from gurantee where payee="+pay.Serial,App.DataName);
+				for(int i = 1; i < rows.Count; i++)
 				{
-					Item rec1 = Item.GetBySerial(res1[i][0]);
-					rec1.Price = res1[i][1];
-					rec1.Type = "G";
-					rec1.Ref = res1[i][2];
-					rec1.Way = res1[i][3];
-					listBox2.Items.Add(rec1);
+					Item item = Item.GetBySerial(rows[i][0]);
+					item.Price = rows[i][1];
+					item.Type = "G";
+					item.Ref = rows[i][2];
+					item.Way = rows[i][3];
+					listBox2.Items.Add(item);
 				}
 			}
 		}
