@@ -220,16 +220,16 @@ namespace Simple12
             // same grid.
             if (!(Cpart.SelectedIndex == -1))
             {
-                Item obj1 = (Item)Cpart.SelectedItem;
-                LoadPart(obj1.Serial);
+                Item plot = (Item)Cpart.SelectedItem;
+                LoadPart(plot.Serial);
                 
             }
             else
             {
                 for (int i = 0; i < Cpart.Items.Count; i++)
                 {
-                    Item obj1 = (Item)Cpart.Items[i];
-                    LoadPart(obj1.Serial);
+                    Item plot = (Item)Cpart.Items[i];
+                    LoadPart(plot.Serial);
                 }
             }
 
