@@ -456,17 +456,17 @@ namespace Simple12
                 List<List<string>> pp = DataAccess.ExecQuary("select ref,descx from enterprise where serial=" + lt[i][9], App.DataName);
                 if (pp.Count > 1)
                 {
-                    string str1 = DateTime.Parse(lt[i][2]).ToShortDateString();
+                    string invoiceDate = DateTime.Parse(lt[i][2]).ToShortDateString();
                     string payee = DataAccess.ExecVal("select serial from nenterprise where ref='" + pp[1][0].Replace("'", "''") + "'", "cairodatablank");
                     string transs = "insert into n" + table + "(edate,etime,sales,branch,ordref,total,disc,stax,dtax,amount,qty,payee,descx,phone,curr,rate) values(" +
-                                    "'"+str1+"','"+lt[i][3].Replace("'", "''")+"',1,1,0," + lt[i][4] + "," + lt[i][5] + "," + lt[i][6] + "," + lt[i][7] + "," + lt[i][8] + ",0," + payee + ",'" + pp[1][1].Replace("'", "''") + "','" + pp[1][0].Replace("'", "''") + "'," + lt[i][10] +","+lt[i][11] +")";
+                                    "'"+invoiceDate+"','"+lt[i][3].Replace("'", "''")+"',1,1,0," + lt[i][4] + "," + lt[i][5] + "," + lt[i][6] + "," + lt[i][7] + "," + lt[i][8] + ",0," + payee + ",'" + pp[1][1].Replace("'", "''") + "','" + pp[1][0].Replace("'", "''") + "'," + lt[i][10] +","+lt[i][11] +")";
                     DataAccess.Exec(transs,"ordersblank");
                     string ord = DataAccess.ExecVal("select ref from n" + table + " where payee=" + payee + " and etime='" + lt[i][3].Replace("'", "''") + "'", "ordersblank");
                     List<List<string>> ltd = DataAccess.ExecQuary("select item,price,qty,total,iref,descx from "+tabled+ " where id=" + lt[i][0] + " and ref=" + lt[i][1], App.TransName);
                     for (int j = 1; j < ltd.Count; j++)
                     {
                         transs = "insert into n" + tabled + "(ref,edate,etime,payee,branch,sales,item,price,qty,total,disc,stax,descx,iref,phone) values(" +
-                                        "" + ord + ",'" + str1 + "','" + lt[i][3].Replace("'", "''") + "'," + payee + ",1,1," + ltd[j][0] + "," + ltd[j][1] + "," + ltd[j][2] + "," + ltd[j][3] + ",0,0,'" + ltd[j][5].Replace("'", "''") + "','" + ltd[j][4].Replace("'", "''") + "','" + pp[1][0].Replace("'", "''") + "')";
+                                        "" + ord + ",'" + invoiceDate + "','" + lt[i][3].Replace("'", "''") + "'," + payee + ",1,1," + ltd[j][0] + "," + ltd[j][1] + "," + ltd[j][2] + "," + ltd[j][3] + ",0,0,'" + ltd[j][5].Replace("'", "''") + "','" + ltd[j][4].Replace("'", "''") + "','" + pp[1][0].Replace("'", "''") + "')";
                         DataAccess.Exec(transs, "ordersblank");
                         
                     }
