@@ -79,15 +79,14 @@ namespace Simple12
                         password.Text = data[1][2];
                         if (data[1][3] != "")
                         {
-                            string[] row = data[1][3].Split(";".ToCharArray());
-                            for (int k = 0; k < row.Length; k++)
+                            string[] rights = data[1][3].Split(";".ToCharArray());
+                            for (int k = 0; k < rights.Length; k++)
                             {
-                                string r = row[k];
-                                string[] row2 = r.Split(":".ToCharArray());
+                                string[] fields = rights[k].Split(":".ToCharArray());
                                 for (int m = 0; m < list1.Items.Count; m++)
                                 {
                                     QuaneNix.Item cui = (QuaneNix.Item)list1.Items[m];
-                                    if (row2[0] == cui.Serial)
+                                    if (fields[0] == cui.Serial)
                                         list1.SetItemChecked(m, true);
                                 }
                             }
