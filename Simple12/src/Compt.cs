@@ -32,21 +32,21 @@ namespace Simple12
 			List<List<string>> list = DataAccess.ExecQuary("select compt from tenderc where ref=" + this.Ref + " and id=" + this.Id + " and ser=" + this.Ser, App.TransName);
 			for (int i = 1; i < list.Count; i++)
 			{
-				int index2 = this.Grid1.Rows.Add();
-				this.Grid1.Rows[index2].Tag = list[i][0];
-				this.Grid1.Rows[index2].Cells[0].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][0], App.DataName);
+				int rowIndex = this.Grid1.Rows.Add();
+				this.Grid1.Rows[rowIndex].Tag = list[i][0];
+				this.Grid1.Rows[rowIndex].Cells[0].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][0], App.DataName);
 			}
 		}
 		private void Save_Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
-			List<string> list = new List<string>();
-			list.Add("delete from tenderc where id=" + this.Id + " and ref=" + this.Ref + " and ser=" + this.Ser);
+			List<string> statements = new List<string>();
+			statements.Add("delete from tenderc where id=" + this.Id + " and ref=" + this.Ref + " and ser=" + this.Ser);
 			for (int i = 0; i < this.Grid1.Rows.Count; i++)
 			{
-				list.Add("insert into tenderc(ref,id,compt,ser) values(" + this.Ref + "," + this.Id + "," + this.Grid1.Rows[i].Tag.ToString() + "," + this.Ser + ")");
+				statements.Add("insert into tenderc(ref,id,compt,ser) values(" + this.Ref + "," + this.Id + "," + this.Grid1.Rows[i].Tag.ToString() + "," + this.Ser + ")");
 			}
-			DataAccess.Exec(list, App.TransName);
+			DataAccess.Exec(statements, App.TransName);
 			this.Cursor = Cursors.Default;
 			base.Close();
 		}
@@ -54,17 +54,17 @@ namespace Simple12
 		{
 			if (this.Competetors.SelectedItem != null)
 			{
-				int num = 0;
+				int inGrid = 0;
 				Item item = (Item)this.Competetors.SelectedItem;
 				for (int i = 0; i < this.Grid1.Rows.Count; i++)
 				{
 					if (this.Grid1.Rows[i].Tag.ToString() == item.Serial)
 					{
-						num = 1;
+						inGrid = 1;
 						break;
 					}
 				}
-				if (num == 0)
+				if (inGrid == 0)
 				{
 					int index = this.Grid1.Rows.Add();
 					this.Grid1.Rows[index].Tag = item.Serial;
