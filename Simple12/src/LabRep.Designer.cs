@@ -130,19 +130,19 @@ namespace Simple12
                     list = QuaneNix.DataAccess.ExecQuary("select ref,edate,doctor,patient,lab,amount,person from request" + filter, QuaneNix.App.TransName);
                     for (int i = 1; i < list.Count; i++)
                     {
-                        List<List<string>> list2 = QuaneNix.DataAccess.ExecQuary("select descx,price from requestd where ref=" + list[i][0] + " and lab=" + list[i][4], QuaneNix.App.TransName);
-                        for (int j = 1; j < list2.Count; j++)
+                        List<List<string>> requestLines = QuaneNix.DataAccess.ExecQuary("select descx,price from requestd where ref=" + list[i][0] + " and lab=" + list[i][4], QuaneNix.App.TransName);
+                        for (int j = 1; j < requestLines.Count; j++)
                         {
                             int k = grid1.Rows.Add();
                             grid1.Rows[k].Tag = list[i][0];
                             grid1.Rows[k].Cells[0].Value = QuaneNix.App.AdjustDate(list[i][1]);
-                            grid1.Rows[k].Cells[1].Value = list2[j][0];
+                            grid1.Rows[k].Cells[1].Value = requestLines[j][0];
                             grid1.Rows[k].Cells[2].Value = QuaneNix.DataAccess.ExecVal("select descx from doctors where ref=" + list[i][2], QuaneNix.App.AlDataName);
                             grid1.Rows[k].Cells[3].Value = QuaneNix.DataAccess.ExecVal("select descx from patient where ref=" + list[i][3], QuaneNix.App.AlDataName);
                             grid1.Rows[k].Cells[4].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + list[i][6], QuaneNix.App.DataName);
-                            string ss = QuaneNix.DataAccess.ExecVal("select place from patient where ref=" + list[i][3], QuaneNix.App.AlDataName);
-                            grid1.Rows[k].Cells[5].Value = QuaneNix.DataAccess.ExecVal("select descx from authority where serial=" + ss, QuaneNix.App.AlDataName);
-                            grid1.Rows[k].Cells[6].Value = list2[j][1];
+                            string place = QuaneNix.DataAccess.ExecVal("select place from patient where ref=" + list[i][3], QuaneNix.App.AlDataName);
+                            grid1.Rows[k].Cells[5].Value = QuaneNix.DataAccess.ExecVal("select descx from authority where serial=" + place, QuaneNix.App.AlDataName);
+                            grid1.Rows[k].Cells[6].Value = requestLines[j][1];
                         }
                         tot += double.Parse(list[i][5]);
                     }
