@@ -2417,9 +2417,9 @@ namespace Simple12
             ComboBox cmb1 = (ComboBox)sender;
             if (cmb1.SelectedItem != null)
             {
-                Item val2 = (Item)cmb1.SelectedItem;
-                App.CurComp = val2.Serial;
-                App.CurCompName = val2.Descx;
+                Item company = (Item)cmb1.SelectedItem;
+                App.CurComp = company.Serial;
+                App.CurCompName = company.Descx;
             }
         }
 
@@ -3419,10 +3419,10 @@ namespace Simple12
                 // last day is found by stepping forward until the month changes, then going back
                 // one day. The "01/month/year" string is parsed with the current culture, so it
                 // must read the first number as the day.
-                DateTime dt1 = DateTime.Parse("01/" + DateTime.Now.Month + "/" + DateTime.Now.Year), dt2 = dt1;
-                while (dt2.Month == DateTime.Now.Month)
-                    dt2 = dt2.AddDays(1);
-                dt2 = dt2.AddDays(-1);
+                DateTime monthStart = DateTime.Parse("01/" + DateTime.Now.Month + "/" + DateTime.Now.Year), monthEnd = monthStart;
+                while (monthEnd.Month == DateTime.Now.Month)
+                    monthEnd = monthEnd.AddDays(1);
+                monthEnd = monthEnd.AddDays(-1);
 
                 labstr1 = Dictionary.GetProgLabel("duement");
                 if (App.Lang == 0)
@@ -3430,8 +3430,8 @@ namespace Simple12
 
                 // Only whether one row exists matters: any non-empty description shows the fixed
                 // "due maintenance" label.
-                string ss = DataAccess.ExecVal("select pdescx from mentwarn where tdate >=" + App.PrepDate(dt1) + " and tdate<=" + App.PrepDate(dt2), App.DataName);
-                if (ss != "")
+                string dueItem = DataAccess.ExecVal("select pdescx from mentwarn where tdate >=" + App.PrepDate(monthStart) + " and tdate<=" + App.PrepDate(monthEnd), App.DataName);
+                if (dueItem != "")
                 {
                     lb1.ForeColor = Color.Maroon;
                     lb1.Font = App.Arabic;
@@ -3611,14 +3611,14 @@ namespace Simple12
         {
             // Builds the same first-to-last-day month range as GetWarn and opens the maintenance
             // list filtered to it.
-            DateTime dt1 = DateTime.Parse("01/" + DateTime.Now.Month + "/" + DateTime.Now.Year), dt2 = dt1;
-            while (dt2.Month == DateTime.Now.Month)
-                dt2 = dt2.AddDays(1);
-            dt2 = dt2.AddDays(-1);
+            DateTime monthStart = DateTime.Parse("01/" + DateTime.Now.Month + "/" + DateTime.Now.Year), monthEnd = monthStart;
+            while (monthEnd.Month == DateTime.Now.Month)
+                monthEnd = monthEnd.AddDays(1);
+            monthEnd = monthEnd.AddDays(-1);
 
             MentWarn fl1 = new MentWarn();
-            fl1.Stdate.Value = dt1;
-            fl1.Eddate.Value = dt2;
+            fl1.Stdate.Value = monthStart;
+            fl1.Eddate.Value = monthEnd;
             fl1.LoadGrid();
             fl1.MdiParent = Base.Parent;
             fl1.StartPosition = FormStartPosition.Manual;
