@@ -237,14 +237,14 @@ namespace Simple12
 		 // 1.
 		 for (int i=1;i<AA.Count;i++)
 		 {
-			string val2=GetMenu(Serial,AA[i][0],AA[i][1]);
-			if (val2!="") val+=double.Parse(val2);
+			string lineTotal=GetMenu(Serial,AA[i][0],AA[i][1]);
+			if (lineTotal!="") val+=double.Parse(lineTotal);
 		 }
 		 AA=DataAccess.ExecQuary("select [typed],[rowd] from sheet where typed=2 and serial="+Serial,App.DataName);
 		 for (int i=1;i<AA.Count;i++)
 		 {
-			string val2=GetMenu(Serial,AA[i][0],AA[i][1]);
-			if (val2!="") cred+=double.Parse(val2);
+			string lineTotal=GetMenu(Serial,AA[i][0],AA[i][1]);
+			if (lineTotal!="") cred+=double.Parse(lineTotal);
 		 }
 		 cr=cred-val;
 		 return cr.ToString(App.Format);  
