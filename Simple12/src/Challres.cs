@@ -18,15 +18,15 @@ public partial class Challres : Form
         InitializeComponent();
         App.Rtl(this);
         Ccourses.Items.Clear();
-        List<List<string>> dr1 = DataAccess.ExecQuary("select ref,descx,price,sdate,edate,teacher from pcourses", App.TransName);
-        for (int i = 1; i < dr1.Count; i++)
+        List<List<string>> courses = DataAccess.ExecQuary("select ref,descx,price,sdate,edate,teacher from pcourses", App.TransName);
+        for (int i = 1; i < courses.Count; i++)
             {
                 // Course items reuse fields: Qty holds sdate and Limit holds the teacher, which
                 // Save writes into the teacher column.
-                Item itm = new Item(dr1[i][0], dr1[i][4], dr1[i][1]);
-                itm.Price = dr1[i][2];
-                itm.Qty = dr1[i][3];
-                itm.Limit = dr1[i][5];
+                Item itm = new Item(courses[i][0], courses[i][4], courses[i][1]);
+                itm.Price = courses[i][2];
+                itm.Qty = courses[i][3];
+                itm.Limit = courses[i][5];
                 Ccourses.Items.Add(itm);
             }
         DataBase.FillData("ref", "descx", "halld", App.DataName, Croom);
@@ -126,16 +126,16 @@ public partial class Challres : Form
         if (Ccourses.SelectedItem != null)
         {
             Item srep = (Item)Ccourses.SelectedItem;
-            List<List<string>> dr1 = DataAccess.ExecQuary("select date,room,shour,ehour from hallres where course=" + srep.Serial, App.TransName);
-            for (int i = 1; i < dr1.Count; i++)
+            List<List<string>> bookings = DataAccess.ExecQuary("select date,room,shour,ehour from hallres where course=" + srep.Serial, App.TransName);
+            for (int i = 1; i < bookings.Count; i++)
             {
                 int n = grid1.Rows.Add();
                 // The tag holds the room ref, so Save writes it back unchanged.
-                grid1.Rows[n].Tag = dr1[i][1];
-                grid1.Rows[n].Cells[0].Value = App.AdjustDate(dr1[i][0]);
-                grid1.Rows[n].Cells[1].Value = DataAccess.ExecVal("select descx from halld where ref=" + dr1[i][1], App.DataName);
-                grid1.Rows[n].Cells[2].Value = dr1[i][2];
-                grid1.Rows[n].Cells[3].Value = dr1[i][3];
+                grid1.Rows[n].Tag = bookings[i][1];
+                grid1.Rows[n].Cells[0].Value = App.AdjustDate(bookings[i][0]);
+                grid1.Rows[n].Cells[1].Value = DataAccess.ExecVal("select descx from halld where ref=" + bookings[i][1], App.DataName);
+                grid1.Rows[n].Cells[2].Value = bookings[i][2];
+                grid1.Rows[n].Cells[3].Value = bookings[i][3];
             }
         }
     }
