@@ -45,16 +45,16 @@ public partial class GetHall : Form
     {
         grid1.Rows.Clear();
         if (Croom.SelectedIndex == -1) return;
-            List<List<string>> dr1 = DataAccess.ExecQuary("select ref,shour,ehour,teacher from hallres where date=" + App.PrepDate(Edate.Value) + " and room=" + DataBase.GetComboSelection(Croom), App.TransName);
+            List<List<string>> bookings = DataAccess.ExecQuary("select ref,shour,ehour,teacher from hallres where date=" + App.PrepDate(Edate.Value) + " and room=" + DataBase.GetComboSelection(Croom), App.TransName);
             // Starts at 1 because row 0 of the query result is skipped; data rows follow it.
-            for (int i = 1; i < dr1.Count; i++)
+            for (int i = 1; i < bookings.Count; i++)
             {
                 int n = grid1.Rows.Add();
                 // Row tag holds the booking ref; rows added by Go carry no tag.
-                grid1.Rows[n].Tag = dr1[i][0];
-                grid1.Rows[n].Cells[0].Value = dr1[i][1];
-                grid1.Rows[n].Cells[1].Value = dr1[i][2];
-                grid1.Rows[n].Cells[2].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + dr1[i][3], App.DataName);
+                grid1.Rows[n].Tag = bookings[i][0];
+                grid1.Rows[n].Cells[0].Value = bookings[i][1];
+                grid1.Rows[n].Cells[1].Value = bookings[i][2];
+                grid1.Rows[n].Cells[2].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + bookings[i][3], App.DataName);
             }
     }
 
