@@ -171,13 +171,13 @@ namespace Simple12
             for (int i = 1; i < dr.Count; i++)
             {
                 int row = Grid1.Rows.Add();
-                List<List<string>> dr1 = DataAccess.ExecQuary("select regno,fileno,descx,address from clients where ref=" + dr[i][0], App.DataName);
-                if (dr1.Count > 1)
+                List<List<string>> client = DataAccess.ExecQuary("select regno,fileno,descx,address from clients where ref=" + dr[i][0], App.DataName);
+                if (client.Count > 1)
                 {
-                    Grid1.Rows[row].Cells[0].Value = dr1[1][0];
-                    Grid1.Rows[row].Cells[1].Value = dr1[1][1];
-                    Grid1.Rows[row].Cells[2].Value = dr1[1][2];
-                    Grid1.Rows[row].Cells[3].Value = dr1[1][3];
+                    Grid1.Rows[row].Cells[0].Value = client[1][0];
+                    Grid1.Rows[row].Cells[1].Value = client[1][1];
+                    Grid1.Rows[row].Cells[2].Value = client[1][2];
+                    Grid1.Rows[row].Cells[3].Value = client[1][3];
 
                 }
                 Grid1.Rows[row].Cells[4].Value = DataAccess.ExecVal("select descx from taxs where ref=" + dr[i][1], App.DataName);
