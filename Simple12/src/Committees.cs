@@ -1299,8 +1299,8 @@ public class Committees : Form {
                 Item it = App.Choices[j];
                 for (int i = 0; i < Mtype.Items.Count; i++)
                 {
-                    Item it2 = (Item)Mtype.Items[i];
-                    if (it.Serial == it2.Serial)
+                    Item listed = (Item)Mtype.Items[i];
+                    if (it.Serial == listed.Serial)
                     {
                         x = 1;
                         break;
