@@ -97,8 +97,8 @@ namespace Simple12
                     data = DataAccess.ExecQuary("select serial,descx from archive where sid='3911' and ref=" + Aowner.Tag.ToString(), "pictures");
                     for (int i = 1; i < data.Count; i++)
                     {
-                        Item it2 = new Item(data[i][0], data[i][0], data[i][1]);
-                        listBox2.Items.Add(it2);
+                        Item picture = new Item(data[i][0], data[i][0], data[i][1]);
+                        listBox2.Items.Add(picture);
                     }
                 }
             }
