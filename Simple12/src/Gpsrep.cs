@@ -72,16 +72,16 @@ namespace Simple12 {
         Grid1.Rows[n].Cells[1].Value = data[i][3];
         Grid1.Rows[n].Cells[2].Value = data[i][4];
 
-        float s1 = 0f, s2 = 0f, e1 = 0f, e2 = 0f;
+        float startLat = 0f, startLon = 0f, endLat = 0f, endLon = 0f;
         if (data[i][5] != "") {
           // The raw "lat:lon" text is parsed here, since getGps cuts each part to four characters
           // for display only.
           string[] gps = data[i][5].Split(char.Parse(":"));
-          s1 = float.Parse(gps[0]); s2 = float.Parse(gps[1]);
+          startLat = float.Parse(gps[0]); startLon = float.Parse(gps[1]);
         } 
         if (data[i][7] != "") {
           string[] gps = data[i][7].Split(char.Parse(":"));
-          e1 = float.Parse(gps[0]); e2 = float.Parse(gps[1]);
+          endLat = float.Parse(gps[0]); endLon = float.Parse(gps[1]);
         } 
         // The cell Tag keeps the raw "lat:lon" text that gridclick later reads, while Value shows
         // the shortened form.
@@ -93,10 +93,10 @@ namespace Simple12 {
 
         // A position is white only when both parts fall inside 30–30.05 and 31–31.02; a missing
         // position stays 0,0 and so shows pink.
-        if (s1 >= 30 & s1 <= 30.05 & s2 >= 31 & s2 <= 31.02) Grid1.Rows[n].Cells[3].Style.BackColor = Color.White;
+        if (startLat >= 30 & startLat <= 30.05 & startLon >= 31 & startLon <= 31.02) Grid1.Rows[n].Cells[3].Style.BackColor = Color.White;
         else Grid1.Rows[n].Cells[3].Style.BackColor = Color.Pink;
 
-        if (e1 >= 30 & e1 <= 30.05 & e2 >= 31 & e2 <= 31.02) Grid1.Rows[n].Cells[5].Style.BackColor = Color.White;
+        if (endLat >= 30 & endLat <= 30.05 & endLon >= 31 & endLon <= 31.02) Grid1.Rows[n].Cells[5].Style.BackColor = Color.White;
         else Grid1.Rows[n].Cells[5].Style.BackColor = Color.Pink;
 
       }
