@@ -628,10 +628,10 @@ namespace  Simple12
         /// </summary>
         private void ShowSupps()
         {
-            double ss1 = 0;
-            double ss2 = 0;
-            double ss3 = 0;
-            double ss4 = 0;
+            double totalSum = 0;
+            double qtySum = 0;
+            double disc1Sum = 0;
+            double disc2Sum = 0;
             grid1.Rows.Clear();
             // One summary row per distinct supplier value found on items. The row is added even
             // when the supplier sold nothing in the range, and then it shows zeros.
@@ -645,10 +645,10 @@ namespace  Simple12
 
                 grid1.Rows[g].Cells[0].Value = C.Ref;
                 grid1.Rows[g].Cells[1].Value = C.Descx;
-                double s1 = 0;
-                double s2 = 0;
-                double s3 = 0;
-                double s4 = 0;
+                double suppTotal = 0;
+                double suppQty = 0;
+                double suppDisc1 = 0;
+                double suppDisc2 = 0;
                 List<List<string>> its = QuaneNix.DataAccess.ExecQuary("select serial from item where supp=" + grp[i][0], QuaneNix.App.DataName);
                 for (int j = 1; j < its.Count; j++)
                 {
@@ -680,29 +680,29 @@ namespace  Simple12
                         }
                         // Empty and "0" are skipped before parsing, because an item with no sales
                         // yields an empty sum and double.Parse would throw on it.
-                        if (sales[1][0] != "" & sales[1][0] != "0") s1 += double.Parse(sales[1][0]);
-                        if (sales[1][1] != "" & sales[1][1] != "0") s2 += double.Parse(sales[1][1]);
-                        if (sales[1][2] != "" & sales[1][2] != "0") s3 += double.Parse(sales[1][2]);
-                        if (sales[1][3] != "" & sales[1][3] != "0") s4 += double.Parse(sales[1][3]);
+                        if (sales[1][0] != "" & sales[1][0] != "0") suppTotal += double.Parse(sales[1][0]);
+                        if (sales[1][1] != "" & sales[1][1] != "0") suppQty += double.Parse(sales[1][1]);
+                        if (sales[1][2] != "" & sales[1][2] != "0") suppDisc1 += double.Parse(sales[1][2]);
+                        if (sales[1][3] != "" & sales[1][3] != "0") suppDisc2 += double.Parse(sales[1][3]);
                     }
                 }
                 // The per-supplier sums are formatted with the shared App.Format, then added to
                 // the grand totals shown under the grid.
-                grid1.Rows[g].Cells[2].Value = s1.ToString(QuaneNix.App.Format);
-                grid1.Rows[g].Cells[3].Value = s2.ToString(QuaneNix.App.Format);
-                grid1.Rows[g].Cells[4].Value = s3.ToString(QuaneNix.App.Format);
-                grid1.Rows[g].Cells[5].Value = s4.ToString(QuaneNix.App.Format);
-                 ss1 += s1;
-                 ss2 += s2;
-                 ss3 += s3;
-                 ss4 += s4;
+                grid1.Rows[g].Cells[2].Value = suppTotal.ToString(QuaneNix.App.Format);
+                grid1.Rows[g].Cells[3].Value = suppQty.ToString(QuaneNix.App.Format);
+                grid1.Rows[g].Cells[4].Value = suppDisc1.ToString(QuaneNix.App.Format);
+                grid1.Rows[g].Cells[5].Value = suppDisc2.ToString(QuaneNix.App.Format);
+                 totalSum += suppTotal;
+                 qtySum += suppQty;
+                 disc1Sum += suppDisc1;
+                 disc2Sum += suppDisc2;
             }
             
 
-            Total.Text  = ss1.ToString(QuaneNix.App.Format);
-            Qty.Text    = ss2.ToString(QuaneNix.App.Format);
-            Discount1.Text = ss3.ToString(QuaneNix.App.Format);
-            Discount2.Text = ss4.ToString(QuaneNix.App.Format);
+            Total.Text  = totalSum.ToString(QuaneNix.App.Format);
+            Qty.Text    = qtySum.ToString(QuaneNix.App.Format);
+            Discount1.Text = disc1Sum.ToString(QuaneNix.App.Format);
+            Discount2.Text = disc2Sum.ToString(QuaneNix.App.Format);
         }
         /// <summary>
         /// One row per item of the chosen supplier, net of returns. An item gets a row only when
@@ -712,10 +712,10 @@ namespace  Simple12
         {
             grid1.Rows.Clear();
             int g ;
-            double ss1 = 0;
-            double ss2 = 0;
-            double ss3 = 0;
-            double ss4 = 0;
+            double totalSum = 0;
+            double qtySum = 0;
+            double disc1Sum = 0;
+            double disc2Sum = 0;
 
             string sp = QuaneNix.DataBase.GetComboSelection(Csupp);
             List<List<string>> its = QuaneNix.DataAccess.ExecQuary("select serial from item where supp=" + sp, QuaneNix.App.DataName);
@@ -753,18 +753,18 @@ namespace  Simple12
                         grid1.Rows[g].Cells[4].Value = sales[1][2];
                         grid1.Rows[g].Cells[5].Value = sales[1][3];
 
-                        if (sales[1][0] != "" & sales[1][0] != "0") ss1 += double.Parse(sales[1][0]);
-                        if (sales[1][1] != "" & sales[1][1] != "0") ss2 += double.Parse(sales[1][1]);
-                        if (sales[1][2] != "" & sales[1][2] != "0") ss3 += double.Parse(sales[1][2]);
-                        if (sales[1][3] != "" & sales[1][3] != "0") ss4 += double.Parse(sales[1][3]);
+                        if (sales[1][0] != "" & sales[1][0] != "0") totalSum += double.Parse(sales[1][0]);
+                        if (sales[1][1] != "" & sales[1][1] != "0") qtySum += double.Parse(sales[1][1]);
+                        if (sales[1][2] != "" & sales[1][2] != "0") disc1Sum += double.Parse(sales[1][2]);
+                        if (sales[1][3] != "" & sales[1][3] != "0") disc2Sum += double.Parse(sales[1][3]);
                     }
                 }
             }
           
-            Total.Text  = ss1.ToString(QuaneNix.App.Format);
-            Qty.Text    = ss2.ToString(QuaneNix.App.Format);
-            Discount1.Text = ss3.ToString(QuaneNix.App.Format);
-            Discount2.Text = ss4.ToString(QuaneNix.App.Format);
+            Total.Text  = totalSum.ToString(QuaneNix.App.Format);
+            Qty.Text    = qtySum.ToString(QuaneNix.App.Format);
+            Discount1.Text = disc1Sum.ToString(QuaneNix.App.Format);
+            Discount2.Text = disc2Sum.ToString(QuaneNix.App.Format);
         }
         /// <summary>
         /// Per-item totals for the chosen salesperson, net of that salesperson's returns. The
@@ -772,10 +772,10 @@ namespace  Simple12
         /// </summary>
         private void ShowSales()
         {
-            double ss1 = 0;
-            double ss2 = 0;
-            double ss3 = 0;
-            double ss4 = 0;
+            double totalSum = 0;
+            double qtySum = 0;
+            double disc1Sum = 0;
+            double disc2Sum = 0;
             grid1.Rows.Clear();
             string sp = "";
             // The supplier is optional here. When one is chosen, it filters the salesperson's
@@ -820,18 +820,18 @@ namespace  Simple12
                 grid1.Rows[ff].Cells[3].Value = sls[i][2];
                 grid1.Rows[ff].Cells[4].Value = sls[i][3];
                 grid1.Rows[ff].Cells[5].Value = sls[i][4];
-                if (sls[i][1] != "" & sls[i][1] != "0") ss1 += double.Parse(sls[i][1]);
-                if (sls[i][2] != "" & sls[i][2] != "0") ss2 += double.Parse(sls[i][2]);
-                if (sls[i][3] != "" & sls[i][3] != "0") ss3 += double.Parse(sls[i][3]);
-                if (sls[i][4] != "" & sls[i][4] != "0") ss4 += double.Parse(sls[i][4]);
+                if (sls[i][1] != "" & sls[i][1] != "0") totalSum += double.Parse(sls[i][1]);
+                if (sls[i][2] != "" & sls[i][2] != "0") qtySum += double.Parse(sls[i][2]);
+                if (sls[i][3] != "" & sls[i][3] != "0") disc1Sum += double.Parse(sls[i][3]);
+                if (sls[i][4] != "" & sls[i][4] != "0") disc2Sum += double.Parse(sls[i][4]);
                 // This lets queued window messages run between items, so the window keeps painting
                 // while the loop makes several queries per row.
                 Application.DoEvents();
             }
-            Total.Text = ss1.ToString( QuaneNix.App.Format);
-            Qty.Text = ss2.ToString(QuaneNix.App.Format);
-            Discount1.Text = ss3.ToString(QuaneNix.App.Format);
-            Discount2.Text = ss4.ToString(QuaneNix.App.Format);
+            Total.Text = totalSum.ToString( QuaneNix.App.Format);
+            Qty.Text = qtySum.ToString(QuaneNix.App.Format);
+            Discount1.Text = disc1Sum.ToString(QuaneNix.App.Format);
+            Discount2.Text = disc2Sum.ToString(QuaneNix.App.Format);
         }
         /// <summary>
         /// Line-level version of ShowSales: one grid row per sales line, ordered by invoice ref.
@@ -839,10 +839,10 @@ namespace  Simple12
         /// </summary>
         private void ShowSalesd()
         {
-            double ss1 = 0;
-            double ss2 = 0;
-            double ss3 = 0;
-            double ss4 = 0;
+            double totalSum = 0;
+            double qtySum = 0;
+            double disc1Sum = 0;
+            double disc2Sum = 0;
             grid1.Rows.Clear();
             string sp = "";
             if (Csupp.SelectedIndex != -1) sp = QuaneNix.DataBase.GetComboSelection(Csupp);
@@ -884,17 +884,17 @@ namespace  Simple12
                 grid1.Rows[ff].Cells[5].Value = sls[i][4];
                 // The last column shows the name looked up from the line's payee serial.
                 grid1.Rows[ff].Cells[6].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial=" + sls[i][6], QuaneNix.App.DataName); ;
-                if (sls[i][1] != "" & sls[i][1] != "0") ss1 += double.Parse(sls[i][1]);
-                if (sls[i][2] != "" & sls[i][2] != "0") ss2 += double.Parse(sls[i][2]);
-                if (sls[i][3] != "" & sls[i][3] != "0") ss3 += double.Parse(sls[i][3]);
-                if (sls[i][4] != "" & sls[i][4] != "0") ss4 += double.Parse(sls[i][4]);
+                if (sls[i][1] != "" & sls[i][1] != "0") totalSum += double.Parse(sls[i][1]);
+                if (sls[i][2] != "" & sls[i][2] != "0") qtySum += double.Parse(sls[i][2]);
+                if (sls[i][3] != "" & sls[i][3] != "0") disc1Sum += double.Parse(sls[i][3]);
+                if (sls[i][4] != "" & sls[i][4] != "0") disc2Sum += double.Parse(sls[i][4]);
                 Application.DoEvents();
             }
           
-            Total.Text = ss1.ToString(QuaneNix.App.Format);
-            Qty.Text = ss2.ToString(QuaneNix.App.Format);
-            Discount1.Text = ss3.ToString(QuaneNix.App.Format);
-            Discount2.Text = ss4.ToString(QuaneNix.App.Format);
+            Total.Text = totalSum.ToString(QuaneNix.App.Format);
+            Qty.Text = qtySum.ToString(QuaneNix.App.Format);
+            Discount1.Text = disc1Sum.ToString(QuaneNix.App.Format);
+            Discount2.Text = disc2Sum.ToString(QuaneNix.App.Format);
         }
 
 		/// <summary>
