@@ -362,11 +362,11 @@ namespace Simple12
             {
                 try
                 {
-                    List<string> s1 = new List<string>();
-                    s1.Add(Grid1.Rows[i].Cells[0].Value.ToString());
-                    s1.Add(Grid1.Rows[i].Cells[1].Value.ToString());
-                    s1.Add(Grid1.Rows[i].Cells[4].Value.ToString());
-                    pr.Dvalues.Add(s1);
+                    List<string> values = new List<string>();
+                    values.Add(Grid1.Rows[i].Cells[0].Value.ToString());
+                    values.Add(Grid1.Rows[i].Cells[1].Value.ToString());
+                    values.Add(Grid1.Rows[i].Cells[4].Value.ToString());
+                    pr.Dvalues.Add(values);
 
                 }
                 catch (Exception eww) { }
