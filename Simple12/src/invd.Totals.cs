@@ -348,11 +348,11 @@ namespace Simple12
                 Item it = Item.GetByRef(Pcode.Text, 1);
                 if (it.Flag == "1")
                 {
-                    string s1 = "هذا الحساب متوقف";
+                    string message = "هذا الحساب متوقف";
                     if (App.Lang != 0)
-                        s1 = "This Account is Stopped";
+                        message = "This Account is Stopped";
                     Limitf = 1;
-                    MessageBox.Show(s1);
+                    MessageBox.Show(message);
                 }
                 else
                 {
@@ -364,10 +364,10 @@ namespace Simple12
                             Amount.Tag = it.Limit;
                             if (double.Parse(Cbal.Text) >= double.Parse(it.Limit))
                             {
-                                string s1 = "تخطي حد الإئتمان";
+                                string message = "تخطي حد الإئتمان";
                                 if (App.Lang != 0)
-                                    s1 = "Credit Limit Exceeded";
-                                MessageBox.Show(s1);
+                                    message = "Credit Limit Exceeded";
+                                MessageBox.Show(message);
                                 Limitf = 1;
                             }
                         }
@@ -413,8 +413,8 @@ namespace Simple12
                         Cproj.Items.Add(x);
                     }
 
-                    string s2 = DataAccess.ExecVal("select count(*) from snoted where payee=" + Pcode.Tag, App.TransName);
-                    if (s2 != "0" & s2 != "")
+                    string noteCount = DataAccess.ExecVal("select count(*) from snoted where payee=" + Pcode.Tag, App.TransName);
+                    if (noteCount != "0" & noteCount != "")
                         UseNotes = 1;
                     if (SalesRef.Visible)
                     {
