@@ -948,36 +948,36 @@ namespace Simple12
 
 		/// <summary>
 		/// Builds the daily journal rows. Each filter that is set adds an and clause; account and
-		/// cost center both go into s3.
+		/// cost center both go into accountFilter.
 		/// </summary>
 		public void ShowDaily()
 		{
-            string s1="";
+            string typeFilter="";
             if (ctype.SelectedIndex != -1)
-                s1 = " and type=" + DataBase.GetComboSelection(ctype);
-            string s2 = "";
+                typeFilter = " and type=" + DataBase.GetComboSelection(ctype);
+            string currFilter = "";
             if (Curr.SelectedIndex != -1)
-                s2 = " and curr=" + DataBase.GetComboSelection(Curr);
-            string s3 = "";
+                currFilter = " and curr=" + DataBase.GetComboSelection(Curr);
+            string accountFilter = "";
             if (Caccount.SelectedItem != null)
             {
                 DataItem d = (DataItem)Caccount.SelectedItem;
-                s3 = " and code='" + d.Code+"'";
+                accountFilter = " and code='" + d.Code+"'";
             }
             if (Ccenter.SelectedItem != null)
             {
                 Item d = (Item)Ccenter.SelectedItem;
-                s3 = s3+" and center=" + DataBase.GetComboSelection(Ccenter);
+                accountFilter = accountFilter+" and center=" + DataBase.GetComboSelection(Ccenter);
             }
-            string s4 = "";
-            if (Unit.SelectedItem != null) s4 = " and id=" + DataBase.GetComboSelection(Unit);
+            string unitFilter = "";
+            if (Unit.SelectedItem != null) unitFilter = " and id=" + DataBase.GetComboSelection(Unit);
             List<List<string>> L;
-            if (s2 == "")
-                L = DataAccess.ExecQuary("select id,ref,serial,date,debit*rate,credit*rate,comment,descx from daily where " + App.PrepGdate(Sdate.Value, Edate.Value) + s3 + s1 + s2+s4+" order by date", App.TransName);
+            if (currFilter == "")
+                L = DataAccess.ExecQuary("select id,ref,serial,date,debit*rate,credit*rate,comment,descx from daily where " + App.PrepGdate(Sdate.Value, Edate.Value) + accountFilter + typeFilter + currFilter+unitFilter+" order by date", App.TransName);
             else
-                L = DataAccess.ExecQuary("select id,ref,serial,date,debit,credit,comment,descx from daily where " + App.PrepGdate(Sdate.Value, Edate.Value) + s3 + s1 + s2+ s4 + " order by date", App.TransName);
-			double d1=0;
-			double d2=0;
+                L = DataAccess.ExecQuary("select id,ref,serial,date,debit,credit,comment,descx from daily where " + App.PrepGdate(Sdate.Value, Edate.Value) + accountFilter + typeFilter + currFilter+ unitFilter + " order by date", App.TransName);
+			double debitTotal=0;
+			double creditTotal=0;
 			for (int i=1; i<L.Count; i++) 
 			{
 				int j = Grid1.Rows.Add();
@@ -996,15 +996,15 @@ namespace Simple12
                     s= s+" "+L[i][6];
                 Grid1.Rows[j].Cells[6].Value = s;
 				if (L[i][4] != "" & L[i][4] != "0" )
-					d1 += double.Parse(L[i][4]);
+					debitTotal += double.Parse(L[i][4]);
 				if (L[i][5] != "" & L[i][5] != "0")
-					d2 += double.Parse(L[i][5]);
+					creditTotal += double.Parse(L[i][5]);
 				
 
 			}
-			Debit.Text=d1.ToString("#,###,###.##");
-			Credit.Text=d2.ToString("#,###,###.##");
-			Net.Text=(d1-d2).ToString("#,###,###.##");		
+			Debit.Text=debitTotal.ToString("#,###,###.##");
+			Credit.Text=creditTotal.ToString("#,###,###.##");
+			Net.Text=(debitTotal-creditTotal).ToString("#,###,###.##");		
 			
 
 		}
