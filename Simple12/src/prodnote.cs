@@ -795,19 +795,19 @@ namespace Simple12
                                 continue;
                             qq = qv.ToString(CultureInfo.InvariantCulture);
 
-                            string ss = DataAccess.ExecVal("select person from pphase where phase=" + phase, App.DataName);
-                            if (ss == "") ss = "0";
+                            string person = DataAccess.ExecVal("select person from pphase where phase=" + phase, App.DataName);
+                            if (person == "") person = "0";
 
-                            string r2 = DataAccess.ExecVal("select serx from iphase where row=2 and serial=" + item + cond, App.DataName);
-                            if (r2 == "") r2 = "0";
-                            string s2 = DataAccess.ExecVal("select person from pphase where phase=" + r2, App.DataName);
-                            if (s2 == "") s2 = "0";
+                            string toPhase = DataAccess.ExecVal("select serx from iphase where row=2 and serial=" + item + cond, App.DataName);
+                            if (toPhase == "") toPhase = "0";
+                            string toPerson = DataAccess.ExecVal("select person from pphase where phase=" + toPhase, App.DataName);
+                            if (toPerson == "") toPerson = "0";
 
                             
-                            string strSql = "insert into operf(ref,id,item,line,phase,qty,done,row,person) values(" + rf + "," + Id + "," + item + "," + ln + "," + phase + "," + qq + ",0,1," + ss + ")";
+                            string strSql = "insert into operf(ref,id,item,line,phase,qty,done,row,person) values(" + rf + "," + Id + "," + item + "," + ln + "," + phase + "," + qq + ",0,1," + person + ")";
                             DataAccess.Exec(strSql, App.TransName);
                             string s = DataAccess.ExecVal("select max(serial) from operf", App.TransName);
-                            strSql = "insert into operfd(ref,id,item,line,phase,serial,[type],qty,[date],person,tphase,tperson,price,total) values(" + rf + "," + Id + "," + item + "," + ln + "," + phase + "," + s + ",1," + qq + ",'" + Edate.Value.ToString(App.DateFormat) + "'," + ss + "," + r2 + "," + s2 +",0,0)";
+                            strSql = "insert into operfd(ref,id,item,line,phase,serial,[type],qty,[date],person,tphase,tperson,price,total) values(" + rf + "," + Id + "," + item + "," + ln + "," + phase + "," + s + ",1," + qq + ",'" + Edate.Value.ToString(App.DateFormat) + "'," + person + "," + toPhase + "," + toPerson +",0,0)";
                             DataAccess.Exec(strSql, App.TransName);
                         }
                     }
