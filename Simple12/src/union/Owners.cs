@@ -382,9 +382,9 @@ namespace Simple12.union
                     {
                         mon.label1.Text = s + Li[y][1];
                         mon.label1.Refresh();
-                        string s1 = Li[y][1].Substring(0, s.Length);
+                        string prefix = Li[y][1].Substring(0, s.Length);
                         string ph = Li[y][1].Substring(s.Length);
-                        DataAccess.Exec("update custb set phone1='" + Esc(s1) + ":" + Esc(ph) + "' where serial=" + Li[y][0], App.DataName);
+                        DataAccess.Exec("update custb set phone1='" + Esc(prefix) + ":" + Esc(ph) + "' where serial=" + Li[y][0], App.DataName);
                     }
                 }
                 Li = QuaneNix.DataAccess.ExecQuary("select serial,phone2 from custb where phone2 like '" + Esc(s) + "%'", App.DataName);
@@ -394,9 +394,9 @@ namespace Simple12.union
                     {
                         mon.label1.Text = s + Li[y][1];
                         mon.label1.Refresh();
-                        string s1 = Li[y][1].Substring(0, s.Length);
+                        string prefix = Li[y][1].Substring(0, s.Length);
                         string ph = Li[y][1].Substring(s.Length);
-                        DataAccess.Exec("update custb set phone2='" + Esc(s1) + ":" + Esc(ph) + "' where serial=" + Li[y][0], App.DataName);
+                        DataAccess.Exec("update custb set phone2='" + Esc(prefix) + ":" + Esc(ph) + "' where serial=" + Li[y][0], App.DataName);
                     }
                 }
 
