@@ -17,16 +17,16 @@ namespace Simple12
             App.Rtl(this);
 
             // Grid
-            int col1 = this.Grid1.Columns.Add("", "code");
-            this.Grid1.Columns[col1].Width = 90;
-            col1 = this.Grid1.Columns.Add("", "descx");
-            this.Grid1.Columns[col1].Width = 300;
-            col1 = this.Grid1.Columns.Add("", "memo");
-            this.Grid1.Columns[col1].Width = 300;
-            col1 = this.Grid1.Columns.Add("", Dictionary.GetProgLabell("bqty"));
-            this.Grid1.Columns[col1].Width = 80;
-            col1 = this.Grid1.Columns.Add("", Dictionary.GetProgLabell("pqty"));
-            this.Grid1.Columns[col1].Width = 80;
+            int column = this.Grid1.Columns.Add("", "code");
+            this.Grid1.Columns[column].Width = 90;
+            column = this.Grid1.Columns.Add("", "descx");
+            this.Grid1.Columns[column].Width = 300;
+            column = this.Grid1.Columns.Add("", "memo");
+            this.Grid1.Columns[column].Width = 300;
+            column = this.Grid1.Columns.Add("", Dictionary.GetProgLabell("bqty"));
+            this.Grid1.Columns[column].Width = 80;
+            column = this.Grid1.Columns.Add("", Dictionary.GetProgLabell("pqty"));
+            this.Grid1.Columns[column].Width = 80;
             this.Grid1.KeyPress += gridk;
         }
         private void gridk(object sender, KeyPressEventArgs e)
