@@ -237,18 +237,18 @@ namespace Simple12
             for (int i = 1; i < rec.Count; i++)
             {
                 TreeNode Tr1 = new TreeNode();
-                DataItem dt1 = new DataItem();
-                dt1.Code = rec[i][0];
-                dt1.Reference = rec[i][1];
-                dt1.Description = rec[i][2];
-                dt1.Type = rec[i][3];
+                DataItem childItem = new DataItem();
+                childItem.Code = rec[i][0];
+                childItem.Reference = rec[i][1];
+                childItem.Description = rec[i][2];
+                childItem.Type = rec[i][3];
                 // A one-character type is padded to two. For example, "5" becomes "05". This keeps
                 // it comparable with the "00" that Tnew stores.
-                if (dt1.Type.Length == 1) dt1.Type = "0" + dt1.Type;
-                dt1.Serial = rec[i][4];
-                Tr1.Tag = dt1;
-                Tr1.Text = dt1.Description;
-                string rs = QuaneNix.DataAccess.ExecVal("select count(*) from projects where pid='" + dt1.Code
+                if (childItem.Type.Length == 1) childItem.Type = "0" + childItem.Type;
+                childItem.Serial = rec[i][4];
+                Tr1.Tag = childItem;
+                Tr1.Text = childItem.Description;
+                string rs = QuaneNix.DataAccess.ExecVal("select count(*) from projects where pid='" + childItem.Code
                     + "'", "Data");
                 // A node that has children in the database gets a dummy "Loading" child. This
                 // makes it show an expand marker, and the real children are read on expand.
