@@ -514,13 +514,13 @@ namespace Simple12
 
                 for (int i = 0; i < Grid1.Rows.Count - 1; i++)
                 {
-                    List<string> lst2 = new List<string>();
+                    List<string> line = new List<string>();
                     if (Grid1.Rows[i].Cells[0].Value != null)
                     {
-                        lst2.Add(Grid1.Rows[i].Cells[0].Value.ToString());
-                        lst2.Add(Convert.ToString(Grid1.Rows[i].Cells["qty"].Value));
+                        line.Add(Grid1.Rows[i].Cells[0].Value.ToString());
+                        line.Add(Convert.ToString(Grid1.Rows[i].Cells["qty"].Value));
                     }
-                    lst.Add(lst2);
+                    lst.Add(line);
                 }
 
                 BarCode frm = new BarCode(lst);
