@@ -131,8 +131,8 @@ namespace Simple12
             int i;
             for (int c = 1; c < lst.Count; c++)
             {
-                List<List<String>> lst2 = DataAccess.ExecQuary("select service from ratesd where reference=" + lst[c][0],App.DataName);
-                for (int c1 = 1; c1 < lst2.Count; c1++)
+                List<List<String>> services = DataAccess.ExecQuary("select service from ratesd where reference=" + lst[c][0],App.DataName);
+                for (int c1 = 1; c1 < services.Count; c1++)
                 {
                     int j = 0;
                     // Looks for an existing row with this service's Tag, so a service shared by
@@ -141,7 +141,7 @@ namespace Simple12
                     {
                         if (grid1.Rows[c2].Tag != null)
                         {
-                            if (grid1.Rows[c2].Tag.ToString() == lst2[c1][0])
+                            if (grid1.Rows[c2].Tag.ToString() == services[c1][0])
                             {
                                 j = 1;
                                 break;
@@ -151,8 +151,8 @@ namespace Simple12
                     if (j == 0)
                     {
                         i = grid1.Rows.Add();
-                        grid1.Rows[i].Tag = lst2[c1][0];
-                        grid1.Rows[i].Cells[0].Value = DataAccess.ExecVal("select description from services where reference=" + lst2[c1][0],App.DataName);
+                        grid1.Rows[i].Tag = services[c1][0];
+                        grid1.Rows[i].Cells[0].Value = DataAccess.ExecVal("select description from services where reference=" + services[c1][0],App.DataName);
                     }
                 }
             }
@@ -166,25 +166,25 @@ namespace Simple12
 
                 for (int c1 = 1; c1 < lst.Count; c1++)
                 {
-                    List<List<String>> lst2 = DataAccess.ExecQuary("select service,qty from ratesd where reference=" + lst[c1][0],App.DataName);
-                    for(int c = 1; c < lst2.Count; c++)
+                    List<List<String>> services = DataAccess.ExecQuary("select service,qty from ratesd where reference=" + lst[c1][0],App.DataName);
+                    for(int c = 1; c < services.Count; c++)
                     {
                         for (int c2 = 0; c2 < grid1.Rows.Count; c2++)
                         {
                             // This relies on every row having a Tag. The first loop sets a Tag on
                             // each row it adds, and grid1 does not allow user-added rows.
-                            if (grid1.Rows[c2].Tag.ToString() == lst2[c][0])
+                            if (grid1.Rows[c2].Tag.ToString() == services[c][0])
                             {
                                 // An empty cell means no package has added to this service for the
                                 // day yet. Otherwise the new amount is added to the value already
                                 // parsed from the cell.
                                 if (grid1.Rows[c2].Cells[c3].Value == null)
                                 {
-                                    grid1.Rows[c2].Cells[c3].Value = (double.Parse(lst[c1][1]) * double.Parse(lst2[c][1])).ToString();
+                                    grid1.Rows[c2].Cells[c3].Value = (double.Parse(lst[c1][1]) * double.Parse(services[c][1])).ToString();
                                 }
                                 else
                                 {
-                                    grid1.Rows[c2].Cells[c3].Value = (double.Parse(grid1.Rows[c2].Cells[c3].Value.ToString()) + double.Parse(lst[c1][1]) * double.Parse(lst2[c][1])).ToString();
+                                    grid1.Rows[c2].Cells[c3].Value = (double.Parse(grid1.Rows[c2].Cells[c3].Value.ToString()) + double.Parse(lst[c1][1]) * double.Parse(services[c][1])).ToString();
                                 }
                                 break;
                             }
