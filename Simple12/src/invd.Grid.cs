@@ -331,8 +331,8 @@ namespace Simple12
                         // when the file exists.
                         if (b == "" || b == "0" & File.Exists("qty.txt"))
                         {
-                            string msg1 = "لا يوجد رصيد";
-                            if (App.Lang != 0) msg1 = "No Stock";
+                            string message = "لا يوجد رصيد";
+                            if (App.Lang != 0) message = "No Stock";
 
                             try
                             {
@@ -343,7 +343,7 @@ namespace Simple12
                             {
 
                             }
-                            MessageBox.Show(msg1);
+                            MessageBox.Show(message);
                         }
                         else
                         {
@@ -354,9 +354,9 @@ namespace Simple12
                             {
                                 if (File.Exists("qty.txt"))
                                 {
-                                    string msg1 = "الرصيد لا يسمح";
-                                    if (App.Lang != 0) msg1 = "Over Stock";
-                                    MessageBox.Show(msg1);
+                                    string message = "الرصيد لا يسمح";
+                                    if (App.Lang != 0) message = "Over Stock";
+                                    MessageBox.Show(message);
                                     if (double.Parse(b) > 0) oq += double.Parse(b);
                                     Grid1.CurrentRow.Cells["qty"].Value = oq.ToString();
                                 }
@@ -386,9 +386,9 @@ namespace Simple12
                         // available, so re-saving the same line is not rejected as over stock.
                         if (double.Parse(q) + bn > double.Parse(b) + oq & File.Exists("qty.txt"))
                         {
-                            string msg1 = "الرصيد لا يسمح";
-                            if (App.Lang != 0) msg1 = "Over Stock";
-                            MessageBox.Show(msg1);
+                            string message = "الرصيد لا يسمح";
+                            if (App.Lang != 0) message = "Over Stock";
+                            MessageBox.Show(message);
                             // The corrected quantity is the old invoice quantity plus any positive
                             // balance. For example, an old 4 with a balance of 3 leaves 7.
                             if (double.Parse(b) > 0) oq += double.Parse(b);
@@ -436,8 +436,8 @@ namespace Simple12
                     if (b == "") b = "0";
                     if (b == "0" && oq == 0)
                     {
-                        string msg1 = "لا يوجد رصيد";
-                        if (App.Lang != 0) msg1 = "No Stock";
+                        string message = "لا يوجد رصيد";
+                        if (App.Lang != 0) message = "No Stock";
 
                         try
                         {
@@ -448,7 +448,7 @@ namespace Simple12
                         {
 
                         }
-                        MessageBox.Show(msg1);
+                        MessageBox.Show(message);
                     }
                     else
                     {
@@ -470,9 +470,9 @@ namespace Simple12
                         // reset to 0, or the row is removed when nothing at all is available.
                         if (double.Parse(bq) + qn > double.Parse(b) + oq & File.Exists("qty.txt"))
                         {
-                            string msg1 = "الرصيد لا يسمح";
-                            if (App.Lang != 0) msg1 = "Over Stock";
-                            MessageBox.Show(msg1);
+                            string message = "الرصيد لا يسمح";
+                            if (App.Lang != 0) message = "Over Stock";
+                            MessageBox.Show(message);
                             if (double.Parse(b) + oq > 0)
                             {
                                 if (File.Exists("qty.txt"))
@@ -552,9 +552,9 @@ namespace Simple12
                         // its code.
                         if (itemstatus == "1")
                         {
-                            string msg1 = "Item Stoped";
-                            if (App.Lang == 0) msg1 = "الصنف متوقف";
-                            MessageBox.Show(msg1);
+                            string message = "Item Stoped";
+                            if (App.Lang == 0) message = "الصنف متوقف";
+                            MessageBox.Show(message);
                         }
                         else
                         {
@@ -593,9 +593,9 @@ namespace Simple12
                             {
                                 if (double.Parse(s) <= double.Parse(i1.Limit))
                                 {
-                                    string msg1 = "تعدي حد الطلب";
-                                    if (App.Lang != 0) msg1 = "Exceed Limit";
-                                    MessageBox.Show(msg1);
+                                    string message = "تعدي حد الطلب";
+                                    if (App.Lang != 0) message = "Exceed Limit";
+                                    MessageBox.Show(message);
                                 }
                             }
 
@@ -683,9 +683,9 @@ namespace Simple12
                                 // instead of being removed.
                                 if (formulas == "" || formulas == "0")
                                 {
-                                    string msg1 = "الرصيد لا يسمح";
-                                    if (App.Lang != 0) msg1 = "Over Stock";
-                                    MessageBox.Show(msg1);
+                                    string message = "الرصيد لا يسمح";
+                                    if (App.Lang != 0) message = "Over Stock";
+                                    MessageBox.Show(message);
 
 
                                     try
