@@ -401,13 +401,13 @@ namespace Simple12
       }
       // Reference, discount and tax may be empty, but the rate and every price, quantity, nights
       // and total in a saved row must be numeric.
-      bool num = IsNum(Rate.Text) && (Reference.Text == "" || IsNum(Reference.Text))
+      bool numbersValid = IsNum(Rate.Text) && (Reference.Text == "" || IsNum(Reference.Text))
         && (Disc.Text == "" || IsNum(Disc.Text)) && (Stax.Text == "" || IsNum(Stax.Text));
       for (int i = 0; i < Grid1.Rows.Count - 1; i++)
         if (Grid1.Rows[i].Cells[1].Tag != null && Grid1.Rows[i].Cells[2].Tag != null)
           for (int c = 3; c <= 6; c++)
-            if (!IsNum(Convert.ToString(Grid1.Rows[i].Cells[c].Value))) num = false;
-      if (!num)
+            if (!IsNum(Convert.ToString(Grid1.Rows[i].Cells[c].Value))) numbersValid = false;
+      if (!numbersValid)
       {
         mass = "Complete Data"; if (App.Lang == 0) mass = "أكمل البيانات"; MessageBox.Show(mass); chk = false;
       }
