@@ -1665,7 +1665,7 @@ namespace Simple12
       panel3.Visible = false;
       if (Grid1.CurrentCell.ColumnIndex == 1)
       {
-          SearchObj w = new SearchObj(15);
+          SearchObj w = new SearchObj(SearchObj.Checker.acc);
           w.ShowDialog();
           if (App.Choices.Count > 0)
           {
@@ -2184,7 +2184,7 @@ namespace Simple12
 
  private void Searchx_Click(object sender, EventArgs e)
  {
-     SearchObj w = new SearchObj(15);
+     SearchObj w = new SearchObj(SearchObj.Checker.acc);
      w.ShowDialog();
      for (int r = 0; r < App.Choices.Count; r++)
      {

@@ -95,7 +95,7 @@ namespace Simple12
             switch (Grid1.CurrentCell.ColumnIndex)
             {
                 case 1:
-                    fr = new SearchObj(15); fr.ShowDialog();
+                    fr = new SearchObj(SearchObj.Checker.acc); fr.ShowDialog();
                     
                     for (int li = 0; li < App.Choices.Count; li++)
                     {

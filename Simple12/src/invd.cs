@@ -602,7 +602,7 @@ namespace Simple12
         /// </summary>
         void accclick(object sender, EventArgs e)
         {
-            SearchObj frm = new SearchObj(15);
+            SearchObj frm = new SearchObj(SearchObj.Checker.acc);
             frm.ShowDialog();
             Label t = (Label)sender;
             if (App.Choices.Count > 0)

@@ -1167,7 +1167,7 @@ namespace Simple12
 
         private void button4_Click(object sender, EventArgs e)
         {
-            SearchObj ss = new SearchObj(15);
+            SearchObj ss = new SearchObj(SearchObj.Checker.acc);
             ss.ShowDialog();
             // The search dialog returns its result through App.Choices; setting Code.Text then
             // selects the account through Code_TextChanged.
