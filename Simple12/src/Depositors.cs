@@ -401,13 +401,13 @@ namespace Simple12
                 MessageBox.Show("يجب إختيار الحساب");
                 ret = false;
             }
-            string str;
+            string message;
             if (Serial.Text == "" & Cgroup.SelectedIndex == -1)
             {
-                str = "Group Should Be Defined";
+                message = "Group Should Be Defined";
                 if (App.Lang == 0)
-                    str = "يجب تحديد المجموعة";
-                MessageBox.Show(str);
+                    message = "يجب تحديد المجموعة";
+                MessageBox.Show(message);
                 if (Cgroup.Items.Count > 0)
                     Cgroup.SelectedIndex = 0;
                 ret = false;
@@ -416,10 +416,10 @@ namespace Simple12
             {
                 if (Descx.Text == "")
                 {
-                    str = "Name Should Be Defined";
+                    message = "Name Should Be Defined";
                     if (App.Lang == 0)
-                        str = "يجب تحديد الوصف";
-                    MessageBox.Show(str);
+                        message = "يجب تحديد الوصف";
+                    MessageBox.Show(message);
                     ret = false;
                 }
                 else
@@ -430,10 +430,10 @@ namespace Simple12
                         dup = ExecVal("select serial from enterprise where descx='" + Q(Descx.Text) + "'",  App.DataName);
                         if (dup != "" & dup != Serial.Text)
                         {
-                            str = "Name Alrady Exist";
+                            message = "Name Alrady Exist";
                             if (App.Lang == 0)
-                                str = "الإسم موجود من قبل";
-                            MessageBox.Show(str);
+                                message = "الإسم موجود من قبل";
+                            MessageBox.Show(message);
                             ret = false;
                         }
                     }
@@ -445,10 +445,10 @@ namespace Simple12
                 dup2 = ExecVal("select serial from enterprise where descx='" + Q(Descx.Text) + "'",  App.DataName);
                 if (dup2 != Serial.Text)
                 {
-                    str = "Name Alrady Exist";
+                    message = "Name Alrady Exist";
                     if (App.Lang == 0)
-                        str = "الإسم موجود من قبل";
-                    MessageBox.Show(str);
+                        message = "الإسم موجود من قبل";
+                    MessageBox.Show(message);
                     ret = false;
                 }
             }
@@ -458,10 +458,10 @@ namespace Simple12
                 dup3 = ExecVal("select serial from enterprise where ref='" + Q(Ref.Text) + "'",  App.DataName);
                 if (dup3 != Serial.Text & dup3 != "")
                 {
-                    str = "Reference Alrady Exist";
+                    message = "Reference Alrady Exist";
                     if (App.Lang == 0)
-                        str = "الكود موجود من قبل";
-                    MessageBox.Show(str);
+                        message = "الكود موجود من قبل";
+                    MessageBox.Show(message);
                     ret = false;
                 }
             }
@@ -471,10 +471,10 @@ namespace Simple12
                 dup4 = ExecVal("select serial from enterprise where ref='" + Q(Ref.Text) + "'",  App.DataName);
                 if (dup4 != Serial.Text & dup4 != "")
                 {
-                    str = "Reference Alrady Exist";
+                    message = "Reference Alrady Exist";
                     if (App.Lang == 0)
-                        str = "الكود موجود من قبل";
-                    MessageBox.Show(str);
+                        message = "الكود موجود من قبل";
+                    MessageBox.Show(message);
                     ret = false;
                 }
 
@@ -483,10 +483,10 @@ namespace Simple12
                 {
                     if (Serial.Text != dup4)
                     {
-                        str = "Name Alrady Exist";
+                        message = "Name Alrady Exist";
                         if (App.Lang == 0)
-                            str = "الإسم موجود من قبل";
-                        MessageBox.Show(str);
+                            message = "الإسم موجود من قبل";
+                        MessageBox.Show(message);
                         ret = false;
                     }
                 }
