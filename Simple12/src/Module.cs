@@ -8,20 +8,20 @@ namespace Simple12
     {
         public static void SaveMods()
         {
-            string str = "";
+            string menuText = "";
             for (int i = 0; i < Base.Modules.Count; i++)
             {
                 // Names are passed through Dictionary.GetProgLabel, so the output follows the
                 // current label language and not the raw names.
-                str = str + "@" + Dictionary.GetProgLabel(Base.Modules[i].Name) + "!";
+                menuText = menuText + "@" + Dictionary.GetProgLabel(Base.Modules[i].Name) + "!";
                 for (int j = 0; j < Base.Modules[i].Options.Count; j++)
                 {
-                    str = str + Dictionary.GetProgLabel(Base.Modules[i].Options[j].Name) + "-";
+                    menuText = menuText + Dictionary.GetProgLabel(Base.Modules[i].Options[j].Name) + "-";
                 }
             }
             // Clipboard.SetText needs an STA thread and throws on an empty string, so this must
             // run on the UI thread with at least one module loaded.
-            Clipboard.SetText(str);
+            Clipboard.SetText(menuText);
         }
         /// <summary>
         /// Builds the single-package list used by the simple edition from one module definition.
