@@ -312,9 +312,9 @@ namespace Simple12
         {
             double t = 0;
             double q = double.Parse(Grid1.Rows[i].Cells[3].Value.ToString());
-            string str = "";
-            if (Grid1.Rows[i].Cells[2].Tag != null) str = " and formula=" + Grid1.Rows[i].Cells[2].Tag.ToString();
-            List<List<string>> therows = DataAccess.ExecQuary("select serx,quantity from irow where serial=" + Grid1.Rows[i].Tag.ToString() + str, App.DataName);
+            string formulaFilter = "";
+            if (Grid1.Rows[i].Cells[2].Tag != null) formulaFilter = " and formula=" + Grid1.Rows[i].Cells[2].Tag.ToString();
+            List<List<string>> therows = DataAccess.ExecQuary("select serx,quantity from irow where serial=" + Grid1.Rows[i].Tag.ToString() + formulaFilter, App.DataName);
             int rec = 0;
             for (int j = 1; j < therows.Count; j++)
             {
