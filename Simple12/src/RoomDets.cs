@@ -105,17 +105,17 @@ namespace Simple12
         public static string GetPackage(string Package)
         {
             double Bal = 0.0;
-            string str;
+            string sum;
             List<List<string>> y = DataAccess.ExecQuary("select descx,amount from package where ref=" + Package, App.AlDataName);
             if (y.Count > 1)
             {
                 string chkIn = "";
                 string pName = y[1][0];
                 double pPrice = double.Parse(y[1][1]);
-                str = DataAccess.ExecVal("select total from packagedd where item=0 and ref=" + Package, App.AlDataName);
+                sum = DataAccess.ExecVal("select total from packagedd where item=0 and ref=" + Package, App.AlDataName);
                 double pAccom = 0;
-                if (str != "")
-                    pAccom = double.Parse(str);
+                if (sum != "")
+                    pAccom = double.Parse(sum);
                 y = DataAccess.ExecQuary("select arr,ref,total*rate from roomchkin where leave=0 and unit='" + SqlText.Esc(Room) + "'", App.AlDataName);
                 if (y.Count > 1)
                 {
@@ -131,69 +131,69 @@ namespace Simple12
                         Bal += (accom - pAccom);
                     }
                 }
-                str = DataAccess.ExecVal("select total from packagedd where item=2 and ref=" + Package, App.AlDataName);
+                sum = DataAccess.ExecVal("select total from packagedd where item=2 and ref=" + Package, App.AlDataName);
                 double pMed = 0;
-                if (str != "")
-                    pMed = double.Parse(str);
-                str = DataAccess.ExecVal("select sum(amount*rate) from sinv where id=2 and code='" + SqlText.Esc(Room) + "' and branch=" + chkIn, App.TransName);
+                if (sum != "")
+                    pMed = double.Parse(sum);
+                sum = DataAccess.ExecVal("select sum(amount*rate) from sinv where id=2 and code='" + SqlText.Esc(Room) + "' and branch=" + chkIn, App.TransName);
                 double Med = 0;
-                if (str != "")
-                    Med = double.Parse(str);
+                if (sum != "")
+                    Med = double.Parse(sum);
                 if (Med > pMed)
                 {
                         Bal += (Med- pMed);
                 }
-                str = DataAccess.ExecVal("select total from packagedd where item=3 and ref=" + Package, App.AlDataName);
+                sum = DataAccess.ExecVal("select total from packagedd where item=3 and ref=" + Package, App.AlDataName);
                 double pMacc = 0;
-                if (str != "")
-                    pMacc = double.Parse(str);
-                str = DataAccess.ExecVal("select sum(amount*rate) from sinv where id=3 and code='" + SqlText.Esc(Room) + "' and branch=" + chkIn, App.TransName);
+                if (sum != "")
+                    pMacc = double.Parse(sum);
+                sum = DataAccess.ExecVal("select sum(amount*rate) from sinv where id=3 and code='" + SqlText.Esc(Room) + "' and branch=" + chkIn, App.TransName);
                 double Macc = 0;
-                if (str != "")
-                    Macc = double.Parse(str);
+                if (sum != "")
+                    Macc = double.Parse(sum);
                 if (Macc > pMacc)
                 {
                         Bal += (Macc- pMacc);
                 }
-                str = DataAccess.ExecVal("select total from packagedd where item=4 and ref=" + Package, App.AlDataName);
+                sum = DataAccess.ExecVal("select total from packagedd where item=4 and ref=" + Package, App.AlDataName);
                 double pLab = 0;
-                if (str != "")
-                    pLab = double.Parse(str);
-                str = DataAccess.ExecVal("select sum(amount*rate) from labrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
+                if (sum != "")
+                    pLab = double.Parse(sum);
+                sum = DataAccess.ExecVal("select sum(amount*rate) from labrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
                 double Lab= 0;
-                if (str != "")
-                    Lab= double.Parse(str);
+                if (sum != "")
+                    Lab= double.Parse(sum);
                 if (Lab > pLab)
                 {
                         Bal += (Lab - pLab);
                 }
-                str = DataAccess.ExecVal("select total from packagedd where item=5 and ref=" + Package, App.AlDataName);
+                sum = DataAccess.ExecVal("select total from packagedd where item=5 and ref=" + Package, App.AlDataName);
                 double pTest = 0;
-                if (str != "")
-                    pTest = double.Parse(str);
-                str = DataAccess.ExecVal("select sum(amount*rate) from chkrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
+                if (sum != "")
+                    pTest = double.Parse(sum);
+                sum = DataAccess.ExecVal("select sum(amount*rate) from chkrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
                 double Test = 0;
-                if (str != "")
-                    Test = double.Parse(str);
+                if (sum != "")
+                    Test = double.Parse(sum);
                 if (Test > pTest)
                 {
                     Bal += (Test - pTest);
                 }
-                str = DataAccess.ExecVal("select sum(amount*rate) from rcharge where unit='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.AlDataName);
-                if (str != "")
-                            Bal += (double.Parse(str));
-                str = DataAccess.ExecVal("select sum(amount*rate) from paid where typed=0 and unit='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.AlDataName);
-                if (str != "")
-                            Bal += (double.Parse(str));
-                str = DataAccess.ExecVal("select sum(amount*rate) from paid where typed=1 and unit='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.AlDataName);
-                if (str != "")
-                            Bal -= (double.Parse(str));
+                sum = DataAccess.ExecVal("select sum(amount*rate) from rcharge where unit='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.AlDataName);
+                if (sum != "")
+                            Bal += (double.Parse(sum));
+                sum = DataAccess.ExecVal("select sum(amount*rate) from paid where typed=0 and unit='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.AlDataName);
+                if (sum != "")
+                            Bal += (double.Parse(sum));
+                sum = DataAccess.ExecVal("select sum(amount*rate) from paid where typed=1 and unit='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.AlDataName);
+                if (sum != "")
+                            Bal -= (double.Parse(sum));
             }
             return Bal.ToString();
         }
         public void LoadPackage()
         {
-            string str;
+            string sum;
             RoomDet t;
             List<List<string>> y = DataAccess.ExecQuary("select descx,amount from package where ref=" + Package, App.AlDataName);
             if (y.Count > 1)
@@ -201,10 +201,10 @@ namespace Simple12
                 string chkIn = "";
                 string pName = y[1][0];
                 double pPrice = double.Parse(y[1][1]);
-                str = DataAccess.ExecVal("select total from packagedd where item=0 and ref=" + Package, App.AlDataName);
+                sum = DataAccess.ExecVal("select total from packagedd where item=0 and ref=" + Package, App.AlDataName);
                 double pAccom = 0;
-                if(str!="")
-                    pAccom = double.Parse(str);
+                if(sum!="")
+                    pAccom = double.Parse(sum);
                 y = DataAccess.ExecQuary("select arr,ref,total*rate from roomchkin where leave=0 and unit='" + SqlText.Esc(Room) + "'", App.AlDataName);
                 if (y.Count > 1)
                 {
@@ -229,14 +229,14 @@ namespace Simple12
                         Dets.Add(t);
                     }
                 }
-                str = DataAccess.ExecVal("select total from packagedd where item=2 and ref=" + Package, App.AlDataName);
+                sum = DataAccess.ExecVal("select total from packagedd where item=2 and ref=" + Package, App.AlDataName);
                 double pMed = 0;
-                if (str != "")
-                    pMed = double.Parse(str);
-                str = DataAccess.ExecVal("select sum(amount*rate) from sinv where id=2 and code='" + SqlText.Esc(Room) + "' and branch=" + chkIn, App.TransName);
+                if (sum != "")
+                    pMed = double.Parse(sum);
+                sum = DataAccess.ExecVal("select sum(amount*rate) from sinv where id=2 and code='" + SqlText.Esc(Room) + "' and branch=" + chkIn, App.TransName);
                 double Med = 0;
-                if (str != "")
-                    Med = double.Parse(str);
+                if (sum != "")
+                    Med = double.Parse(sum);
                 if (Med > pMed)
                 {
                         t = new RoomDet();
@@ -247,14 +247,14 @@ namespace Simple12
                     t.Debit = (Med - pMed);
                         Dets.Add(t);
                 }
-                str = DataAccess.ExecVal("select total from packagedd where item=3 and ref=" + Package, App.AlDataName);
+                sum = DataAccess.ExecVal("select total from packagedd where item=3 and ref=" + Package, App.AlDataName);
                 double pMacc = 0;
-                if (str != "")
-                    pMacc = double.Parse(str);
-                str = DataAccess.ExecVal("select sum(amount*rate) from sinv where id=3 and code='" + SqlText.Esc(Room) + "' and branch=" + chkIn, App.TransName);
+                if (sum != "")
+                    pMacc = double.Parse(sum);
+                sum = DataAccess.ExecVal("select sum(amount*rate) from sinv where id=3 and code='" + SqlText.Esc(Room) + "' and branch=" + chkIn, App.TransName);
                 double Macc = 0;
-                if (str != "")
-                    Macc = double.Parse(str);
+                if (sum != "")
+                    Macc = double.Parse(sum);
                 if (Macc > pMacc)
                 {
                         t = new RoomDet();
@@ -265,14 +265,14 @@ namespace Simple12
                     t.Debit = (Macc - pMacc);
                         Dets.Add(t);
                 }
-                str = DataAccess.ExecVal("select total from packagedd where item=4 and ref=" + Package, App.AlDataName);
+                sum = DataAccess.ExecVal("select total from packagedd where item=4 and ref=" + Package, App.AlDataName);
                 double pLab = 0;
-                if (str != "")
-                    pLab = double.Parse(str);
-                str = DataAccess.ExecVal("select sum(amount*rate) from labrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
+                if (sum != "")
+                    pLab = double.Parse(sum);
+                sum = DataAccess.ExecVal("select sum(amount*rate) from labrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
                 double Lab= 0;
-                if (str != "")
-                    Lab= double.Parse(str);
+                if (sum != "")
+                    Lab= double.Parse(sum);
                 if (Lab > pLab)
                 {
                         t = new RoomDet();
@@ -281,14 +281,14 @@ namespace Simple12
                         t.Debit = (Lab - pLab);
                         Dets.Add(t);
                 }
-                str = DataAccess.ExecVal("select total from packagedd where item=5 and ref=" + Package, App.AlDataName);
+                sum = DataAccess.ExecVal("select total from packagedd where item=5 and ref=" + Package, App.AlDataName);
                 double pTest = 0;
-                if (str != "")
-                    pTest = double.Parse(str);
-                str = DataAccess.ExecVal("select sum(amount*rate) from chkrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
+                if (sum != "")
+                    pTest = double.Parse(sum);
+                sum = DataAccess.ExecVal("select sum(amount*rate) from chkrec where room='" + SqlText.Esc(Room) + "' and chkin=" + chkIn, App.TransName);
                 double Test = 0;
-                if (str != "")
-                    Test = double.Parse(str);
+                if (sum != "")
+                    Test = double.Parse(sum);
                 if (Test > pTest)
                 {
                         t = new RoomDet();
