@@ -12,7 +12,7 @@ namespace Simple12 {
             int side = Contain.Height;
             if (Contain.Width < side) side = Contain.Width;
             List<List<string>> rows =
-            DataAccess.ExecQuary("select xcor,ycor,length,width,ref from parts where serial=" + part + " and ref=" + parts, App.DataName);
+            DataAccess.ExecQuary("select xcor,ycor,length,width,ref from parts where serial=" + SqlText.Num(part) + " and ref=" + SqlText.Num(parts), App.DataName);
             for (int k = 1; k < rows.Count; k++) {
                 try {
                     double ratio = 1;
@@ -38,7 +38,7 @@ namespace Simple12 {
             return scale;
         }
         public static void DrawPartsObjs(string part, string parts, Panel pa, int Scale) {
-            List<List<string>> rows = DataAccess.ExecQuary("select xcor,ycor,height,width,ref,typed from partobjs where typed<>3 and typed<>4 and serial=" + part + " and serx=" + parts, App.DataName);
+            List<List<string>> rows = DataAccess.ExecQuary("select xcor,ycor,height,width,ref,typed from partobjs where typed<>3 and typed<>4 and serial=" + SqlText.Num(part) + " and serx=" + SqlText.Num(parts), App.DataName);
             for (int k = 1; k < rows.Count; k++) {
                 try {
                     int x = Convert.ToInt16(int.Parse(rows[k][0]) / Scale);
