@@ -82,7 +82,7 @@ namespace Simple12.Tests
         [Fact]
         public void OwnersSyncInsertsOnTheRemoteParkDatabase()
         {
-            string con = "http://www.owners-sync.example/refutil.aspx";   // as Owners.Update_Click names it
+            string con = "https://www.owners-sync.example/refutil.aspx";   // as Owners.Update_Click names it
             Assert.Equal("0", DataAccess.PrepRemote("ExecVal", "select count(*) from custb where serial=7", "park", con));
             DataAccess.PrepRemote("Exec", "insert into custb(serial,serv,descx) values(7,'A1','Owner')", "park", con);
             Assert.Equal("Owner", DataAccess.PrepRemote("ExecVal", "select descx from custb where serial=7", "park", con));

@@ -229,7 +229,7 @@ namespace Simple12.union
         {
             if (DataAccess.isConnectionAvailable())
             {
-                string Con = "http://www.owners-sync.example/refutil.aspx";
+                string Con = "https://www.owners-sync.example/refutil.aspx";
                 Monitor mon = new Monitor();
                     mon.Show();
                     mon.TopMost = true;
