@@ -19,14 +19,14 @@ public partial class App
 
         // Time and GPS log for missions: s1/s2 and e1/e2 hold start and end values, and
         // gpss1/gpse1 hold the start and end positions as text.
-        DataAccess.Exec("create table timeg(serx autoincrement,serial long,edate datetime,descx ntext(250),s1 doubele,s2 doubke,e1 double,e2 double,gpss1 text(200),gpse1 text(200),flag long)", TransName);
+        DataAccess.Exec("create table timeg(serx autoincrement,serial long,edate datetime,descx ntext(250),s1 double,s2 double,e1 double,e2 double,gpss1 text(200),gpse1 text(200),flag long)", TransName);
         DataAccess.Exec("create table missions(serx autoincrement,serial long,edate datetime,descx text(250),hour long,hours long,flag long)", TransName);
         // Several columns can be added in one ALTER TABLE ADD by separating them with commas. The
         // same form is used for many of the alters below.
         DataAccess.Exec("alter table overtime add serx int identity,edate datetime,descx text(250),flag long", TransName);
         // The auths table is created in both the transaction store and the data store, with
         // different column sets. These are two unrelated tables that happen to share a name.
-        DataAccess.Exec("create table auths(serial autoincrement,endate datetime,authid lomg,atype long,reason text(500),sdate datetime,edate datetime,descx memo,workers memo,flag long)", TransName);
+        DataAccess.Exec("create table auths(serial autoincrement,endate datetime,authid long,atype long,reason text(500),sdate datetime,edate datetime,descx memo,workers memo,flag long)", TransName);
         DataAccess.Exec("create table auths(serial autoincrement,phone text(50),descx text(100),email text(100),zip text(50))", DataName);
         DataAccess.Exec("create table teckers(serial autoincrement,phone text(50),descx text(100),email text(100),zip text(50))", DataName);
         // offerreq, offerreqd, offerreqs and offersuppd form one group of price-request tables.
@@ -62,7 +62,7 @@ public partial class App
         DataAccess.Exec("create table noffers(seroal autoincrement,edate datetime,pid text(100),pdescx text(250),item long,ref text(100),descx text(200),qty double,price double,oprice double,flag long)", DataName);
         // Goes to a separate store whose name is TransName with "requests" put in front. For
         // example, a TransName of "t2024" targets "requestst2024".
-        DataAccess.Exec("create table nrequests(serial autoincrement,edate datetime,etime nvarchar(50),ref text(50),phone text(50),descx text(100),address text(250),branch log,bname text(100),comment text(250),status long,flag long,fileobj image)", "requests"+TransName);
+        DataAccess.Exec("create table nrequests(serial autoincrement,edate datetime,etime nvarchar(50),ref text(50),phone text(50),descx text(100),address text(250),branch long,bname text(100),comment text(250),status long,flag long,fileobj image)", "requests"+TransName);
         // noffers is also created in the data store a few lines above, with a different column
         // set. This one lives in the requests store.
         DataAccess.Exec("create table noffers(serial autoincrement,edate datetime,etime text(50),ref text(50),phone text(50),descx text(100),address text(250),qty double,total double,delivery double,branch long,bname text(100),comment text(250),status long,flag long,deliv long,alld memo)", "requests"+TransName);
@@ -75,7 +75,7 @@ public partial class App
         // Header and line pair, linked by ref: ndaily gets an autoincrement ref, and ndailyd
         // carries that ref back as a plain long.
         DataAccess.Exec("create table ndaily(ref autoincrement,edate datetime,comment text(250),debit double,credit double)", TransName);
-        DataAccess.Exec("create table ndailyd(ref long,edate datetime,etime text(50),branch long,acc long,debit double,credit double descx text(150),comment text(250),code text(50),curr long,rate double,bref long,brid long)", TransName);
+        DataAccess.Exec("create table ndailyd(ref long,edate datetime,etime text(50),branch long,acc long,debit double,credit double,descx text(150),comment text(250),code text(50),curr long,rate double,bref long,brid long)", TransName);
 
         // The four invoice pairs npinv/npinvd, nrpinv/nrpinvd, nsinv/nsinvd and nrsinv/nrsinvd
         // share one header layout and one line layout. A column change made to one pair usually
@@ -311,8 +311,8 @@ public partial class App
         DataAccess.Exec("alter table contracts add months double,ptype long,sdate datetime,edate datetime",DataName);
         DataAccess.Exec("alter table contracts add acc long", DataName);
 
-        DataAccess.Exec("create table trust(serial long,ref long,curr long,rate double,bank long,amount double,flag long", DataName);
-        DataAccess.Exec("create table trustd(serial long,ref long,sdate datetime,edate datetime,intrest double,curr long,rate double,bank long,comment text(200),amount double,flag long", DataName);
+        DataAccess.Exec("create table trust(serial long,ref long,curr long,rate double,bank long,amount double,flag long)", DataName);
+        DataAccess.Exec("create table trustd(serial long,ref long,sdate datetime,edate datetime,intrest double,curr long,rate double,bank long,comment text(200),amount double,flag long)", DataName);
 
 
 
@@ -349,7 +349,7 @@ public partial class App
         DataAccess.Exec("create table itemreq(id long,ref long,edate datetime,person long,used text(250),approved long)", TransName);
         DataAccess.Exec("create table itemreqd(id long,ref long,person long,edate datetime,item long,qty double,dref long,flag long)", TransName);
 
-        DataAccess.Exec("create table webreq(serial autoincrement,descx memo,typed long,flag long,edate datetime",UserName);
+        DataAccess.Exec("create table webreq(serial autoincrement,descx memo,typed long,flag long,edate datetime)",UserName);
         
         // This enterprise table is in the pictures store. The alter further down extends an
         // enterprise table in the data store.
@@ -567,7 +567,7 @@ DataAccess.Exec("create table utypes(ref long,descx text(150))",AlDataName);
 DataAccess.Exec("create table views(ref long,descx text(150))",AlDataName);
 DataAccess.Exec("create table cats(ref long,descx text(150))",AlDataName);
 DataAccess.Exec("create table rates(rtype long,rcat long,curr long,price double)",AlDataName);
-DataAccess.Exec("create table rooms(ref long,descx text(150),utype long,uview long,[build] text(50),[floor] text(50),[status] long,[keep] long,[arr] datetime,[dep] datetime,sdate datetime,[beds] long,[ext] text(10),chkin long,comment text(250),[section] long),price double",AlDataName);
+DataAccess.Exec("create table rooms(ref long,descx text(150),utype long,uview long,[build] text(50),[floor] text(50),[status] long,[keep] long,[arr] datetime,[dep] datetime,sdate datetime,[beds] long,[ext] text(10),chkin long,comment text(250),[section] long,price double)",AlDataName);
 DataAccess.Exec("create table services(ref long,descx text(150),price double)",AlDataName);
 // Every reservation row gets an autoincrement serial. chkin carries the same layout plus resref,
 // which points back to the reservation.

@@ -109,12 +109,19 @@ namespace Simple12.Tests
             DataAccess.Exec("alter table dt_jet add descx text(50),rate double", T);
             DataAccess.Exec("update dt_jet set descx='x',rate=1.5 where serial=1", T);
             Assert.Equal(new[] { "x", "1.5" }, DataAccess.ExecQuary("select descx,rate from dt_jet where serial=1", T)[1]);
-            // a create that Jet rejects (an unknown type, as "lomg" in the start DDL) makes no table
+            // a create that Jet rejects (an unknown type, such as "lomg") makes no table
             DataAccess.Exec("create table dt_bad(serial autoincrement,authid lomg)", T);
             Assert.Equal("", DataAccess.ExecVal("select count(*) from dt_bad", T));
             // a create of a table that exists fails and leaves its rows
             DataAccess.Exec("create table dt_jet(serial long)", T);
             Assert.Equal("3", DataAccess.ExecVal("select count(*) from dt_jet", T));
+        }
+
+        // The start DDL builds the time and GPS log (timeg) and the journal lines (ndailyd) in the year's database.
+        [Fact]
+        public void StartDdlBuildsTheTimeLogAndJournalLineTables()
+        {
+            Assert.Equal(new[] { "0", "0" }, new[] { DataAccess.ExecVal("select count(*) from timeg", T), DataAccess.ExecVal("select count(*) from ndailyd", T) });
         }
     }
 }
