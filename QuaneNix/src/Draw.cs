@@ -969,6 +969,12 @@ namespace QuaneNix
             List<List<string>> ls = DataAccess.ExecQuary("select month(date),sum(amount) from sinv group by month(date) order by month(date)", App.TransName);
             for (int i = 1; i < ls.Count; i++)
             {
+                // A month with no rows takes a zero, so each value sits under its own month; a
+                // row without a date has no month to sit under.
+                if (ls[i][0] == "")
+                    continue;
+                while (Vals.Count < int.Parse(ls[i][0]) - 1)
+                    Vals.Add(0);
                 float n = 0;
                 if (ls[i][1] != "")
                     n = float.Parse(ls[i][1]);
@@ -1030,6 +1036,10 @@ namespace QuaneNix
             ls = DataAccess.ExecQuary("select month(date),sum(amount) from pinv group by month(date) order by month(date)", App.TransName);
             for (int i = 1; i < ls.Count; i++)
             {
+                if (ls[i][0] == "")
+                    continue;
+                while (Vals.Count < int.Parse(ls[i][0]) - 1)
+                    Vals.Add(0);
                 float n = 0;
                 if (ls[i][1] != "")
                     n = float.Parse(ls[i][1]);
@@ -1062,6 +1072,10 @@ namespace QuaneNix
             ls = DataAccess.ExecQuary("select month(date),sum(amount) from cashout where [type]=7 group by month(date) order by month(date)", App.TransName);
             for (int i = 1; i < ls.Count; i++)
             {
+                if (ls[i][0] == "")
+                    continue;
+                while (Vals.Count < int.Parse(ls[i][0]) - 1)
+                    Vals.Add(0);
                 float n = 0;
                 if (ls[i][1] != "")
                     n = float.Parse(ls[i][1]);

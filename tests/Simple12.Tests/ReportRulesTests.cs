@@ -120,5 +120,22 @@ namespace Simple12.Tests
             seen.AddRange(delivered.Select(d => d.Key + " out " + d.Value));
             Assert.Equal(new[] { "SLS-A 139", "SLS-B 60", "SLS-A out 2", "SLS-B out 1" }, seen);
         }
+
+        // The monthly chart puts a month's sales under that month, whatever months have none.
+        [Fact]
+        public void MonthlyChartDrawsDecemberAsTheTwelfthStep()
+        {
+            DataAccess.Exec("insert into sinv(id,ref,amount,[date]) values(0,9702,1000000000,'2026-12-15 00:00:00')", App.TransName);
+            try
+            {
+                System.Drawing.Bitmap b = (System.Drawing.Bitmap)Draw.DrawMonthlyAll();
+                // the tallest month stands 80 px above the baseline (y 100); month 12 spans x 455 to 480
+                Assert.Contains(new[] { 19, 20, 21 }, y => b.GetPixel(467, y).B > b.GetPixel(467, y).R + 100);
+            }
+            finally
+            {
+                DataAccess.Exec("delete from sinv where ref=9702 and id=0", App.TransName);
+            }
+        }
     }
 }
