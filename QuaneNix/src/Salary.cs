@@ -1236,7 +1236,7 @@ namespace QuaneNix
 
 
 
-                    if (TaxAble == 0) break;
+                    if (TaxAble <= 0) break;
 
 
 
@@ -2593,8 +2593,8 @@ namespace QuaneNix
 
             // The bands are applied in list order. Each Value is the width of a band, and the
             // remainder falls into the first band wide enough to hold it. With bands of 1000 at 0
-            // and 2000 at 0.1, a base of 1500 gives 500 * 0.1 = 50. A negative base still passes
-            // the zero check and is taxed at that band's rate.
+            // and 2000 at 0.1, a base of 1500 gives 500 * 0.1 = 50. A base at or below zero is
+            // not taxed.
             for (int j = 0; j < Payroll.Taxs.Count; j++)
 
 
@@ -2609,7 +2609,7 @@ namespace QuaneNix
 
                 // The loop stops once the whole base has been taxed (the band that holds the
                 // remainder sets it to zero).
-                if (TaxAble == 0) break;
+                if (TaxAble <= 0) break;
 
 
 

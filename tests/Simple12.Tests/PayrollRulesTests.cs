@@ -47,6 +47,12 @@ namespace Simple12.Tests
                 Assert.Equal(new double[] { 300, 100, 125, 250, 200, 315 }, new[] { s.AllowValue, s.Penality, s.Einsure, s.Cinsure, s.Loan, s.Tax });
                 Assert.Equal(2310, s.Net, 6);
                 Assert.Equal(2310, Salary.GetSal(emp, month, year, 0, 0), 6);
+                // An exemption above the pay leaves no base: no tax, even where the first band has a rate.
+                DataAccess.Exec("update tax set tax=0.05 where tax=0", App.UserName);
+                DataAccess.Exec("update insure set taxf=60000 where serial=" + emp, App.UserName);
+                Payroll.Init();
+                Assert.Equal(0, new Salary(emp, month, year, 0, 0).Tax);
+                Assert.Equal(2625, Salary.GetSal(emp, month, year, 0, 0), 6);
             }
             finally
             {
