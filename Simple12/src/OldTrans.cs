@@ -102,10 +102,11 @@ namespace Simple12
                 if (res == "")
                 {
                     res = DataAccess.ExecVal("select max(ref) from taxs", App.DataName);
-                    res = (int.Parse(res) + 1).ToString();
+                    res = (int.Parse(res == "" ? "0" : res) + 1).ToString();
                     DataAccess.Exec("insert into taxs(ref,descx) values("+res + ",'" + readyT[p][3].Replace("'", "''")+ "')", App.DataName);
                 }
                 string ccur = DataAccess.ExecVal("select code from curr where descx='" + readyT[p][10].Replace("'", "''") + "'", App.DataName);
+                if (ccur == "") ccur = "0";
                 // Columns are renamed on the way: date to edate, payee to client, the taxs ref to
                 // stat, amount to total, taxable to amount, and tt to ttype.
                 string quary1 = "insert into transactions(ref,edate,client,stat,total,disc,disct,taxp,taxv,amount,curr,net,ttype,invoice,xxx,company) values(";

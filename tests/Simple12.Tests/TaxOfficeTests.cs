@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using Mono.Data.Sqlite;
 using QuaneNix;
 using Xunit;
 
@@ -57,6 +58,32 @@ namespace Simple12.Tests
                 MenuUi.Click(f, "Save");
                 Assert.Equal("1", DataAccess.ExecVal("select count(*) from bankb where descx='twice saved branch'", App.DataName));
             }
+        }
+
+        // The legacy tax database's quarter is copied, rows of an unknown currency too.
+        [Fact]
+        public void OldTransactionsOfAnUnknownCurrencyAreCopied()
+        {
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + App.Path + "tax.mdb"))
+            {
+                c.Open();
+                new SqliteCommand("create table transactions([ref] long,[date] datetime,payee long,maname text(100),amount double,disc double,disctype text(50),taxp double," +
+                    "taxv double,taxable double,cur text(50),net double,tt long,invoice text(50),xxx long,company long);" +
+                    "insert into transactions values(9301,'2032-05-15',1,'old station',100,0,'',10,10,110,'local',110,1,'',0,1);" +
+                    "insert into transactions values(9302,'2032-05-16',1,'old station',100,0,'',10,10,110,'',110,1,'',0,1);", c).ExecuteNonQuery();
+            }
+            try
+            {
+                using (OldTrans f = new OldTrans())
+                {
+                    f.Show();
+                    MenuUi.F<TextBox>(f, "Year").Text = "2032";
+                    MenuUi.F<ComboBox>(f, "Period").SelectedIndex = 1;
+                    MenuUi.Answer("OK", () => MenuUi.Click(f, "RepGo"));
+                }
+            }
+            finally { App.RaiseError = 0; }
+            Assert.Equal("2", DataAccess.ExecVal("select count(*) from transactions where ref in(9301,9302)", App.DataName));
         }
 
         [Fact]
