@@ -378,6 +378,7 @@ namespace Simple12
                     QuaneNix.DataAccess.Exec("insert into taxs(ref,descx) values(" + taxr + ",'" + output[i][3] + "')", App.DataName);                   
                 }
                 string cc = QuaneNix.DataAccess.ExecVal("select code from curr where descx='"+output[i][10]+"'", App.DataName);
+                if (cc == "") cc = "0";
                 string sql = "insert into transactions(ref,edate,client,stat,total,disc,disct,taxp,taxv,amount,curr,net,ttype,invoice,xxx,company) values(" + output[i][0] + ",'" +
                 DateTime.Parse(output[i][1]).ToString(QuaneNix.App.DateFormat) + "'," + output[i][2] + "," + taxr + "," + output[i][4] + "," + output[i][5] + ",'" + output[i][6] + "'," +
                 output[i][7] + "," + output[i][8] + "," + output[i][9] + "," + cc + "," + output[i][11] + "," + output[i][12] + ",'" +
@@ -405,6 +406,7 @@ namespace Simple12
                     QuaneNix.DataAccess.Exec("insert into taxs(ref,descx) values(" + taxr + ",'" + output[i][3] + "')", App.DataName);
                 }
                 string cc = QuaneNix.DataAccess.ExecVal("select code from curr where descx='" + output[i][10] + "'", App.DataName);
+                if (cc == "") cc = "0";
                 string sql = "insert into transh(ref,edate,client,stat,total,disc,disct,taxp,taxv,amount,curr,net,ttype,invoice,xxx,company) values(" + output[i][0] + ",'" +
                 DateTime.Parse(output[i][1]).ToString(QuaneNix.App.DateFormat) + "'," + output[i][2] + "," + taxr + "," + output[i][4] + "," + output[i][5] + ",'" + output[i][6] + "'," +
                 output[i][7] + "," + output[i][8] + "," + output[i][9] + "," + cc + "," + output[i][11] + "," + output[i][12] + ",'" +

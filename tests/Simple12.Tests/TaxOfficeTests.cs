@@ -70,7 +70,10 @@ namespace Simple12.Tests
                 new SqliteCommand("create table transactions([ref] long,[date] datetime,payee long,maname text(100),amount double,disc double,disctype text(50),taxp double," +
                     "taxv double,taxable double,cur text(50),net double,tt long,invoice text(50),xxx long,company long);" +
                     "insert into transactions values(9301,'2032-05-15',1,'old station',100,0,'',10,10,110,'local',110,1,'',0,1);" +
-                    "insert into transactions values(9302,'2032-05-16',1,'old station',100,0,'',10,10,110,'',110,1,'',0,1);", c).ExecuteNonQuery();
+                    "insert into transactions values(9302,'2032-05-16',1,'old station',100,0,'',10,10,110,'',110,1,'',0,1);" +
+                    "insert into transactions values(9303,'2017-05-16',1,'old station',100,0,'',10,10,110,'',110,1,'',0,1);" +
+                    "create table trans_hist(ref long,date datetime,payee long,maname text(100),amount double,disc double,disctype text(50),taxp double," +
+                    "taxv double,taxable double,cur text(50),net double,tt long,invoice text(50),xxx long,compny long);", c).ExecuteNonQuery();
             }
             try
             {
@@ -81,9 +84,11 @@ namespace Simple12.Tests
                     MenuUi.F<ComboBox>(f, "Period").SelectedIndex = 1;
                     MenuUi.Answer("OK", () => MenuUi.Click(f, "RepGo"));
                 }
+                // The tax screen's one-time import of the legacy 2017 rows copies them the same way.
+                using (Transt t = new Transt()) MenuUi.Answer("OK", () => MenuUi.Click(t, "button1"));
             }
             finally { App.RaiseError = 0; }
-            Assert.Equal("2", DataAccess.ExecVal("select count(*) from transactions where ref in(9301,9302)", App.DataName));
+            Assert.Equal("3", DataAccess.ExecVal("select count(*) from transactions where ref in(9301,9302,9303)", App.DataName));
         }
 
         [Fact]
