@@ -1010,15 +1010,14 @@ namespace Simple12
                 }
             }
            
-            // The old rows are deleted before the new ones are inserted, and the two steps are not
-            // in one shared transaction. If an insert batch fails, the contract may be left partly
-            // or wholly removed.
-            DataAccess.Exec("delete from contracts where ref=" + refNo, App.DataName);
-            DataAccess.Exec("delete from contractsd where ref=" + refNo, App.DataName);
-            DataAccess.Exec("delete from contractDue where ref=" + refNo, App.DataName);
+            // The old rows are deleted before the new ones are inserted, all in one transaction:
+            // if an insert fails, nothing is deleted and the saved contract stays as it was.
+            Qur.Insert(0, "delete from contracts where ref=" + refNo);
+            Qur.Insert(1, "delete from contractsd where ref=" + refNo);
+            Qur.Insert(2, "delete from contractDue where ref=" + refNo);
 
+            Qur.AddRange(Qurs);
             DataAccess.Exec(Qur, App.DataName);
-            DataAccess.Exec(Qurs, App.DataName);
         }
 
         /// <summary>
