@@ -558,10 +558,9 @@ namespace Simple12
                 DataAccess.Exec("delete from "+Table+" where reference=" + iz.Ref + " and semister=" + iz.Serial + " and certificate=" + iz.Type + " and subject=" + iu.Ref + " and secd="+sec, App.TransName);
                 for (int i = 0; i < grid1.Rows.Count - 1; i++)
                 {
-                    // This compares the cell object's text, not its value, so rows are always
-                    // filled with defaults; a row whose exam cell is null still reaches the insert
-                    // below.
-                    if (grid1.Rows[i].Cells[0].ToString() != "")
+                    // Rows with an exam are filled with defaults; a row whose exam cell is empty is
+                    // not saved.
+                    if (Convert.ToString(grid1.Rows[i].Cells[0].Value) != "")
                     {
                         if (grid1.Rows[i].Cells[1].Value == null) grid1.Rows[i].Cells[1].Value = "0";
                         if (grid1.Rows[i].Cells[2].Value == null) grid1.Rows[i].Cells[2].Value = "0";
@@ -569,6 +568,7 @@ namespace Simple12
                         if (grid1.Rows[i].Cells[3].Value == null) grid1.Rows[i].Cells[3].Value = "1";
                         if (grid1.Rows[i].Cells[5].Value == null) grid1.Rows[i].Cells[5].Value = " ";
                     }
+                    else continue;
                     string aa = "insert into " + Table + "(reference,typed,certificate,semister,subject,exam,maxd,mind,per,exdate,comment,serial,secd) values("
                         + iz.Ref + "," + iz.Price + "," + iz.Type + "," + iz.Serial + "," + iu.Ref + "," +
                         DataAccess.ExecVal("select reference from exams where description='" + Quote(grid1.Rows[i].Cells[0].Value.ToString()) + "'", App.SchoolName) +
@@ -666,7 +666,7 @@ namespace Simple12
             DataAccess.Exec("delete from examt where name='" + Quote(Tname.Text) + "'", App.SchoolName);
             for (int i = 0; i < grid1.Rows.Count - 1; i++)
             {
-                if (grid1.Rows[i].Cells[0].ToString() != "")
+                if (Convert.ToString(grid1.Rows[i].Cells[0].Value) != "")
                 {
                     if (grid1.Rows[i].Cells[1].Value == null) grid1.Rows[i].Cells[1].Value = "0";
                     if (grid1.Rows[i].Cells[2].Value == null) grid1.Rows[i].Cells[2].Value = "0";
@@ -674,6 +674,7 @@ namespace Simple12
                     if (grid1.Rows[i].Cells[3].Value == null) grid1.Rows[i].Cells[3].Value = "1";
                     if (grid1.Rows[i].Cells[5].Value == null) grid1.Rows[i].Cells[5].Value = " ";
                 }
+                else continue;
                 string aa = "insert into examt(name,exam,maxd,mind,per,exdate,comment,serial) values('"+Quote(Tname.Text)+"'," +
                     DataAccess.ExecVal("select reference from exams where description='" + Quote(grid1.Rows[i].Cells[0].Value.ToString()) + "'", App.SchoolName) +
                     "," + Num(grid1.Rows[i].Cells[1].Value.ToString()) + "," + Num(grid1.Rows[i].Cells[2].Value.ToString()) + "," + Num(grid1.Rows[i].Cells[3].Value.ToString()) +

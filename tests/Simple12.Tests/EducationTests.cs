@@ -188,6 +188,27 @@ namespace Simple12.Tests
             }
         }
 
+        // Exam planner: a row with marks but no exam is left out; the plan's other rows are saved.
+        [Fact]
+        public void ExamPlanRowWithoutAnExamIsNotSaved()
+        {
+            DataAccess.Exec("insert into subjects(reference,description) values(4502,'t45 maths')", App.SchoolName);
+            DataAccess.Exec("insert into exams(reference,description) values(4503,'t45 final')", App.SchoolName);
+            DataAccess.Exec("insert into terms(reference,description,certificate,semister,serial,weeks,typed) values(4501,'t45 term',45,1,1,12,1)", App.TransName);
+            DataAccess.Exec("insert into termsd(reference,subject,typed) values(4501,4502,1)", App.TransName);
+            using (Form f = Base.GetForm("1902024001"))
+            {
+                f.Show();
+                Pick(F<ComboBox>(f, "Term"), "t45 term");
+                Pick(F<ComboBox>(f, "Subject"), "t45 maths");
+                DataGridView g = F<DataGridView>(f, "grid1");
+                g.Rows[g.Rows.Add()].Cells[1].Value = "20";
+                g.Rows[g.Rows.Add()].Cells[0].Value = "t45 final";
+                ScreensTests.Click(f, "Save");
+            }
+            Assert.Equal("4503", DataAccess.ExecVal("select exam from termexams where reference=4501", App.TransName));
+        }
+
         [Fact]
         public void DegreeOfAnAddedSubjectTermIsReadBackAfterSaving()
         {
