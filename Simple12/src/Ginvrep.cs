@@ -56,12 +56,10 @@ namespace Simple12
          int year = DateTime.Now.Year;
          // The month is the clicked row's (ShapGrid keeps it in the row's Tag).
          int month = ( int )Grid2.CurrentRow.Tag;
-         // The string is built day first, then month, then year, so it is read according to the
-         // current culture's date order.
-         Sdate.Value = DateTime.Parse( "1/" + month.ToString() + "/" + year.ToString() );
-         // The end date is the last day of that month, so a month with 30 days gives
-         // "30/month/year".
-         Edate.Value = DateTime.Parse( DateTime.DaysInMonth( year, month ) + "/" + month.ToString() + "/" + year.ToString() );         
+         // The dates are built from their numbers, so the culture's date order plays no part.
+         Sdate.Value = new DateTime( year, month, 1 );
+         // The end date is the last day of that month, so a month with 30 days ends on the 30th.
+         Edate.Value = new DateTime( year, month, DateTime.DaysInMonth( year, month ) );
          // The whole chosen month is shown at once, using whichever view the check boxes select.
          GetAll();
       }

@@ -98,5 +98,24 @@ namespace Simple12.Tests
             f.Close();
             Assert.Equal(11, month);
         }
+
+        // The same click under a day-first culture with another calendar (Saudi Arabic): the month's dates were
+        // text read in that calendar, which has no year 2026, and the click threw.
+        [Fact]
+        public void TheGoldReportsMonthRowShowsThatMonthUnderSaudiArabicDates()
+        {
+            DataAccess.Exec("insert into goldinvd(id,ref,typed,edate,item,descx,store,num,weight,price,total,payee) values(0,9302,3,"
+                + App.PrepDate(new System.DateTime(System.DateTime.Now.Year, 11, 6)) + ",0,'wr chain',0,1,2,100,200,0)", App.TransName);
+            Form f = MenuUi.Open("3208028001");
+            DataGridView g = MenuUi.F<DataGridView>(f, "Grid2");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells[0].Value == Dictionary.GetMonthName(11)).Cells[0];
+            System.Globalization.CultureInfo was = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ar-SA");
+            try { MenuUi.Call(f, "grid2click", g, System.EventArgs.Empty); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = was; }
+            string range = MenuUi.F<DateTimePicker>(f, "Sdate").Value.ToString("d/M") + "-" + MenuUi.F<DateTimePicker>(f, "Edate").Value.ToString("d/M");
+            f.Close();
+            Assert.Equal("1/11-30/11", range);
+        }
     }
 }
