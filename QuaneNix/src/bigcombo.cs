@@ -127,6 +127,9 @@ namespace QuaneNix
                 for (int i = 0; i < grid1.SelectedRows.Count; i++) {
                     App.Choices.Add((Item)(Combo.Items[grid1.SelectedRows[i].Index]));
                 }
+                if (grid1.CurrentRow != null) {
+                    Combo.SelectedIndex = grid1.CurrentRow.Index;
+                }
             }
             if (But!=null && (grid1.CurrentRow!=null || Cchoose.SelectedItem!=null)) {
                 // The current row is the default, but a drop-down pick wins over it.
@@ -289,7 +292,7 @@ namespace QuaneNix
             this.Cchoose.Name = "Cchoose";
             this.Cchoose.Size = new System.Drawing.Size(333, 21);
             this.Cchoose.TabIndex = 532;
-            this.Cchoose.SelectedIndexChanged += new System.EventHandler(this.Cchoose_SelectedIndexChanged_1);
+            this.Cchoose.SelectedIndexChanged += new System.EventHandler(this.Cchoose_SelectedIndexChanged);
             // 
             // bigcombo
             // 

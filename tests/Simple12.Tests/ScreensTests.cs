@@ -57,6 +57,26 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void BigComboPickFromTheDropDownSelectsItInTheComboBox()
+        {
+            ComboBox combo = new ComboBox();
+            combo.Items.Add(new Item("1", "1", "Store A"));
+            combo.Items.Add(new Item("2", "2", "Store B"));
+            using (bigcombo f = new bigcombo(combo))
+                Field<ComboBox>(f, "Cchoose").SelectedIndex = 1;
+            Assert.Equal(1, combo.SelectedIndex);
+
+            // a row picked in the list and Go
+            using (bigcombo f = new bigcombo(combo))
+            {
+                DataGridView grid = Field<DataGridView>(f, "grid1");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Click(f, "Go");
+            }
+            Assert.Equal(0, combo.SelectedIndex);
+        }
+
+        [Fact]
         public void MoneyTransferMovesBothPayees()
         {
             string from = CoreTests.NewRecord("5", "screen transfer client"), to = CoreTests.NewRecord("4", "screen transfer supplier");
