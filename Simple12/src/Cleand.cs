@@ -409,6 +409,8 @@ namespace Simple12
             Comment.Text = "";
             Sales.Tag = null;
             Sales.Text = "";
+            Technicam.Tag = null;
+            Technicam.Text = "";
             int i = 0;
             for (; i < Groups.Controls.Count; i++)
             {
