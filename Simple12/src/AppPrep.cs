@@ -2756,8 +2756,8 @@ namespace Simple12
         }
 
         /// <summary>
-        /// Each month's value replaces itm instead of adding to it. A month with no tenders
-        /// therefore repeats the previous month's figure. The loop runs for i = 1 to 11.
+        /// Each month shows that month's sum only, not a running total; a month with no tenders
+        /// shows none. The loop runs for i = 1 to 12.
         /// </summary>
         static List<string> GetMonthlyTend()
         {
@@ -2765,9 +2765,10 @@ namespace Simple12
             double itm = 0;
             List<string> itms = new List<string>();
 
-            for (int i = 1; i < 12; i++)
+            for (int i = 1; i < 13; i++)
             {
                 string vx = DataAccess.ExecVal("select sum(amount) from tender where month(date)=" + i.ToString(), App.TransName);
+                itm = 0;
                 if (vx != "" && vx != "")
                     itm = double.Parse(vx);
                 itms.Add(itm.ToString(App.Format));

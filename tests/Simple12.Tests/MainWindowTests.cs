@@ -30,6 +30,20 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void TheTendersPageShowsEachMonthsOwnSumWithDecember()
+        {
+            foreach (string d in new[] { "-01-15", "-12-15" })
+                DataAccess.Exec("insert into tender(id,ref,part,status,payee,[date],amount) values(0,9811,0,0,0,'" + DateTime.Today.Year + d + " 00:00:00',500)", App.TransName);
+            Control[] rows = AppPrep.GetModulePanel(Base.Modules.First(m => m.Id == "25")).Controls[0].Controls.Cast<Control>().ToArray();
+            foreach (int m in new[] { 2, 12 })
+            {
+                Control month = rows.Single(c => c.Text == Dictionary.GetMonthName(m));
+                string sum = DataAccess.ExecVal("select sum(amount) from tender where month(date)=" + m, App.TransName);
+                Assert.Equal(sum == "" ? "" : double.Parse(sum).ToString(App.Format), rows.Single(c => c.Top == month.Top && c != month).Text);
+            }
+        }
+
+        [Fact]
         public void TheModulePageStandsWhereItWasAfterTheMenuFoldsAndUnfolds()
         {
             using (var main = new WinMain())
