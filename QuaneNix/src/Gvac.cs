@@ -101,10 +101,13 @@ namespace QuaneNix
             // on reload.
             mon.Add("insert into gvac(serial,descx,[month],[day]) values(0,'" + sun + "',0,0)");
 
-            // Count - 1 skips the grid's trailing new-entry row.
+            // Count - 1 skips the grid's trailing new-entry row. A row whose date is empty or does
+            // not parse is left out, as gridclick leaves it.
             for (int i = 0; i < Grid1.Rows.Count - 1; i++)
             {
-                DateTime val = DateTime.Parse(Grid1.Rows[i].Cells[0].Value.ToString());
+                DateTime val;
+                try { val = DateTime.Parse(Grid1.Rows[i].Cells[0].Value.ToString()); }
+                catch (Exception) { continue; }
                 // Doubling quotes keeps an apostrophe in a description inside the SQL literal.
                 string desc = Convert.ToString(Grid1.Rows[i].Cells[1].Value).Replace("'", "''");
                 // Holidays get serials from 1 in grid order. Month and day are stored as numbers

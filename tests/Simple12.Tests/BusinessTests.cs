@@ -284,6 +284,27 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void HolidaysSaveWithARowThatHasNoDate()
+        {
+            DataAccess.Exec(new List<string> { "insert into gvac(serial,descx,[month],[day]) values(0,'0000001',0,0)",
+                "insert into gvac(serial,[date],descx,[month],[day]) values(1,'" + Today + "','bt holiday'," + DateTime.Today.Month + "," + DateTime.Today.Day + ")" }, T);
+            try
+            {
+                using (Gvac f = new Gvac())
+                {
+                    DataGridView grid = F<DataGridView>(f, "Grid1");
+                    grid.Rows[grid.Rows.Add()].Cells[1].Value = "bt no date";
+                    Click(f, "Save");
+                }
+                Assert.Equal(new[] { "0000001", "bt holiday" }, DataAccess.ExecQuary("select descx from gvac order by serial", T).Skip(1).Select(r => r[0]));
+            }
+            finally
+            {
+                DataAccess.Exec("delete from gvac", T);
+            }
+        }
+
+        [Fact]
         public void CarReportSumsTheCostsOfTheChosenCar()
         {
             string car = New("3", "bt van"), other = New("3", "bt truck"), supp = New("4", "bt garage");
