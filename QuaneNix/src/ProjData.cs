@@ -255,7 +255,10 @@ namespace QuaneNix
                             this.Grid1.Rows[i].Cells[3].Value = "0";
                         }
                         string lineHead = "insert into projdatad(ref,id,typed,code,descx,total,qty,totald,qtyd) values(" + Number(this.Reference.Text) + "," + this.Id + "," + this.Type + ",'" + Quote(this.Grid1.Rows[i].Cells[0].Value.ToString());
-                        string lineInsert = lineHead + "','" + Quote(this.Grid1.Rows[i].Cells[1].Value.ToString()) + "'," + Number(this.Grid1.Rows[i].Cells[2].Value.ToString()) + "," + Number(this.Grid1.Rows[i].Cells[3].Value.ToString()) + ",0,0)";
+                        string lineInsert;
+                        // A row whose value or qty is not a number is left out, as Calc leaves it out.
+                        try { lineInsert = lineHead + "','" + Quote(this.Grid1.Rows[i].Cells[1].Value.ToString()) + "'," + Number(this.Grid1.Rows[i].Cells[2].Value.ToString()) + "," + Number(this.Grid1.Rows[i].Cells[3].Value.ToString()) + ",0,0)"; }
+                        catch (Exception) { continue; }
                         execs.Add(lineInsert);
                     }
                 }

@@ -305,6 +305,32 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void ProjectSavedAgainWithATextValueKeepsItsBands()
+        {
+            string rf = "";
+            try
+            {
+                using (ProjData f = new ProjData(3))
+                {
+                    F<TextBox>(f, "Description").Text = "bt project";
+                    DataGridView grid = F<DataGridView>(f, "Grid1");
+                    grid.Rows.Add("1", "bt band", "100", "2");
+                    Call(f, "Calc");
+                    Click(f, "Save");
+                    rf = F<TextBox>(f, "Reference").Text;
+                    grid.Rows.Add("2", "bt text band", "abc", "1");
+                    Click(f, "Save");
+                }
+                Assert.Equal("bt project", DataAccess.ExecVal("select descx from projdata where ref=" + rf + " and id=0 and typed=3", App.DataName));
+                Assert.Equal(new[] { "bt band" }, DataAccess.ExecQuary("select descx from projdatad where ref=" + rf + " and id=0 and typed=3", App.DataName).Skip(1).Select(r => r[0]));
+            }
+            finally
+            {
+                DataAccess.Exec(new List<string> { "delete from projdata where ref=" + rf + " and typed=3", "delete from projdatad where ref=" + rf + " and typed=3" }, App.DataName);
+            }
+        }
+
+        [Fact]
         public void CarReportSumsTheCostsOfTheChosenCar()
         {
             string car = New("3", "bt van"), other = New("3", "bt truck"), supp = New("4", "bt garage");
