@@ -468,7 +468,7 @@ namespace QuaneNix
         /// <summary>
         /// Day view: lists every person in the selected department and fills in that date's saved
         /// in and out times. With nothing selected it falls back to GetEmp, which also clears the
-        /// grid.
+        /// grid. Month view: GetEmp loads the selected employee's month.
         /// </summary>
         private void GetRec()
         {
@@ -504,11 +504,15 @@ namespace QuaneNix
                 else
                     GetEmp();
             }
+            else
+                GetEmp();
         }
 
 		private void Cmonth_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-            GetEmp();			
+            // The day view lists a department's people, which a month does not change.
+            if (radioButton2.Checked)
+                GetEmp();			
 		}
 
         /// <summary>
@@ -561,14 +565,16 @@ namespace QuaneNix
 
         /// <summary>
         /// For each row, any saved record for that person and date is deleted and then a new one is
-        /// inserted, so one record per person per day remains. Both time cells must hold a number,
-        /// because an empty cell has no value to convert.
+        /// inserted, so one record per person per day remains. A row whose in or out is empty or
+        /// not a number keeps whatever is already stored.
         /// </summary>
         private void SaveDay()
         {
             // The grid's last row is its empty new row, which holds no person.
             for (int j = 0; j < Grid1.Rows.Count - 1; j++)
             {
+                try { Num(Grid1.Rows[j].Cells[2].Value.ToString()); Num(Grid1.Rows[j].Cells[3].Value.ToString()); }
+                catch (Exception) { continue; }
                 DataAccess.Exec("delete from timed where serial=" + Grid1.Rows[j].Tag.ToString() + " and date=" + App.PrepDate(Edate.Value), App.TransName);
 
                 string str = "insert into timed(serial,[date],s1,e1,[day],[month]) values(" + Grid1.Rows[j].Tag.ToString() + ",'" + Edate.Value.ToString(App.DateFormat) + "',";
@@ -579,8 +585,8 @@ namespace QuaneNix
         }
 
         /// <summary>
-        /// Only days with both in and out filled are written. Days with one or both missing keep
-        /// whatever is already stored.
+        /// Only days with both in and out filled with numbers are written. Days with one or both
+        /// missing or not a number keep whatever is already stored.
         /// </summary>
         private void SaveMonth()
         {
@@ -595,6 +601,8 @@ namespace QuaneNix
                         // The date is read back from the text that GetEmp wrote with
                         // ToShortDateString, so both steps rely on the same culture.
                         DateTime D = DateTime.Parse(Grid1.Rows[j].Cells[0].Value.ToString());
+                        try { Num(Grid1.Rows[j].Cells[2].Value.ToString()); Num(Grid1.Rows[j].Cells[3].Value.ToString()); }
+                        catch (Exception) { continue; }
 
                         DataAccess.Exec("delete from timed where serial=" + it + " and date=" + App.PrepDate(D), App.TransName);
 

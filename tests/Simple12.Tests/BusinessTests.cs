@@ -284,6 +284,49 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void AttendanceMonthSavesUnderTheEmployeeShown()
+        {
+            string a = New("13", "bt clerk a"), b = New("13", "bt clerk b");
+            using (attend f = new attend())
+            {
+                F<RadioButton>(f, "radioButton2").Checked = true;
+                DataBase.SetComboSelection(F<ComboBox>(f, "Choices"), a);
+                f.Cmonth.SelectedIndex = 2;
+                DataGridView grid = F<DataGridView>(f, "Grid1");
+                grid.Rows[2].Cells[2].Value = "8";
+                grid.Rows[2].Cells[3].Value = "16";
+                Click(f, "Save");
+                // another employee: the grid shows his month, not the first one's times
+                DataBase.SetComboSelection(F<ComboBox>(f, "Choices"), b);
+                Click(f, "Save");
+                DataBase.SetComboSelection(F<ComboBox>(f, "Choices"), a);
+                grid.Rows[2].Cells[2].Value = "8:30";
+                Click(f, "Save");
+            }
+            Assert.Equal("", DataAccess.ExecVal("select s1 from timed where serial=" + b, T));
+            Assert.Equal("8", DataAccess.ExecVal("select s1 from timed where serial=" + a, T));
+        }
+
+        [Fact]
+        public void AttendanceDaySavesThePeopleWithTimes()
+        {
+            string dep = Item.SaveNew("0", "bt day department", "27", "", "enterprise", App.DataName), p1 = New("13", "bt day one"), p2 = New("13", "bt day two");
+            DataAccess.Exec(new List<string> { "insert into person(serial,descx,dep,code) values(" + p1 + ",'bt day one'," + dep + ",'BT2')",
+                "insert into person(serial,descx,dep,code) values(" + p2 + ",'bt day two'," + dep + ",'BT3')" }, App.UserName);
+            using (attend f = new attend())
+            {
+                DataBase.SetComboSelection(F<ComboBox>(f, "Choices"), dep);
+                F<DateTimePicker>(f, "Edate").Value = new DateTime(int.Parse(T), 4, 2);
+                f.Cmonth.SelectedIndex = 3;
+                DataGridViewRow row = F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Tag == p1);
+                row.Cells[2].Value = "9";
+                row.Cells[3].Value = "17";
+                Click(f, "Save");
+            }
+            Assert.Equal("9", DataAccess.ExecVal("select s1 from timed where serial=" + p1, T));
+        }
+
+        [Fact]
         public void HolidaysSaveWithARowThatHasNoDate()
         {
             DataAccess.Exec(new List<string> { "insert into gvac(serial,descx,[month],[day]) values(0,'0000001',0,0)",
