@@ -573,12 +573,13 @@ namespace QuaneNix
             // The grid's last row is its empty new row, which holds no person.
             for (int j = 0; j < Grid1.Rows.Count - 1; j++)
             {
-                try { Num(Grid1.Rows[j].Cells[2].Value.ToString()); Num(Grid1.Rows[j].Cells[3].Value.ToString()); }
+                string timeIn, timeOut;
+                try { timeIn = Num(Grid1.Rows[j].Cells[2].Value.ToString()); timeOut = Num(Grid1.Rows[j].Cells[3].Value.ToString()); }
                 catch (Exception) { continue; }
                 DataAccess.Exec("delete from timed where serial=" + Grid1.Rows[j].Tag.ToString() + " and date=" + App.PrepDate(Edate.Value), App.TransName);
 
                 string str = "insert into timed(serial,[date],s1,e1,[day],[month]) values(" + Grid1.Rows[j].Tag.ToString() + ",'" + Edate.Value.ToString(App.DateFormat) + "',";
-                str += Num(Grid1.Rows[j].Cells[2].Value.ToString()) + "," + Num(Grid1.Rows[j].Cells[3].Value.ToString()) + "," + Edate.Value.Day.ToString() + "," + Edate.Value.Month.ToString() + ")";
+                str += timeIn + "," + timeOut + "," + Edate.Value.Day.ToString() + "," + Edate.Value.Month.ToString() + ")";
 
                 DataAccess.Exec(str, App.TransName);
             }
@@ -601,13 +602,14 @@ namespace QuaneNix
                         // The date is read back from the text that GetEmp wrote with
                         // ToShortDateString, so both steps rely on the same culture.
                         DateTime D = DateTime.Parse(Grid1.Rows[j].Cells[0].Value.ToString());
-                        try { Num(Grid1.Rows[j].Cells[2].Value.ToString()); Num(Grid1.Rows[j].Cells[3].Value.ToString()); }
+                        string timeIn, timeOut;
+                        try { timeIn = Num(Grid1.Rows[j].Cells[2].Value.ToString()); timeOut = Num(Grid1.Rows[j].Cells[3].Value.ToString()); }
                         catch (Exception) { continue; }
 
                         DataAccess.Exec("delete from timed where serial=" + it + " and date=" + App.PrepDate(D), App.TransName);
 
                         string str = "insert into timed(serial,[date],s1,e1,[day],[month]) values(" + it + ",'" + D.ToString(App.DateFormat) + "',";
-                        str += Num(Grid1.Rows[j].Cells[2].Value.ToString()) + "," + Num(Grid1.Rows[j].Cells[3].Value.ToString()) + "," + D.Day.ToString() + "," + D.Month.ToString() + ")";
+                        str += timeIn + "," + timeOut + "," + D.Day.ToString() + "," + D.Month.ToString() + ")";
 
                         DataAccess.Exec(str, App.TransName);
                     }
