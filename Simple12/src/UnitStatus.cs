@@ -665,7 +665,7 @@ namespace Simple12
 		private void Eval_Click(object sender, System.EventArgs e)
 		{
 			this.Cursor=Cursors.WaitCursor;
-			DataAccess.Exec("update runits set vac=1",App.DataName);
+			DataAccess.Exec("update runits set vac=1 where vac is null",App.DataName);
 			DataAccess.Exec("alter table runits add act int",App.DataName);
 			List<List<string>> R=DataAccess.ExecQuary("select ref,typed from runits",App.DataName);
 			for (int i=1;i<R.Count;i++)

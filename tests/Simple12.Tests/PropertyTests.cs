@@ -246,5 +246,22 @@ namespace Simple12.Tests
                 Assert.Equal("t16 new brand", DataAccess.ExecVal("select bname from unitr where ref='T16-R1'", App.DataName));
             }
         }
+
+        // The activities button fills each unit's activity and marks vacant only the units given no status yet.
+        [Fact]
+        public void UnitActivitiesKeepTheVacancySavedWithTheStatus()
+        {
+            DataAccess.Exec("alter table runits add auth long,rnt long,vac long", App.DataName);   // as the SQL Server start adds them
+            DataAccess.Exec("insert into runits(serial,ref,owner,descx) values(4191,'T41-S1',1,'t41 let shop')", App.DataName);
+            DataAccess.Exec("insert into runits(serial,ref,owner,descx) values(4192,'T41-S2',1,'t41 new shop')", App.DataName);
+            using (Form f = Base.GetForm("4109029002"))
+            {
+                Text(f, "Ref", "T41-S1");
+                F<CheckBox>(f, "check3").Checked = false;
+                ScreensTests.Click(f, "Status");
+                ScreensTests.Click(f, "Eval");
+            }
+            Assert.Equal(new[] { "0", "1" }, DataAccess.ExecQuary("select vac from runits where ref in ('T41-S1','T41-S2') order by ref", App.DataName).Skip(1).Select(r => r[0]));
+        }
     }
 }
