@@ -486,7 +486,7 @@ namespace Simple12
         {
             string s = v == null ? "" : v.ToString();
             double d;
-            if (double.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out d)) return s;
+            if (double.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out d)) return d.ToString(CultureInfo.InvariantCulture);
             return "0";
         }
         private void gride(object sender, EventArgs e)
@@ -607,7 +607,7 @@ namespace Simple12
             M.Add("delete from caroper where id=" + Id + " and ref=" + Reference.Text);
             M.Add("delete from caroperd where id=" + Id + " and ref=" + Reference.Text);
             string s = "insert into caroper(id,ref,[date],car,way,comment,amount,driver) values(" + Id + "," + Reference.Text + ",";
-            s = s + "'" + Edate.Value.ToString(App.DateFormat) + "'," + DataBase.GetComboSelection(Ccar) + "," + area + ",'" + Comment.Text.Replace("'", "''") + "'," + Amount.Text + "," + driver + ")";
+            s = s + "'" + Edate.Value.ToString(App.DateFormat) + "'," + DataBase.GetComboSelection(Ccar) + "," + area + ",'" + Comment.Text.Replace("'", "''") + "'," + SqlNum(Amount.Text) + "," + driver + ")";
             M.Add(s);
             for (int i = 0; i < grid1.Rows.Count - 1; i++)
             {

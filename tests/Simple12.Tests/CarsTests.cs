@@ -34,6 +34,31 @@ namespace Simple12.Tests
             }
         }
 
+        // Car movement (menu 10, option 04): a price typed with a group separator is saved as its number, and a
+        // movement with no areas is saved with a zero amount.
+        [Fact]
+        public void CarMovementSavesAPriceWithAGroupSeparatorAndOneWithoutAreas()
+        {
+            string car = MenuUi.Record("3", "CMV-C", "move van"), area = MenuUi.Record("14", "CMV-A", "move area");
+            string rf, bare;
+            using (Form f = MenuUi.Open("1004018001"))
+            {
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Ccar"), car);
+                MenuUi.Click(f, "Save");
+                bare = MenuUi.F<TextBox>(f, "Reference").Text;
+                MenuUi.Click(f, "New");
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Ccar"), car);
+                DataGridView g = MenuUi.F<DataGridView>(f, "grid1");
+                MenuUi.Enter(f, g, 0, 1, "1,000", "gride");
+                MenuUi.Enter(f, g, 0, 2, "2", "gride");
+                g.Rows[0].Tag = area;
+                MenuUi.Click(f, "Save");
+                rf = MenuUi.F<TextBox>(f, "Reference").Text;
+            }
+            Assert.Equal("0", DataAccess.ExecVal("select amount from caroper where id=0 and ref=" + bare, App.TransName));
+            Assert.Equal(new[] { "1000", "2", "2000" }, DataAccess.ExecQuary("select price,qty,total from caroperd where id=0 and ref=" + rf, App.TransName)[1]);
+        }
+
         [Fact]
         public void UsedCarBoughtAndSoldMovesBothPayeesAndShowsItsProfit()
         {
