@@ -231,16 +231,16 @@ namespace Simple12
                     {
                         case "2":
                         case "3":
-                            Grid1.Rows[j].Cells[2].Value = DataAccess.ExecVal("select sprice from item where serial=" + App.Choices[i].Serial, App.DataName);
+                            Grid1.Rows[j].Cells[3].Value = DataAccess.ExecVal("select sprice from item where serial=" + App.Choices[i].Serial, App.DataName);
                             break;
                         case "4":
-                            Grid1.Rows[j].Cells[2].Value = DataAccess.ExecVal("select price from lab where ref=" + App.Choices[i].Serial, App.AlDataName);
+                            Grid1.Rows[j].Cells[3].Value = DataAccess.ExecVal("select price from lab where ref=" + App.Choices[i].Serial, App.AlDataName);
                             break;
                         case "5":
-                            Grid1.Rows[j].Cells[2].Value = DataAccess.ExecVal("select price from macchk where ref=" + App.Choices[i].Serial, App.AlDataName);
+                            Grid1.Rows[j].Cells[3].Value = DataAccess.ExecVal("select price from macchk where ref=" + App.Choices[i].Serial, App.AlDataName);
                             break;
                     }
-                    Grid1.Rows[j].Cells[3].Value = "1";
+                    Grid1.Rows[j].Cells[2].Value = "1";
                 }
                 Calc();
             }

@@ -186,6 +186,34 @@ namespace Simple12.Tests
             Assert.Equal("5600", RoomRow("HT room 2").Cells[5].Value);
         }
 
+        // Items picked for a package by double-clicking the description come in at quantity 1 and their selling price.
+        [Fact]
+        public void PackageItemsPickedComeInAtOneAndTheirPrice()
+        {
+            string item = MenuUi.Item("HT-PK1", "HT package item", null);
+            string pkg = Save("1406024001", "Reference", "Descx", "HT picked package", "Amount", "100");
+            using (packaged f = new packaged(2, pkg))
+            {
+                f.Show();
+                DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
+                g.CurrentCell = g.Rows[g.NewRowIndex].Cells[1];
+                Timer t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (SearchObj m in Application.OpenForms.OfType<SearchObj>().ToList())
+                    {
+                        MenuUi.F<ListBox>(m, "listBox1").Items.Add(new Item(item, "HT-PK1", "HT package item"));
+                        MenuUi.Click(m, "Go");
+                    }
+                };
+                t.Start();
+                MenuUi.Call(f, "gridclick", g, EventArgs.Empty);
+                t.Stop();
+                MenuUi.Click(f, "Save");
+            }
+            Assert.Equal(new[] { "15", "1", "15" }, DataAccess.ExecQuary("select price,qty,total from packagedd where item=2 and ref=" + pkg, A)[1]);
+        }
+
         [Fact]
         public void ClinicVisitShowsInThePatientsReportWithItsFees()
         {
