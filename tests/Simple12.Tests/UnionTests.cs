@@ -85,6 +85,16 @@ namespace Simple12.Tests
             }
         }
 
+        // The owners' phone cleanup splits a second phone holding two numbers within that phone, keeping the first phone.
+        [Fact]
+        public void PhoneCleanupKeepsTheFirstPhoneWhenTheSecondHoldsTwoNumbers()
+        {
+            DataAccess.Exec("insert into custb(serial,descx,phone1,phone2) values(9391,'pz phones','01000000001','01111111111-01222222222')", App.DataName);
+            using (Form f = Base.GetForm("3902018001"))
+                MenuUi.Call(f, "SUpdate_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "002:01000000001", "002:01111111111" }, DataAccess.ExecQuary("select phone1,phone2 from custb where serial=9391", App.DataName)[1]);
+        }
+
         [Fact]
         public void UnitsSearchOpensWithACodesFileEndingInANewLine()
         {

@@ -321,7 +321,7 @@ namespace Simple12.union
                     }
                     if (ph != "" & Lis.Count == 0) DataAccess.Exec("update custb set phone2='" + Esc(ph) + "' where serial=" + Li[x][0], App.DataName);
                     if (ph != "" & Lis.Count == 1) DataAccess.Exec("update custb set phone2='" + Esc(ph) + "' where serial=" + Li[x][0], App.DataName);
-                    if (Lis.Count > 0) { DataAccess.Exec("update custb set phone1='" + Esc(Lis[0]) + "' where serial=" + Li[x][0], App.DataName); }
+                    if (Lis.Count > 0) { DataAccess.Exec("update custb set phone2='" + Esc(Lis[0]) + "' where serial=" + Li[x][0], App.DataName); }
 
                 }
 
