@@ -214,9 +214,12 @@ namespace Simple12
                     if(Choice=="3")
                         table="serexec";
                     Grid1.Rows.Clear();
-                    // In the invoice reports only the Agent selection filters, and it matches the
-                    // payee column. The client and service selections are ignored here.
-                    if (Agent.Tag != null)
+                    // In the invoice reports the payee column is the client in tinv and the agent
+                    // in serexec, so the client or the agent selection filters it. The service
+                    // selection is ignored here.
+                    if (Choice == "2" && Payee.Tag != null)
+                        Filter = " and payee=" + Payee.Tag.ToString();
+                    if (Choice == "3" && Agent.Tag != null)
                         Filter = " and payee=" + Agent.Tag.ToString();
                     Q1="select ref,date,amount,discv,staxv,payee,comment from "+table+" where date>="
                     +App.PrepDate(Dat1)+" and date<="+App.PrepDate(Dat2)+Filter;

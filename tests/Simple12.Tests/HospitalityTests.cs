@@ -168,11 +168,13 @@ namespace Simple12.Tests
             Assert.Equal(new[] { "600", "-420" }, new[] { Item.GetBal(client), Item.GetBal(agent) });
             using (Form f = MenuUi.Open("1207034001"))
             {
-                foreach (var c in new[] { new { Choice = "2", Payee = client, Amount = "600" }, new { Choice = "3", Payee = agent, Amount = "420" } })
+                // With both a client and an agent chosen, the customers invoices go by the client and the agents invoices by the agent.
+                MenuUi.F<Button>(f, "Payee").Tag = client;
+                MenuUi.F<Button>(f, "Agent").Tag = agent;
+                foreach (var c in new[] { new { Choice = "2", Amount = "600" }, new { Choice = "3", Amount = "420" } })
                 {
                     typeof(ToursRep).GetField("Choice", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, c.Choice);
                     MenuUi.Call(f, "ShapGrid");
-                    MenuUi.F<Button>(f, "Agent").Tag = c.Payee;
                     MenuUi.Click(f, "RepGo");
                     Assert.Equal(new object[] { c.Amount }, MenuUi.F<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[2].Value));
                 }
