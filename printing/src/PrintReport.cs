@@ -753,6 +753,11 @@ namespace printing
 
             // Link the Print Requests...
             Doc.PrintPage += new PrintPageEventHandler(this.PrintPage);
+            // The preview's print button prints the document again: each run starts from the first
+            // row and page, with the summary back at its template top.
+            for (int i = 0; i < Sumery.Count; i++)
+                Sumery[i].Otop = Sumery[i].Top;
+            Doc.BeginPrint += delegate { RowColor = 0; PrintRow = 0; PageIndex = 0; for (int i = 0; i < Sumery.Count; i++) Sumery[i].Top = Sumery[i].Otop; };
 
             Pre.MinimumSize = new Size(375, 250);
             if (Parent != null)

@@ -68,6 +68,29 @@ namespace Simple12.Tests
             }
         }
 
+        // The preview's print button prints the previewed document again (PrintPreviewDialog calls its
+        // Print): the printed page keeps the data row, and the summary stays where the preview put it.
+        [Fact]
+        public void PrintingThePreviewedDocumentPrintsItsRowsAgain()
+        {
+            var pr = new PrintReport("eoffer.xml", 1);
+            pr.Dvalues.Add(new List<string> { "A1", "Widget", "5", "10", "50" });
+            pr.SetVal("Sumery", "Total", "50");
+            pr.ShowPrev(null);
+            var dlg = Application.OpenForms.OfType<PrintPreviewDialog>().Last();
+            for (int i = 0; i < 100 && pr.PageIndex == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.Equal(1, pr.PageIndex);
+            float total = pr.Sumery.Single(c => c.Name == "Total").Top;
+
+            var printed = new PreviewPrintController();
+            dlg.Document.PrintController = printed;
+            dlg.Document.Print();
+            dlg.Close();
+            using (var page = (Bitmap)printed.GetPreviewPageInfo()[0].Image)
+                Assert.True(Ink(page, pr.Details[1]) > 0);
+            Assert.Equal(total, pr.Sumery.Single(c => c.Name == "Total").Top);
+        }
+
         [Fact]
         public void PrintPicksTheArabicOrEnglishLayoutByRtlFlag()
         {
