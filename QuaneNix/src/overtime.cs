@@ -241,7 +241,8 @@ namespace QuaneNix
       
         /// <summary>
         /// Loads the picked employee's rows for the month of Edate. It fills cells 7 and 8, so the
-        /// grid must already have the nine-column layout.
+        /// grid must already have the nine-column layout. A row with no edate shows the date of its
+        /// stored day and month, which SaveEmp writes back.
         /// </summary>
         public void GetEmp()
         {
@@ -250,7 +251,7 @@ namespace QuaneNix
           
             Grid1.Rows.Clear();
   
-            List<List<string>> Rows = DataAccess.ExecQuary("select serial,descx,hf,ht,hn,hv,serx,edate,flag from overtime where month=" + month + " and serial="+DataBase.GetComboSelection(Cemp), App.TransName);
+            List<List<string>> Rows = DataAccess.ExecQuary("select serial,descx,hf,ht,hn,hv,serx,edate,flag,[day] from overtime where month=" + month + " and serial="+DataBase.GetComboSelection(Cemp), App.TransName);
           
             for (int i = 1; i < Rows.Count; i++)
             {
@@ -265,7 +266,7 @@ namespace QuaneNix
                 Grid1.Rows[n].Cells[4].Value = Rows[i][3];
                 Grid1.Rows[n].Cells[5].Value = Rows[i][4];
                 Grid1.Rows[n].Cells[6].Value = Rows[i][5];
-                Grid1.Rows[n].Cells[7].Value = Rows[i][7];
+                Grid1.Rows[n].Cells[7].Value = Rows[i][7] != "" ? Rows[i][7] : new System.DateTime(int.Parse(App.TransName), int.Parse(month), int.Parse(Rows[i][9])).ToShortDateString();
                 string Status = "غير محدد";
                 // Only a flag of "1" shows as approved; any other value shows as undetermined.
                 if (Rows[i][8] == "1") Status = "موافقه";
@@ -351,9 +352,8 @@ namespace QuaneNix
             {
 
                 DateTime sdate;
-                // If the date text does not parse, sdate stays DateTime.MinValue, and the row is
-                // written as day 1, month 1.
-                DateTime.TryParse(Convert.ToString(Grid1.Rows[i].Cells[7].Value), out sdate);
+                // A row whose date text does not parse, such as a new one, takes the picked date.
+                if (!DateTime.TryParse(Convert.ToString(Grid1.Rows[i].Cells[7].Value), out sdate)) sdate = System.DateTime.Parse(Edate.Text);
                
                  day = sdate.Day.ToString();
                  month = sdate.Month.ToString();

@@ -81,5 +81,28 @@ namespace Simple12.Tests
             f.Close();
             Assert.Equal(60, new Salary(emp, DateTime.Now.Month.ToString(), App.TransName, 0, 0).OverTime, 6);
         }
+
+        [Fact]
+        public void OvertimeByEmployeeKeepsTheDateOfLoadedAndNewRows()
+        {
+            string emp = Employee("PRO-D", "3000");
+            Form f = MenuUi.Open("0619022002");
+            DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
+            MenuUi.F<DateTimePicker>(f, "Edate").Value = new DateTime(int.Parse(App.TransName), 3, 15);
+            MenuUi.Enter(f, g, 0, 0, "PRO-D", "gride");
+            MenuUi.Enter(f, g, 0, 3, "16", "gride");
+            MenuUi.Enter(f, g, 0, 4, "18", "gride");
+            MenuUi.Click(f, "Save");
+            // the employee's month, picked by another day of it: the loaded row keeps its day, a new one takes the picked day
+            MenuUi.F<DateTimePicker>(f, "Edate").Value = new DateTime(int.Parse(App.TransName), 3, 20);
+            DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cemp"), emp);
+            MenuUi.Enter(f, g, 1, 0, "PRO-D", "gride");
+            MenuUi.Enter(f, g, 1, 3, "8", "gride");
+            MenuUi.Enter(f, g, 1, 4, "9", "gride");
+            MenuUi.Click(f, "Save");
+            f.Close();
+            string days = "select {0}([day]) from overtime where [month]=3 and serial=" + emp;
+            Assert.Equal("15 20", DataAccess.ExecVal(string.Format(days, "min"), App.TransName) + " " + DataAccess.ExecVal(string.Format(days, "max"), App.TransName));
+        }
     }
 }
