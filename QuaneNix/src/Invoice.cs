@@ -252,11 +252,12 @@ namespace QuaneNix
                 if (Items[index].Pricele == "0") Items[index].Pricele = Items[index].Price;
                 str = "insert into " + Tabled + "(";
                 str += ItemDets.Fields();
+                if (Items[index].Batch != "") str += ",batch";
                 str += ") values(";
                 str += Items[index].Values();
+                if (Items[index].Batch != "") str += ",'" + Esc(Items[index].Batch) + "'";
                 str += ")";
                 Xs.Add(str);
-                if (Items[index].Batch != "") Xs.Add("update " + Tabled + " set batch='" + Esc(Items[index].Batch) + "' where id=" + Num(Id) + " and ref=" + Num(Ref) + " and item=" + Num(Items[index].Item));
             }        
      
             if (Edit)
@@ -391,7 +392,7 @@ namespace QuaneNix
             }
 
             Items = new List<ItemDets>();
-            Ids = DataAccess.ExecQuary("select " + ItemDets.Fields() + " from " + Tabled + " where ref=" + Ref + " and id=" + Id + Wd, DbName);
+            Ids = DataAccess.ExecQuary("select " + ItemDets.Fields() + ",batch from " + Tabled + " where ref=" + Ref + " and id=" + Id + Wd, DbName);
             for (int index = 1; index < Ids.Count; index++)
             {
                 ItemDets Itemx = new ItemDets();
@@ -436,8 +437,8 @@ namespace QuaneNix
                 if (Ids[index][37] != "") Itemx.Basic = Ids[index][37];
                 if (Ids[index][40] != "") Itemx.Ordid = Ids[index][40];
                 Items.Add(Itemx);
-                Itemx.Batch = DataAccess.ExecVal("select batch from " + Tabled + " where item=" + Itemx.Item + " and ref=" + Ref + " and id=" + Id, DbName);
-                Itemx.Unitd = DataAccess.ExecVal("select unitd from " + Tabled + " where item=" + Itemx.Item + " and ref=" + Ref + " and id=" + Id, DbName);
+                Itemx.Batch = Ids[index][43];
+                Itemx.Unitd = Ids[index][41];
             }
         }
     }

@@ -465,6 +465,19 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void InvoiceLinesOfOneItemKeepTheirOwnBatchAndUnit()
+        {
+            string cust = New("5", "bt lots customer"), store = New("1", "bt lots store"), item = New("2", "bt lots pill");
+            Invoice iv = new Invoice(3, T, "") { Ref = "", Id = "9612", Date = Today, Payee = cust, Store = store, Comment = "t" };
+            iv.Items.Add(new ItemDets { Item = item, Descx = "", Iref = "", Qty = "2", Price = "1", Total = "2", Store = store, Batch = "BT-L1", Unitd = "box" });
+            iv.Items.Add(new ItemDets { Item = item, Descx = "", Iref = "", Qty = "3", Price = "1", Total = "3", Store = store, Batch = "BT-L2", Unitd = "piece" });
+            iv.Save("", "9612");
+            Invoice back = new Invoice(3, T, "");
+            back.GetTrans(iv.Ref, "9612");
+            Assert.Equal(new[] { "2|BT-L1|box", "3|BT-L2|piece" }, back.Items.Select(d => d.Qty + "|" + d.Batch + "|" + d.Unitd));
+        }
+
+        [Fact]
         public void SalesCollectionAddsUpTheItemsSoldByASalesman()
         {
             string cust = New("5", "bt collect customer"), store = New("1", "bt collect store"), item = New("2", "bt collect item", "BT-C1"), seller = New("13", "bt seller");
