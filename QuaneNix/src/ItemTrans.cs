@@ -747,10 +747,6 @@ namespace QuaneNix
 
 
                 }
-                // The old record is removed first so that a re-save replaces it. DelRec also
-                // reverses the balance changes of the old rows, so saving twice does not count
-                // twice. For a new reference there is nothing to remove.
-                DelRec();
                 // Calc runs before the inserts so that Amount and the total cells hold current
                 // values.
                 Calc(); string sqs;
@@ -794,6 +790,10 @@ namespace QuaneNix
                         sqlAr.Add(sqs);
                     }
                 }
+                // The old record is removed only once the new rows are built, so that a re-save
+                // replaces it. DelRec also reverses the balance changes of the old rows, so saving
+                // twice does not count twice. For a new reference there is nothing to remove.
+                DelRec();
                 DataAccess.Exec(sqlAr,App.TransName);
 
                 //==========================================

@@ -95,6 +95,9 @@ namespace Simple12.Tests
             Assert.Equal(24, double.Parse(MenuUi.F<DataGridView>(f, "Grid2").Rows[0].Cells[2].Value.ToString()));
             MenuUi.Click(f, "Save");
             MenuUi.Click(f, "Save");
+            // a quantity that is no number stops the save before the saved conversion is taken back
+            g.Rows[0].Cells[2].Value = "two";
+            Assert.Throws<TargetInvocationException>(() => MenuUi.Click(f, "Save"));
             f.Close();
             Assert.Equal(new[] { "3", "24" }, new[] { Item.GetBal(box, from), Item.GetBal(piece, to) });
         }
