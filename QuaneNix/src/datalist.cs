@@ -359,7 +359,10 @@ namespace QuaneNix
                                         IT.Limit = limit;
                                         IT.Rorder = order;
                                         IT.Uprice = uprice;
-                                        IT.Save();
+                                        // An item that has its row already gets the four listed columns only, so the
+                                        // values the list does not show stay as stored.
+                                        if (DataAccess.ExecVal("select count(*) from item where serial=" + IT.Serial, App.DataName) == "0") IT.Save();
+                                        else DataAccess.Exec("update item set pprice=" + pprice + ",sprice=" + sprice + ",limit=" + limit + ",rorder=" + order + " where serial=" + IT.Serial, App.DataName);
                                         DataAccess.Exec("update item set barcode='" + SqlText(barcode) + "' where serial=" + Grid1.Rows[i].Tag.ToString(), App.DataName);
                                     }
                                     if (Type == 4 || Type == 5)

@@ -522,6 +522,23 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void BulkEntryKeepsTheStoredPricesItDoesNotShow()
+        {
+            string group = DataAccess.ExecVal("select code from enterprise where serial=" + Item.SaveNew(DataItem.GetTypeCode("2"), "bt kept items", "0", "", "enterprise", App.DataName), App.DataName);
+            string item = Item.SaveNew(group, "bt kept item", "2", "BT-K1", "enterprise", App.DataName);
+            new ItemData { Serial = item, Pprice = "3", Sprice = "5", Uprice = "7", Cprice = "2" }.Save();
+            using (datalist f = new datalist(2))
+            {
+                F<CheckBox>(f, "check1").Checked = true;
+                f.Cgroup.SelectedItem = f.Cgroup.Items.Cast<Item>().Single(i => i.Code == group);
+                DataGridView grid = F<DataGridView>(f, "Grid1");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Tag == item).Cells[3].Value = "6";
+                Click(f, "Save");
+            }
+            Assert.Equal("3|6|7|2", string.Join("|", DataAccess.ExecQuary("select pprice,sprice,uprice,cprice from item where serial=" + item, App.DataName)[1]));
+        }
+
+        [Fact]
         public void BillOfMaterialsCostsItsComponentsAtThePurchasePrice()
         {
             New("2", "bt chair", "BT-P1");
