@@ -713,7 +713,7 @@ namespace QuaneNix
             List<List<string>> ls = DataAccess.ExecQuary("select Top 10 descx,sum(total) from pdebit group by descx order by sum(total) desc", App.TransName);
             if (ls.Count <= 1)
             {
-                ls = DataAccess.ExecQuary("select Top 10 workd,sum(total) from cleand group by workd order by sum(amount) desc", App.TransName);
+                ls = DataAccess.ExecQuary("select Top 10 workd,sum(total) from cleand group by workd order by sum(total) desc", App.TransName);
 
                 if (ls.Count <= 1)
                 {
@@ -725,7 +725,7 @@ namespace QuaneNix
                      }
                     else
                      {
-                         ls = DataAccess.ExecQuary("select Top 10 payee,sum(amount) from chkrec group by pdesc order by sum(amount) desc", App.TransName);
+                         ls = DataAccess.ExecQuary("select Top 10 chk,sum(amount) from chkrec group by chk order by sum(amount) desc", App.TransName);
                         if(ls.Count>1)
                         {
                              for(int i=1;i<ls.Count;i++)

@@ -137,5 +137,25 @@ namespace Simple12.Tests
                 DataAccess.Exec("delete from sinv where ref=9702 and id=0", App.TransName);
             }
         }
+
+        // The dashboard's best items fall back to dry-clean work, then to lab and check records: in a year with
+        // no purchases, the checks done show by name, and once there is dry-clean work, that work shows.
+        [Fact]
+        public void BestItemsFallBackToTheChecksDoneThenToTheCleaningWork()
+        {
+            string year = App.TransName;
+            System.IO.File.Copy(TestDb.Dir + "year.mdb", TestDb.Dir + "9703.mdb");
+            DataAccess.Exec("insert into macchk(serial,ref,descx,price,period) values(0,9703,'rr scan',50,0)", App.AlDataName);
+            App.TransName = "9703";
+            try
+            {
+                App.AlterDbase();
+                DataAccess.Exec("insert into chkrec(ref,id,chk,amount) values(1,0,9703,50)", App.TransName);
+                Assert.Equal("rr scan 50", string.Join(" ", Draw.GetSalesItems()[1]));
+                DataAccess.Exec("insert into cleand(ref,id,workd,qty,price,total) values(1,0,'rr ironing',2,5,10)", App.TransName);
+                Assert.Equal("rr ironing 10", string.Join(" ", Draw.GetSalesItems()[1]));
+            }
+            finally { App.TransName = year; }
+        }
     }
 }
