@@ -471,14 +471,12 @@ namespace QuaneNix {
                 // the current start date, so picking a month never changes the year.
                 int n = Cmonth.SelectedIndex + 1;
                 int year = Sdate.Value.Year;
-                // The string is built day first, so DateTime.Parse reads it correctly only under a
-                // culture whose short date order is day/month/year; under a month/day culture,
-                // "1/5/2024" would become January 5th instead of May 1st.
-                Sdate.Value = DateTime.Parse("1/" + n.ToString() + "/" + year.ToString());
+                // The dates are built from their numbers, so the culture's date order and calendar
+                // play no part.
+                Sdate.Value = new DateTime(year, n, 1);
                 // DaysInMonth gives the last day, so for February of a leap year the end date is
                 // the 29th, and for April it is the 30th.
-                Edate.Value = DateTime.Parse
-                    (DateTime.DaysInMonth(year, n) + "/" + n.ToString() + "/" + year.ToString());               
+                Edate.Value = new DateTime(year, n, DateTime.DaysInMonth(year, n));               
             }
         }
         //---------------------------------------------------

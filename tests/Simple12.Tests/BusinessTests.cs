@@ -402,6 +402,21 @@ namespace Simple12.Tests
             }
         }
 
+        // Picking a month under a day-first culture with another calendar (Saudi Arabic): the month's dates were
+        // text read in that calendar, which has no such year, and the pick threw.
+        [Fact]
+        public void CarReportMonthPickShowsThatMonthUnderSaudiArabicDates()
+        {
+            using (carrep f = new carrep())
+            {
+                System.Globalization.CultureInfo was = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ar-SA");
+                try { F<ComboBox>(f, "Cmonth").SelectedIndex = 10; }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = was; }
+                Assert.Equal("1/11-30/11", F<DateTimePicker>(f, "Sdate").Value.ToString("d/M") + "-" + F<DateTimePicker>(f, "Edate").Value.ToString("d/M"));
+            }
+        }
+
         [Fact]
         public void ArchiveKeepsTheFileUnderItsDepartmentAndSubject()
         {
