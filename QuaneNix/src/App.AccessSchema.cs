@@ -186,8 +186,8 @@ public partial class App
         // Picture tables are kept in a separate store named "pictures".
         DataAccess.Exec("create table colorpic(serial long,color long,pic image)", "pictures");
 
-        // runits is the rental unit list. ownerx, the five year columns, service, floor and act
-        // are added by the alters below.
+        // runits is the rental unit list. ownerx, the five year columns, service, floor, act and the
+        // status columns auth, rnt and vac are added by the alters below.
         DataAccess.Exec("create table runits(serial long,ref text(20),typed text(50),owner long,descx text(100),area text(5),meters double,price double,total double)", DataName);
 
 
@@ -206,6 +206,7 @@ public partial class App
         DataAccess.Exec("alter table cashbox add bank long,chkno text(100),ddate datetime,pdate datetime,flag long", DataName);
         DataAccess.Exec("alter table runits add floor text(100)", DataName);
         DataAccess.Exec("alter table runits add act long", DataName);
+        DataAccess.Exec("alter table runits add auth long,rnt long,vac long", DataName);
         DataAccess.Exec("Create table sizecolor(serial autoincrement,typed long,descx text(100))", DataName);
         DataAccess.Exec("Create table unitrel(serialf long,serialt long,qty double)", DataName);
         // m1 to m12 hold twelve monthly values per account line.

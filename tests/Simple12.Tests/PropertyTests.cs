@@ -251,7 +251,6 @@ namespace Simple12.Tests
         [Fact]
         public void UnitActivitiesKeepTheVacancySavedWithTheStatus()
         {
-            DataAccess.Exec("alter table runits add auth long,rnt long,vac long", App.DataName);   // as the SQL Server start adds them
             DataAccess.Exec("insert into runits(serial,ref,owner,descx) values(4191,'T41-S1',1,'t41 let shop')", App.DataName);
             DataAccess.Exec("insert into runits(serial,ref,owner,descx) values(4192,'T41-S2',1,'t41 new shop')", App.DataName);
             using (Form f = Base.GetForm("4109029002"))
