@@ -161,18 +161,21 @@ namespace Simple12
             Expense.Text = "";
         }
         /// <summary>
-        /// Gives the bank back the amount the payment took from it, removes the payment row and
-        /// resets payid and payamt to 0, which also clears a returned mark of -1.
+        /// Gives the bank back the amount the payment took from it, removes the fee's cash entry
+        /// and the payment row and resets payid and payamt to 0, which also clears a returned mark
+        /// of -1.
         /// </summary>
         private void DelChk()
         {
-            List<List<string>> rows = DataAccess.ExecQuary("select payee,amount,expense from " + Table + " where chkno='" + Esc(Chkno.Text) + "'", App.TransName);
+            List<List<string>> rows = DataAccess.ExecQuary("select payee,amount,expense,tref,tid from " + Table + " where chkno='" + Esc(Chkno.Text) + "'", App.TransName);
             for (int i = 1; i < rows.Count; i++)
             {
                 double Amt = double.Parse(rows[i][1]);
                 if (rows[i][2] != "")
                     Amt -= double.Parse(rows[i][2]);
                 DataAccess.Exec("update bal set bal=bal+" + Amt.ToString() + " where serial=" + rows[i][0], App.TransName);
+                if (rows[i][3] != "")
+                    Business.DeleteMony(rows[i][3], rows[i][4], 0);
             }
             string ss = "delete from " + Table + " where chkno='" + Esc(Chkno.Text) + "'";
             DataAccess.Exec(ss, App.TransName);

@@ -229,6 +229,29 @@ namespace Simple12.Tests
             Assert.Equal(new[] { "999" }, DataAccess.ExecQuary("select rentser from unitrd where ref='T41-U1'", App.DataName).Skip(1).Select(r => r[0]));
         }
 
+        // An instalment cheque paid into a bank with a fee and then deleted leaves the bank and the fee account as they were.
+        [Fact]
+        public void DeletedChequePaymentGivesBackItsFee()
+        {
+            string bank = CoreTests.NewRecord("6", "t30 bank"), fee = CoreTests.NewRecord("7", "t30 fee");
+            DataAccess.Exec("insert into bal(serial,typed,start,bal) values(" + bank + ",0,0,5000)", App.TransName);
+            DataAccess.Exec("insert into apartchk(ref,payee,pdescx,ddate,amount,chkno,payid,payamt) values(1,1,'t30 buyer'," + App.PrepDate(DateTime.Today) + ",1000,'T30-CHK',0,0)", App.DataName);
+            using (Form f = Base.GetForm("4015018001"))
+            {
+                f.Show();
+                ComboBox chk = F<ComboBox>(f, "Chkno");
+                chk.SelectedItem = chk.Items.Cast<Item>().Single(i => i.Descx == "T30-CHK");
+                Pick(F<ComboBox>(f, "Cbank"), "t30 bank");
+                Pick(F<ComboBox>(f, "Cexpense"), "t30 fee");
+                Text(f, "Expense", "25");
+                MenuUi.Answer("OK", () => ScreensTests.Click(f, "Save"));
+                Assert.Equal("4000", DataAccess.ExecVal("select bal from bal where serial=" + bank, App.TransName));
+                chk.Text = "T30-CHK";
+                ScreensTests.Click(f, "Delete");
+            }
+            Assert.Equal(new[] { "5000", "0" }, new[] { bank, fee }.Select(s => DataAccess.ExecVal("select bal from bal where serial=" + s, App.TransName)).ToArray());
+        }
+
         [Fact]
         public void UnitRentKeepsItsBrandName()
         {
