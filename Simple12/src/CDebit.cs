@@ -1049,19 +1049,13 @@ public class Cdebit : Form
                 m2+=inc2;
                 if (m1 > 12)
                 {
-                    Sdate.Value = DateTime.Parse(
-                        d.Day.ToString() + "/" +
-                        (m1-12) + "/" +
-                        (d.Year + 1));
+                    Sdate.Value = d.AddMonths(inc1);
                 }
                 else 
                 {
                     try
                     {
-                        Sdate.Value = DateTime.Parse(
-                            d.Day.ToString() + "/" +
-                            m1.ToString() + "/" +
-                            d.Year);
+                        Sdate.Value = d.AddMonths(inc1);
                     }
                     catch (Exception ex)
                     {
@@ -1069,21 +1063,13 @@ public class Cdebit : Form
                 }
                 if (m2 > 12)
                 {
-                    if (m2 > 24) m2 -= 24;
-                    if (m2 > 12) m2 -= 12;
-                    Edate.Value = DateTime.Parse(
-                        d.Day.ToString() + "/" +
-                        m2 + "/" +
-                        (d.Year+1));
+                    Edate.Value = d.AddMonths(inc2);
                 }
                 else 
                 {
                     try
                     {
-                        Edate.Value = DateTime.Parse(
-                            d.Day.ToString() + "/" +
-                            m2.ToString() + "/" +
-                            d.Year);
+                        Edate.Value = d.AddMonths(inc2);
                     }
                     catch  (Exception ex)
                     {

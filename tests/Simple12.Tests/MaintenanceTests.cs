@@ -37,6 +37,27 @@ namespace Simple12.Tests
             }
         }
 
+        // Contract debit: a yearly contract on its third debit covers the contract's third year, and a monthly one
+        // started on 31 January its first month, to the end of February.
+        [Fact]
+        public void AContractDebitCoversThePeriodOfItsTurn()
+        {
+            string client = MenuUi.Record("5", "MNT-YC", "yearly contract client"), mac = MenuUi.Record("10", "MNT-YM", "yearly contract machine");
+            foreach (string c in new[] { "9461,'" + new System.DateTime(2030, 3, 15).ToString(App.DateFormat) + "',3,2", "9462,'" + new System.DateTime(2030, 1, 31).ToString(App.DateFormat) + "',0,0" })
+                DataAccess.Exec("insert into mcontract(id,payee,item,machine,fcount,ccount,price,person,fees,flag,ref,sdate,ftype,cdebits) values(0," +
+                    client + "," + mac + "," + mac + ",0,0,0,0,100,0," + c + ")", App.DataName);
+            using (Form f = MenuUi.Open("1310024001"))
+            {
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cpayee"), client);
+                ListBox l = MenuUi.F<ListBox>(f, "listBox1");
+                foreach (string[] c in new[] { new[] { "9461", "2032-03-15", "2033-03-15" }, new[] { "9462", "2030-01-31", "2030-02-28" } })
+                {
+                    l.SelectedItem = l.Items.Cast<Item>().First(i => i.Ref == c[0]);
+                    Assert.Equal(new[] { c[1], c[2] }, new[] { "Sdate", "Edate" }.Select(d => MenuUi.F<DateTimePicker>(f, d).Value.ToString("yyyy-MM-dd")).ToArray());
+                }
+            }
+        }
+
         // A guarantee saved and then changed keeps its serial: the second save replaces the first.
         [Fact]
         public void GuaranteeChangedAndSavedAgainIsStored()
