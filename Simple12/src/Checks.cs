@@ -623,7 +623,7 @@ namespace Simple12
                 string bankb = DataAccess.ExecVal("select ref from bankb where descx='" + Esc(rows[i][1]) + "'", App.DataName);
                 if (bankb == "")
                     bankb = "34";
-                string curr = DataAccess.ExecVal("select code from curr where descx='" + Esc(rows[i][5]) + "'", App.DataName);
+                string curr = DataAccess.ExecVal("select code from curr where descx='" + Esc(rows[i][3]) + "'", App.DataName);
                 if (curr == "")
                     curr = "1";
                 string sql = "insert into checksh(chkno,bank,bankb,edate,taxs,curr,amount,ddate,tt,[year],company) values(" +

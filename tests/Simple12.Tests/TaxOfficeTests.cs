@@ -91,6 +91,24 @@ namespace Simple12.Tests
             Assert.Equal("3", DataAccess.ExecVal("select count(*) from transactions where ref in(9301,9302,9303)", App.DataName));
         }
 
+        // The legacy tax database's archived checks are copied with the currency of their currency column.
+        [Fact]
+        public void OldArchivedChecksKeepTheirCurrencyAndAmount()
+        {
+            DataAccess.Exec("insert into banks(ref,descx) values(9471,'old hist bank')", App.DataName);
+            DataAccess.Exec("insert into curr(rate,code,descx,ref) values(1,9472,'old hist pound',9472)", App.DataName);
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + App.Path + "tax.mdb"))
+            {
+                c.Open();
+                new SqliteCommand("create table fatra(ref long,descx text(50));" +
+                    "create table chech(chkno text(50),bank text(50),bankb text(50),date datetime,cur text(50),taxs long,amount double,ddate datetime,tt long,[year] long,company long);" +
+                    "create table chech_hist(chkno text(50),bankb text(50),date datetime,cur text(50),taxs long,amount double,ddate datetime,tt long,[year] long,company long,bank text(50));" +
+                    "insert into chech_hist values('OH-1','','2017-05-15','old hist pound',0,250,'2017-06-15',2,2017,1,'old hist bank');", c).ExecuteNonQuery();
+            }
+            using (Checks f = new Checks()) MenuUi.Answer("OK", () => MenuUi.Click(f, "button1"));
+            Assert.Equal(new[] { "9472", "250" }, DataAccess.ExecQuary("select curr,amount from checksh where chkno='OH-1'", App.DataName)[1]);
+        }
+
         [Fact]
         public void PeriodTransferArchivesEveryCheckOfTheQuarter()
         {
