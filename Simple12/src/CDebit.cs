@@ -1024,8 +1024,6 @@ public class Cdebit : Form
                 DateTime d = DateTime.Parse(s.Flag);
                 int inc1 = 0;
                 int inc2 = 0;
-                int m1 = d.Month;
-                int m2 = d.Month;
                 switch (s.Way)
                 {
                     case "0":
@@ -1045,36 +1043,8 @@ public class Cdebit : Form
                         inc2 = 12 * (int.Parse(s.Credit) + 1);
                         break;
                 }
-                m1+=inc1;
-                m2+=inc2;
-                if (m1 > 12)
-                {
-                    Sdate.Value = d.AddMonths(inc1);
-                }
-                else 
-                {
-                    try
-                    {
-                        Sdate.Value = d.AddMonths(inc1);
-                    }
-                    catch (Exception ex)
-                    {
-                    }
-                }
-                if (m2 > 12)
-                {
-                    Edate.Value = d.AddMonths(inc2);
-                }
-                else 
-                {
-                    try
-                    {
-                        Edate.Value = d.AddMonths(inc2);
-                    }
-                    catch  (Exception ex)
-                    {
-                    }
-                }
+                Sdate.Value = d.AddMonths(inc1);
+                Edate.Value = d.AddMonths(inc2);
                 LoadGrid();
                 Calc();
             }
