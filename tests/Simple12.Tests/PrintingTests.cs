@@ -73,6 +73,8 @@ namespace Simple12.Tests
         [Fact]
         public void PrintingThePreviewedDocumentPrintsItsRowsAgain()
         {
+            // Without a printer Mono's preview stops in a message box (README: the CUPS PDF printer).
+            Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "no printer installed");
             var pr = new PrintReport("eoffer.xml", 1);
             pr.Dvalues.Add(new List<string> { "A1", "Widget", "5", "10", "50" });
             pr.SetVal("Sumery", "Total", "50");
