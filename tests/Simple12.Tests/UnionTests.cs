@@ -85,6 +85,22 @@ namespace Simple12.Tests
             }
         }
 
+        // The expenses' dues over December to January count both months of the plan's monthly amount.
+        [Fact]
+        public void ExpenseDuesOverTheNewYearCountTheMonthsOfBothYears()
+        {
+            DataAccess.Exec("insert into itemplan(serial,months,sdate,edate,ptype) values(9591,100,'2000-01-01 00:00:00','2100-12-31 00:00:00',0)", App.TransName);
+            using (Form f = Base.GetForm("3905028001"))
+            {
+                ScreensTests.Field<ComboBox>(f, "Mfrom").SelectedIndex = 11;
+                ScreensTests.Field<TextBox>(f, "Yearf").Text = "2025";
+                ScreensTests.Field<ComboBox>(f, "Mto").SelectedIndex = 0;
+                ScreensTests.Field<TextBox>(f, "Yeart").Text = "2026";
+                ScreensTests.Click(f, "Go");
+                Assert.Equal("200", Find(f, "Grid1", 0, "9591").Cells[2].Value);
+            }
+        }
+
         // The owners' phone cleanup splits a second phone holding two numbers within that phone, keeping the first phone.
         [Fact]
         public void PhoneCleanupKeepsTheFirstPhoneWhenTheSecondHoldsTwoNumbers()

@@ -721,7 +721,7 @@ namespace Simple12.union
                 Grid1.Rows[ir].Cells[0].Value = xx[i][0];
                 Grid1.Rows[ir].Cells[1].Value = QuaneNix.DataAccess.ExecVal("select descx from enterprise where serial="+xx[i][0], QuaneNix.App.DataName);
                 double amount = 0;
-                int ms = Mto.SelectedIndex - Mfrom.SelectedIndex + 1;
+                int ms = (t.Year - f.Year) * 12 + Mto.SelectedIndex - Mfrom.SelectedIndex + 1;
                 if(xx[i][1] != "")
                     amount = double.Parse(xx[i][1]) * ms;
                 Grid1.Rows[ir].Cells[2].Value = amount.ToString();
