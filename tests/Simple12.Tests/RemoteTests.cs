@@ -22,7 +22,8 @@ namespace Simple12.Tests
         {
             Directory.CreateDirectory(Dir);
             Db("data", "create table branches(serial long,descx text(50));create table notes(descx text(50));" +
-                "insert into branches values(1,'Cairo');insert into branches values(2,'Giza, West');insert into branches values(3,'');");
+                "insert into branches values(1,'Cairo');insert into branches values(2,'Giza, West');insert into branches values(3,'');" +
+                "create table custb(serial long,serv text(50),descx text(50),phone1 text(50),email text(50),address text(50),zip text(50));");
             Db("park", "create table custb(serial long,serv text(50),descx text(50),phone1 text(50),email text(50),address text(50),zip text(50))");
             Db(App.TransName, "create table orders(flag long,typed long,edate datetime,etime text(50),address text(50),name text(50)," +
                 "phone text(50),grpname text(50),icode text(50),item text(50),price double,qty double,total double)");
@@ -86,6 +87,18 @@ namespace Simple12.Tests
             Assert.Equal("0", DataAccess.PrepRemote("ExecVal", "select count(*) from custb where serial=7", "park", con));
             DataAccess.PrepRemote("Exec", "insert into custb(serial,serv,descx) values(7,'A1','Owner')", "park", con);
             Assert.Equal("Owner", DataAccess.PrepRemote("ExecVal", "select descx from custb where serial=7", "park", con));
+        }
+
+        // The owners' sync updates an owner that the park database has already.
+        [Fact]
+        public void OwnersSyncUpdatesAnOwnerTheParkDatabaseHas()
+        {
+            string con = "https://www.owners-sync.example/refutil.aspx";
+            DataAccess.PrepRemote("Exec", "insert into custb(serial,serv,descx) values(8,'B1','Old owner')", "park", con);
+            DataAccess.Exec("insert into custb(serial,serv,descx) values(8,'B2','New owner')", App.DataName);
+            using (System.Windows.Forms.Form f = new Simple12.union.Owners())
+                MenuUi.Call(f, "Update_Click", null, EventArgs.Empty);
+            Assert.Equal("B2", DataAccess.PrepRemote("ExecVal", "select serv from custb where serial=8", "park", con));
         }
 
         [Fact]

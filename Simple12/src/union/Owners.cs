@@ -241,7 +241,7 @@ namespace Simple12.union
                     mon.label1.Refresh();
                     string S = DataAccess.PrepRemote("ExecVal", "select count(*) from custb where serial=" + Li[x][0], "park", Con);
                     if (S != "" & S != "0")
-                        sq = "update custb set serx='"+Esc(Li[x][1])+"',descx='"+Esc(Li[x][2])
+                        sq = "update custb set serv='"+Esc(Li[x][1])+"',descx='"+Esc(Li[x][2])
                             +"',phone1='"+Esc(Li[x][3])+"',email='"+Esc(Li[x][4])+"',address='"+Esc(Li[x][5])+"',zip='"+Esc(Li[x][6])+"' where serial="+Li[x][0];
                     else
                         sq = "insert into custb(serial,serv,descx,phone1,email,address,zip) values(" + Li[x][0] + ",'" + Esc(Li[x][1]) + "','" + Esc(Li[x][2])
