@@ -121,9 +121,7 @@ namespace Simple12
                     if (max != "") Reference.Text = (int.Parse(max) + 1).ToString();
                     else Reference.Text = "1";
                 }
-                DataAccess.Exec("delete from trust where ref=" + Reference.Text, App.DataName);
-                DataAccess.Exec("delete from trustd where ref=" + Reference.Text, App.DataName);
-                List<string> Q = new List<string>();
+                List<string> Q = new List<string> { "delete from trust where ref=" + Reference.Text, "delete from trustd where ref=" + Reference.Text };
                 string[] J = new string[] { "insert into trust(serial,ref,curr,rate,bank,amount,flag) values(", Serial, ",", Reference.Text, ",", DataBase.GetComboSelection(Curr), ",", Rate.Text, ",", DataBase.GetComboSelection(Cbank), ",", Amount.Text, ",0)" };
                 Q.Add(String.Concat(J));
                 for (int x = 0; x < Grid1.Rows.Count - 1; x++)
@@ -146,6 +144,8 @@ namespace Simple12
                     }
                     catch (Exception)
                     {
+                        MessageBox.Show("Complete Data");
+                        return;
                     }
                 }
                 DataAccess.Exec(Q, App.DataName);

@@ -323,6 +323,13 @@ namespace Simple12.Tests
             }
             Assert.Equal(new[] { "1000", "2000" }, banks.Select(b => DataAccess.ExecVal("select amount from trust where serial=" + b, App.DataName)));
             Assert.Equal(new[] { "1", "1" }, banks.Select(b => DataAccess.ExecVal("select count(*) from trustd where serial=" + b, App.DataName)));
+            // a row whose interest does not parse: the save is refused and the stored rows stay
+            Loans l = new Loans(banks[0]);
+            l.Show();
+            l.Grid1.Rows[0].Cells[2].Value = "x";
+            Click(l, "Save");
+            l.Close();
+            Assert.Equal("1", DataAccess.ExecVal("select count(*) from trustd where serial=" + banks[0], App.DataName));
         }
 
         [Fact]
