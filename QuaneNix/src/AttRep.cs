@@ -891,10 +891,9 @@ namespace QuaneNix {
                                     Grid1.Rows[id].Cells[4].Value = ltime.ToString(App.Format);
                                     Grid1.Rows[id].Cells[5].Value = Sdate.DayOfWeek;
                                     latdays++;
-                                    // This total adds the raw difference in hour.fraction units,
-                                    // not the converted minutes in ltime. Latvtxt for one employee
-                                    // is therefore in the units of the stored times.
-                                    latdtime = latdtime + double.Parse(clockIn) - Sts;
+                                    // The total adds the converted minutes, so Latvtxt is in
+                                    // minutes, as for a department.
+                                    latdtime += ltime;
                                 } else {
                                     wdays++;
                                     if (Ctype.SelectedIndex == 2) {

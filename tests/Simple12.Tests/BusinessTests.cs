@@ -279,7 +279,7 @@ namespace Simple12.Tests
                 Assert.Equal(new[] { days.ToString(), "1", "1", "3", (days - 5).ToString() },
                     new[] { "Days", "Wday", "Lattxt", "Vactxt", "Abstxt" }.Select(n => F<Control>(r, n).Text));
                 DataGridViewRow late = F<DataGridView>(r, "Grid1").Rows.Cast<DataGridViewRow>().Single(x => x.Cells[4].Value != null);
-                Assert.Equal(new object[] { "17", "30" }, new[] { late.Cells[3].Value, late.Cells[4].Value });
+                Assert.Equal(new object[] { "17", "30", "30" }, new[] { late.Cells[3].Value, late.Cells[4].Value, F<Control>(r, "Latvtxt").Text });
             }
         }
 
