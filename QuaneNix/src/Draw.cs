@@ -854,7 +854,7 @@ namespace QuaneNix
                     ls = DataAccess.ExecQuary("select Top 10 descx,sum(qty) from proddx group by descx order by sum(qty) desc", App.TransName);
                     break;
                 case "13":
-                    ls = DataAccess.ExecQuary("select Top 10 descx,sum(qty) from proddy group by descx order by sum(total) desc", App.TransName);
+                    ls = DataAccess.ExecQuary("select Top 10 descx,sum(qty) from proddy group by descx order by sum(qty) desc", App.TransName);
                     break;
             }
             if (ls.Count > 1)

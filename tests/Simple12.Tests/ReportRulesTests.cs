@@ -154,6 +154,10 @@ namespace Simple12.Tests
                 Assert.Equal("rr scan 50", string.Join(" ", Draw.GetSalesItems()[1]));
                 DataAccess.Exec("insert into cleand(ref,id,workd,qty,price,total) values(1,0,'rr ironing',2,5,10)", App.TransName);
                 Assert.Equal("rr ironing 10", string.Join(" ", Draw.GetSalesItems()[1]));
+                // the made items' panel lists them by the quantity it shows, the most first
+                DataAccess.Exec("insert into proddy(item,descx,qty,total) values(1,'rr bread',10,10)", App.TransName);
+                DataAccess.Exec("insert into proddy(item,descx,qty,total) values(2,'rr cake',2,100)", App.TransName);
+                Assert.Equal("rr bread 10", string.Join(" ", Draw.DrawTopItem("13").Controls.OfType<Label>().Take(2).Select(l => l.Text)));
             }
             finally { App.TransName = year; }
         }
