@@ -139,6 +139,8 @@ namespace QuaneNix
             this.Amount.Text = "";
             this.Qty.Text = "";
             this.Grid1.Rows.Clear();
+            this.Save.Enabled = true;
+            this.Delete.Enabled = true;
         }
 
         private void Save_Click(object sender, EventArgs e)

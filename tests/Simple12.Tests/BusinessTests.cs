@@ -374,6 +374,25 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void ProjectWithOrdersLocksSaveOnlyUntilAnotherProjectIsOpened()
+        {
+            using (ProjData f = new ProjData(3))
+            {
+                F<TextBox>(f, "Description").Text = "bt ordered project";
+                F<DataGridView>(f, "Grid1").Rows.Add("1", "bt band", "100", "1");
+                Call(f, "Calc");
+                Click(f, "Save");
+                string rf = F<TextBox>(f, "Reference").Text;
+                DataAccess.Exec("insert into sorder(ref,id,proj,projid,phase) values(9620,0," + rf + ",0,1)", T);
+                ListBox list = F<ListBox>(f, "listBox1");
+                list.SelectedItem = list.Items.Cast<Item>().Single(i => i.Ref == rf);
+                Assert.False(F<Button>(f, "Save").Enabled);
+                Click(f, "New");
+                Assert.True(F<Button>(f, "Save").Enabled && F<Button>(f, "Delete").Enabled);
+            }
+        }
+
+        [Fact]
         public void CarReportSumsTheCostsOfTheChosenCar()
         {
             string car = New("3", "bt van"), other = New("3", "bt truck"), supp = New("4", "bt garage");
