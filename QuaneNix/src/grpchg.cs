@@ -24,15 +24,21 @@ namespace QuaneNix
             {
                 case 0:
                     {
-                        TmpData = DataAccess.ExecQuary("select code,descx from enterprise where type=0", App.DataName);
+                        TmpData = DataAccess.ExecQuary("select code,descx,pid,serial from enterprise where type=0", App.DataName);
                         // The loop starts at 1 because row 0 of an ExecQuary result is skipped in
-                        // every loop here, so it holds no record.
+                        // every loop here, so it holds no record. As for accounts, only records
+                        // with no children are offered in Cacc.
                         for (int ix = 1; ix < TmpData.Count; ix++)
                         {
+                            string z = DataAccess.ExecVal("select count(*) from enterprise where pid='" + SqlText(TmpData[ix][0]) + "'", App.DataName);
                             DataItem item = new DataItem();
                             item.Code = TmpData[ix][0];
+                            item.Pid = TmpData[ix][2];
+                            item.Serial = TmpData[ix][3];
                             item.Description = TmpData[ix][1];
                             Cgroup.Items.Add(item);
+                            if (z == "0")
+                                Cacc.Items.Add(item);
                         }
                         break;
                     }
@@ -59,13 +65,18 @@ namespace QuaneNix
                     }
                 case 25: // cencosts
                     {
-                        TmpData = DataAccess.ExecQuary("select code,descx from enterprise where type=25 order by code", App.DataName);
+                        TmpData = DataAccess.ExecQuary("select code,descx,pid,serial from enterprise where type=25 order by code", App.DataName);
                         for (int ix = 1; ix < TmpData.Count; ix++)
                         {
+                            string z = DataAccess.ExecVal("select count(*) from enterprise where pid='" + SqlText(TmpData[ix][0]) + "'", App.DataName);
                             DataItem item = new DataItem();
                             item.Code = TmpData[ix][0];
+                            item.Pid = TmpData[ix][2];
+                            item.Serial = TmpData[ix][3];
                             item.Description = TmpData[ix][1];
                             Cgroup.Items.Add(item);
+                            if (z == "0")
+                                Cacc.Items.Add(item);
                         }
                         break;
                     }

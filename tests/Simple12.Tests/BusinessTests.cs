@@ -210,6 +210,22 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void CostCentreMovesUnderTheChosenGroup()
+        {
+            string a = New("25", "bt centre a"), b = New("25", "bt centre b");
+            Func<string, string> code = s => DataAccess.ExecVal("select code from enterprise where serial=" + s, App.DataName);
+            string c = Item.SaveNew(code(a), "bt centre c", "25", "", "enterprise", App.DataName);
+            using (grpchg f = new grpchg(25, ""))
+            {
+                ComboBox acc = F<ComboBox>(f, "Cacc"), grp = F<ComboBox>(f, "Cgroup");
+                acc.SelectedItem = acc.Items.Cast<DataItem>().Single(i => i.Serial == c);
+                grp.SelectedItem = grp.Items.Cast<DataItem>().Single(i => i.Code == code(b));
+                Click(f, "Save");
+            }
+            Assert.Equal(code(b), DataAccess.ExecVal("select pid from enterprise where serial=" + c, App.DataName));
+        }
+
+        [Fact]
         public void LinkedAccountsTakeTheirSideOfTheJournal()
         {
             string purchases = New("15", "bt purchases account"), supp = New("4", "bt linked supplier");
