@@ -918,11 +918,11 @@ namespace QuaneNix
 
 
 
-                                    + ser + " and sdate>="
+                                    + ser + " and sdate<="
 
 
 
-                                    + App.PrepDate(_date) + " and edate<="
+                                    + App.PrepDate(_date) + " and edate>="
 
 
 
@@ -2316,17 +2316,17 @@ namespace QuaneNix
 
 
 
-                            // A day counts as leave when a vac row for the person matches the date
-                            // with both bounds compared to that same day.
+                            // A day counts as leave when a vac row for the person starts on or
+                            // before it and ends on or after it.
                             ss2 = DataAccess.ExecVal("select ref from vac where person="
 
 
 
-                                + ser + " and sdate>="
+                                + ser + " and sdate<="
 
 
 
-                                + App.PrepDate(_date) + " and edate<="
+                                + App.PrepDate(_date) + " and edate>="
 
 
 

@@ -66,6 +66,16 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void AttendanceChargesNoAbsenceForTheDaysOfALongLeave()
+        {
+            string emp = Employee("PRS-V", "3000"), y = App.TransName;
+            DataAccess.Exec("insert into vac(ref,person,sdate,edate,days,typex) values(9502," + emp + ",'" + y + "-04-01 00:00:00','" + y + "-04-30 00:00:00',30,1)", y);
+            Payroll.Init();
+            Assert.Equal(0, new Salary(emp, "4", y, 1, 0).Absval);
+            Assert.Equal(Salary.GetSal(emp, "4", y, 0, 0), Salary.GetSal(emp, "4", y, 1, 0), 6);
+        }
+
+        [Fact]
         public void OvertimeHoursAreEndLessStartAndThePayrollPaysThemAtTheHourValue()
         {
             string emp = Employee("PRO-E", "3000");
