@@ -329,6 +329,8 @@ namespace QuaneNix
                 Sqls.Add(sqx);
             }
             DataAccess.Exec(Sqls, App.TransName);
+            // Reloaded, so new rows take their serx and a second save updates them.
+            GetRec();
         }
 
         /// <summary>
@@ -391,6 +393,7 @@ namespace QuaneNix
                 Sqls.Add(sqx);
             }
             DataAccess.Exec(Sqls, App.TransName);
+            GetEmp();
         }
 
         private void Go_Click(object sender, EventArgs e)

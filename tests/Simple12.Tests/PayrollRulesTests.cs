@@ -88,6 +88,8 @@ namespace Simple12.Tests
             g.Rows[0].Cells[6].Value = "20";
             Assert.Equal("3", g.Rows[0].Cells[5].Value);
             MenuUi.Click(f, "Save");
+            // saved again: the row is updated, not added a second time
+            MenuUi.Click(f, "Save");
             f.Close();
             Assert.Equal(60, new Salary(emp, DateTime.Now.Month.ToString(), App.TransName, 0, 0).OverTime, 6);
         }
@@ -110,9 +112,10 @@ namespace Simple12.Tests
             MenuUi.Enter(f, g, 1, 3, "8", "gride");
             MenuUi.Enter(f, g, 1, 4, "9", "gride");
             MenuUi.Click(f, "Save");
+            MenuUi.Click(f, "Save");
             f.Close();
             string days = "select {0}([day]) from overtime where [month]=3 and serial=" + emp;
-            Assert.Equal("15 20", DataAccess.ExecVal(string.Format(days, "min"), App.TransName) + " " + DataAccess.ExecVal(string.Format(days, "max"), App.TransName));
+            Assert.Equal("15 20 2", DataAccess.ExecVal(string.Format(days, "min"), App.TransName) + " " + DataAccess.ExecVal(string.Format(days, "max"), App.TransName) + " " + DataAccess.ExecVal(string.Format(days, "count"), App.TransName));
         }
     }
 }
