@@ -305,10 +305,8 @@ namespace Simple12 {
                 try {
                     int month = Cmonth.SelectedIndex + 1;
                     int year = Sdate.Value.Year;
-                    Sdate.Value = DateTime.Parse("1/" + month.ToString() + "/" + year.ToString());
-                    Edate.Value =
-                    DateTime.Parse(DateTime.DaysInMonth(year, month).ToString() + "/" + month.ToString()
-                    + "/" + year.ToString());
+                    Sdate.Value = new DateTime(year, month, 1);
+                    Edate.Value = new DateTime(year, month, DateTime.DaysInMonth(year, month));
                 }
                 catch (Exception) {
                 }

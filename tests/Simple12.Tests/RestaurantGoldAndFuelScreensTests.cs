@@ -83,6 +83,21 @@ namespace Simple12.Tests
             Assert.True(shown);
         }
 
+        // The month pick under a month-first culture (US): the month's dates were text read day first, so From
+        // became 11 January and To, the 30th month, kept its old date.
+        [Fact]
+        public void AFuelMonthPickShowsThatMonthUnderUsDates()
+        {
+            Form f = MenuUi.Open("3103038001");
+            System.Globalization.CultureInfo was = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try { MenuUi.F<ComboBox>(f, "Cmonth").SelectedIndex = 10; }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = was; }
+            string range = MenuUi.F<DateTimePicker>(f, "Sdate").Value.ToString("d/M") + "-" + MenuUi.F<DateTimePicker>(f, "Edate").Value.ToString("d/M");
+            f.Close();
+            Assert.Equal("1/11-30/11", range);
+        }
+
         // Gold sales report: the monthly list names each month that has invoices, and a click shows that month
         // (rows were named, and clicked, by their position: the only month with sales showed as January).
         [Fact]
