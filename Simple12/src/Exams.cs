@@ -391,11 +391,11 @@ namespace Simple12
         void gride(object sender, EventArgs e)
         {
             if (DataBase.AfterNewRow(grid1, (DataGridViewCellEventArgs)e, gride)) return;
-            if (grid1.CurrentCell.ColumnIndex == 1)
+            // A blank or non-numeric max (read in the current culture) leaves pass and final as
+            // they are.
+            Double f;
+            if (grid1.CurrentCell.ColumnIndex == 1 && Double.TryParse(Convert.ToString(grid1.CurrentCell.Value), out f))
             {
-                // Parse follows the current culture and throws on an empty or non-numeric cell, so
-                // nothing here guards against a blank max.
-                Double f = Double.Parse(grid1.CurrentCell.Value.ToString());
                 // Changing the max (column 1) resets pass to half and final to the full max, e.g.
                 // max 40 gives pass 20 and final 40, overwriting any values typed earlier.
                 grid1.CurrentRow.Cells[2].Value = (f / 2).ToString();

@@ -188,7 +188,8 @@ namespace Simple12.Tests
             }
         }
 
-        // Exam planner: a row with marks but no exam is left out; the plan's other rows are saved.
+        // Exam planner: a row with marks but no exam is left out; the plan's other rows are saved. A max cleared
+        // on a row (ending its edit threw) leaves the row as it was.
         [Fact]
         public void ExamPlanRowWithoutAnExamIsNotSaved()
         {
@@ -204,6 +205,7 @@ namespace Simple12.Tests
                 DataGridView g = F<DataGridView>(f, "grid1");
                 g.Rows[g.Rows.Add()].Cells[1].Value = "20";
                 g.Rows[g.Rows.Add()].Cells[0].Value = "t45 final";
+                MenuUi.Enter(f, g, 1, 1, null, "gride");
                 ScreensTests.Click(f, "Save");
             }
             Assert.Equal("4503", DataAccess.ExecVal("select exam from termexams where reference=4501", App.TransName));
