@@ -106,7 +106,7 @@ namespace Simple12
       {
         // Only a numeric file number is sent to the database. Any other text yields an empty
         // result and leaves the row untouched.
-        string rf = Grid1.CurrentCell.Value.ToString();
+        string rf = Convert.ToString(Grid1.CurrentCell.Value);
         string ser = "0"; if (Scode.Tag != null) ser = Scode.Tag.ToString();
         string sup = "0"; if (Pcode.Tag != null) sup = Pcode.Tag.ToString();
         int chk = 0;

@@ -101,6 +101,7 @@ namespace Simple12.Tests
 
         // Tours Transactions: a tour file's number typed in the grid's new row brings the file's line (Mono ended that
         // edit while the row was still the new row, whose cells read empty, and the handler's error ended the program).
+        // A row's file cell left empty (a row the client pick made) ends its edit too (its empty value threw).
         [Fact]
         public void AFileNumberTypedInTheTransactionsNewRowBringsItsLine()
         {
@@ -114,6 +115,7 @@ namespace Simple12.Tests
                 MenuUi.F<TextBox>(f, "Scode").Text = "w2e-SX";
                 MenuUi.F<TextBox>(f, "Pcode").Text = "w2e-AX";
                 DataGridView g = MenuUi.TypeInNewRow(f, "9301");
+                MenuUi.Enter(f, g, 1, 0, null, "gride");
                 Assert.Equal("w2e traveller", g.Rows[0].Cells[1].Value);
             }
         }
