@@ -1,7 +1,7 @@
 -- requests.mdb, "requests" + App.TransName: the year's requests and the offers made for them (Sales Offers); the
 -- program copies requests.mdb to requests<year>.mdb when that file is missing, as it copies year.mdb.
--- The start DDL creates noffersd here; its nrequests (a column typed "log") fails, and its noffers lacks the columns
--- the offers screen writes.
+-- The start DDL creates noffersd here, and nrequests as this file does; its noffers lacks the columns the offers
+-- screen writes.
 create table noffers(serial integer primary key autoincrement,edate datetime,etime text(50),phone text(50),
   descx text(100),total double,amount double,flag long,reqser long);
 create table nrequests(serial integer primary key autoincrement,edate datetime,etime text(50),ref text(50),
