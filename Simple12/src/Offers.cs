@@ -241,6 +241,7 @@ namespace Simple12
             this.Delete.Tag = "حذف";
             this.Delete.Text = "delete";
             this.Delete.UseVisualStyleBackColor = false;
+            this.Delete.Click += new EventHandler(this.Delete_Click);
             // 
             // Search
             // 
@@ -451,6 +452,15 @@ namespace Simple12
             }
             po.Save("","");
             Reference.Text = po.Ref;
+        }
+
+        private void Delete_Click(object sender, EventArgs e)
+        {
+            if (Reference.Text != "" && Wind.Assert())
+            {
+                Business.DeleteOffer(Reference.Text, Id, 1, 0);
+                Clear();
+            }
         }
 
         private void Search_Click(object sender, EventArgs e)

@@ -43,6 +43,20 @@ namespace Simple12.Tests
             }
         }
 
+        // Purchase offers: Delete removes the offer that is loaded.
+        [Fact]
+        public void DeleteRemovesTheLoadedPurchaseOffer()
+        {
+            using (Form f = MenuUi.Open("2511026002"))
+            {
+                MenuUi.F<TextBox>(f, "Comment").Text = "r5 offer";
+                MenuUi.Click(f, "Save");
+                string rf = MenuUi.F<TextBox>(f, "Reference").Text;
+                MenuUi.Answer("Yes", () => MenuUi.Click(f, "Delete"));
+                Assert.Equal("0", DataAccess.ExecVal("select count(*) from poffer where id=0 and ref=" + rf, App.TransName));
+            }
+        }
+
         // Items pasted into the list entry: an item already on file takes both pasted quantities.
         [Fact]
         public void ListEntryStoresBothQuantitiesOfAnItemAlreadyOnFile()
