@@ -108,7 +108,7 @@ namespace Simple12
                 // placeholder for new rows and its first cell holds no value.
                 for (int j = 0; j < (this.grid1.Rows.Count - 1); j++)
                 {
-                    if (this.grid1.Rows[j].Cells[0].Value.ToString() == item.Ref)
+                    if (Convert.ToString(this.grid1.Rows[j].Cells[0].Value) == item.Ref)
                     {
                         inGrid = true;
                         break;
@@ -668,10 +668,10 @@ namespace Simple12
             if (this.Busd.Text != "")
             {
                 // The bus's existing rows are deleted first and the whole grid is written back, so
-                // the saved list always replaces the old one. If any insert fails after this
-                // delete, the bus may be left with fewer rows than the grid shows.
-                DataAccess.Exec("delete from balloc where bus=" + DataBase.GetComboSelection(this.Desc), QuaneNix.App.TransName);
+                // the saved list always replaces the old one. The delete runs with the inserts, so
+                // when one of them fails the old rows stay.
                 List<string> com = new List<string>();
+                com.Add("delete from balloc where bus=" + DataBase.GetComboSelection(this.Desc));
                 for (int i = 0; i < this.grid1.Rows.Count; i++)
                 {
                     // The grid's trailing placeholder row has no student and must not become an

@@ -50,6 +50,14 @@ namespace Simple12.Tests
             MenuUi.Click(f, "Save");
             f.Close();
             Assert.Equal(bus, DataAccess.ExecVal("select bus from balloc where student=9107", App.TransName));
+            // Add all, with a typed row that has no student number in the grid
+            f = MenuUi.Open("2105024001");
+            g = MenuUi.F<DataGridView>(f, "grid1");
+            g.Rows[g.Rows.Add()].Cells[1].Value = "wa walk-in";
+            MenuUi.F<ComboBox>(f, "Students").Items.Add(new Item("9108", "9108", "wa second rider"));
+            MenuUi.Click(f, "button2");
+            Assert.Equal("9108", g.Rows[1].Cells[0].Value);
+            f.Close();
         }
     }
 }
