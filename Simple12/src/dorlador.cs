@@ -91,10 +91,10 @@ namespace Simple12
 			{
 				thisJs = js.Childs[0];
 				string fold = thisJs.getValue("dird")+"+";
-				// The orders and refs stores are named after the current calendar year, while the
-				// date range defaults to App.TransName.
-				transName = fold+"orders"+DateTime.Now.Year.ToString()+thisJs.getValue("ext");
-				Refs      = fold+"refs"+DateTime.Now.Year.ToString()+thisJs.getValue("ext");
+				// The orders and refs stores are named after the working year (App.TransName), as
+				// the date range is.
+				transName = fold+"orders"+App.TransName+thisJs.getValue("ext");
+				Refs      = fold+"refs"+App.TransName+thisJs.getValue("ext");
 				Data      = fold+"cairodata"+thisJs.getValue("ext");
 			}
 			Grid1.Click +=new EventHandler(gridclick);

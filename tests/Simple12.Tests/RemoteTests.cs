@@ -41,7 +41,7 @@ namespace Simple12.Tests
             Server.Start();
         }
 
-        void Db(string name, string sql)
+        internal void Db(string name, string sql)
         {
             using (SqliteConnection c = new SqliteConnection("Data Source=" + Dir + name + ".mdb"))
             {
@@ -78,6 +78,31 @@ namespace Simple12.Tests
             Assert.Equal(3, js.Childs.Count);
             Assert.Equal("Giza, West", js.Childs[1].getValue("descx"));
             Assert.Equal("Cairo", Ket.ExecVal("select descx from branches where serial=1", "+data"));
+        }
+
+        // The web orders screen reads the orders and refs stores of the working year, not the calendar year's.
+        [Fact]
+        public void WebOrdersAreReadFromTheWorkingYearsStores()
+        {
+            string year = App.TransName;
+            App.TransName = "2019";
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");   // day first, as Program.Start sets it
+            F.Db("cairodata", "create table shops(serial long,typed long,phone text(50),descx text(50),comment text(50),latd text(50),lond text(50),flag long," +
+                "xcor long,ycor long,edate datetime,pass text(50),amount double,dird text(50),ext text(50),branch long,admin long,store long);" +
+                "insert into shops(serial,dird,ext) values(25,'','');create table branches(serial long,serx long,descx text(50));insert into branches values(25,1,'Main')");
+            F.Db("orders2019", "create table nsinv(ref long,bref long,edate datetime,phone text(50),descx text(50),amount double,branch long);" +
+                "insert into nsinv values(1,7,'2019-06-01 00:00:00','0100','web buyer',50,1)");
+            F.Db("refs2019", "create table nsinv1(ref long,alld text(50));insert into nsinv1 values(7,'')");
+            try
+            {
+                using (System.Windows.Forms.Form f = new dorlador())
+                {
+                    MenuUi.F<System.Windows.Forms.ComboBox>(f, "Cbranch").SelectedIndex = 0;
+                    MenuUi.Click(f, "Go");
+                    Assert.Equal("web buyer", MenuUi.F<System.Windows.Forms.DataGridView>(f, "Grid1").Rows[0].Cells[3].Value);
+                }
+            }
+            finally { App.TransName = year; }
         }
 
         [Fact]
