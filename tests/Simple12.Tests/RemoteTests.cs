@@ -85,6 +85,7 @@ namespace Simple12.Tests
         public void WebOrdersAreReadFromTheWorkingYearsStores()
         {
             string year = App.TransName;
+            System.Globalization.CultureInfo was = System.Threading.Thread.CurrentThread.CurrentCulture;
             App.TransName = "2019";
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");   // day first, as Program.Start sets it
             F.Db("cairodata", "create table shops(serial long,typed long,phone text(50),descx text(50),comment text(50),latd text(50),lond text(50),flag long," +
@@ -102,7 +103,7 @@ namespace Simple12.Tests
                     Assert.Equal("web buyer", MenuUi.F<System.Windows.Forms.DataGridView>(f, "Grid1").Rows[0].Cells[3].Value);
                 }
             }
-            finally { App.TransName = year; }
+            finally { App.TransName = year; System.Threading.Thread.CurrentThread.CurrentCulture = was; }
         }
 
         [Fact]
