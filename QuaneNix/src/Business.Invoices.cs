@@ -298,9 +298,9 @@ namespace QuaneNix
 
             for (int i = 1; i < ret.Count; i++)
             {
-                // a line of one property and unit was posted to its own balance row (UpdateNote)
+                // a line of a property or a unit was posted to its own balance row (UpdateNote)
                 string pu = "";
-                if (ret[i][4] != "0" & ret[i][5] != "0") pu = " and prop=" + ret[i][4] + " and unit=" + ret[i][5];
+                if (ret[i][4] != "0" | ret[i][5] != "0") pu = " and prop=" + ret[i][4] + " and unit=" + ret[i][5];
                 string oldbal = DataAccess.ExecVal("select count(*) from bal where serial=" + ret[i][0]+" and store="+ret[i][2]+pu,App.TransName);
                 if ((oldbal != "") & (oldbal != "0"))
                 {
@@ -359,7 +359,7 @@ namespace QuaneNix
 
             for (int i = 1; i < ret.Count; i++)
             {
-                if (ret[i][4] != "0" & ret[i][5] != "0")
+                if (ret[i][4] != "0" | ret[i][5] != "0")
                 {
                     trn.Add(Item.GetUpdateBal(ret[i][0], ret[i][4], ret[i][5], ret[i][2], ret[i][1], cmd));
                 }

@@ -61,6 +61,17 @@ namespace Simple12.Tests
             Business.DeleteNote("2", "9101", "1", 1);
             Assert.Equal("8", DataAccess.ExecVal("select bal from bal where serial=" + item + " and store=" + store2 + " and prop=3", T));
             Assert.Equal("8", Item.GetBal(item, store2));
+
+            // lines of a size alone (unit 0), as the size note screen saves them, keep their own rows as well
+            string store3 = NewRecord("1", "core note store 3");
+            DataAccess.Exec("insert into pnoted(ref,id,item,qty,store,prop,unit,[date]) values(4,9101," + item + ",6," + store3 + ",4,0," + Date(DateTime.Today) + ")", T);
+            Business.UpdateNote("4", "9101", "1");
+            DataAccess.Exec("insert into pnoted(ref,id,item,qty,store,prop,unit,[date]) values(5,9101," + item + ",3," + store3 + ",5,0," + Date(DateTime.Today) + ")", T);
+            Business.UpdateNote("5", "9101", "1");
+            Assert.Equal("9", Item.GetBal(item, store3));
+            Business.DeleteNote("4", "9101", "1", 1);
+            Assert.Equal("0", DataAccess.ExecVal("select bal from bal where serial=" + item + " and store=" + store3 + " and prop=4 and unit=0", T));
+            Assert.Equal("3", DataAccess.ExecVal("select bal from bal where serial=" + item + " and store=" + store3 + " and prop=5 and unit=0", T));
         }
 
         [Fact]
