@@ -199,7 +199,7 @@ namespace QuaneNix
 
 
                     // The constructor counts an extra amount when the month is on or after its
-                    // start date. When an end date is set, the month must also be on or after that
+                    // start date. When an end date is set, the month must also be on or before that
                     // end date.
                     if (ss >= DateTime.Parse(Res[i][1]))
 
@@ -217,7 +217,7 @@ namespace QuaneNix
 
 
 
-                            if (ss >= DateTime.Parse(Res[i][2]))
+                            if (ss <= DateTime.Parse(Res[i][2]))
 
 
 
@@ -1618,10 +1618,9 @@ namespace QuaneNix
 
 
 
-                // In the extra-amounts loop the test here is ss <= start, while the constructor
-                // uses ss >= start. The two paths can therefore add different rows to Adds for the
-                // same month.
-                if (ss <= DateTime.Parse(Res[i][1]))
+                // As in the constructor, an extra amount counts when the month's first day is on
+                // or after its start date and, when an end date is set, on or before that end date.
+                if (ss >= DateTime.Parse(Res[i][1]))
 
 
 
@@ -1637,7 +1636,7 @@ namespace QuaneNix
 
 
 
-                        if (ss >= DateTime.Parse(Res[i][2]))
+                        if (ss <= DateTime.Parse(Res[i][2]))
 
 
 

@@ -76,6 +76,20 @@ namespace Simple12.Tests
         }
 
         [Fact]
+        public void ExtraAmountsCountFromTheirStartToTheirEndInTheSlipAndTheNet()
+        {
+            string emp = Employee("PRS-X", "3000"), y = App.TransName;
+            // running since January, running until December, starting in June, ended in February
+            Func<string, string> d = md => "'" + y + "-" + md + " 00:00:00'";
+            foreach (string x in new[] { "300," + d("01-01") + ",null", "200," + d("02-01") + "," + d("12-31"), "1000," + d("06-01") + ",null", "50," + d("01-01") + "," + d("02-28") })
+                DataAccess.Exec("insert into addd(serial,amount,sdate,edate) values(" + emp + "," + x + ")", App.UserName);
+            Payroll.Init();
+            Salary s = new Salary(emp, "4", y, 0, 0);
+            Assert.Equal(500, s.Adds);
+            Assert.Equal(s.Net, Salary.GetSal(emp, "4", y, 0, 0), 6);
+        }
+
+        [Fact]
         public void OvertimeHoursAreEndLessStartAndThePayrollPaysThemAtTheHourValue()
         {
             string emp = Employee("PRO-E", "3000");
