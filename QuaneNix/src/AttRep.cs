@@ -773,6 +773,8 @@ namespace QuaneNix {
                             if (DayDesc != "") days++;
                             else {
                                 string clockIn = DataAccess.ExecVal("select s1 from timed where serial=" + empser + " and date=" + App.PrepDate(Sdate), App.TransName);
+                                // A stored 0 (no clock-in) counts as no record, as in the other reports.
+                                if (clockIn == "0") clockIn = "";
                                 // Absence is counted for every type except late, and lateness for
                                 // every type except absence, so type 2 counts both.
                                 if (clockIn == "" & Ctype.SelectedIndex != 1)

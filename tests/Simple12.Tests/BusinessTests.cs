@@ -296,6 +296,13 @@ namespace Simple12.Tests
                     new[] { "Days", "Wday", "Lattxt", "Vactxt", "Abstxt" }.Select(n => F<Control>(r, n).Text));
                 DataGridViewRow late = F<DataGridView>(r, "Grid1").Rows.Cast<DataGridViewRow>().Single(x => x.Cells[4].Value != null);
                 Assert.Equal(new object[] { "17", "30", "30" }, new[] { late.Cells[3].Value, late.Cells[4].Value, F<Control>(r, "Latvtxt").Text });
+                // a day imported with no clock-in is stored as 0: an absence in the department's summary too
+                DataAccess.Exec("insert into timed(serial,[date],s1,e1,[day],[month]) values(" + emp + "," + App.PrepDate(new DateTime(year, 3, 10)) + ",0,0,10,3)", T);
+                F<ComboBox>(r, "Cemp").SelectedIndex = -1;
+                DataBase.SetComboSelection(F<ComboBox>(r, "Cunit"), dep);
+                F<ComboBox>(r, "Ctype").SelectedIndex = 3;
+                Click(r, "RepGo");
+                Assert.Equal(new object[] { "bt worker", (days - 5).ToString(), "1", "30", "1", "3" }, F<DataGridView>(r, "Grid1").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             }
         }
 
