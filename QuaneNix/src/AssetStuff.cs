@@ -188,9 +188,10 @@ namespace QuaneNix
 
         public void Save()
         {
-            // An empty supplier becomes 0 because Num throws on null or empty strings.
+            // An empty supplier or type becomes 0 because Num throws on null or empty strings.
             if (Supp == null) Supp = "0";
             if (Supp == "") Supp = "0";
+            if (Typed == null || Typed == "") Typed = "0";
             List<string> Qs = new List<string>();
             // Deletes and inserts the asset row again. Addition rows in assetd are deleted here
             // and no rows are written back from Adds.
