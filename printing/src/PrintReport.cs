@@ -781,7 +781,7 @@ namespace printing
             PrintRow = 0;
             // Load Printer Settings...
             PrinterSettings ps = new PrinterSettings();
-            ps.DefaultPageSettings.PaperSize = new PaperSize("Letter", 21, 32);
+            ps.DefaultPageSettings.PaperSize = new PaperSize("A4", int.Parse(Width.ToString()), int.Parse(Height.ToString()));
             if (Orient == "1")
             {
                 ps.DefaultPageSettings.PaperSize = new PaperSize("A4", int.Parse(Height.ToString()), int.Parse(Width.ToString()));
