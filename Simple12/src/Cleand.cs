@@ -220,7 +220,7 @@ namespace Simple12
             if (e.KeyChar == 13)
             {
                 int ok = 1;
-                if (Itemd.Text.Length == 14)
+                if (Itemd.Text.Length == 14 && long.TryParse(Itemd.Text, NumberStyles.None, CultureInfo.InvariantCulture, out _))
                 {
                     int Sfirm = int.Parse(Itemd.Text.Substring(0, 5));
                     int I = int.Parse(Itemd.Text.Substring(5, 4));
@@ -433,7 +433,14 @@ namespace Simple12
                     { }
                 }
                 if (Items[r].Qty != "" && Items[r].Qty != "0")
-                    qty += double.Parse(Items[r].Qty);
+                {
+                    try
+                    {
+                        qty += double.Parse(Items[r].Qty);
+                    }
+                    catch (Exception)
+                    { }
+                }
             }
             Qtys.Text = qty.ToString();
             Stotal.Text = ttl.ToString();
@@ -1011,7 +1018,17 @@ namespace Simple12
                 Grid1.CurrentRow.Cells["qty"].Value = Qty.Text;
                 int l = Grid1.SelectedRows[0].Index;
                 if (l < Items.Count)
+                {
                     Items[l].Qty = Qty.Text;
+                    // The piece's total is its price times the quantity, as the pieces list (CleanItems) makes it.
+                    try
+                    {
+                        Items[l].Total = (double.Parse(Items[l].Price) * double.Parse(Items[l].Qty)).ToString();
+                        Grid1.Rows[l].Cells["total"].Value = Items[l].Total;
+                    }
+                    catch (Exception)
+                    { }
+                }
                 Calc();
             }
         }
