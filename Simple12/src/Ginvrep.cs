@@ -53,6 +53,8 @@ namespace Simple12
       // Grid2 Click method
       private void grid2click( object sender, EventArgs e )
       {
+         // A click on an empty list (no month has invoices of this type) picks no month.
+         if( Grid2.CurrentRow == null ) return;
          int year = DateTime.Now.Year;
          // The month is the clicked row's (ShapGrid keeps it in the row's Tag).
          int month = ( int )Grid2.CurrentRow.Tag;

@@ -132,5 +132,22 @@ namespace Simple12.Tests
             f.Close();
             Assert.Equal("1/11-30/11", range);
         }
+
+        // A click on the month list of a kind with no gold invoices (purchase returns) keeps the shown dates
+        // (the list has no row, and the click threw).
+        [Fact]
+        public void AClickOnAnEmptyGoldMonthListKeepsTheDates()
+        {
+            Form f = new Ginvrep("2");
+            f.Show();
+            DataGridView g = MenuUi.F<DataGridView>(f, "Grid2");
+            int rows = g.Rows.Count;
+            System.DateTime from = MenuUi.F<DateTimePicker>(f, "Sdate").Value;
+            MenuUi.Call(f, "grid2click", g, System.EventArgs.Empty);
+            System.DateTime shown = MenuUi.F<DateTimePicker>(f, "Sdate").Value;
+            f.Close();
+            Assert.Equal(0, rows);
+            Assert.Equal(from, shown);
+        }
     }
 }
