@@ -101,6 +101,18 @@ namespace Simple12.Tests
             }
         }
 
+        // A new owner without a name is not saved, as an owner on file whose name is cleared is not.
+        [Fact]
+        public void NewOwnerWithoutANameIsNotSaved()
+        {
+            using (Form o = Base.GetForm("3902018001"))
+            {
+                ScreensTests.Field<TextBox>(o, "Ref").Text = "PZ-O9";
+                MenuUi.Answer("OK", () => ScreensTests.Click(o, "Save"));
+            }
+            Assert.Equal("0", DataAccess.ExecVal("select count(*) from enterprise where ref='PZ-O9'", App.DataName));
+        }
+
         // The owners' phone cleanup splits a second phone holding two numbers within that phone, keeping the first phone.
         [Fact]
         public void PhoneCleanupKeepsTheFirstPhoneWhenTheSecondHoldsTwoNumbers()

@@ -130,7 +130,7 @@ namespace Simple12.union
         private bool CheckData() //returns True If Valid Other wise return false
         {
             bool OK = true;
-            if (Serial.Text == "")
+            if (Serial.Text == "" & Descx.Text != "")
             {
                 if (Descx.Text != "")
                 {
