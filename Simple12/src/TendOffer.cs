@@ -1455,6 +1455,7 @@ namespace Simple12
 
         private void SaveNew()
         {
+            if (Reference.Text == "") return;
             string samob = SqlNumber(Reference.Text);
             Reference.Text = "1";
             string p = QuaneNix.DataAccess.ExecVal("select max(ref) from tender where id=" + Id, QuaneNix.App.TransName);
@@ -1470,7 +1471,7 @@ namespace Simple12
             }
 
             items = QuaneNix.DataAccess.ExecQuary("select descx,item,total,ser from tenderd where id=" + Id + " and ref=" + samob + " and part=0 order by ser", QuaneNix.App.TransName);
-            List<List<string>> items2 = QuaneNix.DataAccess.ExecQuary("select serx,product,descx,factor,qty,unit,price,total,repl,serx,fprice,maxd,mind from tenderdd where ref=" + samob + " and part=0", QuaneNix.App.TransName);
+            List<List<string>> items2 = QuaneNix.DataAccess.ExecQuary("select serx,product,descx,factor,qty,unit,price,total,repl,serx,fprice,maxd,mind from tenderdd where ref=" + samob + " and id=" + Id + " and part=0", QuaneNix.App.TransName);
             for (int i = 1; i < items2.Count; i++)
             {
                 string ss = "insert into tenderdd(id,ref,part,ser,item,product,descx,factor,qty,unit,price,total,repl,serx,payee,edate,fprice,maxd,mind) values(" + Id + "," + Reference.Text + ",0," + items2[i][0] + ",' '," + items2[i][1] + ",'" + SqlText(items2[i][2]) + "'," + items2[i][3] + "," + items2[i][4] + ",'" + SqlText(items2[i][5]) + "'," + items2[i][6] + "," + items2[i][7] + ",'" + SqlText(items2[i][8]) + "'," + items2[i][9] + "," + QuaneNix.DataBase.GetComboSelection(Cpayee) + ",'" + DateTime.Now.ToString(QuaneNix.App.DateFormat) + "'," + items2[i][10] + "," + items2[i][11] + "," + items2[i][12] + ")";

@@ -43,6 +43,28 @@ namespace Simple12.Tests
             }
         }
 
+        // Save To New Client copies the loaded offer with its own lines, not those of a tender of the same number; with no offer loaded it copies nothing.
+        [Fact]
+        public void SaveToNewClientCopiesTheLoadedOfferWithItsOwnLines()
+        {
+            string client = MenuUi.Record("5", "TNO-C1", "offer first client"), other = MenuUi.Record("5", "TNO-C2", "offer second client"), product = MenuUi.Record("2", "TNO-P", "offer pump");
+            string now = App.PrepDate(DateTime.Now.Date);
+            DataAccess.Exec("insert into tenderdd(id,ref,part,ser,serx,product,descx,factor,qty,price,total,payee,edate,fprice,maxd,mind) values(0,9571,0,1,1," + product + ",'tender line',1,2,100,200," + client + "," + now + ",0,0,0)", App.TransName);
+            DataAccess.Exec("insert into tender(id,ref,part,status,sales,payee,[date],edate,amount,person,manager,dep) values(99,9571,0,0,0," + client + "," + now + "," + now + ",300,0,0,0)", App.TransName);
+            DataAccess.Exec("insert into tenderdd(id,ref,part,ser,serx,product,descx,factor,qty,price,total,payee,edate,fprice,maxd,mind) values(99,9571,0,1,1," + product + ",'offer line',1,3,100,300," + client + "," + now + ",0,0,0)", App.TransName);
+            using (Form f = MenuUi.Open("2512024001"))
+            {
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cpayee"), other);
+                MenuUi.Click(f, "button10");
+                Assert.Equal("0", DataAccess.ExecVal("select count(*) from tender where payee=" + other, App.TransName));
+                MenuUi.Call(f, "GetRec", "9571");
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(f, "Cpayee"), other);
+                MenuUi.Click(f, "button10");
+                string rf = MenuUi.F<TextBox>(f, "Reference").Text;
+                Assert.Equal(new[] { other, "offer line" }, DataAccess.ExecQuary("select payee,descx from tenderdd where id=99 and ref=" + rf, App.TransName).Skip(1).SelectMany(r => r).ToArray());
+            }
+        }
+
         // Purchase offers: Delete removes the offer that is loaded.
         [Fact]
         public void DeleteRemovesTheLoadedPurchaseOffer()
