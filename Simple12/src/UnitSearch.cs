@@ -210,6 +210,12 @@ namespace Simple12
 
         private void Save_Click(object sender, EventArgs e)
         {
+            // Blank numbers are stored as 0, as the units screen stores them; other text is not saved.
+            if (Price.Text == "") Price.Text = "0";
+            if (Meters.Text == "") Meters.Text = "0";
+            if (Total.Text == "") Total.Text = "0";
+            try { Num(Price.Text); Num(Meters.Text); Num(Total.Text); }
+            catch (FormatException) { MessageBox.Show("Complete Data"); return; }
             this.Cursor = Cursors.WaitCursor;
             DataAccess.Exec(
                 "update runits set price=" + Num(Price.Text) +

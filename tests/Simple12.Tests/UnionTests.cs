@@ -123,6 +123,29 @@ namespace Simple12.Tests
             Assert.Equal(new[] { "002:01000000001", "002:01111111111" }, DataAccess.ExecQuary("select phone1,phone2 from custb where serial=9391", App.DataName)[1]);
         }
 
+        // The units search's Save with a price that is not a number says so and writes nothing; a cleared price is saved as 0,
+        // with a total of 0. Neither leaves the wait cursor on.
+        [Fact]
+        public void UnitsSearchSaveWithAPriceNotANumberWritesNothingAndAClearedPriceSavesZero()
+        {
+            DataAccess.Exec("insert into runits(serial,ref,floor,price,meters,total,owner) values(9781,'PZ-U9','1',100,50,5000,9781)", App.DataName);
+            DataAccess.Exec("insert into custb(serial,descx,address) values(9781,'pz unit owner','old street')", App.DataName);
+            Func<string> unit = () => string.Join("|", DataAccess.ExecQuary("select price,meters,total from runits where serial=9781", App.DataName)[1]) + "|" + DataAccess.ExecVal("select address from custb where serial=9781", App.DataName);
+            using (Form f = Base.GetForm("3907038001"))
+            {
+                ScreensTests.Field<TextBox>(f, "Ref").Text = "PZ-U9";
+                ScreensTests.Field<TextBox>(f, "Price").Text = "12a";
+                ScreensTests.Field<TextBox>(f, "Address").Text = "new street";
+                Assert.Contains("Complete Data", MenuUi.Answer("OK", () => ScreensTests.Click(f, "Save")));
+                Assert.Equal(Cursors.Default, f.Cursor);
+                Assert.Equal("100|50|5000|old street", unit());
+                ScreensTests.Field<TextBox>(f, "Price").Text = "";
+                ScreensTests.Click(f, "Save");
+                Assert.Equal(Cursors.Default, f.Cursor);
+            }
+            Assert.Equal("0|50|0|new street", unit());
+        }
+
         [Fact]
         public void UnitsSearchOpensWithACodesFileEndingInANewLine()
         {
