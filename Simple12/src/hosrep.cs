@@ -419,6 +419,7 @@ namespace Simple12
             string whr = "";
             if (place != "") whr = " and payee=" + place;
             if (doctor != "") whr += " and doctor=" + doctor;
+            if (Cclinic.SelectedIndex != -1) whr += " and chk=" + DataBase.GetComboSelection(Cclinic);
 
             double tot = 0;
 
@@ -455,6 +456,7 @@ namespace Simple12
             string whr = "";
             if (place != "") whr = " and payee=" + place;
             if (doctor != "") whr += " and doctor=" + doctor;
+            if (Cclinic.SelectedIndex != -1) whr += " and chk=" + DataBase.GetComboSelection(Cclinic);
 
             double tot = 0;
 

@@ -303,5 +303,31 @@ namespace Simple12.Tests
                 Assert.Equal(75, double.Parse(MenuUi.F<Control>(f, "Total").Text));
             }
         }
+
+        // The checks report lists only the records of the test chosen in its test box, and the labs report only
+        // those of the chosen lab.
+        [Fact]
+        public void ChecksAndLabsReportsListOnlyTheChosenTestOrLab()
+        {
+            string day = "'" + DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00'";
+            DataAccess.Exec("insert into macchk(serial,ref,descx,price,period) values(0,5101,'HT51 ecg',40,0)", A);
+            DataAccess.Exec("insert into macchk(serial,ref,descx,price,period) values(0,5102,'HT51 xray',60,0)", A);
+            DataAccess.Exec("insert into labs(ref,serial,descx) values(5103,5103,'HT51 lab a')", A);
+            DataAccess.Exec("insert into labs(ref,serial,descx) values(5104,5104,'HT51 lab b')", A);
+            foreach (string t in new[] { "chkrec", "labrec" })
+                foreach (string chk in t == "chkrec" ? new[] { "5101", "5102" } : new[] { "5103", "5104" })
+                    DataAccess.Exec("insert into " + t + "(ref,id,chk,patient,edate,amount) values(" + chk + ",0," + chk + ",0," + day + "," + (chk == "5101" || chk == "5103" ? "40" : "60") + ")", App.TransName);
+            foreach (var c in new[] { new { Form = MenuUi.Open("2807034001"), Pick = "5101", Name = "HT51 ecg" }, new { Form = (Form)new hosrep(2), Pick = "5103", Name = "HT51 lab a" } })
+                using (Form f = c.Form)
+                {
+                    f.Show();
+                    MenuUi.F<DateTimePicker>(f, "Sdate").Value = DateTime.Today.AddDays(-1);
+                    MenuUi.F<DateTimePicker>(f, "Edate").Value = DateTime.Today.AddDays(1);
+                    Pick(f, "Cclinic", c.Pick);
+                    MenuUi.Click(f, "Go");
+                    Assert.Equal(new object[] { c.Name }, MenuUi.F<DataGridView>(f, "grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[5].Value));
+                    Assert.Equal("40", MenuUi.F<Label>(f, "label2").Text);
+                }
+        }
     }
 }
