@@ -242,7 +242,8 @@ namespace Simple12
 		{
 			bool OK=true;
 
-			if(Croom.SelectedIndex == -1)
+			// A room whose check-in was closed since the list was filled has no patient (Croom.Tag).
+			if(Croom.SelectedIndex == -1 || Croom.Tag == null)
 			{
 				MessageBox.Show("Choose Room");
 				OK = false;
@@ -255,12 +256,20 @@ namespace Simple12
 			}
 			else
 			{
-				// Only the first row's code is tested, so later rows with no code still reach
-				// SaveRec.
+				// The first row needs a code, and every row before the trailing new row the item
+				// its code found (its Tag), which SaveRec stores as the line's item.
 				if(Grid1.Rows[0].Cells[0].Value == null)
 				{
 					MessageBox.Show("No Items Entered");
 					OK = false;
+				}
+				for(int i = 0 ;i<Grid1.Rows.Count -1 && OK ;i++)
+				{
+					if(Grid1.Rows[i].Tag == null)
+					{
+						MessageBox.Show("No Items Entered");
+						OK = false;
+					}
 				}
 			}
 
@@ -383,7 +392,7 @@ namespace Simple12
         private void Croom_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Tags are cleared first so that a room with no open check-in does not keep the
-            // previous patient and check-in refs. SaveRec then fails on the null Tag.
+            // previous patient and check-in refs. CheckData then refuses the save on the null Tag.
             Croom.Tag = null;
             Description.Tag = null;
 

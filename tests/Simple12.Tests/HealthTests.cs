@@ -304,6 +304,42 @@ namespace Simple12.Tests
             }
         }
 
+        // A room note is refused, with its message and the cursor back, for a line whose code finds no item and for
+        // a room whose check-in was closed after the note was opened; the note of an open check-in is saved.
+        [Fact]
+        public void RoomNoteIsRefusedForALineWithoutItemOrARoomClosedSinceOpening()
+        {
+            string[] p = Patient("HT note patient");
+            string room = Room("HT note room");
+            CheckIn(p[2], room, null, 1);
+            MenuUi.Item("HT-N1", "HT note gauze", null);
+            using (Form f = MenuUi.Open("2908022001"))
+            {
+                DataGridView g = MenuUi.F<DataGridView>(f, "Grid1");
+                Pick(f, "Croom", room);
+                MenuUi.Enter(f, g, 0, 0, "HT-N1", "gride");
+                MenuUi.Enter(f, g, 1, 0, "HT-N0", "gride");
+                Assert.Contains("No Items Entered", MenuUi.Answer("OK", () => MenuUi.Click(f, "Save")));
+                Assert.Equal("", MenuUi.F<TextBox>(f, "Reference").Text);
+                g.Rows.RemoveAt(1);
+                MenuUi.Click(f, "Save");
+                Assert.NotEqual("", MenuUi.F<TextBox>(f, "Reference").Text);
+
+                MenuUi.Click(f, "New");
+                MenuUi.F<ComboBox>(f, "Cstore").SelectedIndex = 0;
+                using (Form d = MenuUi.Open("2907028001"))
+                {
+                    Pick(d, "Croom", room);
+                    MenuUi.Click(d, "Save");
+                }
+                Pick(f, "Croom", room);
+                Assert.NotNull(MenuUi.F<ComboBox>(f, "Croom").SelectedItem);
+                MenuUi.Enter(f, g, 0, 0, "HT-N1", "gride");
+                Assert.Contains("Choose Room", MenuUi.Answer("OK", () => MenuUi.Click(f, "Save")));
+                Assert.Equal(new object[] { "", Cursors.Default }, new object[] { MenuUi.F<TextBox>(f, "Reference").Text, f.Cursor });
+            }
+        }
+
         // The checks report lists only the records of the test chosen in its test box, and the labs report only
         // those of the chosen lab.
         [Fact]
