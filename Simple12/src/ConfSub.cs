@@ -500,6 +500,9 @@ namespace Simple12
             List<List<String>> Data = DataAccess.ExecQuary("select edate,serial,descx,conf,reg,acc,atype,company,cover,arrival,departure,nights from confsub where serx=" + ser, App.AlDataName);
             if (Data.Count > 1)
             {
+                // The record's own conference is selected first, so the lists below are those of
+                // that conference and saving writes under it.
+                DataBase.SetComboSelection(Conf, Data[1][3]);
                 Serial.Text = ser;
                 Rdate.Value = DateTime.Parse(Data[1][0]);
                 // The visitor code is read from visitors in App.AlDataName, the same table
@@ -582,6 +585,7 @@ namespace Simple12
             if (Serial.Text != "" & Wind.Assert())
             {
                 DataAccess.Exec("delete from confsub where serx="+Serial.Text,App.AlDataName);
+                DataAccess.Exec("delete from confsubd where serx="+Serial.Text,App.AlDataName);
                 ShowConf();
                 Clear();
             } 

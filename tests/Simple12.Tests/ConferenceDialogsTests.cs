@@ -79,6 +79,53 @@ namespace Simple12.Tests
                 Assert.Equal(new[] { "WR workshop" }, w.Items.Cast<Item>().Select(i => i.Descx));
                 w.SetItemChecked(0, true);
                 Assert.Equal(150.0, double.Parse(MenuUi.F<TextBox>(s, "Wstotal").Text));
+                // a deleted subscription takes its workshops with it
+                DataAccess.Exec("insert into confreg(serx,serial,descx,curr,price,sdate,edate) values(9981," + conf + ",'WR fee',1,0,#1/1/2000#,#1/1/2100#)", App.AlDataName);
+                MenuUi.F<TextBox>(s, "Ref").Text = "";
+                MenuUi.F<TextBox>(s, "Ref").Text = "WR-V";
+                w.SetItemChecked(0, true);
+                MenuUi.Click(s, "Save");
+                string serx = MenuUi.F<Label>(s, "Serial").Text;
+                Assert.Equal("1", DataAccess.ExecVal("select count(*) from confsubd where serx=" + serx, App.AlDataName));
+                MenuUi.Answer("Yes", () => MenuUi.Click(s, "Delete"));
+                Assert.Equal("0", DataAccess.ExecVal("select count(*) from confsubd where serx=" + serx, App.AlDataName));
+            }
+        }
+
+        // A subscription looked up by its number while another conference is chosen comes back under its own
+        // conference, with that conference's registration fee.
+        [Fact]
+        public void SubscriptionLookedUpFromAnotherConferenceShowsUnderItsOwn()
+        {
+            using (Form v = MenuUi.Open("3503018001"))
+            {
+                MenuUi.F<TextBox>(v, "Reference").Text = "WR-L";
+                MenuUi.F<TextBox>(v, "Descx").Text = "WR lookup visitor";
+                MenuUi.F<CheckBox>(v, "Local").Checked = true;
+                MenuUi.Click(v, "Save");
+            }
+            string[] conf = new string[2];
+            for (int i = 0; i < 2; i++)
+                using (Form f = Conference("WR lookup " + i, "100"))
+                    conf[i] = MenuUi.F<TextBox>(f, "Serial").Text;
+            string serx;
+            using (Form s = MenuUi.Open("3505028001"))
+            {
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(s, "Conf"), conf[0]);
+                MenuUi.F<TextBox>(s, "Ref").Text = "WR-L";
+                MenuUi.Click(s, "Save");
+                serx = MenuUi.F<Label>(s, "Serial").Text;
+            }
+            using (Form s = MenuUi.Open("3505028001"))
+            {
+                DataBase.SetComboSelection(MenuUi.F<ComboBox>(s, "Conf"), conf[1]);
+                InDialog<input>(s, "button1", d =>
+                {
+                    MenuUi.F<TextBox>(d, "textBox1").Text = serx;
+                    MenuUi.Click(d, "Go");
+                });
+                Assert.Equal(new[] { serx, conf[0], "WR lookup 0 fee" }, new[] { MenuUi.F<Label>(s, "Serial").Text,
+                    DataBase.GetComboSelection(MenuUi.F<ComboBox>(s, "Conf")), Convert.ToString(MenuUi.F<ComboBox>(s, "Creg").SelectedItem) });
             }
         }
 
