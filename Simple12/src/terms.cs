@@ -644,13 +644,13 @@ public class terms : System.Windows.Forms.Form
              }
 
           // In credit mode the chosen teachers are written downward, starting at the current row,
-          // one row per choice.
+          // one row per choice, down to the last row; choices past it are left out.
           if ( Typed == 1  & grid1.CurrentCell.ColumnIndex == 1 )
             {
               dbro f = new dbro ( "teachers" , App.SchoolName );
               f.ShowDialog();
               int row = grid1.CurrentRow.Index ;
-              for ( int i = 0 ; i < App.Choices.Count ; i++ )
+              for ( int i = 0 ; i < App.Choices.Count && row < grid1.Rows.Count ; i++ )
                 {
                  grid1.Rows[row].Cells[1].Value = App.Choices[i].Descx;
                  row++ ;
@@ -998,14 +998,14 @@ public class terms : System.Windows.Forms.Form
               {
               if ( grid1.Rows[i] != null )
                  {
-                  if ( grid1.Rows[i].Cells[2].Value != null )
+                  if ( grid1.Rows[i].Cells[1 + Typed].Value != null )
                      {
                       try
                          {
                          hr = hr + int.Parse(grid1.Rows[i].Cells[1 + Typed].Value.ToString());
                          } catch ( Exception ) { }
                       }
-                  if ( grid1.Rows[i].Cells[3].Value != null )
+                  if ( grid1.Rows[i].Cells[2 + Typed].Value != null )
                       {
                       try
                          {

@@ -406,5 +406,49 @@ namespace Simple12.Tests
             }
             Assert.Equal(new[] { "0", "1" }, new[] { "0", "1" }.Select(x => DataAccess.ExecVal("select count(*) from lects where term=9161 and typed=" + x, t)));
         }
+
+        // A term's totals count the hours and lectures of a row whose lab is left empty.
+        [Fact]
+        public void TermTotalsCountARowWithoutLab()
+        {
+            using (Form f = Base.GetForm("1706024001"))
+            {
+                f.Show();
+                DataGridView g = F<DataGridView>(f, "grid1");
+                g.Rows[g.Rows.Add()].Cells[0].Value = "t92 chemistry";
+                MenuUi.Enter(f, g, 0, 1, "3", "gride");
+                MenuUi.Enter(f, g, 0, 2, "2", "gride");
+                Assert.Equal(new[] { "3", "2" }, new[] { F<Control>(f, "Hours").Text, F<Control>(f, "lecno").Text });
+            }
+        }
+
+        // On a credit term, teachers chosen from a row on are written downward; those past the last row are left out.
+        [Fact]
+        public void CreditTermTeachersChosenPastTheLastRowAreLeftOut()
+        {
+            for (int i = 0; i < 3; i++)
+                DataAccess.Exec("insert into teachers(reference,description) values(920" + i + ",'t92 teacher " + "abc"[i] + "')", App.SchoolName);
+            using (Form f = Base.GetForm("1707024002"))
+            {
+                f.Show();
+                DataGridView g = F<DataGridView>(f, "grid1");
+                g.Rows[g.Rows.Add()].Cells[0].Value = "t92 maths";
+                g.Rows[g.Rows.Add()].Cells[0].Value = "t92 physics";
+                g.CurrentCell = g.Rows[1].Cells[1];
+                Timer t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (dbro d in Application.OpenForms.OfType<dbro>().ToList())
+                    {
+                        foreach (Item i in F<ComboBox>(d, "comboBox1").Items.Cast<Item>().Where(i => i.Descx.StartsWith("t92 teacher")).OrderBy(i => i.Descx))
+                            F<ListBox>(d, "listBox1").Items.Add(i);
+                        ScreensTests.Click(d, "Go");
+                    }
+                };
+                t.Start();
+                try { MenuUi.Call(f, "gridclick", g, EventArgs.Empty); } finally { t.Stop(); }
+                Assert.Equal(new[] { "", "t92 teacher a" }, new[] { Convert.ToString(g.Rows[0].Cells[1].Value), Convert.ToString(g.Rows[1].Cells[1].Value) });
+            }
+        }
     }
 }
