@@ -793,7 +793,8 @@ namespace Simple12
     /// Recomputes every row and the form totals from the grid. It stops at Rows.Count - 1 to skip
     /// the grid's blank new-row placeholder, and it only counts rows whose Tag holds a phase
     /// serial. Example: previous 5 and qty 10 give total qty 15. With price 100, value is 10 * 100
-    /// = 1000. A paid fraction of 0.2 gives paid 200 and net 800.
+    /// = 1000. A paid fraction of 0.2 gives paid 200 and net 800. The values SaveRec stores are
+    /// written as "0.##", not App.Format, which writes a zero as "" and so fails the saved insert.
     /// </summary>
     private void Calc()
     {
@@ -816,7 +817,7 @@ namespace Simple12
             }
           // Column 4 is always rewritten here as previous plus current qty, whatever gridclick or
           // GetRec put in it.
-          Grid1.Rows[i].Cells[4].Value = (p + q).ToString(App.Format);
+          Grid1.Rows[i].Cells[4].Value = (p + q).ToString("0.##");
 
           // An empty price cell is seeded with "100" before it is parsed, so a new row never
           // parses null.
@@ -829,19 +830,21 @@ namespace Simple12
               pp = double.Parse(Grid1.Rows[i].Cells[5].Value.ToString());
             }
           // Value is the current qty (column 3) times the price, not the total qty.
-          Grid1.Rows[i].Cells[6].Value = (q * pp).ToString(App.Format);
+          Grid1.Rows[i].Cells[6].Value = (q * pp).ToString("0.##");
 
           double tt = pp * q;
           double d;
           // Column 7 is used as a fraction: 0.2 takes 20% of the value as paid and leaves 80% as
           // net.
           if (Grid1.Rows[i].Cells[7].Value != null)
-            if (Grid1.Rows[i].Cells[7].Value.ToString() != null)
+            if (Grid1.Rows[i].Cells[7].Value.ToString() != "")
             {
               d = double.Parse(Grid1.Rows[i].Cells[7].Value.ToString());
               Grid1.Rows[i].Cells[8].Value = d * tt;
               tt = tt - (tt * (d));
             }
+            else
+              Grid1.Rows[i].Cells[8].Value = "0";
           // Columns 2, 7 and 8 are forced to "0" when empty, because SaveRec calls ToString on
           // them without a null check.
           if (Grid1.Rows[i].Cells[2].Value == null)
@@ -857,14 +860,14 @@ namespace Simple12
           if (Grid1.Rows[i].Cells[8].Value.ToString() == "")
             Grid1.Rows[i].Cells[8].Value = "0";
 
-          Grid1.Rows[i].Cells[9].Value = tt.ToString(App.Format);
+          Grid1.Rows[i].Cells[9].Value = tt.ToString("0.##");
           tot += tt;
         }
       }
       // Total is the sum of row nets before any tax. Amount then adds Stax and Atax and subtracts
       // Dtax, Stamp and Insure. Example: 800 + 50 + 10 - 20 - 5 - 5 = 830. Empty boxes are written
       // back as "0" first so double.Parse does not throw.
-      Total.Text = tot.ToString(App.Format);
+      Total.Text = tot.ToString("0.##");
       if (Stax.Text == "") Stax.Text = "0";
       tot = tot + double.Parse(Stax.Text);
 
@@ -876,7 +879,7 @@ namespace Simple12
       tot -= double.Parse(Stamp.Text);
       if (Insure.Text == "") Insure.Text = "0";
       tot -= double.Parse(Insure.Text);
-      Amount.Text = tot.ToString(App.Format);
+      Amount.Text = tot.ToString("0.##");
     }
 
     private void Clear()
@@ -915,12 +918,13 @@ namespace Simple12
         Pcode.Text = Item.GetBySerial(t.Payee).Ref;
         DataBase.SetComboSelection(Cproj, t.Proj);
  
-        Total.Text = t.Total;
         Stax.Text = t.Stax;
         Dtax.Text = t.Dtax;
         Atax.Text = t.Atax;
         Stamp.Text = t.Stamp;
         Insure.Text = t.Insure;
+        // Total and Amount come after the tax boxes, whose TextChanged runs Calc over the still empty grid.
+        Total.Text = t.Total;
         Amount.Text = t.Amount;
         DataBase.SetComboSelection(Curr, t.Curr);
         Rate.Text = t.Rate;
