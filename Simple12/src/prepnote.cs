@@ -365,6 +365,8 @@ namespace Simple12
         private static string SqlNum(object value)
         {
             double d;
+            // Calc writes a zero as "" (App.Format), which is read back as 0.
+            if ((value as string) == "") return "0";
             if (!double.TryParse(Convert.ToString(value), NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                 throw new FormatException();
             return d.ToString("R", CultureInfo.InvariantCulture);
@@ -373,18 +375,17 @@ namespace Simple12
         {
             int refNo;
             if (Reference.Text != "" && !int.TryParse(Reference.Text, out refNo)) return;
+            string old = Reference.Text;
             if (Reference.Text == "")
             {
                 string srh = DataAccess.ExecVal("select max(ref) from prepnote where id=" + Id, App.TransName);
                 if (srh == "") Reference.Text = "1";
                 else Reference.Text = (int.Parse(srh) + 1).ToString();
             }
-            else
-                DelRec();
             List<String> s = new List<String>();
 
 
-            s.Add("insert into prepnote(id,ref,[date],sales,raw,dep) values(" + Id + "," + Reference.Text + ",'" + Edate.Value.ToString(App.DateFormat) + "'," + DataBase.GetComboSelection(csales) + "," + Raw.Text + "," + Dep.Text + ")");
+            s.Add("insert into prepnote(id,ref,[date],sales,raw,dep) values(" + Id + "," + Reference.Text + ",'" + Edate.Value.ToString(App.DateFormat) + "'," + DataBase.GetComboSelection(csales) + "," + SqlNum(Raw.Text) + "," + SqlNum(Dep.Text) + ")");
 
             for (int j = 0; j < Grid1.Rows.Count - 1; j++)
             {
@@ -412,9 +413,14 @@ namespace Simple12
                 }
                 catch (Exception ex)
                 {
-
+                    // A line that cannot be written stops the save before the saved note is removed.
+                    Reference.Text = old;
+                    MessageBox.Show(App.Lang == 0 ? "أكمل البيانات" : "Complete Data");
+                    return;
                 }
             }
+            if (old != "")
+                DelRec();
             DataAccess.Exec(s, App.TransName);
             UpDatex("-", "+");
             LoadAll();

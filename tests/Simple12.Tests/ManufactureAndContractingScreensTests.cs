@@ -47,6 +47,36 @@ namespace Simple12.Tests
             Assert.Equal("2.5", r.Products[0].Run);
         }
 
+        // Preparation note: a line without its product quantity stops the save with a message (the line was left out and
+        // the note saved without it); with it, and no waste (a zero the screen writes as ""), the note and line are saved;
+        // a line without its product stops a later save before the saved note is removed.
+        [Fact]
+        public void APreparationNoteLineWithoutItsProductQuantityStopsTheSave()
+        {
+            MenuUi.Item("WM-PR", "walk wm flour", null);
+            string prod = MenuUi.Item("WM-PP", "walk wm dough", null);
+            using (Form f = MenuUi.Open("0716028002"))
+            {
+                DataGridView g = MenuUi.TypeInNewRow(f, "WM-PR");
+                g.Rows[0].Cells[6].Tag = prod;
+                g.Rows[0].Cells[6].Value = "WM-PP";
+                g.Rows[0].Cells[7].Value = "walk wm dough";
+                string notes = DataAccess.ExecVal("select count(*) from prepnote", App.TransName);
+                Assert.NotEqual("", MenuUi.Answer("OK", () => MenuUi.Click(f, "Save")));
+                Assert.Equal(notes + "|", DataAccess.ExecVal("select count(*) from prepnote", App.TransName) + "|" + MenuUi.F<TextBox>(f, "Reference").Text);
+                MenuUi.Enter(f, g, 0, 8, "1", "grid1e");
+                Assert.Equal("", MenuUi.Answer("OK", () => MenuUi.Click(f, "Save")));
+                string rf = MenuUi.F<TextBox>(f, "Reference").Text;
+                Assert.Equal("1|0|0", DataAccess.ExecVal("select dqty from prepnoted where ditem=" + prod + " and ref=" + rf, App.TransName) + "|" +
+                    DataAccess.ExecVal("select dep from prepnoted where ditem=" + prod + " and ref=" + rf, App.TransName) + "|" +
+                    DataAccess.ExecVal("select dep from prepnote where ref=" + rf, App.TransName));
+                // a second line without a product, saved over the note, leaves the saved note as it was
+                MenuUi.TypeInNewRow(f, "WM-PR");
+                Assert.NotEqual("", MenuUi.Answer("OK", () => MenuUi.Click(f, "Save")));
+                Assert.Equal("1", DataAccess.ExecVal("select count(*) from prepnoted where ref=" + rf, App.TransName));
+            }
+        }
+
         // Work order: a material code typed into the materials grid's new row fills the line and the total.
         [Fact]
         public void AMaterialCodeTypedIntoTheNewWorkOrderRowFillsTheLine()
