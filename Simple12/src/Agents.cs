@@ -505,7 +505,7 @@ namespace Simple12
 			{
 				string ss="0";
 				if (checkBox1.Checked) ss="1";
-                DataAccess.Exec("update enterprise set status=" + ss + ",descx='" + Description.Text.Replace("'", "''") + "' where serial=" + Serial.Text, App.DataName);
+                DataAccess.Exec("update enterprise set pid='" + g.Code.Replace("'", "''") + "',status=" + ss + ",descx='" + Description.Text.Replace("'", "''") + "' where serial=" + Serial.Text, App.DataName);
             }
             SaveAgentDets();
 			listBox1.Items.Clear();

@@ -99,6 +99,25 @@ namespace Simple12.Tests
             Assert.Equal("1", DataAccess.ExecVal("select count(*) from filed where payee=" + client, App.TransName));
         }
 
+        // Agents: a saved agent moved to another group is saved in it (the update left the group out).
+        [Fact]
+        public void AnAgentMovedToAnotherGroupIsSavedInIt()
+        {
+            string a = MenuUi.Group("26", "w2e agents A");
+            string b = MenuUi.Group("26", "w2e agents B");
+            string agent = MenuUi.Record("26", "w2e-AM", "w2e moved agent", a);
+            using (Form f = MenuUi.Open("1201012001"))
+            {
+                ListBox l = MenuUi.F<ListBox>(f, "listBox1");
+                foreach (Item i in l.Items) if (i.Serial == agent) l.SelectedItem = i;
+                ComboBox c = MenuUi.F<ComboBox>(f, "Cgroup");
+                Assert.Equal(a, ((DataItem)c.SelectedItem).Code);
+                foreach (DataItem d in c.Items) if (d.Code == b) c.SelectedItem = d;
+                MenuUi.Click(f, "Save");
+            }
+            Assert.Equal(b, DataAccess.ExecVal("select pid from enterprise where serial=" + agent, App.DataName));
+        }
+
         // Tours Transactions: a tour file's number typed in the grid's new row brings the file's line (Mono ended that
         // edit while the row was still the new row, whose cells read empty, and the handler's error ended the program).
         // A row's file cell left empty (a row the client pick made) ends its edit too (its empty value threw).
